@@ -1,0 +1,9 @@
+namespace Alpha.BO.Seguimiento
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class SeguimientoBO
+    {
+    }
+}

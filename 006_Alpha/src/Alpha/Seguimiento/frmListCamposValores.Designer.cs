@@ -1,0 +1,277 @@
+using Alpha.Seguimiento.Properties;
+using Alpha.Util.Gui;
+namespace Alpha.Seguimiento
+{
+    partial class frmListCamposValores
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.btnEliminar = new System.Windows.Forms.Button();
+            this.btnModificar = new System.Windows.Forms.Button();
+            this.btnAgregar = new System.Windows.Forms.Button();
+            this.dgv = new DataGridViewExtended();
+            this.label25 = new System.Windows.Forms.Label();
+            this.lblShort = new System.Windows.Forms.Label();
+            this.lblDescripcion = new System.Windows.Forms.Label();
+            this.toolStripMenu = new System.Windows.Forms.ToolStrip();
+            this.strBtnInsert = new System.Windows.Forms.ToolStripButton();
+            this.strBtnDelete = new System.Windows.Forms.ToolStripButton();
+            this.strBtnOpen = new System.Windows.Forms.ToolStripButton();
+            this.strBtnSelect = new System.Windows.Forms.ToolStripButton();
+            this.strBtnSalir = new System.Windows.Forms.ToolStripButton();
+            this.cboCampos = new System.Windows.Forms.ComboBox();
+            this.btnBuscarç = new System.Windows.Forms.Button();
+            this.txtBuscar = new System.Windows.Forms.TextBox();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
+            this.toolStripMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnEliminar
+            // 
+            this.btnEliminar.Location = new System.Drawing.Point(356, 266);
+            this.btnEliminar.Name = "btnEliminar";
+            this.btnEliminar.Size = new System.Drawing.Size(79, 24);
+            this.btnEliminar.TabIndex = 113;
+            this.btnEliminar.Text = "Eliminar";
+            this.btnEliminar.UseVisualStyleBackColor = true;
+            this.btnEliminar.Visible = false;
+            this.btnEliminar.Click += new System.EventHandler(this.btnEliminar_Click);
+            // 
+            // btnModificar
+            // 
+            this.btnModificar.Location = new System.Drawing.Point(356, 220);
+            this.btnModificar.Name = "btnModificar";
+            this.btnModificar.Size = new System.Drawing.Size(79, 24);
+            this.btnModificar.TabIndex = 112;
+            this.btnModificar.Text = "Modificar";
+            this.btnModificar.UseVisualStyleBackColor = true;
+            this.btnModificar.Visible = false;
+            this.btnModificar.Click += new System.EventHandler(this.btnModificar_Click);
+            // 
+            // btnAgregar
+            // 
+            this.btnAgregar.Location = new System.Drawing.Point(356, 173);
+            this.btnAgregar.Name = "btnAgregar";
+            this.btnAgregar.Size = new System.Drawing.Size(79, 24);
+            this.btnAgregar.TabIndex = 111;
+            this.btnAgregar.Text = "Agregar";
+            this.btnAgregar.UseVisualStyleBackColor = true;
+            this.btnAgregar.Visible = false;
+            this.btnAgregar.Click += new System.EventHandler(this.btnAgregar_Click);
+            // 
+            // dgv
+            // 
+            this.dgv.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgv.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgv.Location = new System.Drawing.Point(12, 135);
+            this.dgv.Name = "dgv";
+            this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgv.Size = new System.Drawing.Size(461, 330);
+            this.dgv.TabIndex = 110;
+            this.dgv.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellContentClick);
+            this.dgv.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseDoubleClick);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(24, 19);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(80, 13);
+            this.label25.TabIndex = 109;
+            this.label25.Text = "CamposValores";
+            // 
+            // lblShort
+            // 
+            this.lblShort.AutoSize = true;
+            this.lblShort.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblShort.Location = new System.Drawing.Point(776, 491);
+            this.lblShort.Name = "lblShort";
+            this.lblShort.Size = new System.Drawing.Size(466, 13);
+            this.lblShort.TabIndex = 118;
+            this.lblShort.Text = "[ESC] Salir - [ENTER] Seleccionar - [DEL] Borrar - [INS] Agregar - [F6] Modificar" +
+                " ";
+            // 
+            // lblDescripcion
+            // 
+            this.lblDescripcion.AutoSize = true;
+            this.lblDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDescripcion.Location = new System.Drawing.Point(9, 47);
+            this.lblDescripcion.Name = "lblDescripcion";
+            this.lblDescripcion.Size = new System.Drawing.Size(142, 13);
+            this.lblDescripcion.TabIndex = 109;
+            this.lblDescripcion.Text = "Lista de CamposValores";
+            // 
+            // toolStripMenu
+            // 
+            this.toolStripMenu.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.toolStripMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.strBtnInsert,
+            this.strBtnDelete,
+            this.strBtnOpen,
+            this.strBtnSelect,
+            this.strBtnSalir});
+            this.toolStripMenu.Location = new System.Drawing.Point(0, 0);
+            this.toolStripMenu.Name = "toolStripMenu";
+            this.toolStripMenu.Size = new System.Drawing.Size(485, 39);
+            this.toolStripMenu.TabIndex = 114;
+            this.toolStripMenu.Text = "toolStripMenu";
+            this.toolStripMenu.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripMenu_ItemClicked);
+            // 
+            // strBtnInsert
+            // 
+            this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnInsert.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_32;
+            this.strBtnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.strBtnInsert.Name = "strBtnInsert";
+            this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
+            this.strBtnInsert.Text = "toolStripButton1";
+            this.strBtnInsert.ToolTipText = "Agregar";
+            this.strBtnInsert.Click += new System.EventHandler(this.strBtnInsert_Click);
+            // 
+            // strBtnDelete
+            // 
+            this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnDelete.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_32;
+            this.strBtnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.strBtnDelete.Name = "strBtnDelete";
+            this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
+            this.strBtnDelete.Text = "toolStripButton2";
+            this.strBtnDelete.ToolTipText = "Borrar";
+            this.strBtnDelete.Click += new System.EventHandler(this.strBtnDelete_Click);
+            // 
+            // strBtnOpen
+            // 
+            this.strBtnOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnOpen.Image = global::Alpha.Seguimiento.Properties.Resources.Open_32;
+            this.strBtnOpen.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.strBtnOpen.Name = "strBtnOpen";
+            this.strBtnOpen.Size = new System.Drawing.Size(36, 36);
+            this.strBtnOpen.Text = "toolStripButton3";
+            this.strBtnOpen.ToolTipText = "Abrir";
+            this.strBtnOpen.Click += new System.EventHandler(this.strBtnOpen_Click);
+            // 
+            // strBtnSelect
+            // 
+            this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnSelect.Image = global::Alpha.Seguimiento.Properties.Resources.Select_32;
+            this.strBtnSelect.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.strBtnSelect.Name = "strBtnSelect";
+            this.strBtnSelect.Size = new System.Drawing.Size(36, 36);
+            this.strBtnSelect.Text = "toolStripButton1";
+            this.strBtnSelect.ToolTipText = "Seleccionar";
+            this.strBtnSelect.Click += new System.EventHandler(this.strBtnSelect_Click);
+            // 
+            // strBtnSalir
+            // 
+            this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnSalir.Image = Alpha.Seguimiento.Properties.Resources.Salir_32;
+            this.strBtnSalir.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.strBtnSalir.Name = "strBtnSalir";
+            this.strBtnSalir.Size = new System.Drawing.Size(36, 36);
+            this.strBtnSalir.Text = "toolStripButton4";
+            this.strBtnSalir.ToolTipText = "Salir";
+            this.strBtnSalir.Click += new System.EventHandler(this.strBtnSalir_Click);
+            // 
+            // cboCampos
+            // 
+            this.cboCampos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboCampos.FormattingEnabled = true;
+            this.cboCampos.Location = new System.Drawing.Point(12, 73);
+            this.cboCampos.Name = "cboCampos";
+            this.cboCampos.Size = new System.Drawing.Size(333, 21);
+            this.cboCampos.TabIndex = 119;
+            // 
+            // btnBuscarç
+            // 
+            this.btnBuscarç.Location = new System.Drawing.Point(356, 73);
+            this.btnBuscarç.Name = "btnBuscarç";
+            this.btnBuscarç.Size = new System.Drawing.Size(57, 21);
+            this.btnBuscarç.TabIndex = 120;
+            this.btnBuscarç.Text = "Buscar";
+            this.btnBuscarç.UseVisualStyleBackColor = true;
+            this.btnBuscarç.Click += new System.EventHandler(this.btnBuscarç_Click);
+            // 
+            // txtBuscar
+            // 
+            this.txtBuscar.Location = new System.Drawing.Point(12, 109);
+            this.txtBuscar.Name = "txtBuscar";
+            this.txtBuscar.Size = new System.Drawing.Size(307, 20);
+            this.txtBuscar.TabIndex = 121;
+            this.txtBuscar.TextChanged += new System.EventHandler(this.txtBuscar_TextChanged);
+            // 
+            // frmListCamposValores
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(485, 468);
+            this.Controls.Add(this.txtBuscar);
+            this.Controls.Add(this.btnBuscarç);
+            this.Controls.Add(this.cboCampos);
+            this.Controls.Add(this.toolStripMenu);
+            this.Controls.Add(this.btnEliminar);
+            this.Controls.Add(this.btnModificar);
+            this.Controls.Add(this.btnAgregar);
+            this.Controls.Add(this.dgv);
+            this.Controls.Add(this.label25);
+            this.Controls.Add(this.lblShort);
+            this.Controls.Add(this.lblDescripcion);
+            this.KeyPreview = true;
+            this.Name = "frmListCamposValores";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Lista de CamposValores";
+            this.Load += new System.EventHandler(this.frmListCamposValores_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmListCamposValores_KeyDown);
+            this.Resize += new System.EventHandler(this.frmListCamposValores_Resize);
+            ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
+            this.toolStripMenu.ResumeLayout(false);
+            this.toolStripMenu.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+        private System.Windows.Forms.Button btnEliminar;
+        private System.Windows.Forms.Button btnModificar;
+        private System.Windows.Forms.Button btnAgregar;
+        private DataGridViewExtended dgv;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label lblShort;
+        private System.Windows.Forms.Label lblDescripcion;
+        private System.Windows.Forms.ToolStrip toolStripMenu;
+        private System.Windows.Forms.ToolStripButton strBtnInsert;
+        private System.Windows.Forms.ToolStripButton strBtnDelete;
+        private System.Windows.Forms.ToolStripButton strBtnOpen;
+        private System.Windows.Forms.ToolStripButton strBtnSalir;
+        private System.Windows.Forms.ToolStripButton strBtnSelect;
+        private System.Windows.Forms.ComboBox cboCampos;
+        private System.Windows.Forms.Button btnBuscarç;
+        private System.Windows.Forms.TextBox txtBuscar;
+    }
+}
