@@ -1,5 +1,4 @@
 using System.Data.Common;
-using Alpha.Conexion;
 namespace Alpha.Autoarchivo
 {
     /// <summary>
