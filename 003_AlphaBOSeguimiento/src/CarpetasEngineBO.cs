@@ -1,8 +1,7 @@
 using Alpha.DAO.Seguimiento;
-using Alpha.DAO.Seguimiento.ParametrosDA;
+using static Alpha.DAO.Seguimiento.ParametrosDA;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Generica.Dao;
-using Alpha.Generica.Dao.Entities;
 
 namespace Alpha.BO.Seguimiento
 {

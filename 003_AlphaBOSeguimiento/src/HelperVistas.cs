@@ -5,7 +5,6 @@ using Alpha.Generica.Dao;
 using System.Drawing;
 using Alpha.DAO.Seguimiento;
 using Alpha.Util;
-using Alpha.Seguimiento.Helper;
 
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Alpha.DAO.Seguimiento;
-using Alpha.Generica.DAO;
 using Entities = Alpha.DAO.Seguimiento.Entities;
 
 namespace Alpha.BO.Seguimiento

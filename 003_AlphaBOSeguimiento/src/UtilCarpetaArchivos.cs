@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.Seguimiento.Helper;
 
 namespace Alpha.BO.Seguimiento
 {

@@ -25,9 +25,17 @@ namespace Alpha.DAO.Seguimiento
 
         public static List<T> Select<T>(string sql, params object[] parameters) where T : new()
         {
+            return SelectIn<T>(Configuracion.ConnectionString, sql, parameters);
+        }
+
+        /// <summary>
+        /// Select on another database (e.g. Configuracion.ConnectionStringGenerica).
+        /// </summary>
+        public static List<T> SelectIn<T>(string connectionString, string sql, params object[] parameters) where T : new()
+        {
             try
             {
-                using (SqlConnection connection = Configuracion.Connection)
+                using (SqlConnection connection = new SqlConnection(connectionString))
                 {
                     connection.Open();
                     using (SqlCommand command = Command(connection, sql, parameters))
@@ -120,6 +128,52 @@ namespace Alpha.DAO.Seguimiento
                 MyLog.getLog().Error("[DA Scalar]:" + sql + "\n" + e.Message);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// INSERT of every public property of the entity but Id (each a column of the table of
+        /// the same name); gives the new Id, or -1 on error.
+        /// </summary>
+        public static int InsertAll(string table, object entity)
+        {
+            List<string> columns = new List<string>();
+            List<object> parameters = new List<object>();
+            foreach (PropertyInfo property in entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.Name == "Id" || !property.CanRead || !property.CanWrite)
+                    continue;
+                columns.Add(property.Name);
+                parameters.Add("@" + property.Name);
+                parameters.Add(columnValue(property.GetValue(entity, null)));
+            }
+            return Insert("INSERT INTO " + table + " ([" + string.Join("], [", columns) + "]) VALUES (@" +
+                string.Join(", @", columns) + ")", parameters.ToArray());
+        }
+
+        /// <summary>
+        /// UPDATE of every public property of the entity but Id, on the row of its Id; gives the
+        /// rows saved, or -1 on error.
+        /// </summary>
+        public static int UpdateAll(string table, object entity)
+        {
+            List<string> sets = new List<string>();
+            List<object> parameters = new List<object>();
+            foreach (PropertyInfo property in entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!property.CanRead || !property.CanWrite)
+                    continue;
+                if (property.Name != "Id")
+                    sets.Add("[" + property.Name + "] = @" + property.Name);
+                parameters.Add("@" + property.Name);
+                parameters.Add(columnValue(property.GetValue(entity, null)));
+            }
+            return Execute("UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE Id = @Id", parameters.ToArray());
+        }
+
+        // A date never set (DateTime.MinValue) is stored as NULL.
+        private static object columnValue(object value)
+        {
+            return value is DateTime && (DateTime)value == DateTime.MinValue ? null : value;
         }
 
         /// <summary>

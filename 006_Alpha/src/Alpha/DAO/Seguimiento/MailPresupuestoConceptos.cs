@@ -1,0 +1,20 @@
+namespace Alpha.DAO.Seguimiento
+{
+    /// <summary>
+    /// A cost line of a quote as it was mailed (table MailPresupuestoConceptos).
+    /// </summary>
+    public class MailPresupuestoConceptos
+    {
+        public int Id { get; set; }
+        public int IdPresupuestoMail { get; set; }
+        public string Conceptos { get; set; }
+        public decimal ValorNetoP { get; set; }
+        public decimal ValorNetoD { get; set; }
+        public decimal ValorIvaP { get; set; }
+        public decimal ValorIvaD { get; set; }
+        public decimal ValorP { get; set; }
+        public decimal ValorD { get; set; }
+        public int Gravado { get; set; }
+        public int IdTipoDeCambio { get; set; }
+    }
+}
