@@ -3,19 +3,19 @@ using System.IO;
 using System.Net.Mail;
 using System.Text;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Generica.Dao;
-using Privenex.Util;
-using Privenex.Util.Log;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
+using Alpha.Util;
+using Alpha.Util.Log;
 using System.Collections.Generic;
 using Mini.Templator;
 using System.Data.SqlClient;
 using System.Data;
 
-namespace Privenex.BO.Seguimiento
+namespace Alpha.BO.Seguimiento
 { 
     /// <summary>
     /// Static helpers that fill the MiniTemplator quote templates (one layout per client), send
@@ -424,6 +424,142 @@ namespace Privenex.BO.Seguimiento
             t.GenerateOutputToFile(System.IO.Path.Combine(Configuracion.getAppPath(), "Presupuesto\\TemplatePresupuesto_ou2t.htm"));
 
             return File.ReadAllText(System.IO.Path.Combine(Configuracion.getAppPath(), "Presupuesto\\TemplatePresupuesto_ou2t.htm"));
+        }
+
+
+        /// <summary>
+        /// Sets the variable to the currency's symbol (or its ISO code when it has none); empty when
+        /// the quote names no currency or an unknown one.
+        /// </summary>
+        private static void setMoneda(MiniTemplator t, string variable, string idDivisa)
+        {
+            Divisas divisa = idDivisa == null ? null : SqlFactoryDA.getDivisasDA().selectById(idDivisa);
+            t.SetVariable(variable, divisa == null ? "" : (divisa.SimboloMoneda ?? divisa.ISOMoneda));
+        }
+
+        /// <summary>
+        /// Quote layout of clients 1287, 3899 and 759: the blocks and variables of the generic
+        /// layout (getHtmlMailFenrinex), with each concept's dollars turned into pesos at the rate
+        /// the concept names (getTipoDeCambio) and the adjustments in the costs currency.
+        /// </summary>
+        public static string getHtmlMailNeo(SeguimientoPresupuesto presupuesto,
+                                      List<SeguimientoPresuConceptos> _presupuestoconceptos,
+                                      List<SeguimientoPresuLiquidacion> _presupuestoliquidacion,
+                                      List<SeguimientoPresuReferencias> _presupuestoreferencias,
+                                      string fullPathTemplate)
+        {
+            string monedaPesos = getCodigoMoneda("PES");
+            string monedaDolar = getCodigoMoneda("DOL");
+
+            MiniTemplator t = new MiniTemplator();
+            t.ReadTemplateFromFile(fullPathTemplate);
+            t.SetVariable("Fecha", DateTime.Now.ToString("dd MMMM yyyy"));
+            t.SetVariable("Despachante", presupuesto.Despachante);
+            t.SetVariable("NroCarpeta", presupuesto.Carpeta != null && presupuesto.Carpeta.Length > 0 ? presupuesto.Carpeta : "--");
+            t.AddBlock("Encabezado");
+            t.SetVariable("Nombre", presupuesto.Cliente);
+            t.SetVariable("VsReferencia", presupuesto.VuestraReferencia);
+            t.AddBlock("DatosCliente");
+            t.SetVariable("Observaciones", presupuesto.Descripcion);
+            t.AddBlock("BlockObservaciones");
+
+            foreach (SeguimientoPresuReferencias referencia in _presupuestoreferencias)
+            {
+                t.SetVariable("Referencia", referencia.Referencia);
+                t.SetVariable("ReferenciaDescripcion", referencia.Descripcion);
+                t.AddBlock("DatosReferencias");
+            }
+
+            CondicionVenta condicionVenta = SqlFactoryDA.getCondicionVentaDA().selectById(presupuesto.IdCondicionVenta);
+            t.SetVariable("CondicionVenta", condicionVenta != null ? condicionVenta.Codigo : "---");
+            setMoneda(t, "MonedaCosto", presupuesto.IdDivisasCostos);
+            t.SetVariable("Costo", presupuesto.Costos.ToString("F2"));
+            setMoneda(t, "MonedaFlete", presupuesto.IdDivisaFlete);
+            t.SetVariable("Flete", presupuesto.Flete.ToString("F2"));
+            setMoneda(t, "MonedaSeguro", presupuesto.IdDivisasSeguro);
+            t.SetVariable("Seguro", presupuesto.Seguro.ToString("F2"));
+            setMoneda(t, "MonedaAjusteIncluir", presupuesto.IdDivisasCostos);
+            t.SetVariable("AjusteIncluir", presupuesto.AjusteIncluir.ToString("F2"));
+            setMoneda(t, "MonedaAjusteDeducir", presupuesto.IdDivisasCostos);
+            t.SetVariable("AjusteDeducir", presupuesto.AjusteDeducir.ToString("F2"));
+            t.AddBlock("ValoresDespacho");
+
+            t.SetVariable("MonedaBaseImponible", monedaDolar);
+            t.SetVariable("BaseImponibleDolar", presupuesto.BaseImponible.ToString("F2"));
+            t.SetVariable("MonedaBaseImponibleARS", monedaPesos);
+            t.SetVariable("BaseImponiblePesos", (presupuesto.BaseImponible * presupuesto.TipoDeCambio).ToString("F2"));
+            t.SetVariable("MonedaBaseIva", monedaDolar);
+            t.SetVariable("BaseIva", presupuesto.BaseIva.ToString("F2"));
+            t.SetVariable("MonedaBaseIvaARS", monedaPesos);
+            t.SetVariable("BaseIvaPesos", (presupuesto.BaseIva * presupuesto.TipoDeCambio).ToString("F2"));
+            t.SetVariable("TipoCambioValue", presupuesto.TipoDeCambio.ToString("F2"));
+            t.SetVariable("TipoCambioValue2", presupuesto.TipoDeCambio2.ToString("F2"));
+            t.AddBlock("BaseImponible");
+
+            // Duties in dollars, in pesos at the first rate; subtotals by type P (to pay), G (to
+            // guarantee) and C (to collect); a section with no positive subtotal is commented out.
+            decimal[] dolar = new decimal[3];
+            decimal[] pesos = new decimal[3];
+            foreach (SeguimientoPresuLiquidacion _liquid in _presupuestoliquidacion)
+            {
+                decimal valorP = _liquid.Value * presupuesto.TipoDeCambio;
+                t.SetVariable("LiquidacionDescripcion", _liquid.Descripcion);
+                t.SetVariable("LiquidacionValorD", _liquid.Value.ToString("F2"));
+                t.SetVariable("LiquidacionValorP", valorP.ToString("F2"));
+                t.SetVariable("LiquidacionTipo", _liquid.TipoLiquidacion);
+                int tipo = "PGC".IndexOf(_liquid.TipoLiquidacion ?? "-");
+                if (tipo >= 0 && _liquid.TipoLiquidacion.Length == 1)
+                {
+                    dolar[tipo] += _liquid.Value;
+                    pesos[tipo] += valorP;
+                }
+                t.AddBlock("Liquidacion");
+            }
+            string[] nombres = { "APagar", "AGarantizar", "ACobrar" };
+            for (int i = 0; i < 3; i++)
+            {
+                t.SetVariable("Liquidacion" + nombres[i] + "ValorD", dolar[i].ToString("F2"));
+                t.SetVariable("Liquidacion" + nombres[i] + "ValorP", pesos[i].ToString("F2"));
+                t.SetVariable("VisibleLiq" + nombres[i], dolar[i] > 0 ? "" : "<!--");
+                t.SetVariable("FinVisibleLiq" + nombres[i], dolar[i] > 0 ? "" : "-->");
+            }
+            t.AddBlock("LiquidacionTotal");
+
+            decimal gravado = 0, noGravado = 0, iva = 0, gastos = 0;
+            foreach (SeguimientoPresuConceptos _presuporg in _presupuestoconceptos)
+            {
+                decimal cambio = getTipoDeCambio(_presuporg, presupuesto);
+                decimal valorNeto = _presuporg.ValorNetoP + _presuporg.ValorNetoD * cambio;
+                decimal valorIva = _presuporg.ValorIvaP + _presuporg.ValorIvaD * cambio;
+                decimal valor = _presuporg.ValorP + _presuporg.ValorD * cambio;
+                t.SetVariable("xxxCodigo", _presuporg.Conceptos);
+                t.SetVariable("xxxValorNeto", _presuporg.Gravado == 1 ? valorNeto.ToString("F2") : "");
+                t.SetVariable("xxxValorNoGravado", _presuporg.Gravado == 1 ? "" : valorNeto.ToString("F2"));
+                t.SetVariable("xxxValorIva", valorIva.ToString("F2"));
+                t.SetVariable("xxxValorP", valor.ToString("F2"));
+                if (_presuporg.Gravado == 1)
+                    gravado += valorNeto;
+                else
+                    noGravado += valorNeto;
+                iva += valorIva;
+                gastos += valor;
+                t.AddBlock("BlockGastos");
+            }
+            t.SetVariable("TotalValorP", (gravado + noGravado + iva).ToString("F2"));
+            t.AddBlock("GastosTotal");
+
+            t.SetVariable("LiquidacionTotalValorP", pesos[0].ToString("F2"));
+            t.SetVariable("GastosTotalValorP", gastos.ToString("F2"));
+            Establecimientos establecimiento = SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(presupuesto.CodigoEstablecimiento);
+            if (establecimiento != null)
+            {
+                t.SetVariable("EmpresaNombreP", establecimiento.Razon_Social);
+            }
+            t.AddBlock("Sumas3");
+
+            string salida = System.IO.Path.Combine(Configuracion.getAppPath(), "Presupuesto", "TemplatePresupuesto_ou2t.htm");
+            t.GenerateOutputToFile(salida);
+            return File.ReadAllText(salida);
         }
 
 
@@ -1140,7 +1276,7 @@ namespace Privenex.BO.Seguimiento
             // The agent is looked up by the quote's client id. Telefono, Fax and Contacto are set
             // only when the agent and each field are present; otherwise the template is left with
             // whatever MiniTemplator puts for an unset variable.
-            Privenex.Generica.Dao.Agentes agente = Privenex.Generica.Dao.AgentesDA.AgentesSelectById((decimal)presupuesto.IdCliente);
+            Alpha.Generica.Dao.Agentes agente = Alpha.Generica.Dao.AgentesDA.AgentesSelectById((decimal)presupuesto.IdCliente);
             
             if (agente != null)
             {
@@ -2971,7 +3107,6 @@ namespace Privenex.BO.Seguimiento
             t.AddBlock("Sumas3");
 
             t.SetVariable("MonedaTotalGeneralPesos", monedaPesos);
-            t.SetVariable("TotalGeneralPesos", subTotalGeneralPesos.ToString("F2"));
             t.AddBlock("Sumas4");
 
             // A relative path resolves against the process's working directory, not the
@@ -3177,7 +3312,6 @@ namespace Privenex.BO.Seguimiento
             t.AddBlock("Sumas3");
 
             t.SetVariable("MonedaTotalGeneralPesos", monedaPesos);
-            t.SetVariable("TotalGeneralPesos", subTotalGeneralPesos.ToString("F2"));
             t.AddBlock("Sumas4");
 
             t.GenerateOutputToFile("Presupuesto\\TemplatePresupuesto_ou2t.htm");
@@ -3202,7 +3336,7 @@ namespace Privenex.BO.Seguimiento
 
                 decimal _idCliente = Convert.ToDecimal(seguimientoPresupuesto.IdCliente);
                 
-                Privenex.Generica.Dao.AgenteDatosAdicionales datosAdicionalesAgente = Privenex.Generica.Dao.AgenteDatosAdicionalesDA.SelectFirstBy(_idCliente);
+                Alpha.Generica.Dao.AgenteDatosAdicionales datosAdicionalesAgente = Alpha.Generica.Dao.AgenteDatosAdicionalesDA.SelectFirstBy(_idCliente);
                 if (datosAdicionalesAgente!=null)
                 {
                     if (datosAdicionalesAgente.EnviarMailPresupuesto == 1)
@@ -3230,10 +3364,10 @@ namespace Privenex.BO.Seguimiento
                         }
                         else
                         {
-                            Email_From = Privenex.Generica.Dao.Factory.getUsuarios().Email;
+                            Email_From = Alpha.Generica.Dao.Factory.getUsuarios().Email;
 
-                            smptp = new SmtpClient(Privenex.Generica.Dao.Factory.getUsuarios().SmtpServer);
-                            smptp.EnableSsl = Privenex.Generica.Dao.Factory.getUsuarios().SmtpEnableSsl == 1 ? true : false;
+                            smptp = new SmtpClient(Alpha.Generica.Dao.Factory.getUsuarios().SmtpServer);
+                            smptp.EnableSsl = Alpha.Generica.Dao.Factory.getUsuarios().SmtpEnableSsl == 1 ? true : false;
                             if (smptp.EnableSsl)
                             {
                                 // In this branch the SSL flag comes from the user, but the port
@@ -3241,8 +3375,8 @@ namespace Privenex.BO.Seguimiento
                                 smptp.Port = ParametrosDA.Parametro.SmtpPuerto;
                             }
                             smptp.Credentials = new System.Net.NetworkCredential(
-                                Privenex.Generica.Dao.Factory.getUsuarios().UsuarioSmtp,
-                                Privenex.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
+                                Alpha.Generica.Dao.Factory.getUsuarios().UsuarioSmtp,
+                                Alpha.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
                         }
 
                         Email_To = seguimientoPresupuesto.eMail;
@@ -3276,10 +3410,10 @@ namespace Privenex.BO.Seguimiento
                         if (datosAdicionalesAgente.EnviarMailPresupuestoGrupoUsuarios == 1)
                         {
                             // The group is that of the logged-in user, not of the quote's client.
-                            List<Privenex.Generica.Dao.Usuarios> lista =
-                                Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(
-                                    Privenex.Generica.Dao.Factory.getUsuarios().Grupoid);
-                            foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                            List<Alpha.Generica.Dao.Usuarios> lista =
+                                Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(
+                                    Alpha.Generica.Dao.Factory.getUsuarios().Grupoid);
+                            foreach (Alpha.Generica.Dao.Usuarios user in lista)
                             {
                                 if (Validation.isValidEmail(user.Email))
                                 {
@@ -3371,7 +3505,7 @@ namespace Privenex.BO.Seguimiento
                 }
                 else
                 {
-                    Email_From = Privenex.Generica.Dao.Factory.getUsuarios().Email;
+                    Email_From = Alpha.Generica.Dao.Factory.getUsuarios().Email;
                 }
 
                 Email_To = eMailTo;
@@ -3405,8 +3539,8 @@ namespace Privenex.BO.Seguimiento
                     }
                 }
 
-                List<Privenex.Generica.Dao.Usuarios> lista = Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(Privenex.Generica.Dao.Factory.getUsuarios().Grupoid);
-                foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                List<Alpha.Generica.Dao.Usuarios> lista = Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(Alpha.Generica.Dao.Factory.getUsuarios().Grupoid);
+                foreach (Alpha.Generica.Dao.Usuarios user in lista)
                 {
                     if (Validation.isValidEmail(user.Email))
                     {
@@ -3423,7 +3557,7 @@ namespace Privenex.BO.Seguimiento
                 }
                 else
                 {
-                    smptp.Credentials = new System.Net.NetworkCredential(Privenex.Generica.Dao.Factory.getUsuarios().UsuarioSmtp, Privenex.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
+                    smptp.Credentials = new System.Net.NetworkCredential(Alpha.Generica.Dao.Factory.getUsuarios().UsuarioSmtp, Alpha.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
                 }
                 
                 
@@ -3468,7 +3602,7 @@ namespace Privenex.BO.Seguimiento
                 }
                 else
                 {
-                    Email_From = Privenex.Generica.Dao.Factory.getUsuarios().Email;
+                    Email_From = Alpha.Generica.Dao.Factory.getUsuarios().Email;
                 }
 
                 Email_To = eMailTo;
@@ -3496,8 +3630,8 @@ namespace Privenex.BO.Seguimiento
                 }
 
 
-                List<Privenex.Generica.Dao.Usuarios> lista = Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(Privenex.Generica.Dao.Factory.getUsuarios().Grupoid);
-                foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                List<Alpha.Generica.Dao.Usuarios> lista = Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(Alpha.Generica.Dao.Factory.getUsuarios().Grupoid);
+                foreach (Alpha.Generica.Dao.Usuarios user in lista)
                 {
                     if (Validation.isValidEmail(user.Email))
                     {
@@ -3514,7 +3648,7 @@ namespace Privenex.BO.Seguimiento
                 }
                 else
                 {
-                    smptp.Credentials = new System.Net.NetworkCredential(Privenex.Generica.Dao.Factory.getUsuarios().UsuarioSmtp, Privenex.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
+                    smptp.Credentials = new System.Net.NetworkCredential(Alpha.Generica.Dao.Factory.getUsuarios().UsuarioSmtp, Alpha.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
                 }
 
                 smptp.Send(mail);
@@ -3535,7 +3669,7 @@ namespace Privenex.BO.Seguimiento
         /// <param name="mailNotificacion"></param>
         /// <param name="Carpeta"></param>
         /// <returns></returns>
-        public static bool sendMailNotificacion(Privenex.DAO.Seguimiento.ITareas tareas, string mailNotificacion, string Carpeta)
+        public static bool sendMailNotificacion(Alpha.DAO.Seguimiento.ITareas tareas, string mailNotificacion, string Carpeta)
         {
             try
             {
@@ -3635,9 +3769,9 @@ namespace Privenex.BO.Seguimiento
         /// exception type maps to a CodError (1–5), and IdSeguimientoTarea keeps its default on
         /// those paths.
         /// </summary>
-        public static LogSendMailTarea sendMailTareaNotificacionVencimiento(Privenex.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales)
+        public static LogSendMailTarea sendMailTareaNotificacionVencimiento(Alpha.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales)
         {
-            Privenex.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Privenex.DAO.Seguimiento.Entities.LogSendMailTarea();
+            Alpha.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Alpha.DAO.Seguimiento.Entities.LogSendMailTarea();
 
             try
             {
@@ -3685,8 +3819,8 @@ namespace Privenex.BO.Seguimiento
                         SeguimientoEstado1 seguimientoEstado = SeguimientoEstado1DA.SeguimientoEstado1SelectById(tareas.IdSeguimiento);
                         if (seguimientoEstado != null)
                         {
-                            List<Privenex.Generica.Dao.Usuarios> lista = Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(seguimientoEstado.GrupoId);
-                            foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                            List<Alpha.Generica.Dao.Usuarios> lista = Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(seguimientoEstado.GrupoId);
+                            foreach (Alpha.Generica.Dao.Usuarios user in lista)
                             {
                                 if (Validation.isValidEmail(user.Email))
                                 {
@@ -3801,9 +3935,9 @@ namespace Privenex.BO.Seguimiento
         /// SendAlertaTareasMails. Recipients go to To instead of CC, and MailGlobales is ignored.
         /// Client and group recipients are not added.
         /// </summary>
-        public static LogSendMailTarea sendMailTareaNotificacionVencimientoXX(Privenex.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales)
+        public static LogSendMailTarea sendMailTareaNotificacionVencimientoXX(Alpha.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales)
         {
-            Privenex.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Privenex.DAO.Seguimiento.Entities.LogSendMailTarea();
+            Alpha.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Alpha.DAO.Seguimiento.Entities.LogSendMailTarea();
 
             try
             {
@@ -3958,7 +4092,7 @@ namespace Privenex.BO.Seguimiento
         /// </summary>
         public static LogSendMailTarea sendMailResumenDeTareaNotificacionVencimiento(string body, Boolean MailGlobales)
         {
-            Privenex.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Privenex.DAO.Seguimiento.Entities.LogSendMailTarea();
+            Alpha.DAO.Seguimiento.Entities.LogSendMailTarea logMail = new Alpha.DAO.Seguimiento.Entities.LogSendMailTarea();
 
             try
             {
@@ -4082,7 +4216,7 @@ namespace Privenex.BO.Seguimiento
         /// <param name="moduloId"></param>
         /// <param name="Carpeta"></param>
         /// <returns></returns>
-        public static bool sendMailTareaFinalizada(Privenex.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales, Privenex.Generica.Dao.AgenteDatosAdicionales _AgentesDatosAdicionales, int moduloId, string Carpeta)
+        public static bool sendMailTareaFinalizada(Alpha.DAO.Seguimiento.ITareas tareas, Boolean MailGlobales, Alpha.Generica.Dao.AgenteDatosAdicionales _AgentesDatosAdicionales, int moduloId, string Carpeta)
         {
             try
             {
@@ -4104,18 +4238,18 @@ namespace Privenex.BO.Seguimiento
                 }
                 else
                 {
-                    Email_From = Privenex.Generica.Dao.Factory.getUsuarios().Email;
+                    Email_From = Alpha.Generica.Dao.Factory.getUsuarios().Email;
 
-                    smptp = new SmtpClient(Privenex.Generica.Dao.Factory.getUsuarios().SmtpServer);
-                    smptp.EnableSsl = Privenex.Generica.Dao.Factory.getUsuarios().SmtpEnableSsl == 1 ? true : false;
+                    smptp = new SmtpClient(Alpha.Generica.Dao.Factory.getUsuarios().SmtpServer);
+                    smptp.EnableSsl = Alpha.Generica.Dao.Factory.getUsuarios().SmtpEnableSsl == 1 ? true : false;
                     if (smptp.EnableSsl)
                     {
                         // Unlike sendMail, this branch takes the port from the user, not from the
                         // global parameters.
-                        smptp.Port = Privenex.Generica.Dao.Factory.getUsuarios().SmtpPuerto;
+                        smptp.Port = Alpha.Generica.Dao.Factory.getUsuarios().SmtpPuerto;
                     }
                     smptp.UseDefaultCredentials = false;
-                    smptp.Credentials = new System.Net.NetworkCredential(Privenex.Generica.Dao.Factory.getUsuarios().UsuarioSmtp,Privenex.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
+                    smptp.Credentials = new System.Net.NetworkCredential(Alpha.Generica.Dao.Factory.getUsuarios().UsuarioSmtp,Alpha.Generica.Dao.Factory.getUsuarios().PasswordSmtp);
 
                 }
 
@@ -4185,8 +4319,8 @@ namespace Privenex.BO.Seguimiento
                     if (_AgentesDatosAdicionales.EnviarMailFinTareasAdministradores == 1)
                     {
                         // Administrators are the users of group 0.
-                        List<Privenex.Generica.Dao.Usuarios> lista = Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(0);
-                        foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                        List<Alpha.Generica.Dao.Usuarios> lista = Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(0);
+                        foreach (Alpha.Generica.Dao.Usuarios user in lista)
                         {
                             if (Validation.isValidEmail(user.Email))
                             {
@@ -4201,12 +4335,12 @@ namespace Privenex.BO.Seguimiento
 
                 // The configuration flag defaults to true when absent. If the tracking is not
                 // found, reading GrupoId throws and the method returns false.
-                if (Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("EnviaMailsFinDeTareasAlGrupoDeUsuarios", true) ||
+                if (Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("EnviaMailsFinDeTareasAlGrupoDeUsuarios", true) ||
                     (_AgentesDatosAdicionales != null && _AgentesDatosAdicionales.EnviaMailFinTareasGrupo == 1))
                 {
                     SeguimientoEstado1 seguimientoEstado = SeguimientoEstado1DA.SeguimientoEstado1SelectById(tareas.IdSeguimiento);
-                    List<Privenex.Generica.Dao.Usuarios> lista = Privenex.Generica.Dao.UsuariosDA.SelectByGrupoid(seguimientoEstado.GrupoId);
-                    foreach (Privenex.Generica.Dao.Usuarios user in lista)
+                    List<Alpha.Generica.Dao.Usuarios> lista = Alpha.Generica.Dao.UsuariosDA.SelectByGrupoid(seguimientoEstado.GrupoId);
+                    foreach (Alpha.Generica.Dao.Usuarios user in lista)
                     {
                         if (Validation.isValidEmail(user.Email))
                         {
