@@ -595,8 +595,9 @@ namespace Alpha.BO.Seguimiento
                 descripcion.DataPropertyName = "Descripcion";
                 descripcion.HeaderText = "Descripcion";
                 dgv.Columns.Add(descripcion);
-                // Starts at zero width; it is widened or removed once all rows are known.
-                descripcion.Width = 0;
+                // Starts as narrow as a column may be (a width of 0 throws); it is widened or removed once
+                // all rows are known.
+                descripcion.Width = descripcion.MinimumWidth;
 
                 DataGridViewTextBoxColumn fechaFinalizado = new DataGridViewTextBoxColumn();
                 fechaFinalizado.DataPropertyName = "Fecha Finalizado";

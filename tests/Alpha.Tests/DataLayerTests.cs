@@ -192,9 +192,9 @@ namespace Alpha.Tests
         [DbFact]
         public void ADocumentGoesToClientOperationAndFolderUnderPathDocumentos()
         {
-            string destino = UtilCarpetaArchivos.getFullPathDestino("/tmp/origen/factura.pdf", " ACME: SA ", "C" + Marca, "SIMI");
+            string destino = UtilCarpetaArchivos.getFullPathDestino("/tmp/origen/factura.pdf", " ACME/SA ", "C" + Marca, "SIMI");
 
-            string carpeta = Path.Combine(ParametrosDA.Parametro.PathDocumentos, "ACME SA", "IMPORTACION", "C" + Marca);
+            string carpeta = Path.Combine(ParametrosDA.Parametro.PathDocumentos, "ACMESA", "IMPORTACION", "C" + Marca);
             Assert.Equal(Path.Combine(carpeta, "factura.pdf"), destino);
             Assert.True(Directory.Exists(carpeta));
         }
