@@ -41,7 +41,7 @@ namespace Alpha.Tests
             return ids;
         }
 
-        [DbFact]
+        [Fact]
         public void TheFolderScreenFindsTheQueuedOperationByPartOfItsNumber()
         {
             string nro = "19001IC04" + DateTime.Now.Ticks.ToString().Substring(8) + "X";
@@ -58,7 +58,7 @@ namespace Alpha.Tests
             Assert.Equal("--", lista[0].NroTicketEntregaAdicional);
         }
 
-        [DbFact]
+        [Fact]
         public void AFamilyShowsItsTicketAndItsLastLoggedError()
         {
             string nro = "19001IC06" + DateTime.Now.Ticks.ToString().Substring(8);

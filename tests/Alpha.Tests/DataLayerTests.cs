@@ -35,7 +35,7 @@ namespace Alpha.Tests
                 "@IdSeguimiento", idSeguimiento, "@Nombre", nombre, "@FechaCreacion", DateTime.Now, "@FechaFin", fechaFin);
         }
 
-        [DbFact]
+        [Fact]
         public void AFolderNumberOfClient4464IsPrefixedAndCountsPerSeries()
         {
             int nroClienteAnterior = ParametrosDA.Parametro.NroCliente;
@@ -60,7 +60,7 @@ namespace Alpha.Tests
             }
         }
 
-        [DbFact]
+        [Fact]
         public void FolderCountersOfOtherSchemesKeepTheirOwnSeries()
         {
             int codigo = 500000 + DateTime.Now.Millisecond * 100 + (int)(DateTime.Now.Ticks % 100);
@@ -71,7 +71,7 @@ namespace Alpha.Tests
             Assert.Equal(2, CarpetaDA.getProximoContadorByCarpetaIC06("C" + codigo, codigo, 1));
         }
 
-        [DbFact]
+        [Fact]
         public void QuoteTotalsComeFromTheSavedLines()
         {
             int idPresupuesto = int.Parse(Marca.Substring(Marca.Length - 6));
@@ -98,7 +98,7 @@ namespace Alpha.Tests
             Assert.Equal(36200m, PresupuestoBO.GetTotalPesos(conceptos, liquidacion, 350m, 360m));
         }
 
-        [DbFact]
+        [Fact]
         public void ASettingIsKeptPerUserAndScreen()
         {
             string usuario = "DOMINIO\\usuario" + Marca;
@@ -112,7 +112,7 @@ namespace Alpha.Tests
             Assert.Null(SettingsDA.SelectByFirst(usuario, "frmReporteReferencias", "txtCliente"));
         }
 
-        [DbFact]
+        [Fact]
         public void TheAgendaFindsAnOverdueTaskByFolderAndFinishingItGreysIt()
         {
             string carpeta = "AG" + Marca;
@@ -134,7 +134,7 @@ namespace Alpha.Tests
             Assert.Empty(SeguimientoTareasDA.SelectByIdSeguimientoActivasSinFinalizadas(idSeguimiento));
         }
 
-        [DbFact]
+        [Fact]
         public void AnAgendaPeriodListsOnlyTheTasksDueInIt()
         {
             string carpeta = "AP" + Marca;
@@ -148,7 +148,7 @@ namespace Alpha.Tests
             Assert.Equal("Hoy", Assert.Single(agenda).Nombre);
         }
 
-        [DbFact]
+        [Fact]
         public void TheTaskGridShowsFinishedTasksAndColoursThePendingOnes()
         {
             int idSeguimiento = nuevaCarpeta("GR" + Marca, "Cliente Grilla");
@@ -169,7 +169,7 @@ namespace Alpha.Tests
             Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 128).ToArgb(), grid.Rows[1].DefaultCellStyle.BackColor.ToArgb());
         }
 
-        [DbFact]
+        [Fact]
         public void ATemplateListsItsLiveTasksInOrder()
         {
             int idTemplate = DbMap.Insert("INSERT INTO Templates (Nombre) VALUES (@Nombre)", "@Nombre", "Importacion " + Marca);
@@ -189,7 +189,7 @@ namespace Alpha.Tests
             Assert.Equal(new[] { "Primera", "Segunda" }, template.ListTareas.ConvertAll(t => t.Nombre).ToArray());
         }
 
-        [DbFact]
+        [Fact]
         public void ADocumentGoesToClientOperationAndFolderUnderPathDocumentos()
         {
             string destino = UtilCarpetaArchivos.getFullPathDestino("/tmp/origen/factura.pdf", " ACME/SA ", "C" + Marca, "SIMI");
@@ -199,7 +199,7 @@ namespace Alpha.Tests
             Assert.True(Directory.Exists(carpeta));
         }
 
-        [DbFact]
+        [Fact]
         public void ConfigurationFlagsFallBackToTheDefaultWhenTheKeyIsMissing()
         {
             var configuracion = SqlFactoryDA.getParametrosConfiguracionDA();
