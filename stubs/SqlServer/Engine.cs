@@ -86,7 +86,7 @@ namespace SqlServerStandIn
             _conn.Open();
             _h = _conn.Handle;
             Functions.Register(_conn, this);
-            Exec("PRAGMA busy_timeout = 30000");
+            Exec("PRAGMA busy_timeout = 20000");
             _attached.Clear();
             if (pathOverride != null) return;
             foreach (string other in Cat.List())
@@ -235,7 +235,11 @@ namespace SqlServerStandIn
                 int dot = col.LastIndexOf('.');
                 return new SqlError(515, "Cannot insert the value NULL into column '" + col.Substring(dot + 1) + "', table '" + (dot > 0 ? col.Substring(0, dot) : "") + "'; column does not allow nulls. INSERT fails.");
             }
-            if (msg.Contains("already exists")) return new SqlError(2714, "There is already an object named '" + msg + "' in the database.");
+            if (msg.Contains("already exists"))
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(msg, "(table|index|view|trigger) \"?([^\" ]+)\"? already exists");
+                return new SqlError(2714, "There is already an object named '" + (m.Success ? m.Groups[2].Value : msg) + "' in the database.");
+            }
             if (msg.Contains("syntax error") || msg.StartsWith("near")) return new SqlError(102, "Incorrect syntax (" + msg + ").", 15);
             if (msg.Contains("database is locked") || msg.Contains("busy")) return new SqlError(1222, "Lock request time out period exceeded.");
             if (msg.StartsWith("Conversion failed") || msg.StartsWith("Error converting")) return new SqlError(245, msg);
@@ -530,6 +534,8 @@ namespace SqlServerStandIn
             string kw = t[0].Up;
             int cmd = kw == "INSERT" ? TdsWriter.CMD_INSERT : kw == "UPDATE" ? TdsWriter.CMD_UPDATE : TdsWriter.CMD_DELETE;
             if (kw == "INSERT" && t.Count > 1 && !t[1].Is("INTO")) t.Insert(1, new Token(TK.Word, "INTO"));
+            if (kw == "UPDATE") t = RewriteUpdateFrom(t);
+            if (kw == "DELETE") t = RewriteDeleteFrom(t);
             if (kw == "DELETE" && t.Count > 1 && !t[1].Is("FROM")) t.Insert(1, new Token(TK.Word, "FROM"));
             if (kw == "UPDATE" && t.Count > 1 && t[1].Is("TOP")) throw new SqlError(50000, "UPDATE TOP is not supported by the SQL Server stand-in.");
             foreach (Token x in t)
@@ -543,27 +549,160 @@ namespace SqlServerStandIn
             if (kw == "INSERT" && r.Changes > 0)
             {
                 long id = raw.sqlite3_last_insert_rowid(_h);
-                var nameToks = new List<Token>();
-                for (int k = 2; k < t.Count && (t[k].IsName || t[k].K == TK.Dot); k++) nameToks.Add(t[k]);
-                if (HasIdentity(nameToks)) { LastIdentity = id; sc.ScopeIdentity = id; }
+                int k = 2;
+                List<string> parts = Ddl.NameParts(t, ref k);
+                if (HasIdentity(parts)) { LastIdentity = id; sc.ScopeIdentity = id; }
             }
             EmitCount(sc, cmd, r.Changes);
         }
 
-        bool HasIdentity(List<Token> nameToks)
+        // ----- T-SQL UPDATE/DELETE with a FROM clause of joined tables -----
+        class TableRef { public List<Token> Name = new List<Token>(); public string Table, Alias; }
+
+        static readonly HashSet<string> RefStop = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
+            "INNER","JOIN","LEFT","RIGHT","FULL","CROSS","OUTER","ON","WHERE","WITH","SET","FROM","ORDER","GROUP","OPTION" };
+
+        static int FindTop(List<Token> t, string word, int from)
         {
-            if (nameToks.Count == 0) return false;
-            string table = nameToks[nameToks.Count - 1].T;
-            string schema = "main";
-            if (table.StartsWith("#")) schema = "temp";
-            else if (nameToks.Count >= 4 && nameToks[0].IsName && nameToks[1].K == TK.Dot && (nameToks[2].K == TK.Dot || nameToks.Count >= 5))
-                schema = SchemaFor(nameToks[0].T) ?? "main";
-            try
+            int depth = 0;
+            for (int i = from; i < t.Count; i++)
             {
-                QueryResult q = Run("SELECT 1 FROM " + Translator.QuoteId(schema) + ".sqlite_sequence WHERE name = " + Translator.Quote(table) + " COLLATE NOCASE", null);
-                return q.Rows.Count > 0;
+                if (t[i].K == TK.LParen) depth++;
+                else if (t[i].K == TK.RParen) depth--;
+                else if (depth == 0 && t[i].Is(word)) return i;
             }
-            catch (SqlError) { return false; }
+            return -1;
+        }
+
+        static TableRef ParseRef(List<Token> t, ref int i, int e)
+        {
+            var r = new TableRef();
+            while (i < e && (t[i].IsName || t[i].K == TK.Dot) && !(t[i].K == TK.Word && RefStop.Contains(t[i].T)))
+            {
+                r.Name.Add(t[i]);
+                if (t[i].IsName) r.Table = t[i].T;
+                i++;
+                if (i < e && t[i].IsName && t[i - 1].IsName) break;
+            }
+            if (i < e && t[i].Is("AS")) i++;
+            if (i < e && (t[i].K == TK.QIdent || (t[i].K == TK.Word && !RefStop.Contains(t[i].T)))) { r.Alias = t[i].T; i++; }
+            if (i + 1 < e && t[i].Is("WITH") && t[i + 1].K == TK.LParen) i = Translator.MatchParen(t, i + 1) + 1;
+            return r.Name.Count > 0 ? r : null;
+        }
+
+        // FROM a [x] [INNER] JOIN b [y] ON cond ... : the tables, and the ON conditions; null for other joins
+        static List<TableRef> ParseFrom(List<Token> t, int s, int e, List<List<Token>> conds)
+        {
+            var refs = new List<TableRef>();
+            int i = s;
+            TableRef r = ParseRef(t, ref i, e);
+            if (r == null) return null;
+            refs.Add(r);
+            while (i < e)
+            {
+                if (t[i].K == TK.Comma) i++;
+                else
+                {
+                    if (t[i].Is("INNER")) i++;
+                    if (i >= e || !t[i].Is("JOIN")) return null;
+                    i++;
+                }
+                r = ParseRef(t, ref i, e);
+                if (r == null) return null;
+                refs.Add(r);
+                if (i < e && t[i].Is("ON"))
+                {
+                    int c = ++i, depth = 0;
+                    while (i < e && !(depth == 0 && (t[i].K == TK.Comma || (t[i].K == TK.Word && (t[i].IsAny("INNER", "JOIN", "LEFT", "RIGHT", "FULL", "CROSS"))))))
+                    {
+                        if (t[i].K == TK.LParen) depth++; else if (t[i].K == TK.RParen) depth--;
+                        i++;
+                    }
+                    conds.Add(t.GetRange(c, i - c));
+                }
+            }
+            return refs;
+        }
+
+        static void AddParen(List<Token> o, List<Token> part)
+        {
+            o.Add(new Token(TK.LParen, "("));
+            o.AddRange(part);
+            o.Add(new Token(TK.RParen, ")"));
+        }
+
+        // UPDATE x SET ... FROM a [INNER] JOIN b ON ... WHERE w  ->  UPDATE a AS x SET ... FROM b WHERE (on) AND (w)
+        static List<Token> RewriteUpdateFrom(List<Token> t)
+        {
+            int setAt = FindTop(t, "SET", 1);
+            int fromAt = setAt < 0 ? -1 : FindTop(t, "FROM", setAt);
+            if (fromAt < 0) return t;
+            int whereAt = FindTop(t, "WHERE", fromAt);
+            if (whereAt < 0) whereAt = t.Count;
+            var conds = new List<List<Token>>();
+            List<TableRef> refs = ParseFrom(t, fromAt + 1, whereAt, conds);
+            if (refs == null) return t;
+            string target = t[setAt - 1].T;
+            TableRef me = refs.Find(r => target.Equals(r.Alias, StringComparison.OrdinalIgnoreCase)) ??
+                          refs.Find(r => r.Alias == null && target.Equals(r.Table, StringComparison.OrdinalIgnoreCase));
+            var o = new List<Token> { t[0] };
+            if (me != null)
+            {
+                o.AddRange(me.Name);
+                if (me.Alias != null) { o.Add(new Token(TK.Word, "AS")); o.Add(new Token(TK.QIdent, me.Alias)); }
+                refs.Remove(me);
+            }
+            else o.AddRange(t.GetRange(1, setAt - 1));
+            o.AddRange(t.GetRange(setAt, fromAt - setAt));
+            if (refs.Count > 0)
+            {
+                o.Add(new Token(TK.Word, "FROM"));
+                for (int k = 0; k < refs.Count; k++)
+                {
+                    if (k > 0) o.Add(new Token(TK.Comma, ","));
+                    o.AddRange(refs[k].Name);
+                    if (refs[k].Alias != null) o.Add(new Token(TK.QIdent, refs[k].Alias));
+                }
+            }
+            if (whereAt < t.Count) conds.Add(t.GetRange(whereAt + 1, t.Count - whereAt - 1));
+            for (int k = 0; k < conds.Count; k++)
+            {
+                o.Add(new Token(TK.Word, k == 0 ? "WHERE" : "AND"));
+                AddParen(o, conds[k]);
+            }
+            return o;
+        }
+
+        // DELETE [FROM] x FROM a [x] JOIN ... WHERE w  ->  DELETE FROM a WHERE rowid IN (SELECT x.rowid FROM a [x] JOIN ... WHERE w)
+        static List<Token> RewriteDeleteFrom(List<Token> t)
+        {
+            int k = t.Count > 1 && t[1].Is("FROM") ? 2 : 1;
+            int start = k;
+            List<string> parts = Ddl.NameParts(t, ref k);
+            if (parts.Count == 0 || k >= t.Count || !t[k].Is("FROM")) return t;
+            string target = parts[parts.Count - 1];
+            int whereAt = FindTop(t, "WHERE", k);
+            var conds = new List<List<Token>>();
+            List<TableRef> refs = ParseFrom(t, k + 1, whereAt < 0 ? t.Count : whereAt, conds) ?? new List<TableRef>();
+            TableRef me = refs.Find(r => target.Equals(r.Alias, StringComparison.OrdinalIgnoreCase));
+            var o = new List<Token> { t[0], new Token(TK.Word, "FROM") };
+            if (me != null) o.AddRange(me.Name); else o.AddRange(t.GetRange(start, k - start));
+            o.Add(new Token(TK.Word, "WHERE")); o.Add(new Token(TK.Word, "rowid")); o.Add(new Token(TK.Word, "IN"));
+            var sub = new List<Token> { new Token(TK.Word, "SELECT"), new Token(TK.QIdent, target), new Token(TK.Dot, "."), new Token(TK.Word, "rowid") };
+            sub.AddRange(t.GetRange(k, t.Count - k));
+            AddParen(o, sub);
+            return o;
+        }
+
+        // True when the table has an IDENTITY column (kept as AUTOINCREMENT, so it has a sqlite_sequence row).
+        bool HasIdentity(List<string> parts)
+        {
+            if (parts.Count == 0) return false;
+            string table = parts[parts.Count - 1];
+            string schema = table.StartsWith("#") ? "temp" : parts.Count >= 3 && parts[0] != "" ? (SchemaFor(parts[0]) ?? "main") : "main";
+            string seq = Translator.QuoteId(schema) + ".sqlite_sequence";
+            if (Run("SELECT 1 FROM " + Translator.QuoteId(schema) + ".sqlite_master WHERE name = 'sqlite_sequence'", null).Rows.Count == 0) return false;
+            return Run("SELECT 1 FROM " + seq + " WHERE name = " + Translator.Quote(table) + " COLLATE NOCASE", null).Rows.Count > 0;
         }
 
         // ----- variables -----

@@ -1,6 +1,7 @@
 // Stands in for SQL Server: a small server that speaks TDS on 127.0.0.1 to System.Data.SqlClient
 // and keeps each database in a SQLite file. Usage: SqlServerStandIn [port] [dataFolder]
-// (port defaults to 1433; data folder to $SQLSERVER_STANDIN_DATA or stubs/SqlServer/data/).
+// (port defaults to 1433; data folder to $SQLSERVER_STANDIN_DATA or stubs/SqlServer/data/; scripts
+// folder to $SQLSERVER_STANDIN_SCRIPTS or the repository's db/).
 // Databases with a folder in db/ are created on start from db/<Database>/*.sql (file-name order,
 // statements separated by GO lines) when their data file is missing; any other database name is
 // created empty the first time a login or a query names it. Delete the data folder to start fresh.
@@ -26,8 +27,10 @@ namespace SqlServerStandIn
             string projectDir = FindProjectDir();
             string dataDir = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_DATA");
             if (string.IsNullOrEmpty(dataDir)) dataDir = Path.Combine(projectDir, "data");
+            // scripts: $SQLSERVER_STANDIN_SCRIPTS, else db/ beside the project, else the repository's db/
             string scriptsDir = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_SCRIPTS");
             if (string.IsNullOrEmpty(scriptsDir)) scriptsDir = Path.Combine(projectDir, "db");
+            if (!Directory.Exists(scriptsDir)) scriptsDir = Path.Combine(projectDir, "..", "..", "db");
 
             var cat = new Catalog(Path.GetFullPath(dataDir), Path.GetFullPath(scriptsDir));
             cat.CreateFromScripts();
@@ -71,9 +74,25 @@ namespace SqlServerStandIn
 
         public string PathOf(string db) { return Path.Combine(DataDir, db + ".sqlite"); }
 
+        List<string> _list;
+
+        // The existing databases, those with a db/ folder first (they are attached first to each session).
         public List<string> List()
         {
-            return Directory.GetFiles(DataDir, "*.sqlite").Select(f => Path.GetFileNameWithoutExtension(f)).OrderBy(n => n, StringComparer.OrdinalIgnoreCase).ToList();
+            lock (_lock)
+            {
+                if (_list == null) _list = ReadList();
+                return new List<string>(_list);
+            }
+        }
+
+        List<string> ReadList()
+        {
+            var scripted = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            if (Directory.Exists(ScriptsDir))
+                foreach (string d in Directory.GetDirectories(ScriptsDir)) scripted.Add(Path.GetFileName(d));
+            return Directory.GetFiles(DataDir, "*.sqlite").Select(f => Path.GetFileNameWithoutExtension(f))
+                .OrderBy(n => scripted.Contains(n) ? 0 : 1).ThenBy(n => n, StringComparer.OrdinalIgnoreCase).ToList();
         }
 
         // Database names are case-insensitive: use the spelling of the data file or db/ folder.
@@ -134,6 +153,7 @@ namespace SqlServerStandIn
                 }
             }
             File.Move(tmp, PathOf(db));
+            _list = null;
             Console.WriteLine("SQL Server stand-in: created database " + db + (errors > 0 ? " with " + errors + " script error(s)" : ""));
         }
 

@@ -675,6 +675,17 @@ namespace SqlServerStandIn
                         else i = j - 1;
                         continue;
                     }
+                    // OFFSET n ROWS FETCH NEXT m ROWS ONLY -> LIMIT m OFFSET n
+                    if (u == "OFFSET" && i + 2 < e && t[i + 2].IsAny("ROWS", "ROW"))
+                    {
+                        if (i + 7 < e && t[i + 3].Is("FETCH") && t[i + 6].IsAny("ROWS", "ROW") && t[i + 7].Is("ONLY"))
+                        {
+                            sb.Append("LIMIT ").Append(TokenText(t[i + 5])).Append(" OFFSET ").Append(TokenText(t[i + 1])).Append(' ');
+                            i += 7;
+                        }
+                        else { sb.Append("LIMIT -1 OFFSET ").Append(TokenText(t[i + 1])).Append(' '); i += 2; }
+                        continue;
+                    }
                     if ((u == "GETDATE" || u == "SYSDATETIME" || u == "CURRENT_TIMESTAMP" || u == "GETUTCDATE" || u == "SYSUTCDATETIME"))
                     {
                         sb.Append(u.Contains("UTC") ? UtcNow : Now).Append(' ');
