@@ -1,0 +1,125 @@
+// Stands in for DevExpress (DevExpress.XtraEditors.DateEdit): a date picker that can also be empty. EditValue is
+// null or a DateTime; DateTime reads DateTime.MinValue while it is empty. Delete empties it.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class DateEdit : DateTimePicker
+    {
+        private readonly RepositoryItemDateEdit properties;
+        private object editValue;
+        private bool settingValue;
+
+        public DateEdit() : this(new RepositoryItemDateEdit())
+        {
+        }
+
+        // A ribbon edit item hosts a DateEdit over the repository item it was given.
+        internal DateEdit(RepositoryItemDateEdit properties)
+        {
+            this.properties = properties;
+            properties.PropertiesChanged += delegate { EditorHelper.ApplyAppearance(this, properties.Appearance); };
+            ShowEmpty();
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemDateEdit Properties
+        {
+            get { return properties; }
+        }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                object v = value;
+                if (v is string && ((string)v).Trim().Length == 0)
+                    v = null;
+                if (v != null && !(v is DateTime))
+                {
+                    DateTime parsed;
+                    v = DateTime.TryParse(v.ToString(), out parsed) ? (object)parsed : null;
+                }
+                if (v != null && ((DateTime)v < MinDate || (DateTime)v > MaxDate))
+                    v = null;
+                settingValue = true;
+                try
+                {
+                    if (v == null)
+                    {
+                        ShowEmpty();
+                    }
+                    else
+                    {
+                        Format = DateTimePickerFormat.Short;
+                        Value = (DateTime)v;
+                    }
+                }
+                finally
+                {
+                    settingValue = false;
+                }
+                SetEditValue(v);
+            }
+        }
+
+        public DateTime DateTime
+        {
+            get { return editValue is DateTime ? (DateTime)editValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+            if (!settingValue)
+                TakeValue();
+        }
+
+        protected override void OnCloseUp(EventArgs eventargs)
+        {
+            base.OnCloseUp(eventargs);
+            // Picking the date already under the (blank) picker raises no ValueChanged.
+            if (editValue == null)
+                TakeValue();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+            {
+                EditValue = null;
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        private void TakeValue()
+        {
+            Format = DateTimePickerFormat.Short;
+            SetEditValue(Value);
+        }
+
+        private void ShowEmpty()
+        {
+            CustomFormat = " ";
+            Format = DateTimePickerFormat.Custom;
+        }
+
+        private void SetEditValue(object value)
+        {
+            if (Equals(editValue, value))
+                return;
+            editValue = value;
+            if (EditValueChanged != null)
+                EditValueChanged(this, EventArgs.Empty);
+            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+    }
+}
