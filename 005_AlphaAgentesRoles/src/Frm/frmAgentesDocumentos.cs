@@ -2,8 +2,7 @@ using Alpha.DAO.Seguimiento;
 using Alpha.Generica.Dao;
 using Alpha.Generica.Dao.DTO;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
-using Alpha.Util.Helper;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
 using System;
 using System.Collections.Generic;
@@ -209,8 +208,8 @@ namespace Alpha.AgentesRoles.Frm
             LoadCombos();
 
             //Cargo Focus en los controles
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
 
             //Le pongo Titulo al formulario
             setTitulo();
@@ -580,7 +579,7 @@ namespace Alpha.AgentesRoles.Frm
                         string fullPathDestino = System.IO.Path.Combine(pathLocal, filePathDestino);
 
                         //Ir a buscar al archivo y copiarlo al destino
-                        frmCopiarDocumento cp = new frmCopiarDocumento();
+                        Alpha.Seguimiento.frmCopiarDocumento cp = new Alpha.Seguimiento.frmCopiarDocumento();
                         cp.FullPathOrigen = fullPathOrigen;
                         cp.FullPathDestino = fullPathDestino;
                         cp.ShowDialog(this);

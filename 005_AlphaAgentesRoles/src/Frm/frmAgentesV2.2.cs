@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Alpha.Util.Crud;
-using Alpha.Users.Util;
 
 namespace Alpha.AgentesRoles.Frm
 {
@@ -92,7 +91,7 @@ namespace Alpha.AgentesRoles.Frm
         private TableLayoutPanel tableLayoutPanel1;
         private Label lblShort;
         private TabPage tabPage4;
-        private Users.Frm.MyDataGridView dgv;
+        private Alpha.Seguimiento.MyDataGridView dgv;
         private TableLayoutPanel tableLayoutPanel2;
         private TableLayoutPanel tableLayoutPanel3;
         private Button BtnCertificacionModificar;
@@ -182,7 +181,7 @@ namespace Alpha.AgentesRoles.Frm
             this.BtnCertificacionModificar = new System.Windows.Forms.Button();
             this.BtnCertificacionBorrar = new System.Windows.Forms.Button();
             this.BtnIntervencionNuevo = new System.Windows.Forms.Button();
-            this.dgv = new Alpha.Users.Frm.MyDataGridView();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.label4 = new System.Windows.Forms.Label();
             this.chkEnviaMailVencimientoTareas = new System.Windows.Forms.CheckBox();

@@ -7,8 +7,6 @@ using Alpha.Util.Log;
 
 using Alpha.Generica.Dao;
 using Alpha.Generica.Dao.DTO;
-using Alpha.Generica.Dao.Enumeradores;
-using Alpha.Users.Util;
 using System.IO;
 
 namespace Alpha.AgentesRoles.Frm

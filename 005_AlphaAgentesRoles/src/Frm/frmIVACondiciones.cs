@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using Alpha.Util.Log;
 using Alpha.Util;
 using Alpha.Generica.Dao;
-using Alpha.Seguimiento.Helper;
 using Alpha.Util.Crud;
 
 namespace Alpha.AgentesRoles.Frm

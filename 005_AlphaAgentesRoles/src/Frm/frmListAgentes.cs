@@ -359,7 +359,7 @@ namespace Alpha.AgentesRoles.Frm
         {
             if (((HelperPermisos)PermisosFactory.getPermisosClientes()).Alta())
             {
-                Frm.frmAgentes f = new frmAgentes();
+                Frm.frmAgentesV2 f = new frmAgentesV2();
                 f.setFormParent(this, CRUD.Insert);
                 f.ShowDialog();
                 // The child can reach this form through ICRUD and call setCancel; the list is
@@ -393,7 +393,7 @@ namespace Alpha.AgentesRoles.Frm
                 // without a positive Generadorid.
                 if (_index > 0)
                 {
-                    Frm.frmAgentes f = new frmAgentes();
+                    Frm.frmAgentesV2 f = new frmAgentesV2();
                     f.setFormParent(this, CRUD.Update);
                     f.ShowDialog();
 
@@ -419,7 +419,7 @@ namespace Alpha.AgentesRoles.Frm
                 _index = getTagFromSelectedRow();
                 if (_index > 0)
                 {
-                    Frm.frmAgentes f = new frmAgentes();
+                    Frm.frmAgentesV2 f = new frmAgentesV2();
                     f.setFormParent(this, CRUD.Delete);
                     f.ShowDialog();
 

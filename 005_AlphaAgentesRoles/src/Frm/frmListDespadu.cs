@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 
 
-using Alpha.Util.Men;
 using Alpha.Util.Crud;
 using Alpha.Generica.Dao.Helper;
 using Alpha.Generica.Dao;

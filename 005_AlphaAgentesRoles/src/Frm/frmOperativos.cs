@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
 using Alpha.Util.Log;
-using Alpha.Util.Gui;
-using Alpha.Seguimiento.Helper;
+using Alpha.BO.Seguimiento;
 using Alpha.Util;
 using Alpha.Generica.Dao;
 namespace Alpha.AgentesRoles.Frm
@@ -162,8 +161,8 @@ namespace Alpha.AgentesRoles.Frm
         {
             LoadCombos();
             enableToolbar(toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
             
             // In every mode except INSERT, the record is read before the mode switch below. That

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Alpha.Util;
-using Alpha.Seguimiento.Helper;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
 

@@ -1,5 +1,4 @@
 using Alpha.Generica.Dao;
-using Alpha.Seguimiento.Dao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,16 +7,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Alpha.Util.Log;
-using Alpha.Generica.Reportes;
-using Alpha.Util.Report;
 using Alpha.Util.Crud;
-using Alpha.Util.My;
-using Alpha.Usuarios.Frm;
 using Alpha.Util;
-using Alpha.Util.ActiveControls;
-using Alpha.Util.AuxTypes;
-using Alpha.Util.Excepciones;
-using Alpha.Autorizacion;
 
 namespace Alpha.AgentesRoles.Frm
 {

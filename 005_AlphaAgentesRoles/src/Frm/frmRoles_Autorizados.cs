@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Alpha.Util;
 using Alpha.Util.Crud;
 using Alpha.Util.Log;
-using Alpha.Seguimiento.Helper;
 using Alpha.Generica.Dao;
 
 namespace Alpha.AgentesRoles.Frm

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using System.Data;
 using Alpha.Util.Log;
 using Alpha.Generica.Dao;
@@ -208,8 +208,8 @@ namespace Alpha.AgentesRoles.Frm
             enableToolbar(toolStripMenu);
 
             //Decoramos el formulario
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             //cargamos los controles con los datos del modo

@@ -1,4 +1,4 @@
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Crud;
 using Alpha.Generica.Dao;
 using Alpha.Util.Log;
@@ -53,6 +53,7 @@ namespace Alpha.AgentesRoles.Frm
 		public void setFormParent(object f, CRUD modo) {
 			_formParent = f;
 			_modo = modo; 
+			if (f is IParameters && ((IParameters)f).getSelectedObject() is subregimen) _id = ((subregimen)((IParameters)f).getSelectedObject()).id;
 		}
 		
 		public bool getCancel() {
@@ -186,8 +187,8 @@ namespace Alpha.AgentesRoles.Frm
 			//Toolbar
 			enableToolbar(toolStripMenu);
 			//Eventos de los botones
-			DecorateGui.setFocus(this.Controls);
-			DecorateGui.setEnterEventAllControl(this.Controls);
+			HelperVistas.SetFocus(this.Controls);
+			HelperVistas.SetEnterEventAllControl(this.Controls);
 			this.setTitulo();
 			
 			// The plain buttons stay hidden in every mode; the toolbar and the keyboard drive the
@@ -653,7 +654,7 @@ namespace Alpha.AgentesRoles.Frm
 		{
 			try
 			{
-				
+				subregimenDA.subregimenDeleteById(_id);
 			}
 			catch (Exception _Ex) {
 				MyLog.getLog().Error("frmsubregimen->frmDelete() error:"+_Ex.Message); 

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Privenex.Util.Log;
-using Privenex.Util.Gui;
-using Privenex.Util.Tools;
-using Privenex.Util;
-using Privenex.Util.Crud;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Factory;
+using Alpha.Util.Log;
+using Alpha.BO.Seguimiento;
+using Alpha.Util;
+using Alpha.Util.Crud;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Factory;
 
 namespace Privenex.Seguimiento.Test
 {
@@ -240,8 +239,8 @@ namespace Privenex.Seguimiento.Test
         {
             _DemorasDA = SqlFactoryDA.getDemorasDA();
             LoadCombos();
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             // Every mode except INSERT expects the parent to supply the selected record. In INSERT
