@@ -97,13 +97,6 @@ namespace Alpha.AgentesRoles.Frm
                 toolStripMenu.Items.Remove(strBtnSelect);
         }
 
-        private void frmListVendedor_Resize(object sender, EventArgs e)
-        {
-            dgv.Width = ClientSize.Width - 30;
-            dgv.Height = ClientSize.Height - dgv.Top - 30;
-            lblShort.Top = ClientSize.Height - 22;
-        }
-
         /// <summary>
         /// Opens frmVendedor in the given mode; the grid is reloaded unless the dialog was left
         /// without saving.

@@ -32,7 +32,7 @@ namespace Alpha.AgentesRoles.Frm
             // 
             // toolStripMenu
             // 
-            this.toolStripMenu.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.toolStripMenu.ImageScalingSize = new System.Drawing.Size(16, 16);
             this.toolStripMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.strBtnInsert,
             this.strBtnDelete,
@@ -46,46 +46,51 @@ namespace Alpha.AgentesRoles.Frm
             // 
             // strBtnInsert
             // 
-            this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.strBtnInsert.Image = global::Alpha.AgentesRoles.Properties.Resources.Agregar_32;
             this.strBtnInsert.Name = "strBtnInsert";
             this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
+            this.strBtnInsert.Text = "Agregar";
             this.strBtnInsert.ToolTipText = "Agregar";
             this.strBtnInsert.Click += new System.EventHandler(this.strBtnInsert_Click);
             // 
             // strBtnDelete
             // 
-            this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.strBtnDelete.Image = global::Alpha.AgentesRoles.Properties.Resources.Borrar_32;
             this.strBtnDelete.Name = "strBtnDelete";
             this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
+            this.strBtnDelete.Text = "Borrar";
             this.strBtnDelete.ToolTipText = "Borrar";
             this.strBtnDelete.Click += new System.EventHandler(this.strBtnDelete_Click);
             // 
             // strBtnOpen
             // 
-            this.strBtnOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.strBtnOpen.Image = global::Alpha.AgentesRoles.Properties.Resources.Open_32;
             this.strBtnOpen.Name = "strBtnOpen";
             this.strBtnOpen.Size = new System.Drawing.Size(36, 36);
+            this.strBtnOpen.Text = "Modificar";
             this.strBtnOpen.ToolTipText = "Modificar";
             this.strBtnOpen.Click += new System.EventHandler(this.strBtnOpen_Click);
             // 
             // strBtnSelect
             // 
-            this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.strBtnSelect.Image = global::Alpha.AgentesRoles.Properties.Resources.Select_32;
             this.strBtnSelect.Name = "strBtnSelect";
             this.strBtnSelect.Size = new System.Drawing.Size(36, 36);
+            this.strBtnSelect.Text = "Seleccionar";
             this.strBtnSelect.ToolTipText = "Seleccionar";
             this.strBtnSelect.Click += new System.EventHandler(this.strBtnSelect_Click);
             // 
             // strBtnSalir
             // 
-            this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.strBtnSalir.Image = global::Alpha.AgentesRoles.Properties.Resources.Salir_32;
             this.strBtnSalir.Name = "strBtnSalir";
             this.strBtnSalir.Size = new System.Drawing.Size(36, 36);
+            this.strBtnSalir.Text = "Salir";
             this.strBtnSalir.ToolTipText = "Salir";
             this.strBtnSalir.Click += new System.EventHandler(this.strBtnSalir_Click);
             // 
@@ -100,6 +105,7 @@ namespace Alpha.AgentesRoles.Frm
             // 
             // dgv
             // 
+            this.dgv.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.dgv.Location = new System.Drawing.Point(15, 65);
@@ -113,6 +119,7 @@ namespace Alpha.AgentesRoles.Frm
             // 
             // lblShort
             // 
+            this.lblShort.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblShort.AutoSize = true;
             this.lblShort.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblShort.Location = new System.Drawing.Point(15, 468);
@@ -134,7 +141,6 @@ namespace Alpha.AgentesRoles.Frm
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Lista de Subregimenes";
             this.Load += new System.EventHandler(this.frmListsubregimen_Load);
-            this.Resize += new System.EventHandler(this.frmListsubregimen_Resize);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmListsubregimen_KeyDown);
             this.toolStripMenu.ResumeLayout(false);
             this.toolStripMenu.PerformLayout();

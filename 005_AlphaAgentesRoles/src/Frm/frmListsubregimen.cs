@@ -94,13 +94,6 @@ namespace Alpha.AgentesRoles.Frm
                 toolStripMenu.Items.Remove(strBtnSelect);
         }
 
-        private void frmListsubregimen_Resize(object sender, EventArgs e)
-        {
-            dgv.Width = ClientSize.Width - 30;
-            dgv.Height = ClientSize.Height - dgv.Top - 30;
-            lblShort.Top = ClientSize.Height - 22;
-        }
-
         /// <summary>
         /// Opens frmsubregimen in the given mode on the sub-regime in _selectedObject, then reloads
         /// the grid (the dialog does not report whether it saved).
