@@ -345,7 +345,7 @@ namespace Alpha.AgentesRoles.Frm
             // document.
             AgentesDocumentos documento = getTagFromSelectedRowDocumentos();
             setSelectedObject(documento);
-            frm.setParent(this, CRUD.LOAD);
+            frm.setParent(this, CRUD.UPDATE);
             frm.ShowDialog();
 
             // The child clears the flag with cancel(false) to signal that it saved. In that case
