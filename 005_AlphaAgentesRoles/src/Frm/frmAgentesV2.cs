@@ -7,8 +7,6 @@ using Alpha.Util.Log;
 
 using Alpha.Generica.Dao;
 using Alpha.Generica.Dao.DTO;
-using Alpha.Generica.Dao.Enumeradores;
-using Alpha.Users.Util;
 using System.IO;
 
 namespace Alpha.AgentesRoles.Frm
@@ -347,7 +345,7 @@ namespace Alpha.AgentesRoles.Frm
             // document.
             AgentesDocumentos documento = getTagFromSelectedRowDocumentos();
             setSelectedObject(documento);
-            frm.setParent(this, CRUD.LOAD);
+            frm.setParent(this, CRUD.UPDATE);
             frm.ShowDialog();
 
             // The child clears the flag with cancel(false) to signal that it saved. In that case
