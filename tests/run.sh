@@ -4,18 +4,19 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build Alpha.sln -nologo -v q >/tmp/alpha-build.log 2>&1 || { cat /tmp/alpha-build.log; exit 1; }
+exec 9>/tmp/alpha-sqlserver-1433.lock; flock 9   # one run at a time on port 1433
 data=$(mktemp -d)
-SQLSERVER_STANDIN_SCRIPTS="$PWD/db" dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 1433 "$data" >/tmp/alpha-sqlserver.log 2>&1 &
+dotnet build Alpha.sln -nologo -v q >"$data/build.log" 2>&1 || { cat "$data/build.log"; exit 1; }
+SQLSERVER_STANDIN_SCRIPTS="$PWD/db" dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 1433 "$data" >"$data/server.log" 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 1 60); do (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.5; done
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
-xvfb-run -a mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow | tee /tmp/alpha-tests.log
+xvfb-run -a mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow | tee "$data/tests.log"
 rc=${PIPESTATUS[0]}
-total=$(grep -oP 'Total: \K[0-9]+' /tmp/alpha-tests.log | tail -1)
-failed=$(( $(grep -oP 'Failed: \K[0-9]+' /tmp/alpha-tests.log | tail -1) + $(grep -oP 'Errors: \K[0-9]+' /tmp/alpha-tests.log | tail -1) ))
-skipped=$(grep -oP 'Skipped: \K[0-9]+' /tmp/alpha-tests.log | tail -1)
+total=$(grep -aoP 'Total: \K[0-9]+' "$data/tests.log" | tail -1)
+failed=$(( $(grep -aoP 'Failed: \K[0-9]+' "$data/tests.log" | tail -1) + $(grep -aoP 'Errors: \K[0-9]+' "$data/tests.log" | tail -1) ))
+skipped=$(grep -aoP 'Skipped: \K[0-9]+' "$data/tests.log" | tail -1)
 echo "$(( ${total:-0} - failed - ${skipped:-0} )) passed, $failed failed, ${skipped:-0} skipped"
 [ "${total:-0}" -gt 0 ] || exit 1
 exit $rc

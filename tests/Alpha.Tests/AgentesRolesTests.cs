@@ -38,25 +38,25 @@ namespace Alpha.Tests
             }
         }
 
-        [DbFact]
+        [Fact]
         public void CountriesList()
         {
             addChangeDeletePick<frmPaises>(new frmListPaises(), CRUD.LIST, "txtPais");
         }
 
-        [DbFact]
+        [Fact]
         public void ProvincesList()
         {
             addChangeDeletePick<frmProvincias>(new frmListProvincias(), CRUD.LIST, "txtProvincia");
         }
 
-        [DbFact]
+        [Fact]
         public void RolesList()
         {
             addChangeDeletePick<frmRoles>(new frmListRoles(), CRUD.LIST, "txtRol");
         }
 
-        [DbFact]
+        [Fact]
         public void AgentRolesList()
         {
             string agente = "7" + DateTime.Now.Ticks.ToString().Substring(10);
@@ -77,20 +77,20 @@ namespace Alpha.Tests
             }
         }
 
-        [DbFact]
+        [Fact]
         public void IdentityDocumentTypesList()
         {
             addChangeDeletePick<frmTiposDocumentosdeIdentidad>(new frmListTiposDocumentosdeIdentidad(), CRUD.LIST, "txtDocumentoNombre",
                 dialog => ListDriver.SetText(dialog, "txtCodigoFE", "99"));
         }
 
-        [DbFact]
+        [Fact]
         public void VatConditionsList()
         {
             addChangeDeletePick<frmIVACondiciones>(new frmListIVACondiciones(), CRUD.LIST, "txtCondicion");
         }
 
-        [DbFact]
+        [Fact]
         public void SellersListThroughItsEntryClass()
         {
             VendedorDA.VendedorInsert(new Vendedor { Codigo = "V1", Nombre = unique("Vendedor") });

@@ -16,7 +16,7 @@ namespace Alpha.Tests
             return "27" + DateTime.Now.Ticks.ToString().Substring(9);
         }
 
-        [DbFact]
+        [Fact]
         public void AnAddedAgentIsFoundByItsTaxNumberAndAnUnknownNumberFindsNone()
         {
             Agentes agente = new Agentes { Nombre = "Importadora Sur", Documento_Numero = cuit(), Mails = "compras@sur.local", Id_CondIVA = 1 };
@@ -29,7 +29,7 @@ namespace Alpha.Tests
             Assert.Null(new AgentesDABO().selectByCuit("00000000001"));
         }
 
-        [DbFact]
+        [Fact]
         public void DeletingAnAgentTakesItsRolesAway()
         {
             Agentes agente = new Agentes { Nombre = "Cliente a borrar", Documento_Numero = cuit() };
@@ -42,7 +42,7 @@ namespace Alpha.Tests
             Assert.DoesNotContain(Roles_AutorizadosDA.SelectBy(null), r => r.Id_Agente == agente.Generadorid);
         }
 
-        [DbFact]
+        [Fact]
         public void AnAgentsMailSettingsAreKeptOnePerAgent()
         {
             Agentes agente = new Agentes { Nombre = "Cliente con mails", Documento_Numero = cuit() };
