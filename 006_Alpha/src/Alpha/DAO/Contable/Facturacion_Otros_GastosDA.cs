@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Data;
+
+namespace Alpha.DAO.Contable
+{
+    public static class Facturacion_Otros_GastosDA
+    {
+        /// <summary>The folder's lines of this kind, by invoice; an empty list on error (logged).</summary>
+        public static List<Facturacion_Otros_Gastos> SelectByCarpeta(string carpeta)
+        {
+            return ContableDb.select("Facturacion_Otros_GastosDA SelectByCarpeta",
+                "SELECT ComprobanteNombre, N_Comprobante, Concepto, SubTotal, IVA_Gral_orig FROM Facturacion_Otros_Gastos"
+                + " WHERE Carpeta = @Carpeta ORDER BY N_Comprobante, Id",
+                CommandType.Text, carpeta, delegate (IDataRecord dr)
+                {
+                    Facturacion_Otros_Gastos f = new Facturacion_Otros_Gastos();
+                    f.ComprobanteNombre = ContableDb.getString(dr, "ComprobanteNombre");
+                    f.N_Comprobante = ContableDb.getInt(dr, "N_Comprobante");
+                    f.Concepto = ContableDb.getString(dr, "Concepto");
+                    f.SubTotal = ContableDb.getDecimal(dr, "SubTotal");
+                    f.IVA_Gral_orig = ContableDb.getDecimal(dr, "IVA_Gral_orig");
+                    return f;
+                });
+        }
+    }
+}
