@@ -194,5 +194,52 @@ namespace Alpha.Tests
             }
             finally { TestDb.exec(Cs, "DELETE FROM AvisosHistoricos WHERE Interno = @I OR identificador_externo = @I", "@I", interno); }
         }
+        [DbFact]
+        public void ABudgetWithoutFolderPicksTheSintiaFolderFromTheList()
+        {
+            string interno = TestDb.unique("S");
+            CaratulaDA.CaratulaInsertFull(nueva(interno));
+            try
+            {
+                caratula elegida = null;
+                int filas = -1;
+                System.Threading.Thread t = new System.Threading.Thread(() =>
+                {
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                    timer.Interval = 200;
+                    timer.Tick += delegate
+                    {
+                        System.Windows.Forms.Form f = System.Windows.Forms.Application.OpenForms.Count > 0
+                            ? System.Windows.Forms.Application.OpenForms[System.Windows.Forms.Application.OpenForms.Count - 1] : null;
+                        if (f == null || !f.Visible) return;
+                        timer.Stop();
+                        System.Windows.Forms.TextBox filtro = null;
+                        System.Windows.Forms.DataGridView grid = null;
+                        System.Windows.Forms.Button aceptar = null;
+                        foreach (System.Windows.Forms.Control c in f.Controls)
+                        {
+                            if (c is System.Windows.Forms.TextBox) filtro = (System.Windows.Forms.TextBox)c;
+                            if (c is System.Windows.Forms.DataGridView) grid = (System.Windows.Forms.DataGridView)c;
+                            if (c is System.Windows.Forms.Button && c.Text == "Aceptar") aceptar = (System.Windows.Forms.Button)c;
+                        }
+                        filtro.Text = interno;
+                        filas = grid.Rows.Count;
+                        grid.CurrentCell = grid.Rows[0].Cells[0];
+                        aceptar.PerformClick();
+                    };
+                    timer.Start();
+                    elegida = new Alpha.Sintia.Forms.CRUDcaratula().selectcaratula();
+                });
+                t.SetApartmentState(System.Threading.ApartmentState.STA);
+                t.Start();
+                Assert.True(t.Join(30000));
+
+                Assert.Equal(1, filas);
+                Assert.NotNull(elegida);
+                Assert.Equal(interno, elegida.interno);
+                Assert.Equal("PO-77", elegida.identificador_externo);
+            }
+            finally { borrar(interno); }
+        }
     }
 }
