@@ -20,7 +20,7 @@ namespace Alpha.Tests
             TestDb.exec(Cs, "DELETE FROM Rendicion_Otros_Gastos WHERE Carpeta_Numero = @C", "@C", carpeta);
         }
 
-        [DbFact]
+        [Fact]
         public void TheBillingTabReadsAFoldersInvoicesLinesRenderingsAndTheReceiptsThatPaidThem()
         {
             string carpeta = TestDb.unique("C");
@@ -52,7 +52,7 @@ namespace Alpha.Tests
             finally { borrar(carpeta); }
         }
 
-        [DbFact]
+        [Fact]
         public void AFolderWithAnAdvanceHasAccountingMovementsAndAnEmptyOneHasNone()
         {
             string carpeta = TestDb.unique("C");
@@ -67,7 +67,7 @@ namespace Alpha.Tests
             finally { borrar(carpeta); }
         }
 
-        [DbFact]
+        [Fact]
         public void AMissingProcedureIsReportedAsMissing()
         {
             Assert.False(ContableUtil.existSP("sp_no_existe_" + TestDb.unique("P")));

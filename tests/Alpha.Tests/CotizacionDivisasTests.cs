@@ -29,7 +29,7 @@ namespace Alpha.Tests
             return d.ToString("0.######", CultureInfo.CurrentCulture);
         }
 
-        [DbFact]
+        [Fact]
         public void TheRatesButtonLoadsTodaysDollarRateAndTheCurrencysDollarPase()
         {
             DateTime hoy = DateTime.Today;
@@ -47,7 +47,7 @@ namespace Alpha.Tests
             finally { borrar(hoy); }
         }
 
-        [DbFact]
+        [Fact]
         public void TheImportTakesTheRateInForceOnTheOfficializationDate()
         {
             DateTime antes = new DateTime(2001, 3, 1);

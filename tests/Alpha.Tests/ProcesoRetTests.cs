@@ -27,7 +27,7 @@ namespace Alpha.Tests
             TestDb.exec(Cs, "DELETE FROM CARATULA_CARATULA WHERE IDENTIFICADOR_PROPIO = @I", "@I", interno);
         }
 
-        [DbFact]
+        [Fact]
         public void ImportingADeclarationReadsItsHeaderByNumber()
         {
             string interno = TestDb.unique("R");
@@ -53,7 +53,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void AProcessedDeclarationLeavesThePendingLists()
         {
             string interno = TestDb.unique("R");
@@ -72,7 +72,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void ThePickerListsAFoldersDeclarationsByKind()
         {
             string interno = TestDb.unique("R");
@@ -96,7 +96,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void TheMovementsTabShowsTheLatestReleaseAndTheHistory()
         {
             string despacho = TestDb.unique("M");
@@ -115,7 +115,7 @@ namespace Alpha.Tests
             finally { TestDb.exec(Cs, "DELETE FROM MOVIMIENTO_ESTADOS WHERE IDN_DESPACHO = @D", "@D", despacho); }
         }
 
-        [DbFact]
+        [Fact]
         public void AnIntentionIsAvailableOnlyWhileItsLatestStateIsApproved()
         {
             string djai = TestDb.unique("J");

@@ -40,7 +40,7 @@ namespace Alpha.Tests
             return c;
         }
 
-        [DbFact]
+        [Fact]
         public void CreatingAFolderInSintiaAndReadingItBack()
         {
             string interno = TestDb.unique("S");
@@ -69,7 +69,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void TheBasicInsertLeavesTheNewerColumnsEmptyAndRejectsADuplicate()
         {
             string interno = TestDb.unique("S");
@@ -86,7 +86,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void ImportingAFolderReadsItsFiguresReferencesSettlementAndCharges()
         {
             string interno = TestDb.unique("S");
@@ -118,7 +118,7 @@ namespace Alpha.Tests
             finally { borrar(interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void AnIdaFolderCopiesItsParentOnceAndTheSubregimeVariantSetsItsOwn()
         {
             string padre = TestDb.unique("S");
@@ -140,7 +140,7 @@ namespace Alpha.Tests
             finally { borrar(padre, hija, otra); }
         }
 
-        [DbFact]
+        [Fact]
         public void AJbaHeaderIsWrittenOnceAndThenUpdated()
         {
             string interno = TestDb.unique("S");
@@ -166,7 +166,7 @@ namespace Alpha.Tests
             finally { TestDb.exec(Cs, "DELETE FROM JBACaratula WHERE Interno = @I", "@I", interno); }
         }
 
-        [DbFact]
+        [Fact]
         public void TheNoticeSearchMatchesFolderReferenceOrInvoiceAndTheChosenStep()
         {
             string interno = TestDb.unique("S");
@@ -194,7 +194,7 @@ namespace Alpha.Tests
             }
             finally { TestDb.exec(Cs, "DELETE FROM AvisosHistoricos WHERE Interno = @I OR identificador_externo = @I", "@I", interno); }
         }
-        [DbFact]
+        [Fact]
         public void ABudgetWithoutFolderPicksTheSintiaFolderFromTheList()
         {
             string interno = TestDb.unique("S");
