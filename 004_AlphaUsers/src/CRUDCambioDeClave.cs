@@ -1,5 +1,3 @@
-using Alpha.Lib;
-using Alpha.Users.DAO;
 using System.Windows.Forms;
 using Alpha.Users.Frm;
 

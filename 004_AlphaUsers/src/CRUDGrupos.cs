@@ -1,5 +1,5 @@
 using Alpha.Users.Frm;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 
 
 namespace Alpha.Users

@@ -1,5 +1,5 @@
 using Alpha.Users.Frm;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -62,6 +62,7 @@ namespace Alpha.Users
 			return _index;
 		}
 
+		public void setIndex(int value) { _index = value; }
 		public int getID2()
 		{
 			return _index2;

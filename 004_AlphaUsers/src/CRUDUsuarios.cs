@@ -1,7 +1,5 @@
-using Alpha.Lib;
-using Alpha.Users.DAO;
 using Alpha.Users.Frm;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -61,6 +59,7 @@ namespace Alpha.Users
 			return _index;
 		}
 
+		public void setIndex(int value) { _index = value; }
 		public int getID2()
 		{
 			return _index2;

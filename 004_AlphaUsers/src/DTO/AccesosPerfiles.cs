@@ -1,7 +1,6 @@
-using Alpha.Lib;
 using System;
 
-namespace Alpha.Users.DTO
+namespace Alpha.Generica.Dao
 {
     /// <summary>
     /// Access rights of one module for a user; the flags are kept as strings exactly as stored.

@@ -32,7 +32,7 @@ namespace Alpha.Users.Frm
 			this.btnEliminar = new System.Windows.Forms.Button();
 			this.btnModificar = new System.Windows.Forms.Button();
 			this.btnAgregar = new System.Windows.Forms.Button();
-			this.dgv = new MyDataGridView();
+			this.dgv = new Alpha.Seguimiento.MyDataGridView();
 			this.label25 = new System.Windows.Forms.Label();
 			this.lblShort = new System.Windows.Forms.Label();
 			this.lblDescripcion = new System.Windows.Forms.Label();
@@ -223,7 +223,7 @@ namespace Alpha.Users.Frm
         private System.Windows.Forms.Button btnEliminar;
         private System.Windows.Forms.Button btnModificar;
         private System.Windows.Forms.Button btnAgregar;
-        private MyDataGridView dgv;
+        private Alpha.Seguimiento.MyDataGridView dgv;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.Label lblShort;
         private System.Windows.Forms.Label lblDescripcion;

@@ -1,4 +1,5 @@
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
 using Alpha.Users.DTO;
 using Alpha.Users.Properties;
 using System;
@@ -63,6 +64,7 @@ namespace Alpha.Users.Frm
         {
             return _index;
         }
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {
             return _index2;

@@ -6,6 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Alpha.Users.Helper;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.Generica.Dao;
 
 using Alpha.Users.DTO;
 using Alpha.Users.Properties;
@@ -41,10 +44,11 @@ namespace Alpha.Users.Frm
         public Boolean getCancel() { return _cancel; }
         public void setCancel(Boolean cancel) { _cancel = cancel; }
 		public int getID() { return this._index; }
+        public void setIndex(int value) { _index = value; }
         public int getID2() { return this._index2; }
 		int _id;
 		private ICRUD _formParent;
-		private Alpha.Users.Helper.CRUD _modo;
+		private Alpha.Util.Crud.CRUD _modo;
 		private AccesosPerfiles _AccesosPerfiles = null;
         private System.ComponentModel.IContainer components = null;
 

@@ -4,7 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Alpha.Users.DTO;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.Generica.Dao;
 
 namespace Alpha.Users.Frm
 {
@@ -68,6 +70,7 @@ namespace Alpha.Users.Frm
             return _index;
         }
 
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {
             return _index2;

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Alpha.Users.Lib;
 using Alpha.Users.Properties;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 using log4net;
 
 namespace Alpha.Users.Frm {
@@ -38,7 +37,7 @@ namespace Alpha.Users.Frm {
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new MyDataGridView();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.label25 = new System.Windows.Forms.Label();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();

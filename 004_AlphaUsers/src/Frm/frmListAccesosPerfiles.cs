@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Alpha.Users.DTO;
-using Alpha.Users.Helper;
-using Alpha.Users.Lib;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
 using Alpha.Users.Properties;
 using log4net;
 
@@ -23,7 +23,7 @@ namespace Alpha.Users.Frm
         ToolStripButton strBtnOpen;
 		ToolStripButton strBtnSalir;
         ToolStripButton strBtnSelect;
-		MyDataGridView dgv;
+		Alpha.Seguimiento.MyDataGridView dgv;
 #endregion
 #region CRUD Propiedades
         public void setRet(int ret)        {            _value = ret;        }
@@ -45,6 +45,7 @@ namespace Alpha.Users.Frm
         public bool getCancel() { return _cancel; }
         public void setCancel(bool cancel) { _cancel = cancel; }
         public int getID() { return _index; }
+        public void setIndex(int value) { _index = value; }
         public int getID2() { return _index2; }
         private bool _cancel   = false;
         private int _index  = -1;
@@ -258,8 +259,8 @@ namespace Alpha.Users.Frm
 
         private void frmListAccesosPerfiles_Load(object sender, EventArgs e)
         {
-            // The list is only filled by the insert, update and delete paths. On first load it is
-            // still null unless it was set elsewhere, so the grid opens with headers only.
+            // The rows are read on load as after an insert, update or delete.
+            _listAccesosPerfiles = Alpha.Users.DTO.AccesosPerfilesDA.SelectBy(_formParent);
             llenarGrilla(_listAccesosPerfiles);
             doResize();
             if (_modo == CRUD.List)

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 using Alpha.Users.DTO;
 
 namespace Alpha.Users.Frm
@@ -60,6 +60,7 @@ namespace Alpha.Users.Frm
         /// _index has to be set before that child is created.
         /// </summary>
         public int getID() { return this._index; }
+        public void setIndex(int value) { _index = value; }
         public int getID2() { return this._index2; }
 
 

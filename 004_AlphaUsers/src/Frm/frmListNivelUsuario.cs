@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Users.DTO;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 
 namespace Alpha.Users.Frm
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Users.DTO;
-using Alpha.Users.Helper;
+using Alpha.Util.Crud;
 
 
 namespace Alpha.Users.Frm
@@ -68,6 +68,7 @@ namespace Alpha.Users.Frm
         {
             return _index;
         }
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {
             return _index2;

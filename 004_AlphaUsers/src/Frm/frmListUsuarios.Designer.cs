@@ -19,7 +19,7 @@ namespace Alpha.Users.Frm
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new MyDataGridView();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.label25 = new System.Windows.Forms.Label();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();
@@ -216,6 +216,6 @@ namespace Alpha.Users.Frm
         private System.Windows.Forms.ToolStripButton strBtnOpen;
         private System.Windows.Forms.ToolStripButton strBtnSalir;
         private System.Windows.Forms.ToolStripButton strBtnSelect;
-        private MyDataGridView dgv;
+        private Alpha.Seguimiento.MyDataGridView dgv;
     }
 }

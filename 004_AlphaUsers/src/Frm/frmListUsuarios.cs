@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Users.Helper;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
 using Alpha.Users.DTO;
 
 namespace Alpha.Users.Frm
@@ -18,6 +20,7 @@ namespace Alpha.Users.Frm
         public Boolean getCancel() { return _cancel; }
         public void setCancel(Boolean cancel) { _cancel = cancel; }
         public int getID() { return _index; }
+        public void setIndex(int value) { _index = value; }
         public int getID2() { return _index2; }
 
         private ICRUD _formParent;

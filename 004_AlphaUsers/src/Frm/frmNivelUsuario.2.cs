@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Alpha.Users.Frm
 {
-    public partial class frmNivelUsuario : Form,Helper.ICRUD
+    public partial class frmNivelUsuario : Form,Alpha.Util.Crud.ICRUD
     {
         /// <summary>
         /// Returns 1 on success and on failure alike, so frmEnter always closes after an update,
@@ -30,7 +30,7 @@ namespace Alpha.Users.Frm
             }
             catch ( Exception ex )
             {
-				Helper.MyLog.getLog().Error("frmNivelUsuario->frmUpdate() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmNivelUsuario->frmUpdate() error:" + ex.Message);
                 MessageBox.Show( ex.Message, "frmNivelUsuario->frmUpdate()" );
                 return 1;
             }
@@ -62,7 +62,7 @@ namespace Alpha.Users.Frm
             }
             catch ( Exception ex )
             {
-				Helper.MyLog.getLog().Error("frmNivelUsuario->frmInsert() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmNivelUsuario->frmInsert() error:" + ex.Message);
                 MessageBox.Show( ex.Message, "frmNivelUsuario->frmInsert" );
                 return -1;
             }
@@ -86,7 +86,7 @@ namespace Alpha.Users.Frm
             }
             catch ( Exception ex )
             {
-				Helper.MyLog.getLog().Error("frmNivelUsuario->frmDelete() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmNivelUsuario->frmDelete() error:" + ex.Message);
                 MessageBox.Show( ex.Message, "frmNivelUsuario->frmDelete()" );
             }
             finally
@@ -115,12 +115,12 @@ namespace Alpha.Users.Frm
                 {
                     // With no row for _id the mode becomes Insert, so a later frmEnter inserts
                     // instead of updating.
-                    _modo = Helper.CRUD.Insert;
+                    _modo = Alpha.Util.Crud.CRUD.Insert;
                 }
             }
             catch ( Exception ex )
             {
-				Helper.MyLog.getLog().Error("frmNivelUsuario->frmLoad() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmNivelUsuario->frmLoad() error:" + ex.Message);
                 MessageBox.Show( ex.Message, "frmNivelUsuario->frmLoad()" );
             }
             finally
@@ -140,7 +140,7 @@ namespace Alpha.Users.Frm
         /// Builds 13 text columns by hand, 45 pixels each; the cell writes below fill them by
         /// position, so the column order and the value order must stay matched.
         /// </summary>
-        private void llenarGrilla(DataGridView dgv, List<Alpha.Users.DTO.Usuarios> _listUsuarios)
+        private void llenarGrilla(DataGridView dgv, List<Alpha.Generica.Dao.Usuarios> _listUsuarios)
         {
             dgv.Rows.Clear();
             dgv.Columns.Clear();
@@ -215,7 +215,7 @@ namespace Alpha.Users.Frm
             Int32 cont = 0;
             if (_listUsuarios != null)
             {
-                foreach (Alpha.Users.DTO.Usuarios _usuarios in _listUsuarios)
+                foreach (Alpha.Generica.Dao.Usuarios _usuarios in _listUsuarios)
                 {
                     dgv.Rows.Add();
                     // The row Tag keeps Generadorid, which getTagFromSelectedRow reads back.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Alpha.Users.Frm
 {
-    public partial class frmNivelUsuario : Form, Helper.ICRUD
+    public partial class frmNivelUsuario : Form, Alpha.Util.Crud.ICRUD
     {
         /// <summary>
         /// Holds the record read by frmLoad; frmLoad sets it to null when no row exists for _id, so
@@ -18,8 +18,8 @@ namespace Alpha.Users.Frm
         /// </summary>
         private int _id;
         private bool _cancel = false;
-        private Helper.ICRUD _formParent;
-        private Helper.CRUD _modo;
+        private Alpha.Util.Crud.ICRUD _formParent;
+        private Alpha.Util.Crud.CRUD _modo;
         /// <summary>
         /// getID() and getID2() return these; nothing in this class changes them from -1.
         /// </summary>
@@ -35,7 +35,7 @@ namespace Alpha.Users.Frm
         /// Must be called before the form is shown: the Load handler reads _modo, and frmEnter
         /// calls _formParent without a null check.
         /// </summary>
-        public void setFormParent(Helper.ICRUD f, Helper.CRUD modo)
+        public void setFormParent(Alpha.Util.Crud.ICRUD f, Alpha.Util.Crud.CRUD modo)
         {
             _formParent = f;
             _modo = modo;
@@ -55,6 +55,7 @@ namespace Alpha.Users.Frm
         {
             return _index;
         }
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {
             return _index2;
@@ -69,7 +70,7 @@ namespace Alpha.Users.Frm
         /// True only when every bit of value is set in _toolbar, so a combined mask removes each
         /// flagged item in turn.
         /// </summary>
-        private bool isToolBar( Helper.eToolBar _toolbar,Helper. eToolBar value )
+        private bool isToolBar( Alpha.Util.Crud.eToolBar _toolbar,Alpha.Util.Crud.eToolBar value )
         {
             return ( _toolbar & value ) == value;
         }
@@ -83,63 +84,63 @@ namespace Alpha.Users.Frm
         /// Removes each toolbar item whose flag is set in the mask. Items are taken off the strip
         /// for good, not hidden.
         /// </summary>
-        protected void RemoveItemToolBar(Helper.eToolBar _toolbar )
+        protected void RemoveItemToolBar(Alpha.Util.Crud.eToolBar _toolbar )
         {
-            if ( isToolBar( _toolbar, Helper.eToolBar.Open ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Open ) )
             {
                 RemoveItemToolBar( "strBtnOpen" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Insert ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Insert ) )
             {
                 RemoveItemToolBar( "strBtnInsert" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Delete ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Delete ) )
             {
                 RemoveItemToolBar( "strBtnDelete" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Update ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Update ) )
             {
                 RemoveItemToolBar( "strBtnUpdate" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Save ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Save ) )
             {
                 RemoveItemToolBar( "strBtnSave" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.List ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.List ) )
             {
                 // The List flag maps to an empty name, so it removes only an item whose name is
                 // empty.
                 RemoveItemToolBar( "" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Search ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Search ) )
             {
                 RemoveItemToolBar( "strBtnSearch" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Print ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Print ) )
             {
                 RemoveItemToolBar( "strBtnPrint" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Close ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Close ) )
             {
                 RemoveItemToolBar( "strBtnSalir" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.Select ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.Select ) )
             {
                 RemoveItemToolBar( "strBtnSelect" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.EmailGo ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.EmailGo ) )
             {
                 RemoveItemToolBar( "strBtnEmailGo" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.EditSchedule ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.EditSchedule ) )
             {
                 RemoveItemToolBar( "strBtnEditSchedule" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.DeleteSchedule ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.DeleteSchedule ) )
             {
                 RemoveItemToolBar( "strBtnDeleteSchedule" );
             }
-            if ( isToolBar( _toolbar, Helper.eToolBar.AddSchedule ) )
+            if ( isToolBar( _toolbar, Alpha.Util.Crud.eToolBar.AddSchedule ) )
             {
                 RemoveItemToolBar( "strBtnAddSchedule" );
             }
@@ -153,69 +154,69 @@ namespace Alpha.Users.Frm
         {
             switch (_modo)
             {
-                case Helper.CRUD.Select:
+                case Alpha.Util.Crud.CRUD.Select:
                     // Select mode keeps only Close and Select.
                     RemoveItemToolBar(
-                        Helper.eToolBar.Open
-                        | Helper.eToolBar.Insert 
-                        | Helper.eToolBar.Delete
-                        | Helper.eToolBar.Update 
-                        | Helper.eToolBar.Save
-                        | Helper.eToolBar.List
-                        | Helper.eToolBar.Search 
-                        | Helper.eToolBar.Print 
-                        | Helper.eToolBar.EmailGo
-                        | Helper.eToolBar.EditSchedule 
-                        | Helper.eToolBar.DeleteSchedule 
-                        | Helper.eToolBar.AddSchedule);
+                        Alpha.Util.Crud.eToolBar.Open
+                        | Alpha.Util.Crud.eToolBar.Insert 
+                        | Alpha.Util.Crud.eToolBar.Delete
+                        | Alpha.Util.Crud.eToolBar.Update 
+                        | Alpha.Util.Crud.eToolBar.Save
+                        | Alpha.Util.Crud.eToolBar.List
+                        | Alpha.Util.Crud.eToolBar.Search 
+                        | Alpha.Util.Crud.eToolBar.Print 
+                        | Alpha.Util.Crud.eToolBar.EmailGo
+                        | Alpha.Util.Crud.eToolBar.EditSchedule 
+                        | Alpha.Util.Crud.eToolBar.DeleteSchedule 
+                        | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Helper.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Insert:
                     // Insert mode keeps Insert and Close, so strBtnInsert stays available.
                     RemoveItemToolBar(
-                        Helper.eToolBar.Open 
-                        | Helper.eToolBar.Delete 
-                        | Helper.eToolBar.Update 
-                        | Helper.eToolBar.Save 
-                        | Helper.eToolBar.Select
-                        | Helper.eToolBar.List 
-                        | Helper.eToolBar.Search
-                        | Helper.eToolBar.Print 
-                        | Helper.eToolBar.EmailGo
-                        | Helper.eToolBar.EditSchedule 
-                        | Helper.eToolBar.DeleteSchedule 
-                        | Helper.eToolBar.AddSchedule);
+                        Alpha.Util.Crud.eToolBar.Open 
+                        | Alpha.Util.Crud.eToolBar.Delete 
+                        | Alpha.Util.Crud.eToolBar.Update 
+                        | Alpha.Util.Crud.eToolBar.Save 
+                        | Alpha.Util.Crud.eToolBar.Select
+                        | Alpha.Util.Crud.eToolBar.List 
+                        | Alpha.Util.Crud.eToolBar.Search
+                        | Alpha.Util.Crud.eToolBar.Print 
+                        | Alpha.Util.Crud.eToolBar.EmailGo
+                        | Alpha.Util.Crud.eToolBar.EditSchedule 
+                        | Alpha.Util.Crud.eToolBar.DeleteSchedule 
+                        | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Update:
                     // Update mode keeps Update and Close.
                     RemoveItemToolBar(
-                        Helper.eToolBar.Open 
-                        | Helper.eToolBar.Insert 
-                        | Helper.eToolBar.Delete 
-                        | Helper.eToolBar.Save 
-                        | Helper.eToolBar.Select
-                        | Helper.eToolBar.List 
-                        | Helper.eToolBar.Search 
-                        | Helper.eToolBar.Print 
-                        | Helper.eToolBar.EmailGo
-                        | Helper.eToolBar.EditSchedule 
-                        | Helper.eToolBar.DeleteSchedule 
-                        | Helper.eToolBar.AddSchedule);
+                        Alpha.Util.Crud.eToolBar.Open 
+                        | Alpha.Util.Crud.eToolBar.Insert 
+                        | Alpha.Util.Crud.eToolBar.Delete 
+                        | Alpha.Util.Crud.eToolBar.Save 
+                        | Alpha.Util.Crud.eToolBar.Select
+                        | Alpha.Util.Crud.eToolBar.List 
+                        | Alpha.Util.Crud.eToolBar.Search 
+                        | Alpha.Util.Crud.eToolBar.Print 
+                        | Alpha.Util.Crud.eToolBar.EmailGo
+                        | Alpha.Util.Crud.eToolBar.EditSchedule 
+                        | Alpha.Util.Crud.eToolBar.DeleteSchedule 
+                        | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     // Delete mode keeps Delete and Close.
                     RemoveItemToolBar(
-                        Helper.eToolBar.Open 
-                        | Helper.eToolBar.Insert 
-                        | Helper.eToolBar.Update 
-                        | Helper.eToolBar.Save 
-                        | Helper.eToolBar.Select
-                        | Helper.eToolBar.List 
-                        | Helper.eToolBar.Search 
-                        | Helper.eToolBar.Print 
-                        | Helper.eToolBar.EmailGo
-                        | Helper.eToolBar.EditSchedule 
-                        | Helper.eToolBar.DeleteSchedule 
-                        | Helper.eToolBar.AddSchedule);
+                        Alpha.Util.Crud.eToolBar.Open 
+                        | Alpha.Util.Crud.eToolBar.Insert 
+                        | Alpha.Util.Crud.eToolBar.Update 
+                        | Alpha.Util.Crud.eToolBar.Save 
+                        | Alpha.Util.Crud.eToolBar.Select
+                        | Alpha.Util.Crud.eToolBar.List 
+                        | Alpha.Util.Crud.eToolBar.Search 
+                        | Alpha.Util.Crud.eToolBar.Print 
+                        | Alpha.Util.Crud.eToolBar.EmailGo
+                        | Alpha.Util.Crud.eToolBar.EditSchedule 
+                        | Alpha.Util.Crud.eToolBar.DeleteSchedule 
+                        | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
             }
             return;
@@ -226,19 +227,19 @@ namespace Alpha.Users.Frm
             lblShort.Text = "[ESC] Salir " ;
             switch (_modo)
             {
-                case Helper.CRUD.Select:
+                case Alpha.Util.Crud.CRUD.Select:
                     lblShort.Text += "- [F11] Guardar Cambios y Salir";
                     lblTitulo.Text = "Modificando la Tarea Seleccionada.";
                     break;
-                case Helper.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Insert:
                     lblShort.Text += "- [F11] Agregar y Salir";
                     lblTitulo.Text = "Agregando Nueva Tarea." ;
                     break;
-                case Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Update:
                     lblShort.Text += "- [F11] Guardar Cambios y Salir";
                     lblTitulo.Text = "Modificando la Tarea Seleccionada.";
                     break;
-                case Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     lblShort.Text += "- [DEL] Borrar y Salir";
                     lblTitulo.Text = "Borrando la Tarea Seleccionada.";
                     break;
@@ -262,16 +263,16 @@ namespace Alpha.Users.Frm
             btnUpdate.Visible = false;
             switch (_modo)
             {
-                case Helper.CRUD.Insert:
-                case Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Update:
                     // Always true inside this case when the mode is Update, so only Update and
                     // Delete load the record; Insert starts with empty fields.
-                    if (_modo != Helper.CRUD.Insert)
+                    if (_modo != Alpha.Util.Crud.CRUD.Insert)
                     {
                         frmLoad();
                     }
                     break;
-                case Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     frmLoad(); 
                     break;
 
@@ -368,27 +369,27 @@ namespace Alpha.Users.Frm
         {
             switch (_modo)
             {
-                case Helper.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Insert:
                     if (frmInsert() >= 0)
                     {
                         _formParent.setCancel(false);
                         Close();
                     }
                     break;
-                case Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Update:
                     if (frmUpdate() >= 0)
                     {
                         _formParent.setCancel(false);
                         Close();
                     }
                     break;
-                case Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     // Delete closes through frmClose, which sets cancel back to true after
                     // frmDelete cleared it, so the parent sees a delete as cancelled.
                     frmDelete();
                     frmClose();
                     break;
-                case Helper.CRUD.Select:
+                case Alpha.Util.Crud.CRUD.Select:
                     // Select mode saves by inserting, the same as Insert mode.
                     if (frmInsert() >= 0)
                     {

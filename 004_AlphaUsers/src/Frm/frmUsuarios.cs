@@ -1,5 +1,8 @@
 using Alpha.Users.DTO;
 using Alpha.Users.Helper;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.Generica.Dao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,9 +12,9 @@ using System.Windows.Forms;
 
 namespace Alpha.Users.Frm
 {
-    public class frmUsuarios : Form, Alpha.Users.Helper.ICRUD
+    public class frmUsuarios : Form, Alpha.Util.Crud.ICRUD
     {
-        private Alpha.Users.DTO.Usuarios _Usuarios = null;
+        private Alpha.Generica.Dao.Usuarios _Usuarios = null;
 
         private Dictionary<decimal, AccesosPerfiles> _dicAccesosPerfiles = null;
 
@@ -20,11 +23,11 @@ namespace Alpha.Users.Frm
         private int _index = -1;
         private int _index2 = -1;
         private int _value = -1;
-        private Alpha.Users.Helper.ICRUD _formParent;
-        private Alpha.Users.Helper.CRUD _modo;
+        private Alpha.Util.Crud.ICRUD _formParent;
+        private Alpha.Util.Crud.CRUD _modo;
 
         private System.ComponentModel.IContainer components = null;
-        private MyDataGridView dgvAccesosPerfiles;
+        private Alpha.Seguimiento.MyDataGridView dgvAccesosPerfiles;
         private System.Windows.Forms.ComboBox cboNivelId;
         private System.Windows.Forms.Label lblNivelId;
         private System.Windows.Forms.ComboBox cboGrupoid;
@@ -68,25 +71,25 @@ namespace Alpha.Users.Frm
             lblShort.Text = "[ESC] Salir ";
             switch (this._modo)
             {
-                case Alpha.Users.Helper.CRUD.Select:
+                case Alpha.Util.Crud.CRUD.Select:
                     {
                         lblShort.Text += "- [F11] Guardar Cambios y Salir";
                         lblTitulo.Text = "Modificando la Tarea Seleccionada.";
                         return;
                     }
-                case Alpha.Users.Helper.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Insert:
                     {
                         lblShort.Text += "- [F11] Agregar y Salir";
                         lblTitulo.Text = "Agregando Nueva Tarea.";
                         return;
                     }
-                case Alpha.Users.Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Update:
                     {
                         lblShort.Text += "- [F11] Guardar Cambios y Salir";
                         lblTitulo.Text = "Modificando la Tarea Seleccionada.";
                         return;
                     }
-                case Alpha.Users.Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     {
                         lblShort.Text += "- [F11] Borrar y Salir";
                         lblTitulo.Text = "Borrando la Tarea Seleccionada.";
@@ -108,7 +111,7 @@ namespace Alpha.Users.Frm
         {
             return _value;
         }
-        public void setFormParent(Alpha.Users.Helper.ICRUD f, Alpha.Users.Helper.CRUD modo)
+        public void setFormParent(Alpha.Util.Crud.ICRUD f, Alpha.Util.Crud.CRUD modo)
         {
             _formParent = f;
             _modo = modo;
@@ -126,6 +129,7 @@ namespace Alpha.Users.Frm
         {
             return _index;
         }
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {
             return _index2;
@@ -143,7 +147,7 @@ namespace Alpha.Users.Frm
         /// <param name="_toolbar"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        private bool isToolBar(Alpha.Users.Helper.eToolBar _toolbar, Alpha.Users.Helper.eToolBar value)
+        private bool isToolBar(Alpha.Util.Crud.eToolBar _toolbar, Alpha.Util.Crud.eToolBar value)
         {
             return (_toolbar & value) == value;
         }
@@ -158,35 +162,35 @@ namespace Alpha.Users.Frm
         /// <summary>
         /// Quita de la barra, los botones pasados por parametros
         /// </summary>
-        protected void RemoveItemToolBar(Alpha.Users.Helper.eToolBar _toolbar)
+        protected void RemoveItemToolBar(Alpha.Util.Crud.eToolBar _toolbar)
         {
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Open))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Open))
                 RemoveItemToolBar("strBtnOpen");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Insert))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Insert))
                 RemoveItemToolBar("strBtnInsert");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Delete))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Delete))
                 RemoveItemToolBar("strBtnDelete");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Update))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Update))
                 RemoveItemToolBar("strBtnUpdate");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Save))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Save))
                 RemoveItemToolBar("strBtnSave");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.List))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.List))
                 RemoveItemToolBar("");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Search))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Search))
                 RemoveItemToolBar("strBtnSearch");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Print))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Print))
                 RemoveItemToolBar("strBtnPrint");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Close))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Close))
                 RemoveItemToolBar("strBtnSalir");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.Select))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.Select))
                 RemoveItemToolBar("strBtnSelect");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.EmailGo))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.EmailGo))
                 RemoveItemToolBar("strBtnEmailGo");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.EditSchedule))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.EditSchedule))
                 RemoveItemToolBar("strBtnEditSchedule");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.DeleteSchedule))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.DeleteSchedule))
                 RemoveItemToolBar("strBtnDeleteSchedule");
-            if (isToolBar(_toolbar, Alpha.Users.Helper.eToolBar.AddSchedule))
+            if (isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.AddSchedule))
                 RemoveItemToolBar("strBtnAddSchedule");
         }
         /// <summary>
@@ -196,25 +200,25 @@ namespace Alpha.Users.Frm
         {
             switch (_modo)
             {
-                case Alpha.Users.Helper.CRUD.Select:
-                    this.RemoveItemToolBar(Alpha.Users.Helper.eToolBar.Open | Alpha.Users.Helper.eToolBar.Insert | Alpha.Users.Helper.eToolBar.Delete | Alpha.Users.Helper.eToolBar.Update | Alpha.Users.Helper.eToolBar.Save
-                    | Alpha.Users.Helper.eToolBar.List | Alpha.Users.Helper.eToolBar.Search | Alpha.Users.Helper.eToolBar.Print | Alpha.Users.Helper.eToolBar.EmailGo
-                    | Alpha.Users.Helper.eToolBar.EditSchedule | Alpha.Users.Helper.eToolBar.DeleteSchedule | Alpha.Users.Helper.eToolBar.AddSchedule);
+                case Alpha.Util.Crud.CRUD.Select:
+                    this.RemoveItemToolBar(Alpha.Util.Crud.eToolBar.Open | Alpha.Util.Crud.eToolBar.Insert | Alpha.Util.Crud.eToolBar.Delete | Alpha.Util.Crud.eToolBar.Update | Alpha.Util.Crud.eToolBar.Save
+                    | Alpha.Util.Crud.eToolBar.List | Alpha.Util.Crud.eToolBar.Search | Alpha.Util.Crud.eToolBar.Print | Alpha.Util.Crud.eToolBar.EmailGo
+                    | Alpha.Util.Crud.eToolBar.EditSchedule | Alpha.Util.Crud.eToolBar.DeleteSchedule | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Alpha.Users.Helper.CRUD.Insert:
-                    this.RemoveItemToolBar(Alpha.Users.Helper.eToolBar.Open | Alpha.Users.Helper.eToolBar.Delete | Alpha.Users.Helper.eToolBar.Update | Alpha.Users.Helper.eToolBar.Save
-                    | Alpha.Users.Helper.eToolBar.Select | Alpha.Users.Helper.eToolBar.List | Alpha.Users.Helper.eToolBar.Search | Alpha.Users.Helper.eToolBar.Print | Alpha.Users.Helper.eToolBar.EmailGo
-                    | Alpha.Users.Helper.eToolBar.EditSchedule | Alpha.Users.Helper.eToolBar.DeleteSchedule | Alpha.Users.Helper.eToolBar.AddSchedule);
+                case Alpha.Util.Crud.CRUD.Insert:
+                    this.RemoveItemToolBar(Alpha.Util.Crud.eToolBar.Open | Alpha.Util.Crud.eToolBar.Delete | Alpha.Util.Crud.eToolBar.Update | Alpha.Util.Crud.eToolBar.Save
+                    | Alpha.Util.Crud.eToolBar.Select | Alpha.Util.Crud.eToolBar.List | Alpha.Util.Crud.eToolBar.Search | Alpha.Util.Crud.eToolBar.Print | Alpha.Util.Crud.eToolBar.EmailGo
+                    | Alpha.Util.Crud.eToolBar.EditSchedule | Alpha.Util.Crud.eToolBar.DeleteSchedule | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Alpha.Users.Helper.CRUD.Update:
-                    this.RemoveItemToolBar(Alpha.Users.Helper.eToolBar.Open | Alpha.Users.Helper.eToolBar.Insert | Alpha.Users.Helper.eToolBar.Delete | Alpha.Users.Helper.eToolBar.Save
-                    | Alpha.Users.Helper.eToolBar.Select | Alpha.Users.Helper.eToolBar.List | Alpha.Users.Helper.eToolBar.Search | Alpha.Users.Helper.eToolBar.Print | Alpha.Users.Helper.eToolBar.EmailGo
-                    | Alpha.Users.Helper.eToolBar.EditSchedule | Alpha.Users.Helper.eToolBar.DeleteSchedule | Alpha.Users.Helper.eToolBar.AddSchedule);
+                case Alpha.Util.Crud.CRUD.Update:
+                    this.RemoveItemToolBar(Alpha.Util.Crud.eToolBar.Open | Alpha.Util.Crud.eToolBar.Insert | Alpha.Util.Crud.eToolBar.Delete | Alpha.Util.Crud.eToolBar.Save
+                    | Alpha.Util.Crud.eToolBar.Select | Alpha.Util.Crud.eToolBar.List | Alpha.Util.Crud.eToolBar.Search | Alpha.Util.Crud.eToolBar.Print | Alpha.Util.Crud.eToolBar.EmailGo
+                    | Alpha.Util.Crud.eToolBar.EditSchedule | Alpha.Util.Crud.eToolBar.DeleteSchedule | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
-                case Alpha.Users.Helper.CRUD.Delete:
-                    this.RemoveItemToolBar(Alpha.Users.Helper.eToolBar.Open | Alpha.Users.Helper.eToolBar.Insert | Alpha.Users.Helper.eToolBar.Update | Alpha.Users.Helper.eToolBar.Save
-                    | Alpha.Users.Helper.eToolBar.Select | Alpha.Users.Helper.eToolBar.List | Alpha.Users.Helper.eToolBar.Search | Alpha.Users.Helper.eToolBar.Print | Alpha.Users.Helper.eToolBar.EmailGo
-                    | Alpha.Users.Helper.eToolBar.EditSchedule | Alpha.Users.Helper.eToolBar.DeleteSchedule | Alpha.Users.Helper.eToolBar.AddSchedule);
+                case Alpha.Util.Crud.CRUD.Delete:
+                    this.RemoveItemToolBar(Alpha.Util.Crud.eToolBar.Open | Alpha.Util.Crud.eToolBar.Insert | Alpha.Util.Crud.eToolBar.Update | Alpha.Util.Crud.eToolBar.Save
+                    | Alpha.Util.Crud.eToolBar.Select | Alpha.Util.Crud.eToolBar.List | Alpha.Util.Crud.eToolBar.Search | Alpha.Util.Crud.eToolBar.Print | Alpha.Util.Crud.eToolBar.EmailGo
+                    | Alpha.Util.Crud.eToolBar.EditSchedule | Alpha.Util.Crud.eToolBar.DeleteSchedule | Alpha.Util.Crud.eToolBar.AddSchedule);
                     break;
                 default:
                     break;
@@ -240,21 +244,21 @@ namespace Alpha.Users.Frm
 
             switch (_modo)
             {
-                case Alpha.Users.Helper.CRUD.Insert:
-                    _Usuarios = new Alpha.Users.DTO.Usuarios();
+                case Alpha.Util.Crud.CRUD.Insert:
+                    _Usuarios = new Alpha.Generica.Dao.Usuarios();
 
                     loadNewModulos();
                     llenarGrilla(dgvAccesosPerfiles, _dicAccesosPerfiles);
                     break;
-                case Alpha.Users.Helper.CRUD.Update:
-                    _Usuarios = DTO.UsuariosDA.UsuariosSelectById((decimal)_id);
+                case Alpha.Util.Crud.CRUD.Update:
+                    _Usuarios = Alpha.Generica.Dao.UsuariosDA.UsuariosSelectById((decimal)_id);
 
                     this.loadModulos();
                     llenarGrilla(dgvAccesosPerfiles, _dicAccesosPerfiles);
 
                     frmLoad();
                     break;
-                case Alpha.Users.Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     this.btnModificarAccesosPerfiles.Visible = false;
                     frmLoad();
                     this.loadModulos();
@@ -286,7 +290,7 @@ namespace Alpha.Users.Frm
             {
                 ap = new AccesosPerfiles();
                 ap.ModuloID = modulo.Id_Modulo;
-                ap.Creadopor = DTO.Factory.getUsuarios().Usuarioid;
+                ap.Creadopor = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                 ap.Modificacion = "1";
                 ap.Alta = "1";
                 ap.Autorizacion = "1";
@@ -420,7 +424,7 @@ namespace Alpha.Users.Frm
         {
             switch (_modo)
             {
-                case Alpha.Users.Helper.CRUD.Select:
+                case Alpha.Util.Crud.CRUD.Select:
                     {
                         if (this.frmInsert() >= 0)
                         {
@@ -429,7 +433,7 @@ namespace Alpha.Users.Frm
                         }
                         break;
                     }
-                case Alpha.Users.Helper.CRUD.Insert:
+                case Alpha.Util.Crud.CRUD.Insert:
                     {
                         if (this.frmInsert() >= 0)
                         {
@@ -438,7 +442,7 @@ namespace Alpha.Users.Frm
                         }
                         break;
                     }
-                case Alpha.Users.Helper.CRUD.Update:
+                case Alpha.Util.Crud.CRUD.Update:
                     {
                         if (this.frmUpdate() >= 0)
                         {
@@ -447,7 +451,7 @@ namespace Alpha.Users.Frm
                         }
                         break;
                     }
-                case Alpha.Users.Helper.CRUD.Delete:
+                case Alpha.Util.Crud.CRUD.Delete:
                     {
                         this.frmDelete();
                         Close();
@@ -605,7 +609,7 @@ namespace Alpha.Users.Frm
             }
             else
             {
-                if (HelperValidation.isValidEmail(txtEmail.Text))
+                if (Alpha.Util.Validation.isValidEmail(txtEmail.Text))
                 {
                     errorProvider1.SetError(txtEmail, "");
                 }
@@ -757,9 +761,11 @@ namespace Alpha.Users.Frm
                 m.From = new System.Net.Mail.MailAddress(sFrom);
                 m.To.Add(sTo);
                 m.Subject = sSubject;
+                m.Body = "";
 
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(smtpServer);
                 client.EnableSsl = false;
+                if (portSll > 0) client.Port = portSll;
                 if (useSll == true)
                 {
                     client.EnableSsl = true;
@@ -827,7 +833,7 @@ namespace Alpha.Users.Frm
             this.txtSmtpPuerto = new System.Windows.Forms.TextBox();
             this.chkSmtpEnableSsl = new System.Windows.Forms.CheckBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.dgvAccesosPerfiles = new Alpha.Users.Frm.MyDataGridView();
+            this.dgvAccesosPerfiles = new Alpha.Seguimiento.MyDataGridView();
             this.lblSmtpServer = new System.Windows.Forms.Label();
             this.txtSmtpServer = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -1290,11 +1296,11 @@ namespace Alpha.Users.Frm
                 txtUsuarioSmtp_Validating(null, null);
                 txtPasswordSmtp_Validating(null, null);
 
-                if (HelperValidation.isValidForm(this.Controls, errorProvider1))
+                if (Alpha.Util.Validation.isValidForm(this.Controls, errorProvider1))
                 {
                     if (_Usuarios == null)
                     {
-                        _Usuarios = new Alpha.Users.DTO.Usuarios();
+                        _Usuarios = new Alpha.Generica.Dao.Usuarios();
                     }
 
                     _Usuarios.Usuarioid = _id;
@@ -1370,11 +1376,11 @@ namespace Alpha.Users.Frm
             this.txtUsuarioSmtp_Validating(null, null);
             this.txtPasswordSmtp_Validating(null, null);
 
-            if (HelperValidation.isValidForm(this.Controls, errorProvider1))
+            if (Alpha.Util.Validation.isValidForm(this.Controls, errorProvider1))
             {
                 try
                 {
-                    Alpha.Users.DTO.Usuarios _Usuarios = new Alpha.Users.DTO.Usuarios();
+                    Alpha.Generica.Dao.Usuarios _Usuarios = new Alpha.Generica.Dao.Usuarios();
                     _Usuarios.Usuarioid = _id;
                     if (this.cboNivelId.SelectedItem != null)
                     {
@@ -1469,7 +1475,7 @@ namespace Alpha.Users.Frm
             try
             {
                 _Usuarios = null;
-                _Usuarios = Alpha.Users.DTO.UsuariosDA.UsuariosSelectById((decimal)_id);
+                _Usuarios = Alpha.Generica.Dao.UsuariosDA.UsuariosSelectById((decimal)_id);
 
                 if (_Usuarios != null)
                 {

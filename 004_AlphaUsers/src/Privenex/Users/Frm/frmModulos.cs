@@ -4,10 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.Users.DTO;
-using Privenex.Users.Helper;
+using Alpha.Users.DTO;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
 
-namespace Privenex.Users.Frm
+namespace Alpha.Users.Frm
 {
     /// <summary>
     /// Dialog for one Modulos record; the mode and record id come from the calling window through
@@ -26,7 +27,7 @@ namespace Privenex.Users.Frm
             return this._value;
         }
 
-        public void setFormParent(ICRUD f, Privenex.Users.Helper.CRUD modo)
+        public void setFormParent(ICRUD f, Alpha.Util.Crud.CRUD modo)
         {
             this._formParent = f;
             this._modo = modo;
@@ -45,6 +46,7 @@ namespace Privenex.Users.Frm
         public int getID()
         {return this._index;}
 
+        public void setIndex(int value) { _index = value; }
         public int getID2()
         {return this._index2;}
 #endregion
@@ -96,7 +98,7 @@ namespace Privenex.Users.Frm
         /// True only when every bit of value is set in _toolbar, so a value combining flags needs
         /// all of them.
         /// </summary>
-        private bool isToolBar(Privenex.Users.Helper.eToolBar _toolbar, Privenex.Users.Helper.eToolBar value)
+        private bool isToolBar(Alpha.Util.Crud.eToolBar _toolbar, Alpha.Util.Crud.eToolBar value)
         {
             return (_toolbar & value) == value;
         }
@@ -111,7 +113,7 @@ namespace Privenex.Users.Frm
         /// Removes the toolbar buttons whose flags are set; flags are checked one at a time, so any
         /// combination works.
         /// </summary>
-        protected void RemoveItemToolBar(Privenex.Users.Helper.eToolBar _toolbar)
+        protected void RemoveItemToolBar(Alpha.Util.Crud.eToolBar _toolbar)
         {   //Elimino el contenido del objeto toolbar
             if (isToolBar(_toolbar, eToolBar.Open))
                 RemoveItemToolBar("strBtnOpen");
@@ -369,7 +371,7 @@ namespace Privenex.Users.Frm
         {
             // Only sets or clears the warning icon; e.Cancel is never set, so focus can still
             // leave a bad value.
-            if (Privenex.Users.Helper.HelperValidation.isValidNumeric(this.txtCreadopor.Text))
+            if (Alpha.Util.Validation.isValidNumeric(this.txtCreadopor.Text))
             {
                 errorProvider1.SetError(this.txtCreadopor, "");
             }
@@ -381,7 +383,7 @@ namespace Privenex.Users.Frm
 
         private void txtModificadopor_Validating(object sender, CancelEventArgs e)
         {
-            if (Privenex.Users.Helper.HelperValidation.isValidNumeric(this.txtModificadopor.Text))
+            if (Alpha.Util.Validation.isValidNumeric(this.txtModificadopor.Text))
             {
                 errorProvider1.SetError(this.txtModificadopor, "");
             }
@@ -596,7 +598,7 @@ namespace Privenex.Users.Frm
             // strBtnInsert
             // 
             this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnInsert.Image = global::Privenex.Users.Properties.Resources.Agregar_32;
+            this.strBtnInsert.Image = global::Alpha.Users.Properties.Resources.Agregar_32;
             this.strBtnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnInsert.Name = "strBtnInsert";
             this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
@@ -607,7 +609,7 @@ namespace Privenex.Users.Frm
             // strBtnDelete
             // 
             this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnDelete.Image = global::Privenex.Users.Properties.Resources.Borrar_32;
+            this.strBtnDelete.Image = global::Alpha.Users.Properties.Resources.Borrar_32;
             this.strBtnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnDelete.Name = "strBtnDelete";
             this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
@@ -618,7 +620,7 @@ namespace Privenex.Users.Frm
             // strBtnUpdate
             // 
             this.strBtnUpdate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnUpdate.Image = global::Privenex.Users.Properties.Resources.Actualizar_32;
+            this.strBtnUpdate.Image = global::Alpha.Users.Properties.Resources.Actualizar_32;
             this.strBtnUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnUpdate.Name = "strBtnUpdate";
             this.strBtnUpdate.Size = new System.Drawing.Size(36, 36);
@@ -628,7 +630,7 @@ namespace Privenex.Users.Frm
             // strBtnSalir
             // 
             this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSalir.Image = global::Privenex.Users.Properties.Resources.Salir_32;
+            this.strBtnSalir.Image = global::Alpha.Users.Properties.Resources.Salir_32;
             this.strBtnSalir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSalir.Name = "strBtnSalir";
             this.strBtnSalir.Size = new System.Drawing.Size(36, 36);
@@ -694,7 +696,7 @@ namespace Privenex.Users.Frm
                 // move the record to another id.
                 _Modulos.Id_Modulo = _id;
                 _Modulos.Modulo = this.txtModulo.Text;
-                Privenex.Users.DTO.ModulosDA.ModulosUpDate(_Modulos);
+                Alpha.Users.DTO.ModulosDA.ModulosUpDate(_Modulos);
 
                 // Marks the action as not cancelled only after the save call returns without
                 // throwing.
@@ -733,7 +735,7 @@ namespace Privenex.Users.Frm
 
                 // The data layer's return value is passed straight back; frmEnter closes the form
                 // only when it is zero or greater, and -1 from the catch keeps the form open.
-                return Privenex.Users.DTO.ModulosDA.ModulosInsert(_Modulos);
+                return Alpha.Users.DTO.ModulosDA.ModulosInsert(_Modulos);
 
             }
             catch (Exception ex)
@@ -755,7 +757,7 @@ namespace Privenex.Users.Frm
             {       //Doy de Baja
                     // Errors are only logged and shown; callers always close the form afterwards,
                     // whether or not the delete worked.
-                    Privenex.Users.DTO.ModulosDA.ModulosDeleteById(_id);
+                    Alpha.Users.DTO.ModulosDA.ModulosDeleteById(_id);
             }
             catch (Exception ex)
             {
@@ -776,7 +778,7 @@ namespace Privenex.Users.Frm
                 // Cleared first so that a failed lookup leaves _Modulos null rather than holding
                 // the previous record; frmUpdate then builds a fresh object.
                 _Modulos = null;
-                _Modulos =  Privenex.Users.DTO.ModulosDA.ModulosSelectById(_id);
+                _Modulos =  Alpha.Users.DTO.ModulosDA.ModulosSelectById(_id);
                 if (_Modulos != null)
                 {  
                     // Numbers are shown with ToString and read back with Convert.ToDecimal, both
@@ -818,7 +820,7 @@ namespace Privenex.Users.Frm
         }
         // -------------------
         /// Carga en la grilla los registros de Accesos Perfiles recibidos
-        private void llenarGrilla( DataGridView dgv, List<Privenex.Users.DTO.AccesosPerfiles> _listAccesosPerfiles)
+        private void llenarGrilla( DataGridView dgv, List<Alpha.Generica.Dao.AccesosPerfiles> _listAccesosPerfiles)
         {
             dgv.Rows.Clear();
             dgv.Columns.Clear();
@@ -907,7 +909,7 @@ namespace Privenex.Users.Frm
             int x = 0;
             if (_listAccesosPerfiles!= null)
             {
-                foreach (Privenex.Users.DTO.AccesosPerfiles _AccesosPerfiles in _listAccesosPerfiles)
+                foreach (Alpha.Generica.Dao.AccesosPerfiles _AccesosPerfiles in _listAccesosPerfiles)
                 {
                     dgv.Rows.Add();
                     // The row Tag keeps Generadorid so getTagFromSelectedRow can return the id
