@@ -89,6 +89,59 @@ namespace Alpha.Tests
         }
 
         [UsersDbFact]
+        public void UserScreenGrantsAModuleFromThePickerAndTogglesItsRights()
+        {
+            AssertFormValidationReturns();
+            SignInAsAdmin();
+            Usuarios usuario = NewUser("permisos " + Suffix());
+            frmListUsuarios list = new frmListUsuarios();
+            list.setFormParent(new CRUDUsuarios(), CRUD.List);
+            list.Show();
+            try
+            {
+                Ui.SelectRow(list, usuario.UsuarioNombre);
+                Ui.Dialogs(() => list.frmUpdate(),
+                    Ui.Step<frmUsuarios>(f =>
+                    {
+                        Ui.Text(f, "txtUsuarioSmtp", "smtp");
+                        Ui.Text(f, "txtPasswordSmtp", "smtp");
+                        DataGridView permisos = (DataGridView)f.Controls.Find("dgvAccesosPerfiles", true)[0];
+                        permisos.Focus();
+                        Assert.True(permisos.Focused);
+                        Ui.Handler(f, "frmUsuarios_KeyDown", new KeyEventArgs(Keys.Insert));
+
+                        Assert.Equal("Clientes", Convert.ToString(permisos.Rows[0].Cells[0].Value));
+                        permisos.CurrentCell = permisos.Rows[0].Cells[5];
+                        Ui.Handler(f, "dgvAccesosPerfiles_CellClick", new DataGridViewCellEventArgs(5, 0), permisos);
+                        f.frmEnter();
+                    }),
+                    Ui.Step<frmListModulos>(f =>
+                    {
+                        Ui.SelectRow(f, "Clientes");
+                        f.frmSelect();
+                    }),
+                    Ui.Step<frmAccesosPerfiles>(f =>
+                    {
+                        Assert.Equal("Clientes", Ui.Get(f, "cboModuloID"));
+                        ((CheckBox)f.Controls.Find("chkAutorizacion", true)[0]).Checked = true;
+                        ((CheckBox)f.Controls.Find("chkConsulta", true)[0]).Checked = true;
+                        ((CheckBox)f.Controls.Find("chkAlta", true)[0]).Checked = true;
+                        ((ToolStrip)f.Controls.Find("toolStripMenu", true)[0]).Items["strBtnSelect"].PerformClick();
+                    }));
+
+                Assert.NotNull(Factory.getLoginByUsuario(usuario.UsuarioSmartID, "clave"));
+                AccesosPerfiles clientes = Factory.getAccesosPerfilesPorModulo(116);
+                Assert.Equal(new[] { "1", "1", "1", "0", "1" }, new[] { clientes.Autorizacion, clientes.Consulta, clientes.Alta, clientes.Modificacion, clientes.Baja });
+            }
+            finally
+            {
+                list.Close();
+                SignInAsAdmin();
+                DeleteUser(usuario);
+            }
+        }
+
+        [UsersDbFact]
         public void UserListWithoutAddAndDeleteRightsOffersNeither()
         {
             Usuarios usuario = NewUser("solo consulta");
@@ -475,10 +528,35 @@ namespace Alpha.Tests
         /// </summary>
         public static void Dialog<T>(Action open, Action<T> act) where T : Form
         {
+            Dialogs(open, Step(act));
+        }
+
+        public static KeyValuePair<Type, Action<Form>> Step<T>(Action<T> act) where T : Form
+        {
+            return new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f));
+        }
+
+        /// <summary>
+        /// As Dialog, for a call that shows several modal forms one after another (or one inside
+        /// another): each step acts on the next form of its type to be shown.
+        /// </summary>
+        public static void Dialogs(Action open, params KeyValuePair<Type, Action<Form>>[] steps)
+        {
             Exception error = null;
-            bool seen = false;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            int next = 0;
+            List<Form> handled = new List<Form>();
+            List<Timer> timers = new List<Timer>();
+            EventHandler tick = null;
+            // A timer does not tick again while its handler runs, so each step starts a new timer
+            // first: that one answers the dialogs the step itself opens.
+            Action startTimer = delegate
+            {
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += tick;
+                timers.Add(timer);
+                timer.Start();
+            };
+            tick = delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -487,12 +565,14 @@ namespace Alpha.Tests
                         error = error ?? new Exception("Unexpected message: " + MessageText(f));
                         f.Close();
                     }
-                    else if (!seen && f is T && f.Visible)
+                    else if (next < steps.Length && steps[next].Key.IsInstanceOfType(f) && f.Visible && !handled.Contains(f))
                     {
-                        seen = true;
+                        handled.Add(f);
+                        Action<Form> act = steps[next++].Value;
+                        startTimer();
                         try
                         {
-                            act((T)f);
+                            act(f);
                         }
                         catch (Exception ex)
                         {
@@ -500,25 +580,28 @@ namespace Alpha.Tests
                         }
                         if (f.Visible && !f.IsDisposed)
                         {
-                            error = error ?? new Exception(typeof(T).Name + " stayed open");
+                            error = error ?? new Exception(f.GetType().Name + " stayed open");
                             f.Close();
                         }
                     }
                 }
             };
-            timer.Start();
+            startTimer();
             try
             {
                 open();
             }
             finally
             {
-                timer.Stop();
-                timer.Dispose();
+                foreach (Timer timer in timers)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
             }
             if (error != null)
                 throw new Exception(error.Message, error);
-            Assert.True(seen, typeof(T).Name + " was not shown");
+            Assert.True(next == steps.Length, "Not every dialog was shown: " + next + " of " + steps.Length);
         }
 
         /// <summary>
@@ -561,6 +644,16 @@ namespace Alpha.Tests
         {
             System.Reflection.FieldInfo field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             return field != null ? Convert.ToString(field.GetValue(f)) : f.Text;
+        }
+
+        /// <summary>
+        /// Calls the form's event handler as the control (the form when none is given) raising the
+        /// event would.
+        /// </summary>
+        public static void Handler(Form f, string handler, EventArgs e, object sender = null)
+        {
+            f.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { sender ?? f, e });
         }
 
         public static void Text(Form f, string name, string value)
