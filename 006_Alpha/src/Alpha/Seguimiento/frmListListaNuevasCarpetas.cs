@@ -1,4 +1,3 @@
-using Alpha.DAO.Presupuesto;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -58,7 +57,7 @@ namespace Alpha.Seguimiento
                 }
                 dgv.Rows[e.RowIndex].Selected = true;
             }
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1) _index = ((ListaNuevasCarpetas)dgv.Rows[e.RowIndex].Tag).Id;
         }
         private ListaNuevasCarpetas getTagFromSelectedRow()
         {

@@ -39,18 +39,23 @@ namespace Alpha.DAO.Seguimiento
         }
 
         /// <summary>
-        /// Saves the exchange rate and the settings a screen may change; gives the rows saved, -1
-        /// on error.
+        /// The row of that Id, read now (not the kept Parametro); null when there is none or it
+        /// cannot be read.
+        /// </summary>
+        public static Parametros ParametrosSelectById(int id)
+        {
+            return DbMap.First<Parametros>("SELECT * FROM Parametros WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every setting of the row (by its Id); Parametro is read again on its next use.
+        /// Gives the rows saved, -1 on error.
         /// </summary>
         public static int ParametrosUpDate(Parametros parametros)
         {
-            int rows = DbMap.Execute(
-                "UPDATE Parametros SET TipoDeCambio = @TipoDeCambio, PathDocumentos = @PathDocumentos, " +
-                "MaxSizeAdjuntos = @MaxSizeAdjuntos WHERE Id = @Id",
-                "@TipoDeCambio", parametros.TipoDeCambio, "@PathDocumentos", parametros.PathDocumentos,
-                "@MaxSizeAdjuntos", parametros.MaxSizeAdjuntos, "@Id", parametros.Id);
+            int rows = DbMap.UpdateAll("Parametros", parametros);
             if (rows > 0)
-                _parametro = parametros;
+                _parametro = null;
             return rows;
         }
     }
