@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using System.Windows.Forms;
-using SeguimientoDaoDll;
 using SeguimientoProcesoRet;
 using System.Diagnostics;
 using System.IO;

@@ -287,7 +287,7 @@ namespace Alpha.BO.Seguimiento
                 string despacho = so.Despacho;
                 // A despacho missing from CARATULA_CARATULA gives a null caratula, which throws in
                 // the path lookup. Only the error is logged, and the next operation continues.
-                SeguimientoProcesoRet.CARATULA_CARATULA caratulaRet = CARATULA_CARATULADA.SelectByDESPACHO(despacho);
+                SeguimientoProcesoRet.CARATULA_CARATULA caratulaRet = CARATULA_CARATULADA.SelectByDespacho(despacho);
                 String fullPathOrigen = obtenerPathPdfConsultaOperaciones(caratulaRet);
                 Logger.Debug("fullPathOrigen:" + fullPathOrigen);
                 if (fullPathOrigen == null)

@@ -16,6 +16,8 @@ CREATE TABLE SeguimientoEstado1 (
     Cliente varchar(255) NULL,
     Cuit varchar(255) NULL,
     Telefono varchar(255) NULL,
+    eMail varchar(255) NULL,
+    Contacto varchar(255) NULL,
     VendedorComprador varchar(255) NULL,
     Despachante varchar(255) NULL,
     VuestraReferencia varchar(255) NULL,
@@ -85,6 +87,7 @@ CREATE TABLE Operaciones (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdServicio int NOT NULL DEFAULT 0,
     Nombre varchar(255) NULL,
+    Descripcion varchar(255) NULL,
     Prefijo varchar(255) NULL,
     Sufijo varchar(255) NULL,
     Enable int NOT NULL DEFAULT 0,
@@ -115,7 +118,7 @@ INSERT INTO Servicios (Nombre, PrefijoCodigo, SufijoCodigo, Visible, [Orden]) VA
 GO
 INSERT INTO Servicios (Nombre, PrefijoCodigo, SufijoCodigo, Visible, [Orden]) VALUES ('Exportaciones', 'X', '', 1, 2)
 GO
-INSERT INTO Operaciones (IdServicio, Nombre, Prefijo, Sufijo, Enable) VALUES (1, 'IMPO', 'I', '', 1)
+INSERT INTO Operaciones (IdServicio, Nombre, Descripcion, Prefijo, Sufijo, Enable) VALUES (1, 'IMPO', 'IMPO', 'I', '', 1)
 GO
-INSERT INTO Operaciones (IdServicio, Nombre, Prefijo, Sufijo, Enable) VALUES (2, 'EXPO', 'E', '', 1)
+INSERT INTO Operaciones (IdServicio, Nombre, Descripcion, Prefijo, Sufijo, Enable) VALUES (2, 'EXPO', 'EXPO', 'E', '', 1)
 GO

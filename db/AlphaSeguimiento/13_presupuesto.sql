@@ -12,12 +12,16 @@ CREATE TABLE SeguimientoPresuConceptos (
     ValorD decimal(18,4) NOT NULL DEFAULT 0,
     Gravado int NOT NULL DEFAULT 0,
     IdTipoDeCambio int NOT NULL DEFAULT 0,
-    Visible int NOT NULL DEFAULT 0
+    Visible int NOT NULL DEFAULT 0,
+    Pesos int NOT NULL DEFAULT 0,
+    Iva decimal(18,4) NOT NULL DEFAULT 0,
+    CategoriaConcepto varchar(10) NULL
 )
 GO
 CREATE TABLE SeguimientoPresuLiquidacion (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdPresupuesto int NOT NULL DEFAULT 0,
+    Codigo varchar(50) NULL,
     Descripcion varchar(255) NULL,
     [Value] decimal(18,4) NOT NULL DEFAULT 0,
     TipoLiquidacion varchar(255) NULL
@@ -34,12 +38,16 @@ CREATE TABLE MailPresupuestoConceptos (
     ValorP decimal(18,4) NOT NULL DEFAULT 0,
     ValorD decimal(18,4) NOT NULL DEFAULT 0,
     Gravado int NOT NULL DEFAULT 0,
-    IdTipoDeCambio int NOT NULL DEFAULT 0
+    IdTipoDeCambio int NOT NULL DEFAULT 0,
+    Pesos int NOT NULL DEFAULT 0,
+    Iva decimal(18,4) NOT NULL DEFAULT 0,
+    CategoriaConcepto varchar(10) NULL
 )
 GO
 CREATE TABLE MailPresupuestoLiquidacion (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdPresupuestoMail int NOT NULL DEFAULT 0,
+    Codigo varchar(50) NULL,
     Descripcion varchar(255) NULL,
     [Value] decimal(18,4) NOT NULL DEFAULT 0,
     TipoLiquidacion varchar(255) NULL

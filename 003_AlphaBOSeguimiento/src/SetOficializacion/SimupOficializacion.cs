@@ -43,7 +43,7 @@ namespace Alpha.BO.Seguimiento.SetOficializacion
         /// Links an already resolved declaration without the folder, duplicate or free record
         /// checks done in DispararSimupSetOficializacionV2.
         /// </summary>
-        public static bool  DispararSimupSetOficializacionV3(SimupOficializaciones so)
+        public static bool  DispararSimupSetOficializacionV3(SimupOficializacones so)
         {
             MyLog.getLog().Debug("Inicio DispararSimupSetOficializacionV3");
 

@@ -55,6 +55,29 @@ namespace Alpha.DAO.Seguimiento
             }
         }
 
+        /// <summary>
+        /// The rows of a parameterised SELECT as a DataTable named tableName; null on error.
+        /// </summary>
+        public static DataTable Table(string tableName, string sql, params object[] parameters)
+        {
+            try
+            {
+                using (SqlConnection connection = Configuracion.Connection)
+                using (SqlCommand command = Command(connection, sql, parameters))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    DataTable table = new DataTable(tableName);
+                    adapter.Fill(table);
+                    return table;
+                }
+            }
+            catch (Exception e)
+            {
+                MyLog.getLog().Error("[DA Table]:" + sql + "\n" + e.Message);
+                return null;
+            }
+        }
+
         public static T First<T>(string sql, params object[] parameters) where T : class, new()
         {
             List<T> list = Select<T>(sql, parameters);
@@ -147,6 +170,26 @@ namespace Alpha.DAO.Seguimiento
                 parameters.Add(columnValue(property.GetValue(entity, null)));
             }
             return Insert("INSERT INTO " + table + " ([" + string.Join("], [", columns) + "]) VALUES (@" +
+                string.Join(", @", columns) + ")", parameters.ToArray());
+        }
+
+        /// <summary>
+        /// INSERT of every public property of the entity, Id included (tables keyed by the
+        /// folder's Id); gives the rows added, or -1 on error.
+        /// </summary>
+        public static int InsertWithId(string table, object entity)
+        {
+            List<string> columns = new List<string>();
+            List<object> parameters = new List<object>();
+            foreach (PropertyInfo property in entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!property.CanRead || !property.CanWrite)
+                    continue;
+                columns.Add(property.Name);
+                parameters.Add("@" + property.Name);
+                parameters.Add(columnValue(property.GetValue(entity, null)));
+            }
+            return Execute("INSERT INTO " + table + " ([" + string.Join("], [", columns) + "]) VALUES (@" +
                 string.Join(", @", columns) + ")", parameters.ToArray());
         }
 

@@ -16,5 +16,8 @@ namespace Alpha.DAO.Seguimiento
         public decimal ValorD { get; set; }
         public int Gravado { get; set; }
         public int IdTipoDeCambio { get; set; }
+        public int Pesos { get; set; }
+        public decimal Iva { get; set; }
+        public string CategoriaConcepto { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace Alpha.DAO.Seguimiento
     {
         public int Id { get; set; }
         public int IdPresupuestoMail { get; set; }
+        public string Codigo { get; set; }
         public string Descripcion { get; set; }
         public decimal Value { get; set; }
         public string TipoLiquidacion { get; set; }

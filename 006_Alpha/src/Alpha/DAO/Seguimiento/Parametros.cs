@@ -26,6 +26,9 @@ namespace Alpha.DAO.Seguimiento
         public int AutoArchivoEnable { get; set; }
         public int DocumentosEnable { get; set; }
         public string ConnectionStringAutoArchivo { get; set; }
+        public string ConnectionStringProcesoRet { get; set; }
+        public string ConnectionStringContable { get; set; }
+        public string ConnectionStringSintia { get; set; }
         public string UrlEnviarArchivos { get; set; }
 
         public string SmtpServer { get; set; }

@@ -22,6 +22,8 @@ namespace Alpha.DAO.Seguimiento
         public string Cliente { get; set; }
         public string Cuit { get; set; }
         public string Telefono { get; set; }
+        public string eMail { get; set; }
+        public string Contacto { get; set; }
         public string VendedorComprador { get; set; }
         public string Despachante { get; set; }
         public string VuestraReferencia { get; set; }

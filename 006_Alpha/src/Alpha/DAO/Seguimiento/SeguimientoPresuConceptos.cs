@@ -17,5 +17,8 @@ namespace Alpha.DAO.Seguimiento
         public int Gravado { get; set; }
         public int IdTipoDeCambio { get; set; }
         public int Visible { get; set; }
+        public int Pesos { get; set; }
+        public decimal Iva { get; set; }
+        public string CategoriaConcepto { get; set; }
     }
 }

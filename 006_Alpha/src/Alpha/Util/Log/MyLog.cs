@@ -18,5 +18,14 @@ namespace Alpha.Util.Log
             }
             return _log;
         }
+
+        /// <summary>
+        /// A named log (e.g. "CREACION_CARPETAS", "Agentes"), under the same configuration.
+        /// </summary>
+        public static ILog getLog(string name)
+        {
+            getLog();
+            return LogManager.GetLogger(name);
+        }
     }
 }

@@ -22,5 +22,14 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.Select<Operaciones>("SELECT * FROM Operaciones WHERE Baja = @Baja ORDER BY Nombre", "@Baja", baja);
         }
+
+        /// <summary>
+        /// The operations of the service, given (baja 1) or not given (baja 0) de baja.
+        /// </summary>
+        public List<Operaciones> selectBy(int baja, int idServicio)
+        {
+            return DbMap.Select<Operaciones>("SELECT * FROM Operaciones WHERE Baja = @Baja AND IdServicio = @IdServicio ORDER BY Nombre",
+                "@Baja", baja, "@IdServicio", idServicio);
+        }
     }
 }

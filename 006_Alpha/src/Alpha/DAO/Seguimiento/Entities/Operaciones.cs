@@ -10,6 +10,7 @@ namespace Alpha.DAO.Seguimiento.Entities
         public int Id { get; set; }
         public int IdServicio { get; set; }
         public string Nombre { get; set; }
+        public string Descripcion { get; set; }
         public string Prefijo { get; set; }
         public string Sufijo { get; set; }
         public int Enable { get; set; }

@@ -14,5 +14,25 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static TareasDA getTareasDA() { return new TareasDA(); }
         public static TemplateDA getTemplateDA() { return new TemplateDA(); }
         public static EstadosDA getEstadosDA() { return new EstadosDA(); }
+        public static ReportesDA getReportesDA() { return new ReportesDA(); }
+        public static DashBoardDA getDashBoardDA() { return new DashBoardDA(); }
+        public static AduanasDA getAduanasDA() { return new AduanasDA(); }
+        public static DivisasDA getDivisasDA() { return new DivisasDA(); }
+        public static CondicionVentaDA getCondicionVentaDA() { return new CondicionVentaDA(); }
+        public static TipoLiquidacionDA getTipoLiquidacionDA() { return new TipoLiquidacionDA(); }
+        public static LogSendMailTareaDA getLogSendMailTareaDA() { return new LogSendMailTareaDA(); }
+        public static EstadoOperacionDA getEstadoOperacionDA() { return new EstadoOperacionDA(); }
+        public static SimupOficializaconesDA getSimupOficializaconesDA() { return new SimupOficializaconesDA(); }
+        public static TemplateEngineDA getTemplateEngineDA() { return new TemplateEngineDA(); }
+        public static SeguimientoOperacionesDA getSeguimientoOperacionesDA() { return new SeguimientoOperacionesDA(); }
+        public static V_DatosTransferenciaSolicitudDA getV_DatosTransferenciaSolicitudDA() { return new V_DatosTransferenciaSolicitudDA(); }
+        public static SeguimientoEstadoDjaiDA getSeguimientoEstadoDjaiDA() { return new SeguimientoEstadoDjaiDA(); }
+        public static EstadosDjaiDA getEstadosDjaiDA() { return new EstadosDjaiDA(); }
+        public static EstadosLnaDA getEstadosLnaDA() { return new EstadosLnaDA(); }
+        public static SeguimientoServicio1DA getSeguimientoServicio1DA() { return new SeguimientoServicio1DA(); }
+        public static SeguimientoServicio2DA getSeguimientoServicio2DA() { return new SeguimientoServicio2DA(); }
+        public static SeguimientoServicio3DA getSeguimientoServicio3DA() { return new SeguimientoServicio3DA(); }
+        public static SeguimientoServicio4DA getSeguimientoServicio4DA() { return new SeguimientoServicio4DA(); }
+        public static SeguimientoServicio5DA getSeguimientoServicio5DA() { return new SeguimientoServicio5DA(); }
     }
 }

@@ -1,0 +1,16 @@
+namespace Alpha.DAO.Seguimiento.Entities
+{
+    /// <summary>
+    /// A state of an import declaration (table EstadosDjai).
+    /// </summary>
+    public class EstadosDjai
+    {
+        public int Id { get; set; }
+        public string Descripcion { get; set; }
+
+        public override string ToString()
+        {
+            return Descripcion;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Alpha.DAO.Seguimiento
+{
+    public static class SeguimientoEstado4DA
+    {
+        public static SeguimientoEstado4 SeguimientoEstado4SelectById(int id)
+        {
+            return DbMap.First<SeguimientoEstado4>("SELECT * FROM SeguimientoEstado4 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Adds the declaration row of the folder (Id = the folder's Id); gives the rows added, -1 on error.
+        /// </summary>
+        public static int SeguimientoEstado4Insert(SeguimientoEstado4 estado)
+        {
+            return DbMap.InsertWithId("SeguimientoEstado4", estado);
+        }
+    }
+}

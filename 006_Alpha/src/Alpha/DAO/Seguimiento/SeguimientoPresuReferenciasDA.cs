@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace Alpha.DAO.Seguimiento
+{
+    public static class SeguimientoPresuReferenciasDA
+    {
+        public static List<SeguimientoPresuReferencias> SelectByIdPresupuesto(int idPresupuesto)
+        {
+            return DbMap.Select<SeguimientoPresuReferencias>("SELECT * FROM SeguimientoPresuReferencias WHERE IdPresupuesto = @IdPresupuesto ORDER BY Id",
+                "@IdPresupuesto", idPresupuesto);
+        }
+
+        public static int SeguimientoPresuReferenciasInsert(SeguimientoPresuReferencias referencia)
+        {
+            int id = DbMap.InsertAll("SeguimientoPresuReferencias", referencia);
+            if (id > 0)
+                referencia.Id = id;
+            return id;
+        }
+
+        public static int SeguimientoPresuReferenciasDeleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM SeguimientoPresuReferencias WHERE Id = @Id", "@Id", id);
+        }
+    }
+}
