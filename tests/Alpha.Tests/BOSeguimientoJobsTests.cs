@@ -312,5 +312,62 @@ namespace Alpha.Tests
             Assert.True(UtilSeguimiento.disableAllControlByEstadoOperacion(15));
             Assert.False(UtilSeguimiento.disableAllControlByEstadoOperacion(10));
         }
+            // An agent (client or broker) of the generic database, by its tax number.
+        private static void nuevoAgente(string cuit, string nombre)
+        {
+            using (var cn = new SqlConnection(Configuracion.ConnectionStringGenerica))
+            {
+                cn.Open();
+                var cmd = new SqlCommand("INSERT INTO Agentes (Nombre, Documento_Numero, Mails, Telefonos) VALUES (@N, @C, 'compras@acme.test', '4444-0000')", cn);
+                cmd.Parameters.AddWithValue("@N", nombre);
+                cmd.Parameters.AddWithValue("@C", cuit);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void ARegisteredDeclarationOpensItsFolderWithEveryStageAndOnlyOnce()
+        {
+            string despacho = unico("DX");
+            string referencia = unico("REF");
+            nuevaCaratula(despacho, referencia, "IC04", "I", "");
+            nuevoAgente("30-" + Marca, "ACME " + Marca);
+            nuevoAgente("20-" + Marca, "Despachante " + Marca);
+            DbMap.Execute("INSERT INTO TemplateSubRegimen (IdTemplate, IdSubRegimen, Descripcion) VALUES (1, 'IC04', 'Importacion a consumo')");
+
+            SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(referencia, despacho, 3, 7, 1);
+            SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(referencia, despacho, 3, 7, 1);
+
+            List<SeguimientoEstado1> carpetas = DbMap.Select<SeguimientoEstado1>("SELECT * FROM SeguimientoEstado1 WHERE VuestraReferencia = @R", "@R", referencia);
+            Assert.Single(carpetas);
+            SeguimientoEstado1 carpeta = carpetas[0];
+            Assert.Equal("ACME " + Marca, carpeta.Cliente);
+            Assert.Equal("Despachante " + Marca, carpeta.Despachante);
+            Assert.Equal(new DateTime(2026, 3, 2), carpeta.FechaCreacion);
+            Assert.Equal(carpeta.Id, SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho).Id);
+            foreach (string etapa in new[] { "SeguimientoEstado2", "SeguimientoEstado7", "SeguimientoEstado12", "SeguimientoEstadoDjai", "SeguimientoServicio5" })
+                Assert.Equal(carpeta.Carpeta, DbMap.Scalar("SELECT Carpeta FROM " + etapa + " WHERE Id = @Id", "@Id", carpeta.Id));
+        }
+
+        [Fact]
+        public void AQuoteIsWrittenIntoTheGenericMailTemplateAndKeptAsMailed()
+        {
+            var presupuesto = new SeguimientoPresupuesto { Cliente = "Mail " + Marca, Contacto = "Sra. Perez", VuestraReferencia = "OC-1",
+                IdDivisaFlete = "DOL", Flete = 250m, TipoDeCambio = 900m, TipoDeCambio2 = 900m, GrupoId = 7 };
+            SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(presupuesto);
+            var conceptos = new List<SeguimientoPresuConceptos> { new SeguimientoPresuConceptos { IdPresupuesto = presupuesto.Id,
+                Conceptos = "Honorarios", ValorNetoP = 1000m, ValorP = 1210m, Pesos = 1, IdTipoDeCambio = 1, Visible = 1 } };
+            SeguimientoPresuConceptosDA.SeguimientoPresuConceptosInsert(conceptos[0]);
+            string plantilla = Path.Combine(Configuracion.getAppPath(), "Presupuesto", "TemplatePresupuesto_x.htm");
+
+            string html = MailPresupuestoAdapter.getHtmlMailFenrinex(presupuesto, conceptos, new List<SeguimientoPresuLiquidacion>(),
+                new List<SeguimientoPresuReferencias>(), plantilla);
+            int idMail = MailPresupuestoAdapter.MailPresupuestoInsert(presupuesto.Id, html, 1);
+
+            Assert.Contains("Mail " + Marca, html);
+            Assert.Contains("U$S", html);
+            Assert.Contains("Honorarios", html);
+            Assert.Equal(html, MailPresupuestoDA.MailPresupuestoSelectById(idMail).HtmlSend);
+        }
     }
 }

@@ -28,12 +28,15 @@ namespace Alpha.DAO.Seguimiento
         }
 
         /// <summary>
-        /// Adds the folder; gives its new Id (also set on it), -1 on error.
+        /// Adds the folder (dated now unless the caller gave its dates); gives its new Id (also set
+        /// on it), -1 on error.
         /// </summary>
         public static int SeguimientoEstado1Insert(SeguimientoEstado1 seguimiento)
         {
-            seguimiento.FechaCreacion = System.DateTime.Now;
-            seguimiento.FechaModificacion = seguimiento.FechaCreacion;
+            if (seguimiento.FechaCreacion == DateTime.MinValue)
+                seguimiento.FechaCreacion = DateTime.Now;
+            if (seguimiento.FechaModificacion == DateTime.MinValue)
+                seguimiento.FechaModificacion = seguimiento.FechaCreacion;
             int id = DbMap.InsertAll("SeguimientoEstado1", seguimiento);
             if (id > 0)
                 seguimiento.Id = id;
