@@ -369,5 +369,43 @@ namespace Alpha.Tests
             Assert.Contains("Honorarios", html);
             Assert.Equal(html, MailPresupuestoDA.MailPresupuestoSelectById(idMail).HtmlSend);
         }
+            [Fact]
+        public void AFolderNumberCarriesTheServiceAndOperationAffixes()
+        {
+            var establecimiento = new Establecimientos { Codigo = 700000 + serie++ * 1000 + DateTime.Now.Millisecond };
+            var servicio = new Servicios { ID = 1, PrefijoCodigo = "S", SufijoCodigo = "-X" };
+            var operacion = new Operaciones { Prefijo = "I", Sufijo = "/A" };
+
+            Assert.Equal("SI000001/A-X", CarpetasBO.getNroCarpeta(establecimiento, servicio, operacion));
+            Assert.Equal("SI000002/A-X", CarpetasBO.getNroCarpeta(establecimiento, servicio, operacion));
+            Assert.Equal("000003", CarpetasBO.getNroCarpetaDetalle(establecimiento.Codigo, servicio, operacion).NroCapeta);
+        }
+
+        [Fact]
+        public void AClientWithoutTaxNumberOrVatConditionCannotOpenAFolder()
+        {
+            var completo = new Alpha.AgentesRoles.BO.AgenteBO { Nombre = "ACME", Documento_Numero = "30-1", Mails = "a@b.c", Id_CondIVA = 1 };
+            var incompleto = new Alpha.AgentesRoles.BO.AgenteBO { Nombre = "ACME", Documento_Numero = "", Mails = "", Id_CondIVA = 0 };
+
+            Assert.True(ClientesBO.esValidoParaCrearCarpeta(completo));
+            Assert.False(ClientesBO.esValidoParaCrearCarpeta(incompleto));
+            Assert.Contains("Cuit", ClientesBO.getMsgNoValidoCarpeta(incompleto));
+            Assert.True(ClientesBO.esValidoSendMail(incompleto));
+            Assert.False(ClientesBO.esValidoSendMail(null));
+            Assert.StartsWith("Debe seleccionar un cliente", ClientesBO.getMsgNoValidoSendMail(null));
+        }
+
+        [Fact]
+        public void ASettingIsSavedOncePerUserScreenAndKey()
+        {
+            string pantalla = unico("frm");
+            SettingsBO.setSetting(pantalla, "txtCliente", "ACME");
+            SettingsBO.setSetting(pantalla, "txtCliente", "ACME SA");
+
+            Assert.Equal("ACME SA", SettingsBO.getSetting(pantalla, "txtCliente").Value);
+            Assert.True(SettingsBO.existSetting(pantalla, "txtCliente"));
+            Assert.False(SettingsBO.existSetting(pantalla, "txtCarpeta"));
+            Assert.Null(SettingsBO.getSetting(pantalla, "txtCarpeta"));
+        }
     }
 }
