@@ -93,13 +93,14 @@ CREATE TABLE Operaciones (
 )
 GO
 CREATE TABLE Establecimientos (
+    Id int IDENTITY(1,1) NOT NULL,
     Codigo int NOT NULL PRIMARY KEY,
     Razon_Social varchar(255) NULL,
     Prefijo varchar(20) NULL,
     Cuit varchar(20) NULL,
-    Creadopor varchar(50) NULL,
+    Creadopor numeric(18,0) NULL,
     Creadoel datetime NULL,
-    Modificadopor varchar(50) NULL,
+    Modificadopor numeric(18,0) NULL,
     Modificadoel datetime NULL
 )
 GO

@@ -2,16 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Alpha.Util.Gui;
-using Alpha.Util.Utils;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
-using Alpha.Gui.Comun;
 using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.DAO.Seguimiento.DB;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.UtilDao;
 
 namespace Alpha.Seguimiento
 {
@@ -242,8 +238,8 @@ namespace Alpha.Seguimiento
 			LoadCombos();
 			
 			//Seteo controles heredados de una clase padre
-			DecorateGui.setFocus(this.Controls);
-			DecorateGui.setEnterEventAllControl(this.Controls);
+			HelperVistas.SetFocus(this.Controls);
+			HelperVistas.SetEnterEventAllControl(this.Controls);
 
 			//Setea el titulo de la pantalla
 			setTitulo();

@@ -5,9 +5,8 @@ using System.Collections.Generic;
 
 using Alpha.Util;
 using Alpha.Util.Log;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Crud;
-using Alpha.DAO.CommandDAO;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
@@ -175,8 +174,8 @@ namespace Alpha.Seguimiento
 			LoadCombos();
 			enableToolbar(toolStripMenu);
 
-			DecorateGui.setFocus(Controls);
-			DecorateGui.setEnterEventAllControl(Controls);
+			HelperVistas.SetFocus(Controls);
+			HelperVistas.SetEnterEventAllControl(Controls);
 
 			setTitulo();
 

@@ -5,7 +5,6 @@ using Alpha.Util.Crud;
 using Alpha.Util.Log;
 using Alpha.Util;
 
-using Alpha.DAO.CommandDAO;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;

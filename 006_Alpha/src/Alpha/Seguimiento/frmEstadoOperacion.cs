@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
 
@@ -299,9 +299,9 @@ namespace Alpha.Seguimiento
             // setParent must therefore be called before the form is shown.
             enableToolbar(toolStripMenu);
 
-            DecorateGui.setFocus(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
 
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
 
             this.setTitulo();
 
@@ -450,7 +450,7 @@ namespace Alpha.Seguimiento
                     // fields and try again.
                     if (this.frmInsert() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
 

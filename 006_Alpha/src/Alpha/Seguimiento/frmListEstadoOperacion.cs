@@ -4,7 +4,6 @@ namespace Alpha.Seguimiento
     using Alpha.DAO.Seguimiento.Entities;
     using Alpha.DAO.Seguimiento.Factory;
     using Alpha.Util.Crud;
-    using Alpha.Util.Gui;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -42,7 +41,7 @@ namespace Alpha.Seguimiento
         private ToolStripButton strBtnOpen;
         private ToolStripButton strBtnSalir;
         private ToolStripButton strBtnSelect;
-        private DataGridViewExtended dgv;
+        private MyDataGridView dgv;
 
         public frmListEstadoOperacion()
         {
@@ -435,7 +434,7 @@ namespace Alpha.Seguimiento
             this.btnEliminar = new Button();
             this.btnModificar = new Button();
             this.btnAgregar = new Button();
-            this.dgv = new DataGridViewExtended();
+            this.dgv = new MyDataGridView();
             this.label25 = new Label();
             this.lblShort = new Label();
             this.lblDescripcion = new Label();

@@ -31,7 +31,7 @@ namespace Alpha.Seguimiento
             this.strBtnSelect = new System.Windows.Forms.ToolStripButton();
             this.strBtnClone = new System.Windows.Forms.ToolStripButton();
             this.strBtnSalir = new System.Windows.Forms.ToolStripButton();
-            this.dgv = new Alpha.Util.Gui.DataGridViewExtended();
+            this.dgv = new MyDataGridView();
             this.toolStripMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
@@ -235,7 +235,7 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.ToolStripButton strBtnOpen;
         private System.Windows.Forms.ToolStripButton strBtnSalir;
         private System.Windows.Forms.ToolStripButton strBtnSelect;
-        private Alpha.Util.Gui.DataGridViewExtended dgv;
+        private MyDataGridView dgv;
         private System.Windows.Forms.ToolStripButton strBtnClone;
     }
 }

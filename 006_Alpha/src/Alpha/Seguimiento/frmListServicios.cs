@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Seguimiento.Helper;
 using Alpha.Util;
-using Alpha.Util.Logic;
 using Alpha.Util.Crud;
-using Alpha.Generica.Dao.DA;
-using Alpha.Generica.Dao.Factory;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.BO.Seguimiento;
-using Alpha.BO.Seguimiento.Entities;
 
-using Alpha.Util.Gui;
-using Alpha.Generica.Dao.BO;
     
 namespace Alpha.Seguimiento
 {

@@ -19,7 +19,7 @@ namespace Alpha.Seguimiento
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new Alpha.Util.Gui.DataGridViewExtended();
+            this.dgv = new MyDataGridView();
             this.label25 = new System.Windows.Forms.Label();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();
@@ -216,6 +216,6 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.ToolStripButton strBtnOpen;
         private System.Windows.Forms.ToolStripButton strBtnSalir;
         private System.Windows.Forms.ToolStripButton strBtnSelect;
-        private Alpha.Util.Gui.DataGridViewExtended dgv;
+        private MyDataGridView dgv;
     }
 }

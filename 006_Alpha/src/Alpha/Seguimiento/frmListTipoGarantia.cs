@@ -2,7 +2,6 @@ using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

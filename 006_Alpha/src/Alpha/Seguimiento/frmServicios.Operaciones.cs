@@ -5,10 +5,7 @@ using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.DA;
-using Alpha.Util.Utils;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.Helper;
-using Alpha.Util.Validator;
 
 namespace Alpha.Seguimiento
 {

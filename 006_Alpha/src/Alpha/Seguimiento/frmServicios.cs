@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
-using Alpha.Util.Entity;
 using Alpha.Util.Log;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
@@ -255,8 +254,8 @@ namespace Alpha.Seguimiento
             enableToolbar(toolStripMenu);
 
 
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
 
            setTitulo();
 

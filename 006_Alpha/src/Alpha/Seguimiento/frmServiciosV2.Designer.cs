@@ -52,7 +52,7 @@ namespace Alpha.Seguimiento
             this.label4 = new System.Windows.Forms.Label();
             this.txtPrefijoCodigo = new System.Windows.Forms.TextBox();
             this.txtSufijoCodigo = new System.Windows.Forms.TextBox();
-            this.dgvSolapas = new Alpha.Users.Frm.MyDataGridView();
+            this.dgvSolapas = new MyDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.toolStripMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSolapas)).BeginInit();
@@ -344,6 +344,6 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtSufijoCodigo;
         private System.Windows.Forms.TextBox txtPrefijoCodigo;
-        private Alpha.Users.Frm.MyDataGridView dgvSolapas;
+        private MyDataGridView dgvSolapas;
     }
 }

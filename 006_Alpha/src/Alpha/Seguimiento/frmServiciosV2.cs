@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.Helper;
 
 namespace Alpha.Seguimiento
 {
@@ -342,8 +341,8 @@ namespace Alpha.Seguimiento
             _ServiciosDA = SqlFactoryDA.getServiciosDA();
             LoadCombos();
             enableToolbar(toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
             // In every mode except INSERT, the record being edited comes from the parent's
             // selected object.

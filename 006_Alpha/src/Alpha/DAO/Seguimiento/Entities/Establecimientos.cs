@@ -7,13 +7,14 @@ namespace Alpha.DAO.Seguimiento.Entities
     /// </summary>
     public class Establecimientos
     {
+        public int Id { get; set; }
         public int Codigo { get; set; }
         public string Razon_Social { get; set; }
         public string Prefijo { get; set; }
         public string Cuit { get; set; }
-        public string Creadopor { get; set; }
+        public decimal Creadopor { get; set; }
         public DateTime? Creadoel { get; set; }
-        public string Modificadopor { get; set; }
+        public decimal Modificadopor { get; set; }
         public DateTime? Modificadoel { get; set; }
 
         public override string ToString()

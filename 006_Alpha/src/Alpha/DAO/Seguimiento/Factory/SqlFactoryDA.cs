@@ -14,5 +14,9 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static TareasDA getTareasDA() { return new TareasDA(); }
         public static TemplateDA getTemplateDA() { return new TemplateDA(); }
         public static EstadosDA getEstadosDA() { return new EstadosDA(); }
+        public static EstadoOperacionDA getEstadoOperacionDA() { return new EstadoOperacionDA(); }
+        public static EstadoGarantiaDA getEstadoGarantiaDA() { return new EstadoGarantiaDA(); }
+        public static TipoGarantiaDA getTipoGarantiaDA() { return new TipoGarantiaDA(); }
+        public static CanalDA getCanalDA() { return new CanalDA(); }
     }
 }

@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.DA;
 
-using Privenex.Util.Log;
-using Privenex.Util.Gui;
-using Privenex.Util.Crud;
-using Privenex.DAO.Seguimiento.Factory;
+using Alpha.Util.Log;
+using Alpha.BO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.DAO.Seguimiento.Factory;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmTipoGarantia : Form, IParameters
     {
@@ -211,8 +211,8 @@ namespace Privenex.Seguimiento
             _TipoGarantiaDA = SqlFactoryDA.getTipoGarantiaDA();
             LoadCombos();
             this.enableToolbar(this.toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             // Only non-insert modes read the parent's selection; _parent must be set through
@@ -362,7 +362,7 @@ namespace Privenex.Seguimiento
                 case CRUD.INSERT:
                     if (frmInsert() >= 0)
                     {
-                        frmClose();
+                        this.Close();
                     }
                     break;
                 case CRUD.UPDATE:
@@ -563,7 +563,7 @@ namespace Privenex.Seguimiento
             // strBtnInsert
             // 
             this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnInsert.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_32;
+            this.strBtnInsert.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_32;
             this.strBtnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnInsert.Name = "strBtnInsert";
             this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
@@ -574,7 +574,7 @@ namespace Privenex.Seguimiento
             // strBtnDelete
             // 
             this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnDelete.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_32;
+            this.strBtnDelete.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_32;
             this.strBtnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnDelete.Name = "strBtnDelete";
             this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
@@ -585,7 +585,7 @@ namespace Privenex.Seguimiento
             // strBtnUpdate
             // 
             this.strBtnUpdate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnUpdate.Image = global::Privenex.Seguimiento.Properties.Resources.Actualizar_32;
+            this.strBtnUpdate.Image = global::Alpha.Seguimiento.Properties.Resources.Actualizar_32;
             this.strBtnUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnUpdate.Name = "strBtnUpdate";
             this.strBtnUpdate.Size = new System.Drawing.Size(36, 36);
@@ -595,7 +595,7 @@ namespace Privenex.Seguimiento
             // strBtnSelect
             // 
             this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSelect.Image = global::Privenex.Seguimiento.Properties.Resources.Select_32;
+            this.strBtnSelect.Image = global::Alpha.Seguimiento.Properties.Resources.Select_32;
             this.strBtnSelect.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSelect.Name = "strBtnSelect";
             this.strBtnSelect.Size = new System.Drawing.Size(36, 36);
@@ -606,7 +606,7 @@ namespace Privenex.Seguimiento
             // strBtnSalir
             // 
             this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSalir.Image = global::Privenex.Seguimiento.Properties.Resources.Salir_32;
+            this.strBtnSalir.Image = global::Alpha.Seguimiento.Properties.Resources.Salir_32;
             this.strBtnSalir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSalir.Name = "strBtnSalir";
             this.strBtnSalir.Size = new System.Drawing.Size(36, 36);

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using Privenex.Util;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.Util.Crud;
+using Alpha.Util;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.Util.Crud;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public partial class frmListCanal : Form, IParameters
     {
@@ -407,7 +407,7 @@ namespace Privenex.Seguimiento
             exOpt.ShowGridLines = true;
             gridControl1.ExportToXls(tmpFile, exOpt);
             // The /select switch opens Explorer with the new file highlighted.
-            Privenex.Util.Shell.execute("Explorer.exe", "/select ," + tmpFile);
+            Alpha.Util.Shell.execute("Explorer.exe", "/select ," + tmpFile);
         }
 
         private void bbiPrintPreview_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -424,7 +424,7 @@ namespace Privenex.Seguimiento
             pageHf.Header.LineAlignment = DevExpress.XtraPrinting.BrickAlignment.Center;
             // The user name goes in the left slot and the page counter in the right. The user is
             // looked up each time the preview is built.
-            pageHf.Footer.Content.AddRange(new string[] { "Por: [" + Privenex.Generica.Dao.Factory.getUsuarios().UsuarioNombre + "]", " ", "Página [Page # of Pages #]   " });
+            pageHf.Footer.Content.AddRange(new string[] { "Por: [" + Alpha.Generica.Dao.Factory.getUsuarios().UsuarioNombre + "]", " ", "Página [Page # of Pages #]   " });
             pageHf.Footer.LineAlignment = DevExpress.XtraPrinting.BrickAlignment.Center;
             link1.ShowPreviewDialog();
         }

@@ -1,0 +1,47 @@
+-- Master data ("tablas") the menu's lists edit: operation states, guarantee states and kinds,
+-- customs channels, insurance companies (Alpha.DAO.Seguimiento.DA: EstadoOperacionDA,
+-- EstadoGarantiaDA, TipoGarantiaDA, CanalDA; Alpha.DAO.Seguimiento.CompaniaAseguradoraDA).
+-- Holidays (FeriadosDA) live in Feriados (15_procedimientos.sql).
+
+-- Enable 0 blocks the screens of a folder in that state ("Bloquea Operación").
+CREATE TABLE EstadoOperacion (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Estado int NOT NULL DEFAULT 0,
+    Nombre varchar(100) NULL,
+    Enable int NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE EstadoGarantia (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Nombre varchar(50) NULL,
+    Descripcion varchar(500) NULL,
+    EstadoAfip varchar(500) NULL
+)
+GO
+CREATE TABLE TipoGarantia (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Nombre varchar(50) NULL,
+    Descripcion varchar(500) NULL
+)
+GO
+CREATE TABLE Canal (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Codigo varchar(50) NOT NULL,
+    Descripcion varchar(500) NULL
+)
+GO
+CREATE TABLE CompaniaAseguradora (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Compania varchar(200) NULL
+)
+GO
+-- The states the program gives folders: -1 new, 0 none yet, 10 started, 15 finished; none
+-- blocks its folders until an administrator says so.
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (-1, 'Nueva', 1)
+GO
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (0, 'Sin estado', 1)
+GO
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (10, 'Comenzada', 1)
+GO
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (15, 'Finalizada', 1)
+GO
