@@ -400,7 +400,7 @@ namespace Alpha.Seguimiento
 			// setParent decides which operation runs.
 			switch (_paramMode)
 			{
-				case CRUD.Insert: { if (frmInsert() >= 0) {frmClose();} break; }
+				case CRUD.Insert: { if (frmInsert() >= 0) {Close();} break; }
 				case CRUD.Update: { if (frmUpdate() >= 0) {frmClose();} break; }
 				// Delete closes the window whether or not the deletion succeeded, since frmDelete
 				// reports no result.
