@@ -35,13 +35,12 @@ CREATE TABLE CompaniaAseguradora (
     Compania varchar(200) NULL
 )
 GO
--- The states the program gives folders: -1 new, 0 none yet, 10 started, 15 finished; none
--- blocks its folders until an administrator says so.
-INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (-1, 'Nueva', 1)
-GO
-INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (0, 'Sin estado', 1)
+-- The folder states: 0 new, 10 started, 15 finished and 20 cancelled, the last two blocking.
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (0, 'Nueva', 1)
 GO
 INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (10, 'Comenzada', 1)
 GO
-INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (15, 'Finalizada', 1)
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (15, 'Finalizada', 0)
+GO
+INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (20, 'Cancelada', 0)
 GO
