@@ -503,7 +503,7 @@ namespace Alpha.Seguimiento
                 case CRUD.INSERT:
                     if (frmInsert() >= 0)
                     {
-                        frmClose();
+                        Close();
                     }
                     break;
                 case CRUD.UPDATE:

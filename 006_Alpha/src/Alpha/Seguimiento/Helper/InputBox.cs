@@ -18,6 +18,7 @@ namespace Alpha.Seguimiento.Helper
                 Button ok = new Button();
                 Button cancel = new Button();
 
+                form.Name = "InputBox";
                 form.Text = title;
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.StartPosition = FormStartPosition.CenterScreen;
