@@ -194,22 +194,6 @@ INSERT INTO EstadosLna (Id, Descripcion) VALUES (1, 'Aprobada')
 GO
 INSERT INTO EstadosLna (Id, Descripcion) VALUES (2, 'Rechazada')
 GO
--- Folder states (SeguimientoEstado1.Estado) and whether their screens stay editable.
-CREATE TABLE EstadoOperacion (
-    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Estado int NOT NULL,
-    Descripcion varchar(100) NULL,
-    Enable int NOT NULL DEFAULT 1
-)
-GO
-INSERT INTO EstadoOperacion (Estado, Descripcion, Enable) VALUES (0, 'Nueva', 1)
-GO
-INSERT INTO EstadoOperacion (Estado, Descripcion, Enable) VALUES (10, 'Comenzada', 1)
-GO
-INSERT INTO EstadoOperacion (Estado, Descripcion, Enable) VALUES (15, 'Finalizada', 0)
-GO
-INSERT INTO EstadoOperacion (Estado, Descripcion, Enable) VALUES (20, 'Cancelada', 0)
-GO
 -- Documents filed in the folders and their kinds.
 CREATE TABLE TiposDocumentos (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -2,16 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Alpha.Util.Gui;
-using Alpha.Util.Utils;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
-using Alpha.Gui.Comun;
 using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.DAO.Seguimiento.DB;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.UtilDao;
 
 namespace Alpha.Seguimiento
 {
@@ -242,8 +238,8 @@ namespace Alpha.Seguimiento
 			LoadCombos();
 			
 			//Seteo controles heredados de una clase padre
-			DecorateGui.setFocus(this.Controls);
-			DecorateGui.setEnterEventAllControl(this.Controls);
+			HelperVistas.SetFocus(this.Controls);
+			HelperVistas.SetEnterEventAllControl(this.Controls);
 
 			//Setea el titulo de la pantalla
 			setTitulo();
@@ -404,7 +400,7 @@ namespace Alpha.Seguimiento
 			// setParent decides which operation runs.
 			switch (_paramMode)
 			{
-				case CRUD.Insert: { if (frmInsert() >= 0) {frmClose();} break; }
+				case CRUD.Insert: { if (frmInsert() >= 0) {Close();} break; }
 				case CRUD.Update: { if (frmUpdate() >= 0) {frmClose();} break; }
 				// Delete closes the window whether or not the deletion succeeded, since frmDelete
 				// reports no result.

@@ -1,21 +1,19 @@
-using System;
-
 namespace Alpha.DAO.Seguimiento.Entities
 {
     /// <summary>
-    /// A folder state (SeguimientoEstado1.Estado) and whether its screens stay editable (Enable 1)
-    /// (table EstadoOperacion).
+    /// A state a folder's operation can be in (table EstadoOperacion); Estado is the number the
+    /// folders carry, and Enable 0 means the state blocks the operation's screens.
     /// </summary>
     public class EstadoOperacion
     {
         public int Id { get; set; }
         public int Estado { get; set; }
-        public string Descripcion { get; set; }
+        public string Nombre { get; set; }
         public int Enable { get; set; }
 
         public override string ToString()
         {
-            return Descripcion;
+            return Nombre;
         }
     }
 }

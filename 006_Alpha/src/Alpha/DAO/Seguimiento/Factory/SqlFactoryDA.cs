@@ -34,5 +34,8 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoServicio3DA getSeguimientoServicio3DA() { return new SeguimientoServicio3DA(); }
         public static SeguimientoServicio4DA getSeguimientoServicio4DA() { return new SeguimientoServicio4DA(); }
         public static SeguimientoServicio5DA getSeguimientoServicio5DA() { return new SeguimientoServicio5DA(); }
+        public static EstadoGarantiaDA getEstadoGarantiaDA() { return new EstadoGarantiaDA(); }
+        public static TipoGarantiaDA getTipoGarantiaDA() { return new TipoGarantiaDA(); }
+        public static CanalDA getCanalDA() { return new CanalDA(); }
     }
 }
