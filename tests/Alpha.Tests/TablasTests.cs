@@ -95,7 +95,17 @@ namespace Alpha.Tests
                 Assert.Equal(nombre, estado.Nombre);
                 Assert.Equal(0, estado.Enable);
 
+                // The menu's list is for upkeep: Enter on a row opens it for editing.
                 ListDriver.SelectRow(list, row);
+                MethodInfo keyDown = list.GetType().GetMethod("frmListEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                ListDriver.WithDialog<frmEstadoOperacion>(() => keyDown.Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) }), dialog =>
+                {
+                    Assert.Equal(nombre, ListDriver.Control(dialog, "txtNombre").Text);
+                    dialog.frmClose();
+                });
+                Assert.True(list.Visible);
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
                 ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmDelete(), dialog => dialog.frmEnter());
                 Assert.Equal(-1, ListDriver.RowWith(list, nombre));
 

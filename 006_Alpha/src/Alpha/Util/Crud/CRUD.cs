@@ -134,6 +134,6 @@ namespace Alpha.Util.Crud
         INACTIVE = 22,
         SELECTFROMLIST = 23,
         __GETTING = 24,
-        __DELETE__INSERT_ONLY = 25,
+        __DELETE__INSERT_ONLY = LIST,
     }
 }
