@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Alpha.AgentesRoles;
 using Alpha.AgentesRoles.BO;
 using Alpha.AgentesRoles.Frm;
 using Alpha.Generica.Dao;
 using Alpha.Generica.Dao.DTO;
+using Alpha.Users.DTO;
 using Alpha.Util.Crud;
 using Xunit;
 
@@ -111,6 +114,155 @@ namespace Alpha.Tests
             });
             Assert.NotNull(picked);
             Assert.Equal(VendedorDA.SelectBy(null)[0].Nombre, picked.Nombre);
+        }
+
+        /// <summary>
+        /// The list an entry class has just shown (not modally), as a menu entry shows it.
+        /// </summary>
+        private static T opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void BrokersListThroughItsEntryClass()
+        {
+            Factory.getLoginByUsuario("admin", "admin");
+            CRUDDespachantes crud = new CRUDDespachantes();
+            crud.despachanteABM();
+            frmListDespadu list = opened<frmListDespadu>();
+            try
+            {
+                ListDriver.AddChangeDelete<frmDespadu>(list, "txtNombre", unique("Nuevo"), unique("Cambiado"),
+                    dialog => ListDriver.SetText(dialog, "txtCuit", "20111111112"));
+            }
+            finally
+            {
+                list.Close();
+            }
+
+            DespaduDA.DespaduInsert(new Despadu { Cuit = "20222222223", Nombre = unique("Despachante") });
+            DespachanteBO picked = null;
+            ListDriver.WithDialog<frmListDespadu>(() => picked = crud.seleccionarDespachante(), pick =>
+            {
+                ListDriver.SelectRow(pick, 0);
+                pick.frmSelect();
+            });
+            Assert.NotNull(picked);
+            Assert.Equal(DespaduDA.SelectBy(null)[0].Nombre, picked.Nombre);
+        }
+
+        [Fact]
+        public void BrokersListWithoutClientRightsOffersNothing()
+        {
+            Usuarios usuario = new Usuarios { UsuarioNombre = "sin clientes", UsuarioSmartID = unique("t").Replace(" ", ""), UsuarioPassord = "clave", NivelId = 3, Grupoid = 1 };
+            UsuariosDA.UsuariosInsert(usuario);
+            AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles { Usuarioid = usuario.Usuarioid, ModuloID = 102, ModuloAcceso = "1",
+                Autorizacion = "0", Consulta = "0", Alta = "0", Modificacion = "0", Baja = "0" });
+            Factory.getLoginByUsuario(usuario.UsuarioSmartID, "clave");
+            new CRUDDespachantes().despachanteABM();
+            frmListDespadu list = opened<frmListDespadu>();
+            try
+            {
+                ToolStrip bar = (ToolStrip)ListDriver.Control(list, "toolStripMenu");
+                foreach (string button in new[] { "strBtnInsert", "strBtnOpen", "strBtnDelete", "strBtnSelect" })
+                    Assert.Null(bar.Items[button]);
+                list.frmInsert();
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmDespadu);
+            }
+            finally
+            {
+                list.Close();
+                Factory.getLoginByUsuario("admin", "admin");
+                foreach (AccesosPerfiles acceso in AccesosPerfilesDA.SelectByUsuarioid(usuario.Usuarioid))
+                    AccesosPerfilesDA.AccesosPerfilesDeleteById(acceso.Generadorid);
+                UsuariosDA.UsuariosDeleteById(usuario.Generadorid);
+            }
+        }
+
+        [Fact]
+        public void CarriersListThroughItsEntryClass()
+        {
+            CRUDTransporte crud = new CRUDTransporte();
+            crud.transporteABM();
+            frmListTransporte list = opened<frmListTransporte>();
+            try
+            {
+                ToolStrip bar = (ToolStrip)ListDriver.Control(list, "toolStripMenu");
+                Assert.Null(bar.Items["strBtnSelect"]);
+                ListDriver.AddChangeDelete<frmTransporte>(list, "txtNombre", unique("Nuevo"), unique("Cambiado"),
+                    dialog => ListDriver.SetText(dialog, "txtCuit", "30111111118"));
+            }
+            finally
+            {
+                list.Close();
+            }
+
+            TransporteDA.TransporteInsert(new Transporte { Cuit = "30222222229", Nombre = unique("Transporte") });
+            TransporteBO picked = null;
+            ListDriver.WithDialog<frmListTransporte>(() => picked = crud.seleccionarTransporte(), pick =>
+            {
+                ListDriver.SelectRow(pick, 0);
+                pick.frmSelect();
+            });
+            Assert.NotNull(picked);
+            Assert.Equal(TransporteDA.SelectBy(null)[0].Nombre, picked.Nombre);
+        }
+
+        [Fact]
+        public void OperativesListThroughItsEntryClass()
+        {
+            CRUDOperativos crud = new CRUDOperativos();
+            crud.operativosABM();
+            frmListOperativos list = opened<frmListOperativos>();
+            try
+            {
+                ListDriver.AddChangeDelete<frmOperativos>(list, "txtNombre", unique("Nuevo"), unique("Cambiado"));
+            }
+            finally
+            {
+                list.Close();
+            }
+
+            OperativosDA.OperativosInsert(new Operativos { Nombre = unique("Operativo") });
+            OperativosBO picked = null;
+            ListDriver.WithDialog<frmListOperativos>(() => picked = crud.seleccionar(), pick =>
+            {
+                ListDriver.SelectRow(pick, 0);
+                pick.frmSelect();
+            });
+            Assert.NotNull(picked);
+            Assert.Equal(OperativosDA.SelectBy(null)[0].Nombre, picked.Nombre);
+        }
+
+        [Fact]
+        public void SubRegimesListThroughItsEntryClass()
+        {
+            string id = "Z" + DateTime.Now.Ticks.ToString().Substring(14);
+            CRUDsubregimenes crud = new CRUDsubregimenes();
+            crud.listSubRegimen();
+            frmListsubregimen list = opened<frmListsubregimen>();
+            try
+            {
+                ToolStrip bar = (ToolStrip)ListDriver.Control(list, "toolStripMenu");
+                Assert.Null(bar.Items["strBtnSelect"]);
+                ListDriver.AddChangeDelete<frmsubregimen>(list, "txtdescripcion", unique("Nuevo"), unique("Cambiado"),
+                    dialog => ListDriver.SetText(dialog, "txtid", id));
+                Assert.Null(subregimenDA.subregimenSelectById(id));
+            }
+            finally
+            {
+                list.Close();
+            }
+
+            subregimen picked = null;
+            ListDriver.WithDialog<frmListsubregimen>(() => picked = crud.seleccionarSubRegimern(), pick =>
+            {
+                ListDriver.SelectRow(pick, 1);
+                pick.frmSelect();
+            });
+            Assert.NotNull(picked);
+            Assert.Equal(subregimenDA.SelectAll()[1].id, picked.id);
         }
     }
 }
