@@ -22,7 +22,7 @@ namespace Alpha.Generica.Dao
             AgentesDocumentos value = new AgentesDocumentos();
             value.GeneradorId = HelperDataReader.getDecimal(reader, "GeneradorId");
             value.IdAgente = HelperDataReader.getDecimal(reader, "IdAgente");
-            value.IdTipoDocumento = HelperDataReader.getDecimal(reader, "IdTipoDocumento");
+            value.IdTipoDocumento = HelperDataReader.getInt32(reader, "IdTipoDocumento");
             value.Nombre = HelperDataReader.getString(reader, "Nombre");
             value.Descripcion = HelperDataReader.getString(reader, "Descripcion");
             value.Path = HelperDataReader.getString(reader, "Path");

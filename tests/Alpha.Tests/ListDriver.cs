@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
@@ -73,6 +74,43 @@ namespace Alpha.Tests
             }
             Assert.True(failure == null, failure);
             Assert.True(handled, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>
+        /// Runs action, which shows a file-open dialog, and answers it as a user does: the path
+        /// typed in the file name box, then the dialog's accept button (Open). The dialog is
+        /// Mono's own form (CommonDialog's DialogForm), whose only editable combo is the file name.
+        /// </summary>
+        public static void ChooseFile(Action action, string path)
+        {
+            bool chosen = false;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Visible && form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        timer.Stop();
+                        form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        form.AcceptButton.PerformClick();
+                        chosen = true;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.True(chosen, "no file dialog was shown");
         }
 
         private static string textOf(Control control)

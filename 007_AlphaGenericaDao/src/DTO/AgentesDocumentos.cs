@@ -20,8 +20,8 @@ namespace Alpha.Generica.Dao.DTO
             get { return _IdAgente; }
             set { _IdAgente = value; }
         }
-        private decimal _IdTipoDocumento = 0;
-        public decimal IdTipoDocumento
+        private int _IdTipoDocumento = 0;
+        public int IdTipoDocumento
         {
             get { return _IdTipoDocumento; }
             set { _IdTipoDocumento = value; }
