@@ -12,6 +12,11 @@ namespace Alpha.DAO.Seguimiento
             return DbMap.Select<TiposDocumentos>("SELECT * FROM TiposDocumentos WHERE Documento = @Documento ORDER BY Id", "@Documento", documento);
         }
 
+        public static List<TiposDocumentos> SelectAll()
+        {
+            return DbMap.Select<TiposDocumentos>("SELECT * FROM TiposDocumentos ORDER BY Documento");
+        }
+
         public static TiposDocumentos TiposDocumentosSelectById(int id)
         {
             return DbMap.First<TiposDocumentos>("SELECT * FROM TiposDocumentos WHERE Id = @Id", "@Id", id);
