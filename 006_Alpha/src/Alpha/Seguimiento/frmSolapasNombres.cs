@@ -5,8 +5,6 @@ using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
 
-using Alpha.DAO.Seguimiento.DB.Mapping.ORM;
-using Alpha.DAO.Seguimiento.DB;
 using Alpha.BO.Seguimiento;
 
 namespace Alpha.Seguimiento

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
 using System.Windows.Forms;
-using Alpha.DAO.Seguimiento.SQL;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
 
@@ -167,6 +166,7 @@ namespace Alpha.Seguimiento
 
                 if (_solapasNombres != null) {
                     chkVisible.Checked = (_solapasNombres.Visible == 1 ? true : false);
+                    chkDefault.Checked = (_solapasNombres.SolapaDefault == 1);
                     txtLabel.Text = _solapasNombres.Label;
 
                 } else {

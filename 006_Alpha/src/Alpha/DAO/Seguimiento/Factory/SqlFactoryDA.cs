@@ -14,5 +14,9 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static TareasDA getTareasDA() { return new TareasDA(); }
         public static TemplateDA getTemplateDA() { return new TemplateDA(); }
         public static EstadosDA getEstadosDA() { return new EstadosDA(); }
+        public static SolapasNombresDA getSolapasNombresDA() { return new SolapasNombresDA(); }
+        public static SolapasNombresV2DA getSolapasNombresV2DA() { return new SolapasNombresV2DA(); }
+        public static SolapasServiciosDA getSolapasServiciosDA() { return new SolapasServiciosDA(); }
+        public static TareasAccionesDA getTareasAccionesDA() { return new TareasAccionesDA(); }
     }
 }

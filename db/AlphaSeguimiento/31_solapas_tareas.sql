@@ -1,0 +1,125 @@
+-- Tabs of the tracking window per service, task actions, task field kinds and durations
+-- (SolapasNombresDA, SolapasNombresV2DA, SolapasServiciosDA, TareasAccionesDA, CamposTareasDA,
+-- TareaDuracionMinutosDA), with the stages (Estados) the tabs and template tasks name.
+--
+-- SolapasNombres: one row a tab (SolapaSeguimiento is the tab key frmTabs.getForm knows, Label
+-- its caption, Estado the stage whose tasks it shows). SolapasServicios: the tabs a service
+-- shows, with their order, visibility and the default one.
+CREATE TABLE SolapasNombres (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SolapaSeguimiento varchar(100) NULL,
+    SolapaTemplate varchar(100) NULL,
+    Label varchar(50) NULL,
+    Estado int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE SolapasServicios (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdServicio int NOT NULL DEFAULT 0,
+    SolapaSeguimiento varchar(100) NOT NULL,
+    Visible int NOT NULL DEFAULT 0,
+    [Orden] int NOT NULL DEFAULT 0,
+    SolapaDefault int NOT NULL DEFAULT 0
+)
+GO
+-- Tasks fired by another task (IdTarea) or by an event of the folder (IdTarea NULL): the fired
+-- task IdAccion, in stage IdEstado, for sub-regime IdSubRegimen (NULL: every sub-regime).
+CREATE TABLE TareasAcciones (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdTarea int NULL,
+    IdTipoAccion int NOT NULL DEFAULT 0,
+    IdAccion int NOT NULL DEFAULT 0,
+    IdSubRegimen varchar(50) NULL,
+    IdEstado int NOT NULL DEFAULT 0
+)
+GO
+-- Tipo 1: the field of a task a report column shows (ids are the report column types 11-15);
+-- Tipo 2: the systems report columns come from (ids 2-5).
+CREATE TABLE CamposTareas (
+    Id int NOT NULL PRIMARY KEY,
+    Nombre varchar(100) NULL,
+    Tipo int NOT NULL DEFAULT 0
+)
+GO
+-- Durations a task may last; Id is the number of minutes.
+CREATE TABLE TareaDuracionMinutos (
+    Id int NOT NULL PRIMARY KEY,
+    Minutos int NOT NULL DEFAULT 0,
+    Descripcion varchar(50) NULL
+)
+GO
+-- The stages are the task levels the stage screens give (getNivel).
+SET IDENTITY_INSERT Estados ON
+INSERT INTO Estados (Id, Nombre) VALUES (1, 'Apertura')
+INSERT INTO Estados (Id, Nombre) VALUES (3, 'Gestion')
+INSERT INTO Estados (Id, Nombre) VALUES (4, 'Oficializacion')
+INSERT INTO Estados (Id, Nombre) VALUES (5, 'Libramiento')
+INSERT INTO Estados (Id, Nombre) VALUES (6, 'BCRA')
+SET IDENTITY_INSERT Estados OFF
+GO
+-- A first task template, so that the template list has one to give tasks to.
+INSERT INTO Templates (Nombre) VALUES ('Importacion')
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpApertura', 'frmSeguimientoEstado1', 'Apertura', 1)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpGestion', 'frmSeguimientoEstado3', 'Gestion', 3)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpLibramiento', 'frmSeguimientoEstado5', 'Libramiento', 5)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpBCRA', 'frmSeguimientoEstado6', 'BCRA', 6)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpAgenda', 'frmListAgenda2', 'Agenda', 0)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpDocumentacion', 'frmSeguimientoDocumentacion', 'Documentacion', 0)
+GO
+-- Imports (service 1) show every tab, opening on Apertura; exports (service 2) four of them.
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpApertura', 1, 1, 1)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpGestion', 1, 2, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpLibramiento', 1, 3, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpBCRA', 1, 4, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpAgenda', 1, 5, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpDocumentacion', 1, 6, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpApertura', 1, 1, 1)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpGestion', 1, 2, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpAgenda', 1, 3, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpDocumentacion', 0, 4, 0)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (2, 'Seguimiento', 2)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (3, 'Consulta Operaciones', 2)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (4, 'Sintia', 2)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (5, 'Contable', 2)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (11, 'Fecha Finalizado', 1)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (12, 'Fecha Vencimiento', 1)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (13, 'Referencia', 1)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (14, 'Documento', 1)
+GO
+INSERT INTO CamposTareas (Id, Nombre, Tipo) VALUES (15, 'Descripcion', 1)
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (15, 15, '15 minutos')
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (30, 30, '30 minutos')
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (60, 60, '1 hora')
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (120, 120, '2 horas')
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (240, 240, '4 horas')
+GO
+INSERT INTO TareaDuracionMinutos (Id, Minutos, Descripcion) VALUES (480, 480, '1 dia')
+GO
