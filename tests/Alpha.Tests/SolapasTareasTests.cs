@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Seguimiento;
+using Alpha.Seguimiento.Templates;
 using Alpha.Util.Crud;
 using Xunit;
 
@@ -80,5 +81,173 @@ namespace Alpha.Tests
             Assert.Equal(1, scalar("SELECT SolapaDefault FROM SolapasServicios WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0]));
             Assert.Equal("Principal", Convert.ToString(DbMap.Scalar("SELECT Label FROM SolapasNombres WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0])));
         }
+
+        /// <summary>
+        /// listaTareasTemplates_Click: a task definition is added through frmTareas, changed and,
+        /// named by no template, deleted.
+        /// </summary>
+        [Fact]
+        public void TaskDefinitionsAreAddedChangedAndDeleted()
+        {
+            string nombre = TestDb.unique("Tarea ");
+            string tipo = TipoTareaDA.TipoTareaSelectById((int)TIPOS_TAREAS.TAREA).Nombre;
+            ParamOpener opener = new ParamOpener();
+            frmListTareas list = new frmListTareas();
+            list.setParent(opener, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmTareas>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    ComboBox tipos = (ComboBox)ListDriver.Control(dialog, "cboIdTipoTarea");
+                    tipos.SelectedIndex = tipos.FindStringExact(tipo);
+                    ((CheckBox)ListDriver.Control(dialog, "chkConVencimiento")).Checked = true;
+                    ListDriver.SetText(dialog, "txtPlazoDias", "5");
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, nombre);
+                Assert.True(row >= 0, nombre + " not in the grid after adding it");
+                Assert.Equal("5", cell(list, 4, row));
+                Assert.Equal("Si", cell(list, 5, row));
+                int id = Convert.ToInt32(cell(list, 0, row));
+                Assert.Equal((int)TIPOS_TAREAS.TAREA, scalar("SELECT IdTipoTarea FROM Tareas WHERE Id = @Id", "@Id", id));
+
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmTareas>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(nombre, ListDriver.Control(dialog, "txtNombre").Text);
+                    Assert.Equal("5", ListDriver.Control(dialog, "txtPlazoDias").Text);
+                    ListDriver.SetText(dialog, "txtNombre", nombre + " bis");
+                    dialog.frmEnter();
+                });
+                Assert.Equal(nombre + " bis", cell(list, 1, ListDriver.RowWith(list, Convert.ToString(id))));
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre + " bis"));
+                ListDriver.WithDialog<frmTareas>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                Assert.Equal(-1, ListDriver.RowWith(list, nombre + " bis"));
+                Assert.Equal(0, scalar("SELECT COUNT(*) FROM Tareas WHERE Id = @Id", "@Id", id));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// templates_Click: a task is added to a template through frmTemplatesTareas (stage and
+        /// task typed in), changed to another stage and removed; Select hands the template back.
+        /// </summary>
+        [Fact]
+        public void TemplateTasksAreAddedChangedAndRemoved()
+        {
+            string marca = TestDb.unique("Template ");
+            int idTemplate = DbMap.Insert("INSERT INTO Templates (Nombre) VALUES (@Nombre)", "@Nombre", marca);
+            int idTarea = DbMap.Insert("INSERT INTO Tareas (Nombre, Baja) VALUES (@Nombre, 0)", "@Nombre", "Tarea " + marca);
+            ParamOpener opener = new ParamOpener();
+            frmListTemplates list = (frmListTemplates)frmListTemplates.newForm();
+            list.setParent(opener, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, marca));
+                DataGridView tareas = (DataGridView)ListDriver.Control(list, "dgvTareas");
+                Assert.Equal(0, tareas.RowCount);
+
+                ListDriver.WithDialog<frmTemplatesTareas>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtIdEstado", "3");
+                    ListDriver.SetText(dialog, "txtIdTarea", idTarea.ToString());
+                    ((Button)ListDriver.Control(dialog, "btnInsert")).PerformClick();
+                });
+                Assert.Equal(1, tareas.RowCount);
+                Assert.Equal("Gestion", Convert.ToString(tareas[1, 0].Value));
+                Assert.Equal("Tarea " + marca, Convert.ToString(tareas[2, 0].Value));
+
+                tareas.CurrentCell = tareas.Rows[0].Cells[0];
+                ListDriver.WithDialog<frmTemplatesTareas>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(idTarea.ToString(), ListDriver.Control(dialog, "txtIdTarea").Text);
+                    ListDriver.SetText(dialog, "txtIdEstado", "1");
+                    ((Button)ListDriver.Control(dialog, "btnUpdate")).PerformClick();
+                });
+                Assert.Equal("Apertura", Convert.ToString(tareas[1, 0].Value));
+                Assert.Equal(idTemplate, scalar("SELECT IdTemplate FROM TemplatesTareas WHERE IdTarea = @IdTarea", "@IdTarea", idTarea));
+
+                tareas.CurrentCell = tareas.Rows[0].Cells[0];
+                ListDriver.WithDialog<frmTemplatesTareas>(() => list.frmDelete(), dialog =>
+                    ((Button)ListDriver.Control(dialog, "btnDelete")).PerformClick());
+                Assert.Equal(0, tareas.RowCount);
+                Assert.Equal(0, scalar("SELECT COUNT(*) FROM TemplatesTareas WHERE IdTemplate = @IdTemplate", "@IdTemplate", idTemplate));
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, marca));
+                list.frmSelect();
+                Assert.False(opener.Cancelled);
+                Assert.Equal(idTemplate, ((Templates)opener.Selected).Id);
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A stage tab picks a task as frmAbstractTareas does: the service and kind it keeps in
+        /// its own parameters filter the list (the service's tasks and the common ones), and the
+        /// task picked goes back to it with its cancel flag cleared.
+        /// </summary>
+        [Fact]
+        public void PickingATaskForAStageListsTheServiceAndKindAsked()
+        {
+            string marca = TestDb.unique("Elegir ");
+            int servicio = 100000 + new Random().Next(100000);
+            Func<string, int, TIPOS_TAREAS, int> tarea = (nombre, idServicio, tipo) =>
+                DbMap.Insert("INSERT INTO Tareas (Nombre, IdServicio, IdTipoTarea, Baja) VALUES (@Nombre, @IdServicio, @IdTipoTarea, 0)",
+                    "@Nombre", marca + nombre, "@IdServicio", idServicio, "@IdTipoTarea", (int)tipo);
+            int propia = tarea(" a", servicio, TIPOS_TAREAS.CERTIFICACION);
+            tarea(" b", servicio, TIPOS_TAREAS.TAREA);
+            tarea(" c", 0, TIPOS_TAREAS.CERTIFICACION);
+            tarea(" d", servicio + 1, TIPOS_TAREAS.CERTIFICACION);
+
+            ParamOpener solapa = new ParamOpener();
+            Parameters param = new Parameters();
+            param.addParam("IdServicio", servicio);
+            param.addParam("TipoTarea", (int)TIPOS_TAREAS.CERTIFICACION);
+            solapa.setParameters(param);
+            solapa.cancel(true);
+            ListDriver.WithDialog<frmListTareas>(() =>
+            {
+                frmListTareas form = new frmListTareas();
+                form.setParent(solapa, CRUD.ADD);
+                form.ShowDialog();
+            }, list =>
+            {
+                ListDriver.SetText(list, "txtBuscar", marca);
+                Assert.Equal(2, ListDriver.Grid(list).RowCount);
+                Assert.Equal(marca + " a", cell(list, 1, 0));
+                Assert.Equal(marca + " c", cell(list, 1, 1));
+                ListDriver.SelectRow(list, 0);
+                list.frmSelect();
+            });
+            Assert.False(solapa.Cancelled);
+            Assert.Equal(propia, ((Tareas)solapa.Selected).Id);
+        }
+    }
+
+    /// <summary>
+    /// The screen that opens a list through IParameters (the main window, a stage tab): keeps
+    /// the object the list hands back and its parameters.
+    /// </summary>
+    public class ParamOpener : IParameters
+    {
+        public bool Cancelled;
+        public object Selected;
+        private Parameters _param;
+        public void cancel(bool value) { Cancelled = value; }
+        public void setParameters(Parameters value) { _param = value; }
+        public Parameters getParameters() { return _param; }
+        public void setSelectedObject(object value) { Selected = value; }
+        public object getSelectedObject() { return Selected; }
+        public void setParent(IParameters parent, CRUD paramMode) { }
     }
 }

@@ -4,15 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alpha.Util.Log;
 using Alpha.BO.Seguimiento;
-using UsuariosAlpha.GUI;
 using Alpha.DAO.Seguimiento;
 using Alpha.Util.Crud;
 using System.Drawing.Printing;
-using Alpha.Mail;
-using Alpha.Util.Utils;
 using Calendar;
 using Alpha;
-using SeguimientoWin;
 
 namespace Alpha.Seguimiento
 {
@@ -397,9 +393,9 @@ namespace Alpha.Seguimiento
                 {
                     _TemplatesTareas = new Alpha.DAO.Seguimiento.TemplatesTareas();
                 }
-               _TemplatesTareas.IdTemplate = _id;
-               _TemplatesTareas.IdEstado = _id;
-               _TemplatesTareas.IdTarea = _id;
+               _TemplatesTareas.IdTemplate = int.Parse(txtIdTemplate.Text);
+               _TemplatesTareas.IdEstado = int.Parse(txtIdEstado.Text);
+               _TemplatesTareas.IdTarea = int.Parse(txtIdTarea.Text);
                 TemplatesTareasDA.TemplatesTareasUpDate(_TemplatesTareas);
                 _formParent.setCancel(false);
             }
@@ -428,8 +424,8 @@ namespace Alpha.Seguimiento
             {
                 Alpha.DAO.Seguimiento.TemplatesTareas templatesTareas = new Alpha.DAO.Seguimiento.TemplatesTareas();
                 templatesTareas.IdTemplate = _id;
-                templatesTareas.IdEstado = _id;
-                templatesTareas.IdTarea = _id;
+                templatesTareas.IdEstado = int.Parse(txtIdEstado.Text);
+                templatesTareas.IdTarea = int.Parse(txtIdTarea.Text);
                 return TemplatesTareasDA.TemplatesTareasInsert(templatesTareas);
             }
             catch (Exception ex)
@@ -453,6 +449,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
+                TemplatesTareasDA.TemplatesTareasDeleteById(_id);
             }
             catch (Exception ex)
             {
@@ -472,12 +469,12 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                _TemplatesTareas = null;
+                _TemplatesTareas = TemplatesTareasDA.SelectById(_id);
                 if (_TemplatesTareas != null)
                 {
-                    _TemplatesTareas.IdTemplate = _id;
-                    _TemplatesTareas.IdEstado = _id;
-                    _TemplatesTareas.IdTarea = _id;
+                    txtIdTemplate.Text = _TemplatesTareas.IdTemplate.ToString();
+                    txtIdEstado.Text = _TemplatesTareas.IdEstado.ToString();
+                    txtIdTarea.Text = _TemplatesTareas.IdTarea.ToString();
                 }
                 else
                 {

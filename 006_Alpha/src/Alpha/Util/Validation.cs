@@ -14,7 +14,8 @@ namespace Alpha.Util
         /// </summary>
         public static bool isValidForm(Control.ControlCollection controls, ErrorProvider errorProvider)
         {
-            foreach (Control c in controls)
+            // A copy: under Mono GetError adds the error icon's control to the collection.
+            foreach (Control c in new System.Collections.ArrayList(controls))
             {
                 if (errorProvider.GetError(c).Length > 0 || !isValidForm(c.Controls, errorProvider))
                     return false;

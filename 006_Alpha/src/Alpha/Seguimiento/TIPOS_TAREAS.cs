@@ -1,6 +1,4 @@
-using Privenex.Util;
-
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public enum TIPOS_TAREAS
     {

@@ -4,17 +4,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Privenex.Util.Crud;
-using Privenex.Util;
-using Privenex.Util.Log;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.BO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.Util;
+using Alpha.Util.Log;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.BO.Seguimiento;
 
 
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmTareas : MyForm, IParameters, ICRUD
     {
@@ -26,22 +26,22 @@ namespace Privenex.Seguimiento
             set { tipoTarea = value; }
         }
         
-        Privenex.DAO.Seguimiento.Entities.Tareas _Tareas = new Privenex.DAO.Seguimiento.Entities.Tareas();
+        Alpha.DAO.Seguimiento.Entities.Tareas _Tareas = new Alpha.DAO.Seguimiento.Entities.Tareas();
 
         #region methods IParameters
-        private Privenex.Util.Crud.IParameters _parent = null;
+        private Alpha.Util.Crud.IParameters _parent = null;
         ///Ej: uso para recibir el objeto enviado selectedObject
         public void setSelectedObject( object value ) { _selectedObject = value;  }
         ///Ej: uso para recibir el objeto enviado selectedObject
         public object getSelectedObject() { return _selectedObject; }
-        private Privenex.Util.Crud.Parameters _param = null;
-        public void setParameters( Privenex.Util.Crud.Parameters value ) { _param = value; }
+        private Alpha.Util.Crud.Parameters _param = null;
+        public void setParameters( Alpha.Util.Crud.Parameters value ) { _param = value; }
         ///Propiedad que devuelve la propiedad que devuelve los parametros
-        public Privenex.Util.Crud.Parameters getParameters() { return _param; }
+        public Alpha.Util.Crud.Parameters getParameters() { return _param; }
         private object _selectedObject = null;
-        public void setParent( Privenex.Util.Crud.IParameters parent, Privenex.Util.Crud.CRUD paramMode ) { _parent = parent; _paramMode=paramMode;}
+        public void setParent( Alpha.Util.Crud.IParameters parent, Alpha.Util.Crud.CRUD paramMode ) { _parent = parent; _paramMode=paramMode;}
         ///Propiedad que devuelve la interface que ejecuta la funcion
-        public Privenex.Util.Crud.IParameters getParent() { return _parent; }
+        public Alpha.Util.Crud.IParameters getParent() { return _parent; }
         private bool _isCancel = false;
         ///Propiedad que devuelve la interface con la actualizacion canceladata
         public bool isCancel() { return _isCancel; }
@@ -58,7 +58,7 @@ namespace Privenex.Seguimiento
         /// The ID is copied from the parent form when it is attached; getID below returns _index,
         /// not this value.
         /// </summary>
-        public void setFormParent( Privenex.Util.Crud.ICRUD f, Privenex.Util.Crud.CRUD modo ) { _formParent = f; _id = f.getID(); }
+        public void setFormParent( Alpha.Util.Crud.ICRUD f, Alpha.Util.Crud.CRUD modo ) { _formParent = f; _id = f.getID(); }
         private CRUD _paramMode;
         private bool _cancel = false;
         ///Propiedad que devuelve la interface con la actualizacion canceladata
@@ -197,7 +197,7 @@ namespace Privenex.Seguimiento
                 cboIdTipoTarea_Validating( null, null );
                 if (Validation.isValidForm(this.Controls, errorProvider1))
                 {
-                    Privenex.DAO.Seguimiento.Entities.Tareas tarea = new Privenex.DAO.Seguimiento.Entities.Tareas();
+                    Alpha.DAO.Seguimiento.Entities.Tareas tarea = new Alpha.DAO.Seguimiento.Entities.Tareas();
                     tarea.Nombre = txtNombre.Text;
                     tarea.Descripcion = txtDescripcion.Text;
                     // An empty deadline box keeps the default PlazoDias of the new entity;
@@ -289,7 +289,7 @@ namespace Privenex.Seguimiento
                 txtPlazoDias_Validating( null, null );
                 cboIdTipoTarea_Validating( null, null );
                 if( Validation.isValidForm( this.Controls, errorProvider1 ) ) {
-                    Privenex.DAO.Seguimiento.Entities.Tareas tarea = new Privenex.DAO.Seguimiento.Entities.Tareas();
+                    Alpha.DAO.Seguimiento.Entities.Tareas tarea = new Alpha.DAO.Seguimiento.Entities.Tareas();
                     // The name is trimmed here but not in frmUpdate, so the duplicate check may
                     // see different text for the same input.
                     tarea.Nombre = txtNombre.Text.Trim();
@@ -366,7 +366,7 @@ namespace Privenex.Seguimiento
                         string nombre = "";
                         foreach (TemplatesTareas item in listTemplateTareas)
                         {
-                            Templates template = SqlFactoryDA.getTemplateDA().selectById(item.IdTemplate);
+                            Alpha.DAO.Seguimiento.Entities.Templates template = SqlFactoryDA.getTemplateDA().selectById(item.IdTemplate);
                             // Only consecutive repeats are skipped, so the message lists a
                             // template twice if its links are not adjacent in the list.
                             if (nombre!=template.Nombre)
@@ -405,7 +405,7 @@ namespace Privenex.Seguimiento
         public override void frmLoad() {
             try
             {
-                _Tareas = ((Privenex.DAO.Seguimiento.Entities.Tareas)this._parent.getSelectedObject());
+                _Tareas = ((Alpha.DAO.Seguimiento.Entities.Tareas)this._parent.getSelectedObject());
                 if (_Tareas != null)
                 {
                     txtNombre.Text = _Tareas.Nombre;
