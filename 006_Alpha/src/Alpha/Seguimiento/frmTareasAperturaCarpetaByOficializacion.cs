@@ -7,6 +7,7 @@ using Alpha.DAO.Seguimiento.Factory;
 using Alpha.AgentesRoles.Frm;
 using Alpha.Generica.Dao;
 using Alpha.DAO.Seguimiento.Entities;
+using Entities = Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento;
 
 using Alpha.Util.Crud;

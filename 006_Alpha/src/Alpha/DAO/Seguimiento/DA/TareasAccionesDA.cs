@@ -61,6 +61,18 @@ namespace Alpha.DAO.Seguimiento.DA
         }
 
         /// <summary>
+        /// The actions matching every argument given; a null argument matches any value.
+        /// </summary>
+        public List<TareasAcciones> selectBy(int? idTarea, int? idTipoAccion, int? idAccion, string idSubRegimen)
+        {
+            return DbMap.Select<TareasAcciones>("SELECT * FROM TareasAcciones WHERE (@IdTarea IS NULL OR IdTarea = @IdTarea) " +
+                "AND (@IdTipoAccion IS NULL OR IdTipoAccion = @IdTipoAccion) AND (@IdAccion IS NULL OR IdAccion = @IdAccion) " +
+                "AND (@IdSubRegimen IS NULL OR IdSubRegimen = @IdSubRegimen) ORDER BY Id",
+                "@IdTarea", idTarea, "@IdTipoAccion", idTipoAccion, "@IdAccion", idAccion,
+                "@IdSubRegimen", idSubRegimen) ?? new List<TareasAcciones>();
+        }
+
+        /// <summary>
         /// The tasks fired by the event of the kind (no origin task) for the sub-regime.
         /// </summary>
         public List<TareasAcciones> selectAccion(int idTipoAccion, string idSubRegimen)
