@@ -27,7 +27,8 @@ namespace Alpha.Tests
 
         /// <summary>
         /// edicionSolapas_Click: the tabs of a service in their order; renaming its default tab
-        /// keeps it the default, and moving a tab up saves the new order.
+        /// keeps it the default, moving a tab up saves the new order, and making another tab
+        /// the default takes the flag from the old one.
         /// </summary>
         [Fact]
         public void TabNamesOfAServiceAreRenamedAndReordered()
@@ -72,13 +73,22 @@ namespace Alpha.Tests
                 ListDriver.SelectRow(list, 1);
                 ((Button)ListDriver.Control(list, "btnUp")).PerformClick();
                 Assert.Equal("Segunda", cell(list, 1, 0));
+
+                ListDriver.SelectRow(list, 0);
+                ListDriver.WithDialog<frmSolapasNombres>(() => list.frmUpdate(), dialog =>
+                {
+                    ((CheckBox)ListDriver.Control(dialog, "chkDefault")).Checked = true;
+                    dialog.frmEnter();
+                });
+                Assert.Equal("Si", cell(list, 4, 0));
+                Assert.Equal("No", cell(list, 4, 1));
                 list.frmClose();
             });
             Assert.True(opener.getCancel());
 
             Assert.Equal(1, scalar("SELECT [Orden] FROM SolapasServicios WHERE SolapaSeguimiento = @Clave", "@Clave", claves[1]));
             Assert.Equal(2, scalar("SELECT [Orden] FROM SolapasServicios WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0]));
-            Assert.Equal(1, scalar("SELECT SolapaDefault FROM SolapasServicios WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0]));
+            Assert.Equal(0, scalar("SELECT SolapaDefault FROM SolapasServicios WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0]));
             Assert.Equal("Principal", Convert.ToString(DbMap.Scalar("SELECT Label FROM SolapasNombres WHERE SolapaSeguimiento = @Clave", "@Clave", claves[0])));
         }
 
@@ -231,6 +241,53 @@ namespace Alpha.Tests
             });
             Assert.False(solapa.Cancelled);
             Assert.Equal(propia, ((Tareas)solapa.Selected).Id);
+        }
+
+        /// <summary>
+        /// A task a template names is not deleted: once the question is answered Yes it is given
+        /// de baja, and the list no longer shows it.
+        /// </summary>
+        [Fact]
+        public void ATaskATemplateNamesIsGivenDeBaja()
+        {
+            string nombre = TestDb.unique("Con template ");
+            int idTarea = DbMap.Insert("INSERT INTO Tareas (Nombre, IdTipoTarea, HoraInicio, Baja) VALUES (@Nombre, 3, '09:00 a.m.', 0)", "@Nombre", nombre);
+            int idTemplate = DbMap.Insert("INSERT INTO Templates (Nombre) VALUES (@Nombre)", "@Nombre", nombre);
+            DbMap.Insert("INSERT INTO TemplatesTareas (IdTemplate, IdEstado, IdTarea) VALUES (@IdTemplate, 3, @IdTarea)", "@IdTemplate", idTemplate, "@IdTarea", idTarea);
+            frmListTareas list = new frmListTareas();
+            list.setParent(new ParamOpener(), CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.SetText(list, "txtBuscar", nombre);
+                ListDriver.SelectRow(list, 0);
+                string pregunta = null;
+                Timer respuesta = new Timer();
+                respuesta.Interval = 50;
+                respuesta.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            respuesta.Stop();
+                            pregunta = form.Text;
+                            foreach (Control control in form.Controls)
+                                if (control is Button && control.Text.Replace("&", "") == "Yes")
+                                    ((Button)control).PerformClick();
+                            return;
+                        }
+                };
+                respuesta.Start();
+                ListDriver.WithDialog<frmTareas>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                respuesta.Stop();
+                Assert.Equal("Tareas", pregunta);
+                Assert.Equal(0, ListDriver.Grid(list).RowCount);
+                Assert.Equal(1, scalar("SELECT Baja FROM Tareas WHERE Id = @Id", "@Id", idTarea));
+            }
+            finally
+            {
+                list.Dispose();
+            }
         }
     }
 

@@ -125,6 +125,7 @@ namespace Alpha.Seguimiento
             f.setParent(this, modo);
             _isCancel = true;
             f.ShowDialog(this);
+            f.Dispose();
             bool saved = !_isCancel;
             llenarGrilla();
             return saved;

@@ -75,7 +75,7 @@ namespace Alpha.Seguimiento.Templates
         /// </summary>
         public static Form newForm()
         {
-            if (_me != null)
+            if (_me != null && !_me.IsDisposed)
                 _me.Close();
             _me = new frmListTemplates();
             return _me;
@@ -178,6 +178,7 @@ namespace Alpha.Seguimiento.Templates
             frmTemplatesTareas f = new frmTemplatesTareas();
             f.setFormParent(this, modo);
             f.ShowDialog(this);
+            f.Dispose();
             llenarGrillaTareas();
         }
 
