@@ -44,3 +44,12 @@ INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (15, 'Finalizada', 0
 GO
 INSERT INTO EstadoOperacion (Estado, Nombre, Enable) VALUES (20, 'Cancelada', 0)
 GO
+-- Kinds of delay of an operation (Alpha.DAO.Seguimiento.DA.DemorasDA).
+CREATE TABLE Demoras (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Demora varchar(100) NOT NULL,
+    Descripcion varchar(255) NULL,
+    PostOficializacion int NULL,
+    AplicaIntervencion int NULL
+)
+GO

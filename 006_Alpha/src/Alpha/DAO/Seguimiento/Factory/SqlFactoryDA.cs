@@ -37,6 +37,7 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static EstadoGarantiaDA getEstadoGarantiaDA() { return new EstadoGarantiaDA(); }
         public static TipoGarantiaDA getTipoGarantiaDA() { return new TipoGarantiaDA(); }
         public static CanalDA getCanalDA() { return new CanalDA(); }
+        public static DemorasDA getDemorasDA() { return new DemorasDA(); }
         public static SolapasNombresDA getSolapasNombresDA() { return new SolapasNombresDA(); }
         public static SolapasNombresV2DA getSolapasNombresV2DA() { return new SolapasNombresV2DA(); }
         public static SolapasServiciosDA getSolapasServiciosDA() { return new SolapasServiciosDA(); }
