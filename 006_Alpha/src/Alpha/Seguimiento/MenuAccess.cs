@@ -2,14 +2,10 @@ using System.Windows.Forms;
 using Alpha.AgentesRoles;
 using Alpha.DAO.Seguimiento;
 using Alpha.Seguimiento;
-using Alpha.Seguimiento.Forms.ABM;
-using Alpha.Seguimiento.Forms.Listas;
 using Alpha.Seguimiento.Presupuesto;
-using Alpha.Seguimiento.Presupuesto.Forms;
 using Alpha.Seguimiento.Templates;
 using Alpha.Util.Crud;
 using Alpha.Users;
-using Alpha.Seguimiento.Forms.SinUso.ListList;
 
 namespace Alpha.Seguimiento
 {
