@@ -6,6 +6,10 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 [ -f bin/Debug/net48/Alpha.Seguimiento.exe ] || dotnet build Alpha.sln -nologo -v q
+if [ ! -f bin/Debug/net48/Alpha.Seguimiento.exe ]; then
+  echo "The program's start (Program.cs, frmMain, MenuAccess) is not in the build yet: see README.md, 'Left out of the build'." >&2
+  exit 1
+fi
 if ! (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
   SQLSERVER_STANDIN_SCRIPTS="$PWD/db" dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 1433 stubs/SqlServer/data >/tmp/alpha-sqlserver.log 2>&1 &
   server=$!
