@@ -451,6 +451,10 @@ namespace Alpha.BO.Seguimiento
             string monedaPesos = getCodigoMoneda("PES");
             string monedaDolar = getCodigoMoneda("DOL");
 
+            // Presupuesto/ holds no template of these clients' own: the generic one, whose blocks
+            // this layout fills, stands in when the client's file is not there.
+            if (!File.Exists(fullPathTemplate) && !File.Exists(fullPathTemplate.Replace('\\', Path.DirectorySeparatorChar)))
+                fullPathTemplate = Path.Combine(Configuracion.getAppPath(), "Presupuesto", "TemplatePresupuesto_x.htm");
             MiniTemplator t = new MiniTemplator();
             t.ReadTemplateFromFile(fullPathTemplate);
             t.SetVariable("Fecha", DateTime.Now.ToString("dd MMMM yyyy"));
