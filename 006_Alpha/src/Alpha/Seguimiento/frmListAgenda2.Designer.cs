@@ -45,7 +45,7 @@ namespace Alpha.Seguimiento
             this.lblShort = new System.Windows.Forms.Label();
             this.pnlViewDay = new System.Windows.Forms.Panel();
             this.pnDgv = new System.Windows.Forms.Panel();
-            this.dgv = new Alpha.Util.Crud.MyDataGridView();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.button3 = new System.Windows.Forms.Button();
             this.button7 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
@@ -795,7 +795,7 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button7;
         private System.Windows.Forms.Panel pnDgv;
-        private Util.Crud.MyDataGridView dgv;
+        private Alpha.Seguimiento.MyDataGridView dgv;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
         private DevExpress.XtraBars.BarButtonItem bbiVistaPrevia;
         private DevExpress.XtraBars.BarButtonItem bbiExportar;

@@ -1,7 +1,6 @@
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento;
 using Alpha.Generica.Dao;
-using Alpha.Seguimiento.Db;
 using Calendar;
 using System;
 using System.Collections.Generic;
@@ -488,10 +487,11 @@ namespace Alpha.Seguimiento
                 // _SeguimientoEstado1 is loaded only in docked mode. getCarpeta returns "" when it
                 // is null.
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_formParent.getID());
-                if (UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
-                {
-                    HelperVistas.DisableAll(Controls);
-                }
+                // Left out until UtilSeguimiento is in the build (it needs the folder-state data):
+                // if (UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
+                // {
+                //     HelperVistas.DisableAll(Controls);
+                // }
             }
             else
             {
@@ -573,7 +573,7 @@ namespace Alpha.Seguimiento
         {
             if (_DockInTabs)
             {
-                (_frmTabs as frmTabs).frmClose();
+                ((dynamic)_frmTabs).frmClose(); // frmTabs is not in the build yet: (_frmTabs as frmTabs).frmClose();
             }
             else
             {

@@ -16,6 +16,16 @@ namespace Alpha.DAO.Seguimiento
         }
 
         /// <summary>
+        /// The first folder whose number is carpeta (spaces around it ignored); null when none.
+        /// </summary>
+        public static SeguimientoEstado1 SelectByCarpeta(string carpeta)
+        {
+            if (string.IsNullOrEmpty(carpeta) || carpeta.Trim().Length == 0)
+                return null;
+            return DbMap.First<SeguimientoEstado1>("SELECT * FROM SeguimientoEstado1 WHERE Carpeta = @Carpeta ORDER BY Id", "@Carpeta", carpeta.Trim());
+        }
+
+        /// <summary>
         /// Saves every field of the folder; gives the rows saved, -1 on error.
         /// </summary>
         public static int SeguimientoEstado1UpDate(SeguimientoEstado1 seguimiento)

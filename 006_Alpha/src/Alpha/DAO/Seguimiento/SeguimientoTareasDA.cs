@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using Alpha.Util.Crud;
+using Alpha.Util.Log;
 
 namespace Alpha.DAO.Seguimiento
 {
@@ -140,6 +143,73 @@ namespace Alpha.DAO.Seguimiento
                 "@ConVencimiento", t.ConVencimiento, "@ResultadoBoolean", t.ResultadoBoolean, "@SendMail", t.SendMail,
                 "@SendMailSummary", t.SendMailSummary, "@FechaModificacion", DateTime.Now,
                 "@UsuarioIdModificacion", t.UsuarioIdModificacion, "@Id", t.Id);
+        }
+
+        /// <summary>
+        /// Adds a task to its folder; gives its new Id (also set on it), -1 on error.
+        /// </summary>
+        public static int SeguimientoTareasInsert(SeguimientoTareas t)
+        {
+            t.FechaCreacion = DateTime.Now;
+            t.FechaModificacion = t.FechaCreacion;
+            int id = DbMap.Insert("INSERT INTO SeguimientoTareas (IdSeguimiento, IdSeguimientoTareas, IdEstado, IdServicio, IDTipoTarea, " +
+                "Nombre, Descripcion, Referencia, FechaCreacion, FechaInicio, FechaFin, Finalizado, FechaFinalizado, IngresarFechaFinalizado, " +
+                "Pospuesto, Descartar, FechaModificacion, UsuarioIdCreacion, UsuarioIdModificacion, GrupoId, AlertaVencimiento, Reportar, " +
+                "EnviaMail, ConVencimiento, Booleana, ResultadoBoolean, IdTipoDocumento, GuardarTipoDocumento) VALUES (@IdSeguimiento, " +
+                "@IdSeguimientoTareas, @IdEstado, @IdServicio, @IDTipoTarea, @Nombre, @Descripcion, @Referencia, @FechaCreacion, @FechaInicio, " +
+                "@FechaFin, @Finalizado, @FechaFinalizado, @IngresarFechaFinalizado, @Pospuesto, @Descartar, @FechaModificacion, " +
+                "@UsuarioIdCreacion, @UsuarioIdModificacion, @GrupoId, @AlertaVencimiento, @Reportar, @EnviaMail, @ConVencimiento, @Booleana, " +
+                "@ResultadoBoolean, @IdTipoDocumento, @GuardarTipoDocumento)",
+                "@IdSeguimiento", t.IdSeguimiento, "@IdSeguimientoTareas", t.IdSeguimientoTareas, "@IdEstado", t.IdEstado,
+                "@IdServicio", t.IdServicio, "@IDTipoTarea", t.IDTipoTarea, "@Nombre", t.Nombre, "@Descripcion", t.Descripcion,
+                "@Referencia", t.Referencia, "@FechaCreacion", t.FechaCreacion, "@FechaInicio", t.FechaInicio, "@FechaFin", t.FechaFin,
+                "@Finalizado", t.Finalizado, "@FechaFinalizado", t.FechaFinalizado, "@IngresarFechaFinalizado", t.IngresarFechaFinalizado,
+                "@Pospuesto", t.Pospuesto, "@Descartar", t.Descartar, "@FechaModificacion", t.FechaModificacion,
+                "@UsuarioIdCreacion", t.UsuarioIdCreacion, "@UsuarioIdModificacion", t.UsuarioIdModificacion, "@GrupoId", t.GrupoId,
+                "@AlertaVencimiento", t.AlertaVencimiento, "@Reportar", t.Reportar, "@EnviaMail", t.EnviaMail,
+                "@ConVencimiento", t.ConVencimiento, "@Booleana", t.Booleana, "@ResultadoBoolean", t.ResultadoBoolean,
+                "@IdTipoDocumento", t.IdTipoDocumento, "@GuardarTipoDocumento", t.GuardarTipoDocumento);
+            if (id > 0)
+                t.Id = id;
+            return id;
+        }
+
+        /// <summary>
+        /// Gives the task de baja (it is no longer listed anywhere); gives the rows changed, -1 on
+        /// error.
+        /// </summary>
+        public static int SeguimientoTareasDeleteById(int id, decimal usuarioId)
+        {
+            return DbMap.Execute("UPDATE SeguimientoTareas SET Baja = 1, FechaModificacion = @FechaModificacion, " +
+                "UsuarioIdModificacion = @UsuarioIdModificacion WHERE Id = @Id",
+                "@FechaModificacion", DateTime.Now, "@UsuarioIdModificacion", usuarioId, "@Id", id);
+        }
+
+        /// <summary>
+        /// The pending tasks of every folder, folder by folder, for the agenda report (crAgenda):
+        /// one row a task with its folder, client, type and dates. An empty table when they cannot
+        /// be read.
+        /// </summary>
+        public static DataTable getTareasXOperacion()
+        {
+            DataTable table = new DataTable("Agenda");
+            try
+            {
+                using (SqlConnection connection = Configuracion.Connection)
+                using (SqlCommand command = new SqlCommand("SELECT s.Carpeta, s.Cliente, t.Nombre AS Tarea, t.Descripcion, tt.Nombre AS Tipo, " +
+                    "t.FechaInicio AS Inicio, t.FechaFin AS Vencimiento FROM SeguimientoTareas t " +
+                    "INNER JOIN SeguimientoEstado1 s ON s.Id = t.IdSeguimiento LEFT JOIN TipoTarea tt ON tt.Id = t.IDTipoTarea " +
+                    "WHERE t.Baja = 0 AND t.Descartar = 0 AND t.Finalizado = 0 ORDER BY s.Carpeta, t.FechaFin, t.Id", connection))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    adapter.Fill(table);
+                }
+            }
+            catch (Exception e)
+            {
+                MyLog.getLog().Error("[SeguimientoTareasDA.getTareasXOperacion]:" + e.Message);
+            }
+            return table;
         }
 
         // A date never set (DateTime.MinValue) is stored as NULL.

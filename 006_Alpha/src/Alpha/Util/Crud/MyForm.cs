@@ -70,23 +70,60 @@ namespace Alpha.Util.Crud
                 ResumeLayout();
             }
             foreach (ToolStripItem item in _toolBar.Items)
+            {
                 item.Visible = true;
+                item.Enabled = true;
+            }
             enableToolbar(_toolBar);
         }
 
         protected virtual void enableToolbar(ToolStrip toolStripBar) { }
 
         /// <summary>
-        /// Hides each toolbar button whose bit is in buttons.
+        /// Hides each toolbar button whose bit is in buttons. Inicio stands for the whole starting
+        /// set: a screen that removes it adds back only its own buttons (AddItemToolBar).
         /// </summary>
         protected void RemoveItemToolBar(eToolBar buttons)
+        {
+            if (_toolBar == null)
+                return;
+            if (buttons == eToolBar.Inicio)
+                buttons = eToolBar.All;
+            foreach (ToolStripItem item in _toolBar.Items)
+            {
+                if ((buttons & (eToolBar)item.Tag) != 0)
+                    item.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Shows, enabled, each toolbar button whose bit is in buttons.
+        /// </summary>
+        protected void AddItemToolBar(eToolBar buttons)
         {
             if (_toolBar == null)
                 return;
             foreach (ToolStripItem item in _toolBar.Items)
             {
                 if ((buttons & (eToolBar)item.Tag) != 0)
-                    item.Visible = false;
+                {
+                    item.Visible = true;
+                    item.Enabled = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Greys out each toolbar button whose bit is in buttons (it stays shown).
+        /// </summary>
+        protected void DisableItemToolBar(eToolBar buttons)
+        {
+            if (_toolBar == null)
+                return;
+            foreach (ToolStripItem item in _toolBar.Items)
+            {
+                if ((buttons & (eToolBar)item.Tag) != 0)
+                    item.Enabled = false;
             }
         }
     }
