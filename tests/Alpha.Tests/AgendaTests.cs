@@ -230,6 +230,127 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// Clicks down the first day's column of the planner, as the user does, until an
+        /// appointment is selected; gives it (null when none).
+        /// </summary>
+        private static Appointment clickAppointment(DayView dayView)
+        {
+            dayView.Refresh();
+            Application.DoEvents();
+            System.Reflection.MethodInfo down = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Reflection.MethodInfo up = typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            for (int y = 24; y < dayView.Height; y += 6)
+            {
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 70, y, 0);
+                down.Invoke(dayView, new object[] { e });
+                up.Invoke(dayView, new object[] { e });
+                if (dayView.SelectedAppointment != null)
+                    return dayView.SelectedAppointment;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ATaskPickedInTheDayPlannerIsChangedAndDeletedThere()
+        {
+            signIn();
+            SeguimientoEstado1 carpeta = nuevaCarpeta();
+            string nombre = TestDb.unique("Revisar ");
+            // a day of its own, months ahead, so that no other task shares the planner's column
+            DateTime dia = DateTime.Today.AddDays(200 + new Random().Next(300));
+            SeguimientoTareas tarea = nuevaTarea(carpeta, nombre);
+            tarea.FechaInicio = dia.AddHours(13);
+            tarea.FechaFin = dia.AddHours(15);
+            SeguimientoTareasDA.SeguimientoTareasUpDate(tarea);
+
+            frmListaAgendaGlobal agenda = (frmListaAgendaGlobal)frmListaAgendaGlobal.newForm();
+            agenda.setDockInTabs(false);
+            agenda.WindowState = FormWindowState.Maximized;
+            agenda.Show();
+            try
+            {
+                ribbon(agenda, "Día");
+                find<MonthCalendar>(agenda, "calendar").SetDate(dia);
+                DayView dayView = find<DayView>(agenda, "dayView1");
+                Assert.Equal(dia, dayView.StartDate);
+                Appointment picked = clickAppointment(dayView);
+                Assert.NotNull(picked);
+                Assert.Equal(tarea.Id, ((AgendaBO)picked.Tag).Id);
+
+                DateTime hasta = dia.AddHours(16);
+                ListDriver.WithDialog<frmAgenda>(() => click(agenda, "Modificar Item"), dialog =>
+                {
+                    Assert.Equal(nombre, find<TextBox>(dialog, "txtNombre").Text);
+                    find<DateTimePicker>(dialog, "dtpFechaFin").Value = hasta;
+                    dialog.frmEnter();
+                });
+                Assert.Equal(hasta, agenda.Appointments.Single(a => ((AgendaBO)a.Tag).Id == tarea.Id).EndDate);
+
+                ListDriver.WithDialog<frmAgenda>(() => click(agenda, "Borrar Item"), dialog => dialog.frmEnter());
+                Assert.False(hasAppointment(agenda, tarea.Id));
+                Assert.Equal(1, SeguimientoTareasDA.SeguimientoTareasSelectById(tarea.Id).Baja);
+            }
+            finally
+            {
+                agenda.Close();
+            }
+        }
+
+        [Fact]
+        public void TheGlobalAgendaListsWhatItsFiltersAskFor()
+        {
+            signIn();
+            SeguimientoEstado1 carpeta = nuevaCarpeta();
+            SeguimientoEstado1 otraCarpeta = nuevaCarpeta();
+            string nombre = TestDb.unique("Enviar factura ");
+            nuevaTarea(carpeta, nombre);
+            nuevaTarea(carpeta, TestDb.unique("Otra tarea "));
+            nuevaTarea(otraCarpeta, TestDb.unique("De otra carpeta "));
+
+            frmListaAgendaGlobal agenda = (frmListaAgendaGlobal)frmListaAgendaGlobal.newForm();
+            agenda.setDockInTabs(false);
+            agenda.Show();
+            try
+            {
+                ribbon(agenda, "Linea de Tiempo");
+                find<Control>(agenda, "txtCarpeta").Text = carpeta.Carpeta;
+                agenda.frmSearch();
+                DataGridView grid = ListDriver.Grid(agenda);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(carpeta.Carpeta, r.Cells[0].Value));
+
+                find<Control>(agenda, "txtBuscar").Text = nombre.Substring(0, nombre.Length - 3);
+                agenda.frmSearch();
+                Assert.Equal(nombre, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+            }
+            finally
+            {
+                agenda.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMonthViewShowsTheCalendarAndAddsTasksLikeTheOtherCalendarViews()
+        {
+            signIn();
+            frmListaAgendaGlobal agenda = (frmListaAgendaGlobal)frmListaAgendaGlobal.newForm();
+            agenda.setDockInTabs(false);
+            agenda.Show();
+            try
+            {
+                ribbon(agenda, "Linea de Tiempo");
+                ribbon(agenda, "Mes");
+                Assert.True(find<DayView>(agenda, "dayView1").Visible);
+                Assert.False(ListDriver.Grid(agenda).Visible);
+                ListDriver.WithDialog<frmAgenda>(() => click(agenda, "Agregar Item"), dialog => dialog.Close());
+            }
+            finally
+            {
+                agenda.Close();
+            }
+        }
+
         [Fact]
         public void WithoutTheAddRightTheAgendaGreysItsAddButton()
         {

@@ -444,6 +444,9 @@ namespace Alpha.Seguimiento
         {
             if (!_guardado && _formParent != null)
                 _formParent.setCancel(true);
+            // The callers never dispose the dialog: let go of the window that owned it now, so that
+            // its finalizer (Mono) has no owner's layout to redo once that window is gone.
+            Owner = null;
         }
 
         private void frmAgenda_KeyDown(object sender, KeyEventArgs e)

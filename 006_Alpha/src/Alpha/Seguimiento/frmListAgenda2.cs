@@ -765,6 +765,7 @@ namespace Alpha.Seguimiento
                     case VistaAgenda.TresDias:
                     case VistaAgenda.UnaSemanaHabil:
                     case VistaAgenda.UnaSemana:
+                    case VistaAgenda.UnMes:
                         int x = InsertCalendar();
                         return x;
                     case VistaAgenda.Listado:
@@ -821,6 +822,7 @@ namespace Alpha.Seguimiento
                     case VistaAgenda.TresDias:
                     case VistaAgenda.UnaSemanaHabil:
                     case VistaAgenda.UnaSemana:
+                    case VistaAgenda.UnMes:
                         frmDeleteCalendar();
                         break;
                     case VistaAgenda.Listado:
@@ -1069,6 +1071,7 @@ namespace Alpha.Seguimiento
                 case VistaAgenda.TresDias:
                 case VistaAgenda.UnaSemanaHabil:
                 case VistaAgenda.UnaSemana:
+                case VistaAgenda.UnMes:
                     dayView1.Visible = true;
                     pnlViewDay.Visible = true;
                     dgv.Visible = false;
