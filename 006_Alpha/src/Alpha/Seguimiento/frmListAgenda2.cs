@@ -487,11 +487,10 @@ namespace Alpha.Seguimiento
                 // _SeguimientoEstado1 is loaded only in docked mode. getCarpeta returns "" when it
                 // is null.
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_formParent.getID());
-                // Left out until UtilSeguimiento is in the build (it needs the folder-state data):
-                // if (UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
-                // {
-                //     HelperVistas.DisableAll(Controls);
-                // }
+                if (UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
+                {
+                    HelperVistas.DisableAll(Controls);
+                }
             }
             else
             {
