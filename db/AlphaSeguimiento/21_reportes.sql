@@ -5,6 +5,7 @@ CREATE TABLE Reportes (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdServicio int NOT NULL DEFAULT 0,
     Nombre varchar(255) NULL,
+    Descripcion varchar(4000) NULL,
     Compiled int NOT NULL DEFAULT 0,
     CacheSql varchar(8000) NULL
 )
@@ -32,7 +33,10 @@ CREATE TABLE ReporteSistemasColumna (
     Nombre varchar(255) NULL,
     BaseDatos varchar(100) NULL,
     NombreTabla varchar(255) NULL,
-    NombreCampo varchar(255) NULL
+    NombreCampo varchar(255) NULL,
+    IdTabla int NOT NULL DEFAULT 0,
+    IdTipoColumna int NOT NULL DEFAULT 2,
+    Visible int NOT NULL DEFAULT 1
 )
 GO
 -- Days between two task dates (11 finished, 12 due) of two tasks.
@@ -42,7 +46,8 @@ CREATE TABLE ReportesFormulas (
     IdTipoColumnaCampo1 int NOT NULL DEFAULT 0,
     IdColumnaCampo1 int NOT NULL DEFAULT 0,
     IdTipoColumanCampo2 int NOT NULL DEFAULT 0,
-    IdColumnaCampo2 int NOT NULL DEFAULT 0
+    IdColumnaCampo2 int NOT NULL DEFAULT 0,
+    IdTipoFormula int NOT NULL DEFAULT 100
 )
 GO
 -- The answers of the yes/no tasks (SeguimientoTareas.ResultadoBoolean).

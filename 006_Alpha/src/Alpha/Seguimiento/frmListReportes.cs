@@ -1,7 +1,7 @@
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Generica.Dao;
-using Alpha.Seguimiento.Presupuesto.Factory;
+using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Util;
 using Alpha.Util.Crud;
 using DevExpress.Data.Filtering;
@@ -30,7 +30,7 @@ namespace Alpha.Seguimiento
         /// </summary>
         private static Form _me;
 
-        List<Reportes> _listReportes = null;
+        List<Alpha.DAO.Seguimiento.Entities.Reportes> _listReportes = null;
         private bool _cancel = false;
         private int _index = -1;
         private int _index2 = -1;
@@ -163,7 +163,7 @@ namespace Alpha.Seguimiento
 
             // A null EditValue means no report is chosen, and -1 is returned. Callers treat any id
             // that is not greater than zero as no selection.
-            Reportes reporte = (Reportes)this.bEiReporte.EditValue;
+            Alpha.DAO.Seguimiento.Entities.Reportes reporte = (Alpha.DAO.Seguimiento.Entities.Reportes)this.bEiReporte.EditValue;
             if (reporte != null)
             {
                 tag = reporte.Id;
@@ -179,7 +179,7 @@ namespace Alpha.Seguimiento
 
         #region Methods Listeners
 
-        private void llenarGrilla(List<Reportes> _listReportes)
+        private void llenarGrilla(List<Alpha.DAO.Seguimiento.Entities.Reportes> _listReportes)
         {
             bEiReporte.EditValue = null;
             repositoryItemComboBox1.Items.Clear();
@@ -188,7 +188,7 @@ namespace Alpha.Seguimiento
             this.repositoryItemComboBox1.TextEditStyle = TextEditStyles.DisableTextEditor;
 
 
-            foreach (Reportes oReportes in _listReportes)
+            foreach (Alpha.DAO.Seguimiento.Entities.Reportes oReportes in _listReportes)
             {
                 repositoryItemComboBox1.Items.Add(oReportes);
             }

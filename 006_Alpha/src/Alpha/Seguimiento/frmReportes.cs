@@ -6,10 +6,9 @@ using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Util.Log;
 using Alpha.Util.Crud;
-using Alpha.Util.Data;
-using Alpha.Seguimiento.Utility;
 using Alpha.BO.Seguimiento;
 using XLSExportDemo;
+using Factory = Alpha.DAO.Seguimiento.Factory;
 using System.Drawing;
 
 namespace Alpha.Seguimiento
@@ -126,7 +125,7 @@ namespace Alpha.Seguimiento
         }
         #endregion
 
-        private Reportes _Reportes = new Reportes();
+        private Alpha.DAO.Seguimiento.Entities.Reportes _Reportes = new Alpha.DAO.Seguimiento.Entities.Reportes();
         private Dictionary<int, ReporteColumnas> _dicReporteColumnas = null;
 
 
@@ -1733,7 +1732,7 @@ namespace Alpha.Seguimiento
             {
                 if (_Reportes == null)
                 {
-                    _Reportes = new Reportes();
+                    _Reportes = new Alpha.DAO.Seguimiento.Entities.Reportes();
                 }
                 _Reportes.Nombre = this.txtNombre.Text;
                 _Reportes.Descripcion = this.txtDescripcion.Text;
@@ -1788,7 +1787,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                _Reportes = new Reportes();
+                _Reportes = new Alpha.DAO.Seguimiento.Entities.Reportes();
                 _Reportes.Nombre = this.txtNombre.Text;
                 _Reportes.Descripcion = this.txtDescripcion.Text;
                 int idServicio = -1;

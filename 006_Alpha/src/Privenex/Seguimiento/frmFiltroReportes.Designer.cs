@@ -1,7 +1,7 @@
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
 
-namespace Privenex.Seguimiento {
+namespace Alpha.Seguimiento {
     partial class frmFiltroReportes {
         /// <summary>
         /// Required designer variable.
@@ -156,7 +156,7 @@ namespace Privenex.Seguimiento {
             // 
             // sbVaciaServicio
             // 
-            this.sbVaciaServicio.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciaServicio.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciaServicio.Location = new System.Drawing.Point(313, 138);
             this.sbVaciaServicio.Name = "sbVaciaServicio";
             this.sbVaciaServicio.Size = new System.Drawing.Size(23, 20);
@@ -243,7 +243,7 @@ namespace Privenex.Seguimiento {
             // 
             // simpleButton1
             // 
-            this.simpleButton1.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.simpleButton1.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.simpleButton1.Location = new System.Drawing.Point(238, 190);
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Size = new System.Drawing.Size(23, 20);
@@ -252,7 +252,7 @@ namespace Privenex.Seguimiento {
             // 
             // simpleButton2
             // 
-            this.simpleButton2.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.simpleButton2.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.simpleButton2.Location = new System.Drawing.Point(309, 244);
             this.simpleButton2.Name = "simpleButton2";
             this.simpleButton2.Size = new System.Drawing.Size(23, 20);
@@ -305,7 +305,7 @@ namespace Privenex.Seguimiento {
             // 
             // sbVaciaFechaCreacion
             // 
-            this.sbVaciaFechaCreacion.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciaFechaCreacion.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciaFechaCreacion.Location = new System.Drawing.Point(317, 63);
             this.sbVaciaFechaCreacion.Name = "sbVaciaFechaCreacion";
             this.sbVaciaFechaCreacion.Size = new System.Drawing.Size(23, 20);
@@ -314,7 +314,7 @@ namespace Privenex.Seguimiento {
             // 
             // sbVaciaFechaOfic
             // 
-            this.sbVaciaFechaOfic.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciaFechaOfic.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciaFechaOfic.Location = new System.Drawing.Point(317, 112);
             this.sbVaciaFechaOfic.Name = "sbVaciaFechaOfic";
             this.sbVaciaFechaOfic.Size = new System.Drawing.Size(23, 20);

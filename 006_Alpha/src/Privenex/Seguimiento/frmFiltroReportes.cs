@@ -1,14 +1,14 @@
-using Privenex.AgentesRoles;
-using Privenex.AgentesRoles.BO;
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Generica.Dao;
+using Alpha.AgentesRoles;
+using Alpha.AgentesRoles.BO;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Privenex.Seguimiento {
+namespace Alpha.Seguimiento {
     public partial class frmFiltroReportes : Form {
         private AgenteBO _AgenteBO = null;
         /// <summary>

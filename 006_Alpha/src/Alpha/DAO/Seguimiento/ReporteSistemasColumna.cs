@@ -13,5 +13,13 @@ namespace Alpha.DAO.Seguimiento
         public string BaseDatos { get; set; }
         public string NombreTabla { get; set; }
         public string NombreCampo { get; set; }
+        /// <summary>The ReportesTablas row the column belongs to (0 for this database's own).</summary>
+        public int IdTabla { get; set; }
+        /// <summary>The report column type it is added as (2: a column of a system).</summary>
+        public int IdTipoColumna { get; set; }
+        /// <summary>1 when report definitions may pick it.</summary>
+        public int Visible { get; set; }
+        /// <summary>Ticked in a screen's grid; not stored.</summary>
+        public bool Selected;
     }
 }

@@ -13,5 +13,7 @@ namespace Alpha.DAO.Seguimiento
         public int IdColumnaCampo1 { get; set; }
         public int IdTipoColumanCampo2 { get; set; }
         public int IdColumnaCampo2 { get; set; }
+        /// <summary>100 working days between the two dates, 101 calendar days.</summary>
+        public int IdTipoFormula { get; set; }
     }
 }

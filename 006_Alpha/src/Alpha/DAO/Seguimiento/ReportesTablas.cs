@@ -10,5 +10,10 @@ namespace Alpha.DAO.Seguimiento
         public int Id { get; set; }
         public int IdSistemas { get; set; }
         public string Tabla { get; set; }
+
+        public override string ToString()
+        {
+            return Tabla;
+        }
     }
 }

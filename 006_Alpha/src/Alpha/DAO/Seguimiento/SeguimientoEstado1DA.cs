@@ -8,6 +8,11 @@ namespace Alpha.DAO.Seguimiento
     /// </summary>
     public static class SeguimientoEstado1DA
     {
+        public static List<SeguimientoEstado1> SelectAll()
+        {
+            return DbMap.Select<SeguimientoEstado1>("SELECT * FROM SeguimientoEstado1 ORDER BY Id");
+        }
+
         public static SeguimientoEstado1 SeguimientoEstado1SelectById(int id)
         {
             return DbMap.First<SeguimientoEstado1>("SELECT * FROM SeguimientoEstado1 WHERE Id = @Id", "@Id", id);

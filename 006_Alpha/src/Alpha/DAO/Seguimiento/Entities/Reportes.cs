@@ -9,6 +9,7 @@ namespace Alpha.DAO.Seguimiento.Entities
         public int Id { get; set; }
         public int IdServicio { get; set; }
         public string Nombre { get; set; }
+        public string Descripcion { get; set; }
         public int Compiled { get; set; }
         public string CacheSql { get; set; }
 

@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The reports screens of the menu (MenuAccess #region Reportes) against the SQL Server
+    /// stand-in, each opened as MenuAccess opens it.
+    /// </summary>
+    public class ReportesTests
+    {
+        public ReportesTests()
+        {
+            Assert.NotNull(Factory.getLoginByUsuario("admin", "admin"));
+        }
+
+        private static object invoke(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return m.Invoke(target, args);
+        }
+
+        private static T field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static int scalar(string sql, params object[] parameters)
+        {
+            return Convert.ToInt32(DbMap.Scalar(sql, parameters));
+        }
+
+        /// <summary>
+        /// A folder of the Importaciones service; with a despacho, registered (stage 4) under it.
+        /// </summary>
+        private static int folder(string carpeta, string despacho)
+        {
+            int idServicio = scalar("SELECT ID FROM Servicios WHERE Nombre = 'Importaciones'");
+            int id = DbMap.Insert("INSERT INTO SeguimientoEstado1 (Carpeta, CarpetaBase, IdServicio, IdSubRegimen, FechaCreacion) VALUES (@c, @c, @s, 'IC04', @f)",
+                "@c", carpeta, "@s", idServicio, "@f", DateTime.Now);
+            DbMap.Execute("INSERT INTO SeguimientoEstado4 (Id, NumeroOficializacion, FechaOficializacion, EstadoOficializacion) VALUES (@id, @d, @f, @e)",
+                "@id", id, "@d", despacho, "@f", DateTime.Now, "@e", despacho == "" ? 0 : 1);
+            return id;
+        }
+
+        private static void caratula(string despacho, string carpeta, string vendedor)
+        {
+            TestDb.exec(Configuracion.ConnectionStringProcesoRet,
+                "INSERT INTO CARATULA_CARATULA (DESPACHO, IDENTIFICADOR_PROPIO, DESTINACION, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION, CUIT_DESPACHANTE, VENDEDOR_COMPRADOR) " +
+                "VALUES (@d, @c, 'IC04', 'I', @f, '20111111112', @v)", "@d", despacho, "@c", carpeta, "@f", DateTime.Now, "@v", vendedor);
+        }
+
+        [Fact]
+        public void AReportIsDefinedShownInTheGridAndWrittenToXls()
+        {
+            string carpeta = TestDb.unique("R"), despacho = TestDb.unique("26001IC04"), vendedor = TestDb.unique("Proveedor");
+            folder(carpeta, despacho);
+            caratula(despacho, carpeta, vendedor);
+            string nombre = TestDb.unique("Reporte");
+
+            // MenuAccess.btnReportes_Click without an MDI window.
+            frmListReportes list = new frmListReportes();
+            list.setFormParent(new Opener(), CRUD.ABM);
+            list.Show();
+            try
+            {
+                DevExpress.XtraBars.BarEditItem servicios = field<DevExpress.XtraBars.BarEditItem>(list, "bEServicios");
+                servicios.EditValue = field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryServicios")
+                    .Items.Cast<Servicios>().First(s => s.Nombre == "Importaciones");
+
+                // Nuevo: the report takes the ProcesoXml seller column.
+                ListDriver.WithDialog<frmReportes>(() => invoke(list, "bbiNueno_ItemClick", null, null), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    DevExpress.XtraEditors.ComboBoxEdit sistemas = (DevExpress.XtraEditors.ComboBoxEdit)ListDriver.Control(dialog, "cboSistemasTareas");
+                    sistemas.SelectedItem = sistemas.Properties.Items.Cast<CamposTareas>().First(c => c.Id == 3);
+                    DataGridView campos = (DataGridView)ListDriver.Control(dialog, "dgvCampos");
+                    campos.Rows.Cast<DataGridViewRow>().Select(r => (ReporteSistemasColumna)r.Tag)
+                        .First(c => c.NombreCampo == "VENDEDOR_COMPRADOR").Selected = true;
+                    invoke(dialog, "btnAdd_Click", null, EventArgs.Empty);
+                    dialog.frmEnter();
+                });
+                Reportes reporte = field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryItemComboBox1")
+                    .Items.Cast<Reportes>().FirstOrDefault(r => r.Nombre == nombre);
+                Assert.NotNull(reporte);
+                Assert.Equal(1, scalar("SELECT COUNT(*) FROM ReporteColumnas WHERE IdReporte = @id AND IdTipoColumna = 2", "@id", reporte.Id));
+
+                // Consultar with the filter as it opens: the grid shows the folder with its seller.
+                field<DevExpress.XtraBars.BarEditItem>(list, "bEiReporte").EditValue = reporte;
+                ListDriver.WithDialog<frmFiltroReportes>(() => invoke(list, "bbiConsultar_ItemClick_1", null, null),
+                    dialog => invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty));
+                DataTable dt = (DataTable)field<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource;
+                DataRow row = dt.Rows.Cast<DataRow>().Single(r => Convert.ToString(r[0]) == carpeta);
+                Assert.Equal(vendedor, Convert.ToString(row[1]));
+
+                // The traditional report: the .xls GenerarReportes writes on frmGenerarReporte's worker.
+                string path = Path.Combine(Path.GetTempPath(), nombre + ".xls");
+                FiltroReporte filtro = new FiltroReporte();
+                filtro.IdReporte = reporte.Id;
+                filtro.OperacionId = -1;
+                filtro.AgenteId = -1;
+                filtro.GrupoId = -1;
+                ListDriver.ChooseFile(() => list.frmPrint(filtro), path);
+                Assert.True(File.Exists(path), path + " not written");
+                Assert.Contains(carpeta, System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path)));
+                File.Delete(path);
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+    }
+}
