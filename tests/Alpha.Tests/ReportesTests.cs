@@ -121,5 +121,89 @@ namespace Alpha.Tests
                 list.Close();
             }
         }
+            private static void choose(Form form, string combo, Func<object, bool> which)
+        {
+            ComboBox box = (ComboBox)ListDriver.Control(form, combo);
+            box.SelectedItem = box.Items.Cast<object>().First(which);
+        }
+
+        private static ReporteSistemasColumna rowOf(Form form, string grid, string nombreCampo)
+        {
+            return ((DataGridView)ListDriver.Control(form, grid)).Rows.Cast<DataGridViewRow>()
+                .Select(r => (ReporteSistemasColumna)r.Tag).FirstOrDefault(c => c.NombreCampo == nombreCampo);
+        }
+
+        [Fact]
+        public void AFieldOfASystemTableIsStoredForReports()
+        {
+            // MenuAccess.ReportesCamposDeLasTablas: the accounting invoices table lists the fields
+            // not stored yet (Total is seeded); one is added.
+            frmReportesCamposAListarEnReporte form = new frmReportesCamposAListarEnReporte();
+            form.Show();
+            try
+            {
+                choose(form, "cboSistema", c => ((CamposTareas)c).Id == 5);
+                choose(form, "cboTablas", t => ((ReportesTablas)t).Tabla == "Factura_Carpeta");
+                Assert.Null(rowOf(form, "dgvCamposNoVisisbles", "Total"));
+                rowOf(form, "dgvCamposNoVisisbles", "ComprobanteNombre").Selected = true;
+                invoke(form, "btnAdd_Click", null, EventArgs.Empty);
+                Assert.Null(rowOf(form, "dgvCamposNoVisisbles", "ComprobanteNombre"));
+                Assert.Equal(1, scalar("SELECT COUNT(*) FROM ReporteSistemasColumna WHERE IdSistema = 5 AND IdTabla = 4 AND NombreCampo = 'ComprobanteNombre' AND BaseDatos = 'AlphaContable'"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AStoredFieldIsHiddenFromReportDefinitions()
+        {
+            // MenuAccess.ReportesCampos_Click: the seeded ProcesoXml date column moves to the hidden
+            // list and Actualizar stores it so.
+            frmReportesCampos form = new frmReportesCampos();
+            form.Show();
+            try
+            {
+                choose(form, "cboSistema", c => ((CamposTareas)c).Id == 3);
+                choose(form, "cboTablas", t => ((ReportesTablas)t).Tabla == "CARATULA_CARATULA");
+                rowOf(form, "dgvCamposVisibles", "FECHA_OFICIALIZACION").Selected = true;
+                invoke(form, "btnRemove_Click", null, EventArgs.Empty);
+                Assert.NotNull(rowOf(form, "dgvCamposNoVisisbles", "FECHA_OFICIALIZACION"));
+                form.frmUpdate();
+                Assert.Equal(0, scalar("SELECT Visible FROM ReporteSistemasColumna WHERE NombreCampo = 'FECHA_OFICIALIZACION'"));
+                Assert.DoesNotContain(ReporteSistemasColumnaDA.SelectByVisible(1), c => c.NombreCampo == "FECHA_OFICIALIZACION");
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DispatchesOfficializedButNotInTheirFolderAreListed()
+        {
+            // MenuAccess.ReporteDespachosNoAsociados: the RET process registered a dispatch for a
+            // folder that has none yet; a folder that has it is not listed.
+            string carpeta = TestDb.unique("N"), despacho = TestDb.unique("26001IC04");
+            string asociada = TestDb.unique("A"), despachoAsociado = TestDb.unique("26001IC04");
+            folder(carpeta, "");
+            caratula(despacho, carpeta, "x");
+            folder(asociada, despachoAsociado);
+            caratula(despachoAsociado, asociada, "x");
+            frmReporteOperacionesNoAsociadas form = new frmReporteOperacionesNoAsociadas();
+            form.Show();
+            try
+            {
+                DataGridView grid = (DataGridView)ListDriver.Control(form, "dgvDespachos");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == carpeta);
+                Assert.Equal(despacho, row.Cells[2].Value);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[0].Value) == asociada);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
