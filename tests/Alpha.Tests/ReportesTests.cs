@@ -121,7 +121,63 @@ namespace Alpha.Tests
                 list.Close();
             }
         }
-            private static void choose(Form form, string combo, Func<object, bool> which)
+            private static int finishedTask(int idSeguimiento, string tarea, DateTime finalizado)
+        {
+            int id = DbMap.Insert("INSERT INTO Tareas (Nombre, Reportar) VALUES (@n, 1)", "@n", tarea);
+            DbMap.Execute("INSERT INTO SeguimientoTareas (IdSeguimiento, IdSeguimientoTareas, Nombre, Finalizado, FechaFinalizado) VALUES (@s, @t, @n, 1, @f)",
+                "@s", idSeguimiento, "@t", id, "@n", tarea, "@f", finalizado);
+            return id;
+        }
+
+        [Fact]
+        public void AFormulaColumnCountsTheDaysBetweenTwoTasks()
+        {
+            // A report whose only column is a formula made in frmReporteFormula: calendar days from
+            // the finishing of one task to the finishing of the other.
+            string carpeta = TestDb.unique("F"), nombre = TestDb.unique("Formula");
+            int id = folder(carpeta, TestDb.unique("26001IC04"));
+            DateTime dia = new DateTime(2026, 3, 2, 10, 0, 0);
+            string desde = TestDb.unique("Arribo"), hasta = TestDb.unique("Retiro");
+            finishedTask(id, desde, dia);
+            finishedTask(id, hasta, dia.AddDays(3));
+
+            frmListReportes list = new frmListReportes();
+            list.setFormParent(new Opener(), CRUD.ABM);
+            list.Show();
+            try
+            {
+                field<DevExpress.XtraBars.BarEditItem>(list, "bEServicios").EditValue = field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryServicios")
+                    .Items.Cast<Servicios>().First(s => s.Nombre == "Importaciones");
+                ListDriver.WithDialog<frmReportes>(() => invoke(list, "bbiNueno_ItemClick", null, null), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    ListDriver.WithDialog<frmReporteFormula>(() => invoke(dialog, "btnNuevaFormula_Click", null, EventArgs.Empty), formula =>
+                    {
+                        ListDriver.SetText(formula, "txtNombre", "Dias " + nombre);
+                        choose(formula, "cboTipo", o => o.ToString() == "Dias corridos entre fechas");
+                        choose(formula, "cboTarea1", t => ((Tareas)t).Nombre == desde);
+                        choose(formula, "cboTarea2", t => ((Tareas)t).Nombre == hasta);
+                        invoke(formula, "btnAceptar_Click", null, EventArgs.Empty);
+                    });
+                    dialog.frmEnter();
+                });
+                Reportes reporte = field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryItemComboBox1")
+                    .Items.Cast<Reportes>().First(r => r.Nombre == nombre);
+                field<DevExpress.XtraBars.BarEditItem>(list, "bEiReporte").EditValue = reporte;
+                ListDriver.WithDialog<frmFiltroReportes>(() => invoke(list, "bbiConsultar_ItemClick_1", null, null),
+                    dialog => invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty));
+                DataTable dt = (DataTable)field<DevExpress.XtraGrid.GridControl>(list, "gridControl1").DataSource;
+                DataRow row = dt.Rows.Cast<DataRow>().Single(r => Convert.ToString(r[0]) == carpeta);
+                Assert.Equal("Dias " + nombre, dt.Columns[1].ColumnName);
+                Assert.Equal(3, Convert.ToInt32(row[1]));
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
+        private static void choose(Form form, string combo, Func<object, bool> which)
         {
             ComboBox box = (ComboBox)ListDriver.Control(form, combo);
             box.SelectedItem = box.Items.Cast<object>().First(which);
