@@ -243,13 +243,18 @@ CREATE TABLE TemplateSubRegimen (
 )
 GO
 -- Tasks added to a folder when something happens to it: Evento TAG (a named action, Tag), or
--- CREACION_CARPETA / OFICIALIZACION of a folder of the sub-regime IdSubRegimen.
+-- CREACION_CARPETA / OFICIALIZACION of a folder of the sub-regime IdSubRegimen (the BO procedures
+-- read these). The task screens (TareasAccionesDA) write the same rows as: a task fired by another
+-- task (IdTarea) or by an event of the folder (IdTarea NULL): the fired task IdAccion, in stage
+-- IdEstado, for sub-regime IdSubRegimen (NULL: every sub-regime).
 CREATE TABLE TareasAcciones (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Evento varchar(30) NOT NULL,
+    Evento varchar(30) NULL,
     Tag varchar(50) NULL,
-    IdSubRegimen varchar(10) NULL,
-    IdTarea int NOT NULL,
+    IdSubRegimen varchar(50) NULL,
+    IdTarea int NULL,
+    IdTipoAccion int NOT NULL DEFAULT 0,
+    IdAccion int NOT NULL DEFAULT 0,
     IdEstado int NOT NULL DEFAULT 0
 )
 GO

@@ -22,17 +22,6 @@ CREATE TABLE SolapasServicios (
     SolapaDefault int NOT NULL DEFAULT 0
 )
 GO
--- Tasks fired by another task (IdTarea) or by an event of the folder (IdTarea NULL): the fired
--- task IdAccion, in stage IdEstado, for sub-regime IdSubRegimen (NULL: every sub-regime).
-CREATE TABLE TareasAcciones (
-    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IdTarea int NULL,
-    IdTipoAccion int NOT NULL DEFAULT 0,
-    IdAccion int NOT NULL DEFAULT 0,
-    IdSubRegimen varchar(50) NULL,
-    IdEstado int NOT NULL DEFAULT 0
-)
-GO
 -- Tipo 1: the field of a task a report column shows (ids are the report column types 11-15);
 -- Tipo 2: the systems report columns come from (ids 2-5).
 CREATE TABLE CamposTareas (
