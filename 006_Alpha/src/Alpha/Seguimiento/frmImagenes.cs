@@ -455,7 +455,7 @@ namespace Alpha.Seguimiento
                 case CRUD.Inserting:
 
                     if (frmInsert() >= 0)
-                        this.frmClose();
+                        this.Close();
 
                     break;
 

@@ -11,6 +11,7 @@ namespace Alpha.DAO.Seguimiento
         public int Id { get; set; }
         public string Tag { get; set; }
         public string Nombre { get; set; }
+        public string Descripcion { get; set; }
         public byte[] Imagen { get; set; }
     }
 }

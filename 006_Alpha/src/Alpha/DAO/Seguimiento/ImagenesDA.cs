@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using Alpha.Util.Crud;
 using Alpha.Util.Log;
 
 namespace Alpha.DAO.Seguimiento
@@ -12,6 +14,38 @@ namespace Alpha.DAO.Seguimiento
         public static Imagenes SelectByTag(string tag)
         {
             return DbMap.First<Imagenes>("SELECT * FROM Imagenes WHERE Tag = @Tag ORDER BY Id", "@Tag", tag);
+        }
+
+        public static Imagenes ImagenesSelectById(int id)
+        {
+            return DbMap.First<Imagenes>("SELECT * FROM Imagenes WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// The images offered to the screen that opened the list; every screen (or none) is
+        /// offered all of them.
+        /// </summary>
+        public static List<Imagenes> SelectBy(ICRUD parent)
+        {
+            return DbMap.Select<Imagenes>("SELECT * FROM Imagenes ORDER BY Tag, Id");
+        }
+
+        /// <summary>
+        /// Gives the new Id, or -1 on error.
+        /// </summary>
+        public static int ImagenesInsert(Imagenes obj)
+        {
+            return DbMap.InsertAll("Imagenes", obj);
+        }
+
+        public static int ImagenesUpDate(Imagenes obj)
+        {
+            return DbMap.UpdateAll("Imagenes", obj);
+        }
+
+        public static int ImagenesDeleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM Imagenes WHERE Id = @Id", "@Id", id);
         }
 
         /// <summary>

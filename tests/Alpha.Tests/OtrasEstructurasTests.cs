@@ -1,0 +1,91 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The menu's "Otras estructuras" lists against the SQL Server stand-in, each opened as
+    /// MenuAccess opens it; rows are added, changed and deleted through the list's own actions
+    /// and edit dialog, and a pick hands its id back to the menu.
+    /// </summary>
+    public class OtrasEstructurasTests
+    {
+        private static string unique(string text)
+        {
+            return text + " " + DateTime.Now.Ticks.ToString().Substring(10);
+        }
+
+        [Fact]
+        public void ImagesFromTheMenuKeepThePictureAsJpeg()
+        {
+            // MenuAccess.btnImagenes_Click, shown without waiting.
+            Opener menu = new Opener();
+            frmListImagenes list = new frmListImagenes();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            string archivo = Path.Combine(Path.GetTempPath(), "logo" + DateTime.Now.Ticks + ".png");
+            using (Bitmap bitmap = new Bitmap(8, 8))
+                bitmap.Save(archivo, ImageFormat.Png);
+            try
+            {
+                string nombre = unique("Logo"), cambiado = unique("Sello");
+                ListDriver.WithDialog<frmImagenes>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtTag", "Logo9");
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    ListDriver.SetText(dialog, "txtDescripcion", "Logo de la sucursal");
+                    // What btnImagen does with the file picked (Mono's file dialog makes thumbnails of
+                    // pictures on a thread that outlives a dialog closed this fast).
+                    ((PictureBox)ListDriver.Control(dialog, "pctImagen")).Image = Image.FromFile(archivo);
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, nombre);
+                Assert.True(row >= 0, nombre + " not in the grid after adding it");
+                int id = Convert.ToInt32(ListDriver.Grid(list).Rows[row].Tag);
+                byte[] imagen = ImagenesDA.ImagenesSelectById(id).Imagen;
+                Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { imagen[0], imagen[1] });
+
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmImagenes>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(nombre, ListDriver.Control(dialog, "txtNombre").Text);
+                    Assert.NotNull(((PictureBox)ListDriver.Control(dialog, "pctImagen")).Image);
+                    ListDriver.SetText(dialog, "txtNombre", cambiado);
+                    dialog.frmEnter();
+                });
+                Assert.Equal(-1, ListDriver.RowWith(list, nombre));
+                row = ListDriver.RowWith(list, cambiado);
+                Assert.True(row >= 0, cambiado + " not in the grid after changing it");
+
+                // A pick hands the id to the menu, which shows the image's description.
+                ListDriver.SelectRow(list, row);
+                list.frmSelect();
+                Assert.False(menu.getCancel());
+                Assert.Equal("Logo de la sucursal", ImagenesDA.ImagenesSelectById(menu.getRet()).Descripcion);
+
+                Assert.False(list.Visible);
+
+                list.Dispose();
+                list = new frmListImagenes();
+                list.setFormParent(menu, CRUD.ABM);
+                list.Show();
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, cambiado));
+                ListDriver.WithDialog<frmImagenes>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                Assert.Equal(-1, ListDriver.RowWith(list, cambiado));
+                Assert.Null(ImagenesDA.ImagenesSelectById(id));
+            }
+            finally
+            {
+                list.Dispose();
+                File.Delete(archivo);
+            }
+        }
+    }
+}
