@@ -87,5 +87,58 @@ namespace Alpha.Tests
                 File.Delete(archivo);
             }
         }
+
+        [Fact]
+        public void MeansOfTransportFromTheMenu()
+        {
+            // MenuAccess.btnMediosTransportes_Click, shown without waiting.
+            Opener menu = new Opener();
+            frmListMedioTransporte list = new frmListMedioTransporte();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            try
+            {
+                string nombre = unique("Tren"), cambiado = unique("Ferrocarril");
+                ListDriver.WithDialog<frmMedioTransporte>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtDescripcion", nombre);
+                    ListDriver.SetText(dialog, "txtCodigoMaria", "7");
+                    ((ComboBox)ListDriver.Control(dialog, "cboIdVia")).SelectedValue = "7";
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, nombre);
+                Assert.True(row >= 0, nombre + " not in the grid after adding it");
+                Assert.Equal("7", ListDriver.Grid(list)[3, row].Value);
+
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmMedioTransporte>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(nombre, ListDriver.Control(dialog, "txtDescripcion").Text);
+                    Assert.Equal("7", ((ComboBox)ListDriver.Control(dialog, "cboIdVia")).SelectedValue);
+                    ListDriver.SetText(dialog, "txtDescripcion", cambiado);
+                    dialog.frmEnter();
+                });
+                Assert.Equal(-1, ListDriver.RowWith(list, nombre));
+                row = ListDriver.RowWith(list, cambiado);
+                Assert.True(row >= 0, cambiado + " not in the grid after changing it");
+                int id = Convert.ToInt32(ListDriver.Grid(list).Rows[row].Tag);
+
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmMedioTransporte>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                Assert.Equal(-1, ListDriver.RowWith(list, cambiado));
+                Assert.Null(MedioTransporteDA.MedioTransporteSelectById(id));
+
+                // A pick hands the id to the menu, which shows the description.
+                row = ListDriver.RowWith(list, "Avion");
+                ListDriver.SelectRow(list, row);
+                list.frmSelect();
+                Assert.False(menu.getCancel());
+                Assert.Equal("Avion", MedioTransporteDA.MedioTransporteSelectById(menu.getRet()).Descripcion);
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
     }
 }

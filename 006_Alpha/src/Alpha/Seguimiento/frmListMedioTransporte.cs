@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Alpha.Util.CustomMessage;
 using Alpha.Util.Crud;
 using Alpha.Util;
 using Alpha.DAO.Seguimiento;
-using Alpha.Util.Enum;
 
 namespace Alpha.Seguimiento
 {
