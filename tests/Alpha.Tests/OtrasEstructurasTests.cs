@@ -140,5 +140,24 @@ namespace Alpha.Tests
                 list.Dispose();
             }
         }
+
+        [Fact]
+        public void DocumentKindsFromTheMenu()
+        {
+            // MenuAccess.btnDocumentos_Click, shown without waiting.
+            Opener menu = new Opener();
+            menu.setIndex(-1);
+            frmListTiposDocumentos list = new frmListTiposDocumentos();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.AddChangeDelete<frmTiposDocumentos>(list, "txtDocumento", unique("Factura"), unique("Remito"));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
     }
 }

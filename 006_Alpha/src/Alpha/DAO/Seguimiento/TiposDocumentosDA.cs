@@ -29,5 +29,15 @@ namespace Alpha.DAO.Seguimiento
                 tipo.Id = id;
             return id;
         }
+    
+        public static int TiposDocumentosUpDate(TiposDocumentos tipo)
+        {
+            return DbMap.UpdateAll("TiposDocumentos", tipo);
+        }
+
+        public static int TiposDocumentosDeleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM TiposDocumentos WHERE Id = @Id", "@Id", id);
+        }
     }
 }
