@@ -159,5 +159,44 @@ namespace Alpha.Tests
                 list.Dispose();
             }
         }
+
+        [Fact]
+        public void OriginsPickedByTheFolderScreenAndKeptUp()
+        {
+            // frmSeguimientoEstado1.doFindOrigenDestino: search, then pick with Enter.
+            ParamOpener folder = new ParamOpener();
+            frmListOrigenDestino list = new frmListOrigenDestino();
+            list.setParent(folder, CRUD.SEARCH);
+            list.Show();
+            try
+            {
+                ListDriver.SetText(list, "txtBuscar", "chi");
+                Assert.Equal(1, ListDriver.Grid(list).RowCount);
+                ListDriver.SelectRow(list, 0);
+                list.frmSelect();
+                Assert.False(folder.Cancelled);
+                Assert.Equal("310", ((OrigenDestino)list.getSelectedObject()).ID);
+                Assert.False(list.Visible);
+            }
+            finally
+            {
+                list.Dispose();
+            }
+
+            list = new frmListOrigenDestino();
+            list.setParent(folder, CRUD.ABM);
+            list.Show();
+            try
+            {
+                string id = DateTime.Now.Ticks.ToString().Substring(12);
+                ListDriver.AddChangeDelete<frmOrigenDestino>(list, "txtDescripcion", unique("Narnia"), unique("Oz"),
+                    dialog => ListDriver.SetText(dialog, "txtID", id));
+                Assert.Null(OrigenDestinoDA.OrigenDestinoSelectById(id));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
 using Alpha.Util.Log;
 using System;
 using System.Collections.Generic;
@@ -192,8 +191,8 @@ namespace Alpha.Seguimiento
             LoadCombos();
             
             enableToolbar(toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetFocus(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(this.Controls);
 
             setTitulo();
 
@@ -342,7 +341,7 @@ namespace Alpha.Seguimiento
             switch (_paramMode)
             {
                 case CRUD.DATA_ADD:
-                    if (frmInsert()>=0) frmClose();
+                    if (frmInsert()>=0) Close();
                     break;
 
                 case CRUD.DATA_UPDATE:

@@ -3,9 +3,10 @@ using System;
 namespace Alpha.DAO.Seguimiento
 {
     /// <summary>
-    /// A country of origin or destination (table OrigenDestino), by its customs code.
+    /// A country of origin or destination (table OrigenDestino), by its customs code. Lists of
+    /// them sort by description.
     /// </summary>
-    public class OrigenDestino
+    public class OrigenDestino : IComparable<OrigenDestino>
     {
         public string ID { get; set; }
         public string Descripcion { get; set; }
@@ -13,6 +14,11 @@ namespace Alpha.DAO.Seguimiento
         public override string ToString()
         {
             return ID + " - " + Descripcion;
+        }
+
+        public int CompareTo(OrigenDestino other)
+        {
+            return other == null ? 1 : string.Compare(Descripcion, other.Descripcion, StringComparison.CurrentCultureIgnoreCase);
         }
     }
 }
