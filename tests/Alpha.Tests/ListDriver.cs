@@ -21,6 +21,7 @@ namespace Alpha.Tests
         public static void WithDialog<T>(Action action, Action<T> onDialog) where T : Form
         {
             bool handled = false;
+            T shown = null;
             string failure = null;
             DateTime started = DateTime.Now;
             Timer timer = new Timer();
@@ -40,6 +41,7 @@ namespace Alpha.Tests
                     if (form is T && !handled)
                     {
                         handled = true;
+                        shown = (T)form;
                         timer.Stop();
                         try
                         {
@@ -71,6 +73,10 @@ namespace Alpha.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                // Like the program's callers, the tests keep no dialog: disposed here, none is left
+                // for Mono's finalizer, which fails on a form whose owner is gone.
+                if (shown != null && !shown.Visible)
+                    shown.Dispose();
             }
             Assert.True(failure == null, failure);
             Assert.True(handled, typeof(T).Name + " was not shown");
