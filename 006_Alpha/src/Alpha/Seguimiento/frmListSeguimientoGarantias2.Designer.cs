@@ -1,6 +1,6 @@
 namespace Alpha.Seguimiento {
 
-	partial class frmListSeguimientoGarantias2 {
+	partial class frmListSeguimientoGarantias {
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -12,7 +12,7 @@ namespace Alpha.Seguimiento {
 		}
 
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmListSeguimientoGarantias2));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmListSeguimientoGarantias));
 			this.btnEliminar = new System.Windows.Forms.Button();
 			this.btnModificar = new System.Windows.Forms.Button();
 			this.btnAgregar = new System.Windows.Forms.Button();
@@ -173,7 +173,7 @@ namespace Alpha.Seguimiento {
 			this.strBtnSalir.ToolTipText = "Salir";
 			this.strBtnSalir.Click += new System.EventHandler(this.strBtnSalir_Click);
 			// 
-			// frmListSeguimientoGarantias2
+			// frmListSeguimientoGarantias
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

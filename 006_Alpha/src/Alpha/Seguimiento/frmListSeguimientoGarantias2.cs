@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Alpha.Seguimiento {
-	public partial class frmListSeguimientoGarantias2 : Form, ICRUD {
+	public partial class frmListSeguimientoGarantias : Form, ICRUD {
 
 		/// Atributos Privados
 		private List<SeguimientoGarantias> _listSeguimientoGarantias = null;
@@ -33,9 +33,13 @@ namespace Alpha.Seguimiento {
 		public int getID() { return _index; }
 		public int getID2() { return _index2; }
 	
-		public frmListSeguimientoGarantias2() {
+		public frmListSeguimientoGarantias() {
 			InitializeComponent();
 		}
+
+		/// MenuAccess opens the list through these two.
+		public static Form newForm() { return new frmListSeguimientoGarantias(); }
+		public void setParent(IParameters parent, CRUD modo) { _modo = modo; }
 
 		/// <summary>
 		/// CellMouseClick 
@@ -101,6 +105,7 @@ namespace Alpha.Seguimiento {
 			// Columns are cleared and rebuilt on every refill, so cells are filled by position;
 			// the order of the Value assignments below must match the order in which columns are
 			// added.
+			_listSeguimientoGarantias = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoGarantiasDA().selectAll();
 			dgv.Rows.Clear();
 			dgv.Columns.Clear();
 			dgv.AllowUserToAddRows = false;

@@ -911,7 +911,6 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                _SeguimientoGarantias = null;
                     if (_SeguimientoGarantias != null)
                     {
                     txtCarpeta.Text = _SeguimientoGarantias.Carpeta;

@@ -42,5 +42,6 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SolapasNombresV2DA getSolapasNombresV2DA() { return new SolapasNombresV2DA(); }
         public static SolapasServiciosDA getSolapasServiciosDA() { return new SolapasServiciosDA(); }
         public static TareasAccionesDA getTareasAccionesDA() { return new TareasAccionesDA(); }
+        public static SeguimientoGarantiasDA getSeguimientoGarantiasDA() { return new SeguimientoGarantiasDA(); }
     }
 }

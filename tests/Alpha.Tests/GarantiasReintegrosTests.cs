@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The guarantee and refund lists of the menu against the SQL Server stand-in, each opened as
+    /// MenuAccess opens it (no MDI window: new, setParent(null, ABM), Show).
+    /// </summary>
+    public class GarantiasReintegrosTests
+    {
+        [Fact]
+        public void GuaranteesListShowsTheTableAndOpensTheChosenOne()
+        {
+            string garantia = TestDb.unique("G");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, CODIGO_MOTIVO, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C1', '1', @G, 'M', '150.5', 'D1')", "@G", garantia);
+            frmListSeguimientoGarantias list = new frmListSeguimientoGarantias();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, garantia);
+                Assert.True(row >= 0, garantia + " not in the grid");
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(garantia, ListDriver.Control(dialog, "txtNRO_GARANTIA").Text);
+                    Assert.Equal("150.5", ListDriver.Control(dialog, "txtMONTO_AFECTADO").Text);
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE NRO_GARANTIA = @G", "@G", garantia);
+            }
+        }
+    }
+}
