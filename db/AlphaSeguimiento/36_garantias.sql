@@ -11,3 +11,45 @@ CREATE TABLE SeguimientoGarantias (
     IdCompania int NULL
 )
 GO
+CREATE TABLE EstadoReintegro (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Nombre varchar(50) NULL,
+    Descripcion varchar(500) NULL
+)
+GO
+INSERT INTO EstadoReintegro (Nombre, Descripcion) VALUES ('Pendiente', 'Reintegro sin presentar')
+GO
+INSERT INTO EstadoReintegro (Nombre, Descripcion) VALUES ('Presentado', 'Reintegro presentado, a la espera del pago')
+GO
+INSERT INTO EstadoReintegro (Nombre, Descripcion) VALUES ('Cobrado', 'Reintegro cobrado')
+GO
+-- The refunds of the officialized dispatches; NumeroOficializacion is the dispatch number.
+CREATE TABLE Reintegros (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Carpeta varchar(50) NULL,
+    NombreOperacion varchar(100) NULL,
+    Cliente varchar(200) NULL,
+    Mercaderia varchar(500) NULL,
+    VuestraReferencia varchar(200) NULL,
+    FechaOficializacion datetime NULL,
+    NumeroOficializacion varchar(30) NULL,
+    EstadoOficializacion varchar(50) NULL,
+    ObservacionReintegro varchar(500) NULL,
+    MONTO varchar(30) NULL,
+    MONTO_BASE varchar(30) NULL,
+    COEFICIENTE_APLICADO varchar(30) NULL,
+    CODIGO_CONCEPTO varchar(20) NULL,
+    IdEstadoReintegro int NOT NULL DEFAULT -1
+)
+GO
+-- The tracking of a dispatch's refund: state and remark, one row a dispatch.
+CREATE TABLE SeguimientoReintegroDatos (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Despacho varchar(30) NOT NULL,
+    IdEstadoReintegro int NOT NULL DEFAULT -1,
+    ObservacionReintegro varchar(500) NULL,
+    FechaCreacion datetime NULL,
+    FechaActualizado datetime NULL,
+    FechaModificado datetime NULL
+)
+GO

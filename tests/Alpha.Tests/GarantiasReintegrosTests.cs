@@ -40,5 +40,40 @@ namespace Alpha.Tests
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE NRO_GARANTIA = @G", "@G", garantia);
             }
         }
+        [Fact]
+        public void RefundStateIsSetFromTheRefundsList()
+        {
+            string despacho = TestDb.unique("D");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO Reintegros (Carpeta, Cliente, FechaOficializacion, NumeroOficializacion, MONTO, IdEstadoReintegro)"
+                + " VALUES ('C7', 'Cliente R', @F, @D, '99.9', 1)", "@F", new DateTime(2026, 3, 2), "@D", despacho);
+            frmListReintegros list = new frmListReintegros();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.True(row >= 0, despacho + " not in the grid");
+                Assert.Equal("Pendiente", ListDriver.Grid(list)[6, row].Value);
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmReintegros>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(despacho, ListDriver.Control(dialog, "txtNumeroOficializacion").Text);
+                    ComboBox estado = (ComboBox)ListDriver.Control(dialog, "cboIdEstadoReintegro");
+                    Assert.Equal("Pendiente", estado.Text);
+                    estado.SelectedIndex = estado.FindStringExact("Presentado");
+                    ListDriver.SetText(dialog, "txtObservacionReintegro", "presentado en aduana");
+                    dialog.frmEnter();
+                });
+                row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("Presentado", ListDriver.Grid(list)[6, row].Value);
+                Assert.Equal("presentado en aduana", ListDriver.Grid(list)[7, row].Value);
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoReintegroDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
+            }
+        }
     }
 }

@@ -4,18 +4,17 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Util.Crud;
-using Privenex.Util.Gui;
-using Privenex.Util.Log;
-namespace Privenex.Seguimiento
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+namespace Alpha.Seguimiento
 {
     public class frmReintegros : System.Windows.Forms.Form, IParameters
     {
         bool _isCancel;
-        Privenex.Util.Crud.CRUD _paramMode;
+        Alpha.Util.Crud.CRUD _paramMode;
 
         private System.Windows.Forms.TextBox txtCarpeta;
         private System.Windows.Forms.Label lblCarpeta;
@@ -250,8 +249,8 @@ namespace Privenex.Seguimiento
             // The combo must be filled before frmLoad runs, because frmLoad picks the status by
             // matching the combo's item text.
             LoadCombos();
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetFocus(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
             // In insert mode the parent's selection is not read, so _Reintegros stays null until a
             // save.
