@@ -53,3 +53,22 @@ CREATE TABLE SeguimientoReintegroDatos (
     FechaModificado datetime NULL
 )
 GO
+-- The dispatches whose tax stamps are followed, and their stamp dates (one row a dispatch).
+CREATE TABLE SeguimientoEstampillas (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CARPETA varchar(50) NULL,
+    DESPACHO varchar(30) NOT NULL,
+    CLIENTE varchar(200) NULL
+)
+GO
+CREATE TABLE SeguimientoEstampillasDatos (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Despacho varchar(30) NOT NULL,
+    FechaLiberacionPlaza datetime NULL,
+    FechaSolicitud datetime NULL,
+    FechaDeRetiro datetime NULL,
+    FechaSolicitudFinalizacion datetime NULL,
+    FechaDeFinalizacion datetime NULL,
+    Urgente int NOT NULL DEFAULT 0
+)
+GO

@@ -75,5 +75,39 @@ namespace Alpha.Tests
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
             }
         }
+        [Fact]
+        public void StampReleaseDateGivesTheFinishDateThirtyWorkingDaysLater()
+        {
+            string despacho = TestDb.unique("E");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoEstampillas (CARPETA, DESPACHO, CLIENTE) VALUES ('C9', @D, 'Cliente E')", "@D", despacho);
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO Feriados (Fecha, Descripcion) VALUES (@F, @D)", "@F", new DateTime(2031, 4, 10), "@D", despacho);
+            frmListSeguimientoEstampillas list = new frmListSeguimientoEstampillas();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.True(row >= 0, despacho + " not in the grid");
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoEstampillasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(despacho, ListDriver.Control(dialog, "txtNumeroDespacho").Text);
+                    // Friday 7 March 2031 plus 30 working days, with Thursday 10 April a holiday.
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaLiberacionPlaza")).DateTime = new DateTime(2031, 3, 7);
+                    Assert.Equal(new DateTime(2031, 4, 21), ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaDeFinalizacion")).DateTime);
+                    dialog.frmEnter();
+                });
+                row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("07/03/2031", ListDriver.Grid(list)[4, row].Value);
+                Assert.Equal("21/04/2031", ListDriver.Grid(list)[5, row].Value);
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Feriados WHERE Descripcion = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoEstampillasDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoEstampillas WHERE DESPACHO = @D", "@D", despacho);
+            }
+        }
     }
 }

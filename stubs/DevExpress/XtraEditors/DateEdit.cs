@@ -73,6 +73,19 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        // An empty editor's Text is "" (callers test Text.Length); setting "" empties it.
+        public override string Text
+        {
+            get { return editValue == null ? "" : base.Text; }
+            set
+            {
+                if (value == null || value.Trim().Length == 0)
+                    EditValue = null;
+                else
+                    base.Text = value;
+            }
+        }
+
         protected override void OnValueChanged(EventArgs eventargs)
         {
             base.OnValueChanged(eventargs);

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Alpha.Util.Gui;
 using Alpha.Util.Log;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Util.Crud;
 using Alpha.Util;
-using Alpha.Util.Security;
-using Alpha.UsuariosDomain;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
 
@@ -281,8 +278,8 @@ namespace Alpha.Seguimiento
 			// which setParent must have assigned before the form loads.
 			this.LoadCombos();
 			this.enableToolbar(this.toolStripMenu);
-			DecorateGui.setFocus(Controls);
-			DecorateGui.setEnterEventAllControl(Controls);
+			Alpha.BO.Seguimiento.HelperVistas.SetFocus(Controls);
+			Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(Controls);
 			this.setTitulo();
 
 			// The selected record is read again inside frmLoad, so this first read only matters

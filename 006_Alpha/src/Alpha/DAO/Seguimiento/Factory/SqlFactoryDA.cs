@@ -46,5 +46,7 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static EstadoReintegroDA getEstadoReintegroDA() { return new EstadoReintegroDA(); }
         public static ReintegrosDA getReintegrosDA() { return new ReintegrosDA(); }
         public static SeguimientoReintegroDatosDA getSeguimientoReintegroDatosDA() { return new SeguimientoReintegroDatosDA(); }
+        public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
+        public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
     }
 }
