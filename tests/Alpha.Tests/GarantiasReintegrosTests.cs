@@ -109,5 +109,23 @@ namespace Alpha.Tests
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoEstampillas WHERE DESPACHO = @D", "@D", despacho);
             }
         }
+        [Fact]
+        public void RefundStatesAreKeptFromTheirList()
+        {
+            // MenuAccess.listEstadosReintegros_Click shows it modally; here it is shown so that its
+            // actions can be driven.
+            frmListEstadoReintegro list = new frmListEstadoReintegro();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                Assert.True(ListDriver.RowWith(list, "Presentado") >= 0, "the seeded states are not listed");
+                ListDriver.AddChangeDelete<frmEstadoReintegro>(list, "txtNombre", TestDb.unique("Nuevo"), TestDb.unique("Cambiado"));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
     }
 }

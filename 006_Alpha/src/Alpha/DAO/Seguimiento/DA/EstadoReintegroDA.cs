@@ -14,5 +14,22 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.Select<EstadoReintegro>("SELECT * FROM EstadoReintegro ORDER BY ID");
         }
+
+        public int insert(EstadoReintegro obj)
+        {
+            return DbMap.Insert("INSERT INTO EstadoReintegro (Nombre, Descripcion) VALUES (@Nombre, @Descripcion)",
+                "@Nombre", obj.Nombre, "@Descripcion", obj.Descripcion);
+        }
+
+        public int update(EstadoReintegro obj)
+        {
+            return DbMap.Execute("UPDATE EstadoReintegro SET Nombre = @Nombre, Descripcion = @Descripcion WHERE ID = @ID",
+                "@Nombre", obj.Nombre, "@Descripcion", obj.Descripcion, "@ID", obj.ID);
+        }
+
+        public int deleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM EstadoReintegro WHERE ID = @ID", "@ID", id);
+        }
     }
 }
