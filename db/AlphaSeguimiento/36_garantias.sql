@@ -72,3 +72,31 @@ CREATE TABLE SeguimientoEstampillasDatos (
     Urgente int NOT NULL DEFAULT 0
 )
 GO
+-- The follow-up of a guarantee line, one row a dispatch and line (SeguimientoGarantiasDatosDA).
+CREATE TABLE SeguimientoGarantiasDatos (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdSeguimiento int NULL,
+    Despacho varchar(30) NULL,
+    NRO_LINEA varchar(10) NULL,
+    IdCompania int NULL,
+    InstBancaria int NOT NULL DEFAULT 0,
+    PriceList int NOT NULL DEFAULT 0,
+    Catalago int NOT NULL DEFAULT 0,
+    DeclaracionExpo int NOT NULL DEFAULT 0,
+    Muestra int NOT NULL DEFAULT 0,
+    Parcial2 int NOT NULL DEFAULT 0,
+    FechaMemoAfip datetime NULL,
+    FechaPresentacionDescargo datetime NULL,
+    IdTipoGarantia int NULL,
+    IdEstadoGarantia int NULL,
+    FechaDeEntrega datetime NULL,
+    FechaDeCumplido datetime NULL,
+    FechaCopiaParcial datetime NULL,
+    VencimientoPresentacionCO datetime NULL,
+    FechaPostLibramiento datetime NULL,
+    FechaRatificacion datetime NULL,
+    FechaCreacion datetime NULL,
+    FechaModificado datetime NULL,
+    FechaActualizado datetime NULL
+)
+GO

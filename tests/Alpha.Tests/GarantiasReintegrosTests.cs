@@ -127,5 +127,40 @@ namespace Alpha.Tests
                 list.Dispose();
             }
         }
+        [Fact]
+        public void GuaranteeFollowUpIsSavedFromTheDetailsList()
+        {
+            string despacho = TestDb.unique("GD");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C3', '2', 'G-1', '10', @D)", "@D", despacho);
+            frmListSeguimientoGarantiasDetalles list = new frmListSeguimientoGarantiasDetalles();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, despacho));
+                ListDriver.WithDialog<frmSeguimientoGarantiasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal("G-1", ListDriver.Control(dialog, "txtNRO_GARANTIA").Text);
+                    ((CheckBox)ListDriver.Control(dialog, "chkInstBancaria")).Checked = true;
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaDeEntrega")).DateTime = new DateTime(2031, 5, 6);
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("06/05/2031", ListDriver.Grid(list)[6, row].Value);
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoGarantiasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.True(((CheckBox)ListDriver.Control(dialog, "chkInstBancaria")).Checked);
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantiasDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IDN_DESPACHO = @D", "@D", despacho);
+            }
+        }
     }
 }

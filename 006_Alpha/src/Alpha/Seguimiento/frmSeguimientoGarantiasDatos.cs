@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
 using DevExpress.XtraEditors;
 
 using Alpha.DAO.Seguimiento;
@@ -125,8 +124,8 @@ namespace Alpha.Seguimiento
             // The mode must be set through setParent before the form loads, since both the toolbar
             // and the title depend on it.
             enableToolbar(this.toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetFocus(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             // Every mode except insert needs a row selected in the parent; the cast fails if the

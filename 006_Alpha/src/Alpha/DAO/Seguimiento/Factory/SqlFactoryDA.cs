@@ -43,6 +43,7 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SolapasServiciosDA getSolapasServiciosDA() { return new SolapasServiciosDA(); }
         public static TareasAccionesDA getTareasAccionesDA() { return new TareasAccionesDA(); }
         public static SeguimientoGarantiasDA getSeguimientoGarantiasDA() { return new SeguimientoGarantiasDA(); }
+        public static SeguimientoGarantiasDatosDA getSeguimientoGarantiasDatosDA() { return new SeguimientoGarantiasDatosDA(); }
         public static EstadoReintegroDA getEstadoReintegroDA() { return new EstadoReintegroDA(); }
         public static ReintegrosDA getReintegrosDA() { return new ReintegrosDA(); }
         public static SeguimientoReintegroDatosDA getSeguimientoReintegroDatosDA() { return new SeguimientoReintegroDatosDA(); }
