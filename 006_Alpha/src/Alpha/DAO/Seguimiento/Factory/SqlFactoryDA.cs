@@ -42,5 +42,12 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SolapasNombresV2DA getSolapasNombresV2DA() { return new SolapasNombresV2DA(); }
         public static SolapasServiciosDA getSolapasServiciosDA() { return new SolapasServiciosDA(); }
         public static TareasAccionesDA getTareasAccionesDA() { return new TareasAccionesDA(); }
+        public static SeguimientoGarantiasDA getSeguimientoGarantiasDA() { return new SeguimientoGarantiasDA(); }
+        public static SeguimientoGarantiasDatosDA getSeguimientoGarantiasDatosDA() { return new SeguimientoGarantiasDatosDA(); }
+        public static EstadoReintegroDA getEstadoReintegroDA() { return new EstadoReintegroDA(); }
+        public static ReintegrosDA getReintegrosDA() { return new ReintegrosDA(); }
+        public static SeguimientoReintegroDatosDA getSeguimientoReintegroDatosDA() { return new SeguimientoReintegroDatosDA(); }
+        public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
+        public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
     }
 }

@@ -1,0 +1,166 @@
+using System;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The guarantee and refund lists of the menu against the SQL Server stand-in, each opened as
+    /// MenuAccess opens it (no MDI window: new, setParent(null, ABM), Show).
+    /// </summary>
+    public class GarantiasReintegrosTests
+    {
+        [Fact]
+        public void GuaranteesListShowsTheTableAndOpensTheChosenOne()
+        {
+            string garantia = TestDb.unique("G");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, CODIGO_MOTIVO, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C1', '1', @G, 'M', '150.5', 'D1')", "@G", garantia);
+            frmListSeguimientoGarantias list = new frmListSeguimientoGarantias();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, garantia);
+                Assert.True(row >= 0, garantia + " not in the grid");
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(garantia, ListDriver.Control(dialog, "txtNRO_GARANTIA").Text);
+                    Assert.Equal("150.5", ListDriver.Control(dialog, "txtMONTO_AFECTADO").Text);
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE NRO_GARANTIA = @G", "@G", garantia);
+            }
+        }
+        [Fact]
+        public void RefundStateIsSetFromTheRefundsList()
+        {
+            string despacho = TestDb.unique("D");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO Reintegros (Carpeta, Cliente, FechaOficializacion, NumeroOficializacion, MONTO, IdEstadoReintegro)"
+                + " VALUES ('C7', 'Cliente R', @F, @D, '99.9', 1)", "@F", new DateTime(2026, 3, 2), "@D", despacho);
+            frmListReintegros list = new frmListReintegros();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.True(row >= 0, despacho + " not in the grid");
+                Assert.Equal("Pendiente", ListDriver.Grid(list)[6, row].Value);
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmReintegros>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(despacho, ListDriver.Control(dialog, "txtNumeroOficializacion").Text);
+                    ComboBox estado = (ComboBox)ListDriver.Control(dialog, "cboIdEstadoReintegro");
+                    Assert.Equal("Pendiente", estado.Text);
+                    estado.SelectedIndex = estado.FindStringExact("Presentado");
+                    ListDriver.SetText(dialog, "txtObservacionReintegro", "presentado en aduana");
+                    dialog.frmEnter();
+                });
+                row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("Presentado", ListDriver.Grid(list)[6, row].Value);
+                Assert.Equal("presentado en aduana", ListDriver.Grid(list)[7, row].Value);
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoReintegroDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
+            }
+        }
+        [Fact]
+        public void StampReleaseDateGivesTheFinishDateThirtyWorkingDaysLater()
+        {
+            string despacho = TestDb.unique("E");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoEstampillas (CARPETA, DESPACHO, CLIENTE) VALUES ('C9', @D, 'Cliente E')", "@D", despacho);
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO Feriados (Fecha, Descripcion) VALUES (@F, @D)", "@F", new DateTime(2031, 4, 10), "@D", despacho);
+            frmListSeguimientoEstampillas list = new frmListSeguimientoEstampillas();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.True(row >= 0, despacho + " not in the grid");
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoEstampillasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(despacho, ListDriver.Control(dialog, "txtNumeroDespacho").Text);
+                    // Friday 7 March 2031 plus 30 working days, with Thursday 10 April a holiday.
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaLiberacionPlaza")).DateTime = new DateTime(2031, 3, 7);
+                    Assert.Equal(new DateTime(2031, 4, 21), ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaDeFinalizacion")).DateTime);
+                    dialog.frmEnter();
+                });
+                row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("07/03/2031", ListDriver.Grid(list)[4, row].Value);
+                Assert.Equal("21/04/2031", ListDriver.Grid(list)[5, row].Value);
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Feriados WHERE Descripcion = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoEstampillasDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoEstampillas WHERE DESPACHO = @D", "@D", despacho);
+            }
+        }
+        [Fact]
+        public void RefundStatesAreKeptFromTheirList()
+        {
+            // MenuAccess.listEstadosReintegros_Click shows it modally; here it is shown so that its
+            // actions can be driven.
+            frmListEstadoReintegro list = new frmListEstadoReintegro();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                Assert.True(ListDriver.RowWith(list, "Presentado") >= 0, "the seeded states are not listed");
+                ListDriver.AddChangeDelete<frmEstadoReintegro>(list, "txtNombre", TestDb.unique("Nuevo"), TestDb.unique("Cambiado"));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+        [Fact]
+        public void GuaranteeFollowUpIsSavedFromTheDetailsList()
+        {
+            string despacho = TestDb.unique("GD");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C3', '2', 'G-1', '10', @D)", "@D", despacho);
+            frmListSeguimientoGarantiasDetalles list = new frmListSeguimientoGarantiasDetalles();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, despacho));
+                ListDriver.WithDialog<frmSeguimientoGarantiasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal("G-1", ListDriver.Control(dialog, "txtNRO_GARANTIA").Text);
+                    ((CheckBox)ListDriver.Control(dialog, "chkInstBancaria")).Checked = true;
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaDeEntrega")).DateTime = new DateTime(2031, 5, 6);
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, despacho);
+                Assert.Equal("06/05/2031", ListDriver.Grid(list)[6, row].Value);
+                ListDriver.SelectRow(list, row);
+                ListDriver.WithDialog<frmSeguimientoGarantiasDatos>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.True(((CheckBox)ListDriver.Control(dialog, "chkInstBancaria")).Checked);
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantiasDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IDN_DESPACHO = @D", "@D", despacho);
+            }
+        }
+    }
+}
