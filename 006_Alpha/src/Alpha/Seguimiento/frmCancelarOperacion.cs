@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
-using Alpha.DTO.Seguimiento;
 using DevExpress.XtraGrid.Views.Grid;
 using Alpha.Seguimiento.Presupuesto;
 using Alpha.Generica.Dao;
