@@ -1,7 +1,10 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Data;
 using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Seguimiento;
 using Xunit;
 
@@ -76,6 +79,32 @@ namespace Alpha.Tests
             SeguimientoEstado1 leida = SeguimientoEstado1DA.SeguimientoEstado1SelectById(carpeta.Id);
             Assert.Equal(8, leida.Estado);
             Assert.Equal("El cliente desistio", leida.ComentarioCancelacion);
+        }
+
+        /// <summary>
+        /// llenarGrillaSearchAlls2: the list's search (deleted folders left out, as the list
+        /// searches by default) gives the client's folders newest first; the global text narrows
+        /// them to the folder whose reference holds it.
+        /// </summary>
+        [Fact]
+        public void OperationsSearchFindsTheClientsFolders()
+        {
+            string cliente = TestDb.unique("Cliente ");
+            SeguimientoEstado1 activa = new SeguimientoEstado1 { Carpeta = TestDb.unique("A"), Cliente = cliente, Estado = 1, VuestraReferencia = "PO-111" };
+            SeguimientoEstado1 eliminada = new SeguimientoEstado1 { Carpeta = TestDb.unique("E"), Cliente = cliente, Estado = 4, VuestraReferencia = "PO-222" };
+            SeguimientoEstado1 otra = new SeguimientoEstado1 { Carpeta = TestDb.unique("B"), Cliente = cliente, Estado = 1, VuestraReferencia = "PO-333" };
+            foreach (SeguimientoEstado1 s in new[] { activa, eliminada, otra })
+                Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
+
+            Search search = new Search { listaoperaciones = 4, cliente = cliente };
+            DataTable tabla = SqlFactoryDA.getSeguimientoOperacionesDA().SearchBy2(search);
+            Assert.Equal(new[] { otra.Carpeta, activa.Carpeta }, new[] { (string)tabla.Rows[0]["Carpeta"], (string)tabla.Rows[1]["Carpeta"] });
+            Assert.Equal(2, tabla.Rows.Count);
+
+            search.search = "O-33";
+            tabla = SqlFactoryDA.getSeguimientoOperacionesDA().SearchBy2(search);
+            Assert.Equal(1, tabla.Rows.Count);
+            Assert.Equal(otra.Carpeta, (string)tabla.Rows[0]["Carpeta"]);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Alpha.DAO.Seguimiento.Entities
     /// the registered declaration (stage 4, or the DJAI stage for SIMI folders), Oficializado "si" or
     /// "no" and FlagOficializado 1 or 0 as it is registered or not.
     /// </summary>
-    public class SeguimientoOperaciones
+    public class SeguimientoOperaciones : ISeguimientoOperaciones
     {
         public int Id { get; set; }
         public string Carpeta { get; set; }
