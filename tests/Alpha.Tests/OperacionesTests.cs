@@ -106,5 +106,22 @@ namespace Alpha.Tests
             Assert.Equal(1, tabla.Rows.Count);
             Assert.Equal(otra.Carpeta, (string)tabla.Rows[0]["Carpeta"]);
         }
+
+        /// <summary>
+        /// verificarOficializado: the sub-regime's rule decides which cover sheets are offered
+        /// (Accion 1 definitive, 2 IC06); one with no rule falls to the catch-all branch.
+        /// </summary>
+        [Fact]
+        public void SubRegimeRulesTellDefinitiveFromIC06()
+        {
+            string definitiva = TestDb.unique("D").Substring(0, 8), ic06 = TestDb.unique("I").Substring(0, 8), sinRegla = TestDb.unique("N").Substring(0, 8);
+            DbMap.Insert("INSERT INTO SubRegimenAccion (IdSubregimen, Accion) VALUES (@Id, 1)", "@Id", definitiva);
+            DbMap.Insert("INSERT INTO SubRegimenAccion (IdSubregimen, Accion) VALUES (@Id, 2)", "@Id", ic06);
+            SubRegimenAccionDA da = SqlFactoryDA.getSubRegimenAccionDA();
+            Assert.True(da.esUnaDestinacionDefinitiva(definitiva));
+            Assert.False(da.esUnaDestinacionIC06(definitiva));
+            Assert.True(da.esUnaDestinacionIC06(ic06));
+            Assert.False(da.ExistInSubRegimenAccion(sinRegla));
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SimupOficializaconesDA getSimupOficializaconesDA() { return new SimupOficializaconesDA(); }
         public static TemplateEngineDA getTemplateEngineDA() { return new TemplateEngineDA(); }
         public static SeguimientoOperacionesDA getSeguimientoOperacionesDA() { return new SeguimientoOperacionesDA(); }
+        public static SubRegimenAccionDA getSubRegimenAccionDA() { return new SubRegimenAccionDA(); }
         public static V_DatosTransferenciaSolicitudDA getV_DatosTransferenciaSolicitudDA() { return new V_DatosTransferenciaSolicitudDA(); }
         public static SeguimientoEstadoDjaiDA getSeguimientoEstadoDjaiDA() { return new SeguimientoEstadoDjaiDA(); }
         public static EstadosDjaiDA getEstadosDjaiDA() { return new EstadosDjaiDA(); }
