@@ -6,6 +6,8 @@ using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using SeguimientoProcesoRet;
 using Xunit;
 
 namespace Alpha.Tests
@@ -122,6 +124,40 @@ namespace Alpha.Tests
             Assert.False(da.esUnaDestinacionIC06(definitiva));
             Assert.True(da.esUnaDestinacionIC06(ic06));
             Assert.False(da.ExistInSubRegimenAccion(sinRegla));
+        }
+
+        /// <summary>
+        /// verificarOficializado, definitive destination: the cover-sheet picker lists the
+        /// folder's declarations of that destination and hands the one picked to the list.
+        /// </summary>
+        [Fact]
+        public void CoverSheetPickerHandsBackTheDeclarationPicked()
+        {
+            string interno = TestDb.unique("K");
+            string destino = TestDb.unique("X").Substring(0, 6);
+            DbMap.Insert("INSERT INTO SubRegimenAccion (IdSubregimen, Accion) VALUES (@Id, 1)", "@Id", destino);
+            foreach (string despacho in new[] { interno + "A", interno + "B" })
+                TestDb.exec(Configuracion.ConnectionStringProcesoRet, "INSERT INTO CARATULA_CARATULA (DESPACHO, IDENTIFICADOR_PROPIO, DESTINACION, TIPO_IMPO_EXPO, FECHA_OFICIALIZACION)"
+                    + " VALUES (@D, @I, @Dest, 'I', @F)", "@D", despacho, "@I", interno, "@Dest", destino, "@F", DateTime.Today);
+
+            ParamOpener lista = new ParamOpener();
+            ListDriver.WithDialog<frmListCARATULA_CARATULA>(() =>
+            {
+                frmListCARATULA_CARATULA picker = new frmListCARATULA_CARATULA();
+                Parameters p = new Parameters();
+                p.addParam("Interno", interno);
+                p.addParam("Destinacion", destino);
+                picker.setParameters(p);
+                picker.setParent(lista, CRUD._SELECT);
+                picker.ShowDialog();
+            }, picker =>
+            {
+                Assert.Equal(2, ListDriver.Grid(picker).RowCount);
+                ListDriver.SelectRow(picker, 1);
+                picker.frmSelect();
+            });
+            Assert.False(lista.Cancelled);
+            Assert.Equal(interno + "B", ((Caratula)lista.Selected).Despacho);
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     partial class frmListCARATULA_CARATULA
     {
@@ -19,7 +19,7 @@ namespace Privenex.Seguimiento
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new Privenex.Util.Gui.DataGridViewExtended();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();
             this.toolStripMenu = new System.Windows.Forms.ToolStrip();
@@ -132,7 +132,7 @@ namespace Privenex.Seguimiento
             // strBtnInsert
             // 
             this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnInsert.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_32;
+            this.strBtnInsert.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_32;
             this.strBtnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnInsert.Name = "strBtnInsert";
             this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
@@ -144,7 +144,7 @@ namespace Privenex.Seguimiento
             // strBtnDelete
             // 
             this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnDelete.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_32;
+            this.strBtnDelete.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_32;
             this.strBtnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnDelete.Name = "strBtnDelete";
             this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
@@ -156,7 +156,7 @@ namespace Privenex.Seguimiento
             // strBtnOpen
             // 
             this.strBtnOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnOpen.Image = global::Privenex.Seguimiento.Properties.Resources.Open_32;
+            this.strBtnOpen.Image = global::Alpha.Seguimiento.Properties.Resources.Open_32;
             this.strBtnOpen.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnOpen.Name = "strBtnOpen";
             this.strBtnOpen.Size = new System.Drawing.Size(36, 36);
@@ -168,7 +168,7 @@ namespace Privenex.Seguimiento
             // strBtnSelect
             // 
             this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSelect.Image = global::Privenex.Seguimiento.Properties.Resources.Select_32;
+            this.strBtnSelect.Image = global::Alpha.Seguimiento.Properties.Resources.Select_32;
             this.strBtnSelect.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSelect.Name = "strBtnSelect";
             this.strBtnSelect.Size = new System.Drawing.Size(36, 36);
@@ -179,7 +179,7 @@ namespace Privenex.Seguimiento
             // strBtnSalir
             // 
             this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSalir.Image = global::Privenex.Seguimiento.Properties.Resources.Salir_32;
+            this.strBtnSalir.Image = global::Alpha.Seguimiento.Properties.Resources.Salir_32;
             this.strBtnSalir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSalir.Name = "strBtnSalir";
             this.strBtnSalir.Size = new System.Drawing.Size(36, 36);
@@ -274,7 +274,7 @@ namespace Privenex.Seguimiento
             // 
             // sbVaciarEstablecimiento
             // 
-            this.sbVaciarEstablecimiento.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciarEstablecimiento.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciarEstablecimiento.Location = new System.Drawing.Point(331, 55);
             this.sbVaciarEstablecimiento.Name = "sbVaciarEstablecimiento";
             this.sbVaciarEstablecimiento.Size = new System.Drawing.Size(23, 20);
@@ -339,7 +339,7 @@ namespace Privenex.Seguimiento
         private System.Windows.Forms.ToolStripButton strBtnOpen;
         private System.Windows.Forms.ToolStripButton strBtnSalir;
         private System.Windows.Forms.ToolStripButton strBtnSelect;
-        private Privenex.Util.Gui.DataGridViewExtended dgv;
+        private Alpha.Seguimiento.MyDataGridView dgv;
         private DevExpress.XtraEditors.DateEdit dtpFechaFin;
         private DevExpress.XtraEditors.DateEdit dtpFechaIni;
         private DevExpress.XtraEditors.TextEdit txtInterno;

@@ -3,15 +3,14 @@ using System.CodeDom;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Privenex.Util.Crud;
-using Privenex.Util;
-using Privenex.Util.Gui;
-using Privenex.BO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.Util;
+using Alpha.BO.Seguimiento;
 using SeguimientoProcesoRet;
-using Privenex.DAO.Seguimiento.Factory;
+using Alpha.DAO.Seguimiento.Factory;
 
 //Privenex.Seguimiento.frmListCARATULA_CARATULA
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public partial class frmListCARATULA_CARATULA : Form, IParameters
     {
@@ -195,7 +194,7 @@ namespace Privenex.Seguimiento
                 string interno = p.getString("Interno");
                 string subRegimen = p.getString("Destinacion");
                 lblDescripcion.Text = interno;
-                if (Privenex.BO.Seguimiento.UtilSeguimiento.isSIMI(subRegimen))
+                if (Alpha.BO.Seguimiento.UtilSeguimiento.isSIMI(subRegimen))
                 {
                     _listCaratula = CaratulaDA.getCaratulasByDJAIs(interno);
                     label1.Text = "Seleccione la DJAI del listado de abajo para asociar como Padre del resto de las DJAIs";
