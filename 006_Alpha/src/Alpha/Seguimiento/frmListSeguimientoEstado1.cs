@@ -11,11 +11,8 @@ using Alpha.Generica.Dao;
 using Alpha.Seguimiento.Presupuesto;
 using Alpha.Util;
 using Alpha.Util.Crud;
-using Alpha.Util.DB;
 using Alpha.Util.Log;
 using LiveUpdate;
-using SeguimientoBODll;
-using SeguimientoDaoDll;
 using SeguimientoProcesoRet;
 using System;
 using System.Collections.Generic;
@@ -29,7 +26,6 @@ using Alpha.Seguimiento.Properties;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using System.Resources;
-using Alpha.Util.ControlContainer;
 
 namespace Alpha.Seguimiento
 {
