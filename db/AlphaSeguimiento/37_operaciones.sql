@@ -11,3 +11,12 @@ CREATE TABLE SeguimientoGridFavoritos (
     FechaModificacion datetime NULL
 )
 GO
+-- Stage locks of a folder: who has a stage tab of it open (GestorOperaciones.Block/unBlock/isBlock).
+CREATE TABLE SeguimientoBloqueos (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdSeguimiento int NOT NULL,
+    Estado int NOT NULL,
+    UsuarioId decimal(18,0) NOT NULL,
+    Fecha datetime NULL
+)
+GO

@@ -159,5 +159,35 @@ namespace Alpha.Tests
             Assert.False(lista.Cancelled);
             Assert.Equal(interno + "B", ((Caratula)lista.Selected).Despacho);
         }
+
+        /// <summary>
+        /// frmTabs.Block / a stage's isBlock: the stage a user has open is read-only to another
+        /// user, not to its holder, until the holder leaves it.
+        /// </summary>
+        [Fact]
+        public void StageLockedByOneUserIsReadOnlyToAnother()
+        {
+            Alpha.Generica.Dao.Usuarios yo = Alpha.Generica.Dao.Factory.getLoginByUsuario("admin", "admin");
+            decimal miId = yo.Usuarioid;
+            SeguimientoEstado1 carpeta = new SeguimientoEstado1 { Carpeta = TestDb.unique("L"), Estado = 1 };
+            SeguimientoEstado1DA.SeguimientoEstado1Insert(carpeta);
+
+            GestorOperaciones.Block(carpeta.Id, miId, 3);
+            Assert.False(GestorOperaciones.isBlock(carpeta.Id, 3));
+            try
+            {
+                yo.Usuarioid = miId + 1000;
+                Assert.True(GestorOperaciones.isBlock(carpeta.Id, 3));
+                Assert.False(GestorOperaciones.isBlock(carpeta.Id, 4));
+                yo.Usuarioid = miId;
+                GestorOperaciones.unBlock(carpeta.Id, miId, 3);
+                yo.Usuarioid = miId + 1000;
+                Assert.False(GestorOperaciones.isBlock(carpeta.Id, 3));
+            }
+            finally
+            {
+                yo.Usuarioid = miId;
+            }
+        }
     }
 }
