@@ -1,5 +1,5 @@
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
 using System;
 using System.Collections.Generic;
@@ -192,8 +192,8 @@ namespace Alpha.Seguimiento
             LoadCombos();
             
             enableToolbar(toolStripMenu);
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
 
             setTitulo();
 

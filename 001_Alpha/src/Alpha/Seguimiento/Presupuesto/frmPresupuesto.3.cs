@@ -4,22 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Alpha.Util;
 using Alpha.Util.Crud;
-using Alpha.AppConfig;
 using Alpha.Seguimiento.Helper;
 using Alpha.DAO.Seguimiento;
-using Alpha.DAO.Seguimiento.ReportsDAO;
-using Alpha.DAO.Seguimiento.StoreProcedures;
-using Alpha.Seguimiento.Helper.ControlCarpeta;
 using CrystalDecisions.CrystalReports.Engine;
 using Alpha.DAO.Seguimiento.Factory;
 using DevExpress.XtraPrinting;
-using Alpha.DAO.Seguimiento.SP;
-using Alpha.Generica.OperacionesBO;
-using AgentesDll;
 using Alpha.Generica.Dao;
-using Alpha.DAO.Seguimiento.Param;
-using Alpha.Seguimiento.Helper.ControlLote;
-using Alpha.Seguimiento.ControlDespacho;
 using Alpha.DAO.Seguimiento.Entities;
 
 namespace Alpha.Seguimiento.Presupuesto
@@ -177,7 +167,7 @@ namespace Alpha.Seguimiento.Presupuesto
                             }
                         }
                         #endregion Despachante
-                        Establecimientos _Establecimientos = SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(c.IdEmpresa);
+                        Establecimientos _Establecimientos = SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(c.Idempresa);
                         if (_Establecimientos != null)
                         {
                             // FindStringExact returns -1 when the text is not in the list, which
@@ -186,7 +176,7 @@ namespace Alpha.Seguimiento.Presupuesto
                         }
 
                         #region Aduana
-                        string sintiaAduana = c.IdAduana;
+                        string sintiaAduana = c.Aduana;
                         if (sintiaAduana != null && sintiaAduana.Trim().Length > 0)
                         {
                             this._SeguimientoPresupuesto.Aduana = sintiaAduana.Trim();

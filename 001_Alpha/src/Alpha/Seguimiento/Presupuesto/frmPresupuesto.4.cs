@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Alpha.Util;
 using Alpha.Util.Crud;
-using Alpha.Util.Integer;
 using Alpha.DAO.Seguimiento;
 using Alpha.Seguimiento.Helper;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.Util.Date;
 
 
 

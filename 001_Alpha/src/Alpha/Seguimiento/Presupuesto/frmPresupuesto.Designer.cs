@@ -1,10 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Alpha.Seguimiento.Dao;
-using Alpha.Seguimiento.Be;
 using System.Xml.Xsl;
-using Alpha.Seguimiento.Bo;
 
 namespace Alpha.Seguimiento.Presupuesto
 {

@@ -3,28 +3,20 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.Util;
-using Alpha.Util.Database;
 using Alpha.Util.Crud;
-using Alpha.Exceptions;
-using Alpha.BusinessCore;
 
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.Data.SqlClient;
 
 //Transferencias
-using Alpha.DAO.Seguimiento.Entities.Helpers;
 using Alpha.Seguimiento.Helper;
 
 using log4net;
-using Alpha.BO.Seguimiento.Helper;
 
 
-using Alpha.BusinessCore.Helper;
-using Alpha.Util.Transferencias;
 
 namespace Alpha.Seguimiento.Presupuesto
 {

@@ -3,24 +3,23 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Util.Log;
-using Privenex.Util.Crud;
-using Privenex.Generica.Dao;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.BO.Seguimiento;
-using Privenex.Constante;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Util.Log;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.BO.Seguimiento;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Privenex.Seguimiento.Helper;
+using Alpha.Seguimiento.Helper;
 
-using AgentesRoles = Privenex.AgentesRoles;
-using Factory = Privenex.Generica.Dao.Factory;
-using SqlFactoryDA = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA;
+using AgentesRoles = Alpha.AgentesRoles;
+using Factory = Alpha.Generica.Dao.Factory;
+using SqlFactoryDA = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA;
 #endregion
 
-namespace Privenex.Seguimiento.Presupuesto
+namespace Alpha.Seguimiento.Presupuesto
 {
     public partial class frmPresupuesto : MyForm, ICRUD, IParameters
     {
@@ -143,14 +142,14 @@ namespace Privenex.Seguimiento.Presupuesto
                     }
                 }
 
-                Privenex.DAO.Seguimiento.Entities.Servicios _Servicios = SqlFactoryDA.getServiciosDA().selectById(_SeguimientoPresupuesto.IdServicio);
+                Alpha.DAO.Seguimiento.Entities.Servicios _Servicios = SqlFactoryDA.getServiciosDA().selectById(_SeguimientoPresupuesto.IdServicio);
 
                 if (_Servicios != null)
                 {
                     this.cboServicios.SelectedIndex = cboServicios.FindStringExact(_Servicios.ToString());
                 }
 
-                Privenex.DAO.Seguimiento.Entities.Operaciones _Operaciones = SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoPresupuesto.IdOperacion);
+                Alpha.DAO.Seguimiento.Entities.Operaciones _Operaciones = SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoPresupuesto.IdOperacion);
 
                 if (_Operaciones != null)
                 {
@@ -305,7 +304,7 @@ namespace Privenex.Seguimiento.Presupuesto
                         if (cboServicios.SelectedItem != null)
                             servicio = ((Servicios)cboServicios.SelectedItem);
 
-                        string nrocarpeta = CarpetasBO.getNroCarpetaDetalle(codigoEstablecimiento, servicio).NroCapeta;
+                        string nrocarpeta = CarpetasBO.getNroCarpetaDetalle(codigoEstablecimiento, servicio, cboIdOperacion.SelectedItem as Operaciones).NroCapeta;
 
                         // An empty number is treated as a failed request, and nothing is written.
                         // Null would not take this branch and would go on to create a folder.
@@ -326,7 +325,7 @@ namespace Privenex.Seguimiento.Presupuesto
                             // created for the new folder.
                             if (_SeguimientoPresupuesto.IdOperacion != 0)//si hay ID de operacion tiene items de operacion por el cual crear tareas
                             {
-                                Privenex.DAO.Seguimiento.SeguimientoDA.SetTareas(nseg, Factory.getUsuarios().Usuarioid, Privenex.Generica.Dao.Factory.getUsuarios().Grupoid);
+                                Alpha.DAO.Seguimiento.SeguimientoDA.SetTareas(nseg, Factory.getUsuarios().Usuarioid, Alpha.Generica.Dao.Factory.getUsuarios().Grupoid);
                             }
 
                             // Sintia registration only runs when the parameter equals exactly 1. A
@@ -334,13 +333,13 @@ namespace Privenex.Seguimiento.Presupuesto
                             // created and the quotation stays in state 15.
                             if (ParametrosDA.Parametro.SintiaEnable == 1)
                             {
-                                Privenex.Sintia.Caratula sintia = new Privenex.Sintia.Caratula();
+                                Alpha.Sintia.Caratula sintia = new Alpha.Sintia.Caratula();
                                 sintia.CuitCliente = _SeguimientoPresupuesto.Cuit;
                                 // The customs agent CUIT is sent empty. Only the client CUIT and
                                 // the folder number identify the record.
                                 sintia.CuitDespachante = "";
                                 sintia.NumeroInterno = nrocarpeta;
-                                if (Privenex.Sintia.CaratulaDA.CaratulaInsert(sintia) < 0)
+                                if (Alpha.Sintia.CaratulaDA.CaratulaInsert(sintia) < 0)
                                 {
                                     MessageBox.Show("No se pudo crear el interno: " + nrocarpeta + " en el Sistema Sintia.", "Presupuesto", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);                                    
                                 }

@@ -1,21 +1,18 @@
 using System;
-using Privenex.Generica.Dao;
+using Alpha.Generica.Dao;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Privenex.Util.Crud;
-using Privenex.Util;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.BO;
-using Privenex.BO.Seguimiento;
-using Privenex.Tools.Gui;
-using Privenex.DAO.Seguimiento.Helpers;
-using Privenex.Seguimiento.Helper;
-using Privenex.DAO;
-using Privenex.Seguimiento.BO;
-using Privenex.DAO.Seguimiento.Entities;
+using Alpha.Util.Crud;
+using Alpha.Util;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.BO;
+using Alpha.BO.Seguimiento;
+using Alpha.Seguimiento.Helper;
+using Alpha.DAO;
+using Alpha.DAO.Seguimiento.Entities;
 
-namespace Privenex.Seguimiento.Presupuesto
+namespace Alpha.Seguimiento.Presupuesto
 {
     public partial class frmPresupuesto : MyForm, ICRUD, IParameters
     {

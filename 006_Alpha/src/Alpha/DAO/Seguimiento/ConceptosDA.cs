@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Alpha.DAO.Seguimiento
 {
     public static class ConceptosDA
@@ -8,6 +10,19 @@ namespace Alpha.DAO.Seguimiento
         public static Conceptos SelectFirstByConcepto(string concepto)
         {
             return DbMap.First<Conceptos>("SELECT * FROM Conceptos WHERE Concepto = @Concepto ORDER BY Id", "@Concepto", concepto);
+        }
+
+        /// <summary>
+        /// The whole catalogue of concepts, by name (budget concept picker).
+        /// </summary>
+        public static List<Conceptos> SelectAll()
+        {
+            return DbMap.Select<Conceptos>("SELECT * FROM Conceptos ORDER BY Concepto");
+        }
+
+        public static Conceptos SelectById(int id)
+        {
+            return DbMap.First<Conceptos>("SELECT * FROM Conceptos WHERE Id = @Id", "@Id", id);
         }
     }
 }

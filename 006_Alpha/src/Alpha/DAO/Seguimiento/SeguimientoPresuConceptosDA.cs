@@ -25,5 +25,15 @@ namespace Alpha.DAO.Seguimiento
         {
             return DbMap.Execute("DELETE FROM SeguimientoPresuConceptos WHERE Id = @Id", "@Id", id);
         }
+
+        public static SeguimientoPresuConceptos SelectById(int id)
+        {
+            return DbMap.First<SeguimientoPresuConceptos>("SELECT * FROM SeguimientoPresuConceptos WHERE Id = @Id", "@Id", id);
+        }
+
+        public static int SeguimientoPresuConceptosUpDate(SeguimientoPresuConceptos concepto)
+        {
+            return DbMap.UpdateAll("SeguimientoPresuConceptos", concepto);
+        }
     }
 }

@@ -27,5 +27,18 @@ namespace Alpha.DAO.Seguimiento
         {
             return DbMap.Execute("DELETE FROM SeguimientoPresuLiquidacion WHERE Id = @Id", "@Id", id);
         }
+
+        public static SeguimientoPresuLiquidacion SelectById(int id)
+        {
+            return DbMap.First<SeguimientoPresuLiquidacion>("SELECT * FROM SeguimientoPresuLiquidacion WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// One line for each duty code used in any budget (the first line that used it).
+        /// </summary>
+        public static List<SeguimientoPresuLiquidacion> SelectCodigos()
+        {
+            return DbMap.Select<SeguimientoPresuLiquidacion>("SELECT MIN(Id) AS Id, Codigo FROM SeguimientoPresuLiquidacion GROUP BY Codigo ORDER BY Codigo");
+        }
     }
 }

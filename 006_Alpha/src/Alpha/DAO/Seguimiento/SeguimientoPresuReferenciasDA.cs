@@ -22,5 +22,23 @@ namespace Alpha.DAO.Seguimiento
         {
             return DbMap.Execute("DELETE FROM SeguimientoPresuReferencias WHERE Id = @Id", "@Id", id);
         }
+
+        public static SeguimientoPresuReferencias SelectById(int id)
+        {
+            return DbMap.First<SeguimientoPresuReferencias>("SELECT * FROM SeguimientoPresuReferencias WHERE Id = @Id", "@Id", id);
+        }
+
+        public static int SeguimientoPresuReferenciasUpDate(SeguimientoPresuReferencias referencia)
+        {
+            return DbMap.UpdateAll("SeguimientoPresuReferencias", referencia);
+        }
+
+        /// <summary>
+        /// One line for each reference name used in any budget (the first line that used it).
+        /// </summary>
+        public static List<SeguimientoPresuReferencias> SelectReferencias()
+        {
+            return DbMap.Select<SeguimientoPresuReferencias>("SELECT MIN(Id) AS Id, Referencia FROM SeguimientoPresuReferencias GROUP BY Referencia ORDER BY Referencia");
+        }
     }
 }
