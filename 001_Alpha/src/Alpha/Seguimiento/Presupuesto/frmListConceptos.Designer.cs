@@ -20,8 +20,6 @@ namespace Alpha.Seguimiento.Presupuesto
             this.btnSeleccionar = new System.Windows.Forms.Button();
             this.btnCancelar = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.colCodigo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.colDescripcion)).BeginInit();
             this.SuspendLayout();
             // 
             // dgv
@@ -82,8 +80,6 @@ namespace Alpha.Seguimiento.Presupuesto
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmListConceptos_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmListConceptos_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.colCodigo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.colDescripcion)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -125,7 +125,7 @@ namespace Alpha.Seguimiento.Presupuesto
             dgv[c++, f].Value = "Sub Total Pesos:";
             // The peso subtotal uses both exchange rates of the quote, since each concept row
             // carries its own rate type (A or B).
-            dgv[c++, f].Value = PresupuestoBO.GetTotalPesos(_presupuestoconceptos, _presupuestoliquidacion,_SeguimientoPresupuesto.TipoDeCambio,_SeguimientoPresupuesto.TipoDeCambio2).ToString();
+            dgv[c++, f].Value = PresupuestoBO.GetSubTotalPesos(_presupuestoconceptos).ToString();
             f++;
 
             c = 0;            
@@ -140,7 +140,7 @@ namespace Alpha.Seguimiento.Presupuesto
             dgv[c++, f].Value = "Total Pesos:";
             // This row is labelled "Total Pesos" and is filled from GetSubTotalPesos, which uses
             // the concepts only.
-            dgv[c++, f].Value = PresupuestoBO.GetSubTotalPesos(_presupuestoconceptos).ToString();
+            dgv[c++, f].Value = PresupuestoBO.GetTotalPesos(_presupuestoconceptos, _presupuestoliquidacion,_SeguimientoPresupuesto.TipoDeCambio,_SeguimientoPresupuesto.TipoDeCambio2).ToString();
             f++;
 
 

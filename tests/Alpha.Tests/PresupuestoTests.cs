@@ -1,0 +1,234 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento.Presupuesto;
+using Alpha.Util.Crud;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The budget screen (001 frmPresupuesto, both halves) opened as its list opens it: a parent
+    /// ICRUD whose getID is the budget, and the mode the screen's Load reads (Insert, Selected,
+    /// Delete). The administrator of db/AlphaGenerica signs in first.
+    /// </summary>
+    [Collection("db")]
+    public class PresupuestoTests
+    {
+        private static readonly string Marca = DateTime.Now.Ticks.ToString().Substring(9);
+
+        public PresupuestoTests()
+        {
+            Assert.NotNull(Factory.getLoginByUsuario("admin", "admin"));
+        }
+
+        /// <summary>The budget list as parent: getID is the budget it opens.</summary>
+        private class ListaPresupuestos : ICRUD
+        {
+            private readonly int _id;
+            private bool _cancel;
+            public ListaPresupuestos(int id) { _id = id; }
+            public int getID() { return _id; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return _cancel; }
+            public void setCancel(bool cancel) { _cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        private static SeguimientoPresupuesto nuevo(string cliente)
+        {
+            var presupuesto = new SeguimientoPresupuesto { Cliente = cliente, Despachante = "Despachante " + Marca, Via = "1", MedioTransporte = "Buque", Cuit = "30-71000000-1", eMail = "cliente@example.com", CodigoEstablecimiento = 1,
+                IdServicio = 1, IdOperacion = 1, Aduana = "001", IdDivisasCostos = "DOL", TipoDeCambio = 100m, TipoDeCambio2 = 110m, FechaCreacion = DateTime.Now };
+            Assert.True(SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(presupuesto) > 0);
+            return presupuesto;
+        }
+
+        private static frmPresupuesto abrir(int id, CRUD modo)
+        {
+            frmPresupuesto form = new frmPresupuesto();
+            form.setFormParent(new ListaPresupuestos(id), modo);
+            sinMensajes(() => { form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        /// <summary>
+        /// Runs action; a message box it shows is closed and fails the test with its text.
+        /// </summary>
+        private static void sinMensajes(Action action)
+        {
+            string mensaje = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                    if (abierto.Visible && abierto.GetType().Name.Contains("MessageBox"))
+                    {
+                        mensaje = (mensaje ?? "") + abierto.Text + ": " + textos(abierto);
+                        abierto.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (mensaje != null)
+                foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var ep = abierto.GetType().GetField("errorProvider1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (ep != null) foreach (Control c in todos(abierto)) { string e = ((ErrorProvider)ep.GetValue(abierto)).GetError(c); if (e != "") mensaje += " [" + c.Name + ": " + e + "]"; }
+                }
+            Assert.True(mensaje == null, mensaje);
+        }
+        private static System.Collections.Generic.IEnumerable<Control> todos(Control c) { foreach (Control h in c.Controls) { yield return h; foreach (Control n in todos(h)) yield return n; } }
+
+        private static string textos(Control control)
+        {
+            string texto = "";
+            foreach (Control hijo in control.Controls)
+                texto += hijo.Text + " " + textos(hijo);
+            foreach (var campo in control.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                if (campo.FieldType == typeof(string)) texto += campo.GetValue(control) + " ";
+            return texto;
+        }
+
+        private static void cerrar(Form form)
+        {
+            foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                if (abierto != form && (abierto is frmPresupuestoPrinter || abierto is frmPreviewPresupuesto)) abierto.Dispose();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ANewBudgetIsCreatedWhenTheScreenOpensInInsertMode()
+        {
+            int antes = Convert.ToInt32(DbMap.Scalar("SELECT COALESCE(MAX(Id), 0) FROM SeguimientoPresupuesto"));
+            frmPresupuesto form = abrir(-1, CRUD.Insert);
+            try
+            {
+                SeguimientoPresupuesto creado = SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(
+                    Convert.ToInt32(DbMap.Scalar("SELECT MAX(Id) FROM SeguimientoPresupuesto")));
+                Assert.True(creado.Id > antes);
+                Assert.Equal(Factory.getUsuarios().Usuarioid, creado.UsuarioIdCreacion);
+            }
+            finally { cerrar(form); }
+        }
+
+        [Fact]
+        public void AnOpenedBudgetShowsItsDataAndSavesAnEditedField()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Cliente " + Marca);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                Assert.Equal("Cliente " + Marca, ListDriver.Control(form, "txtCliente").Text);
+                ListDriver.SetText(form, "txtMercaderia", "Repuestos " + Marca);
+                int guardado = -9;
+                sinMensajes(() => guardado = form.frmUpdate());
+                Assert.Equal(0, guardado);
+                Assert.Equal("Repuestos " + Marca, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(presupuesto.Id).Mercaderia);
+            }
+            finally { cerrar(form); }
+        }
+
+        [Fact]
+        public void AConceptLineIsAddedThroughItsDialogAndTheTotalsFollow()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Conceptos " + Marca);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                ToolStripItem nuevoGasto = ((ToolStrip)ListDriver.Control(form, "toolStripGastos")).Items["strBtnGastosNuevo"];
+                Assert.NotNull(nuevoGasto);
+                ListDriver.WithDialog<frmPresupuestoConceptos>(() =>
+                    ListDriver.WithDialog<frmListConceptos>(() => nuevoGasto.PerformClick(), lista =>
+                    {
+                        ListDriver.SelectRow(lista, ListDriver.RowWith(lista, "Honorarios"));
+                        lista.frmSelect();
+                    }),
+                    dialogo =>
+                    {
+                        Assert.Equal("Honorarios", ListDriver.Control(dialogo, "txtConcepto").Text);
+                        ListDriver.SetText(dialogo, "txtValorNetoP", "1000");
+                        ListDriver.SetText(dialogo, "txtValorNetoD", "10");
+                        ((Button)ListDriver.Control(dialogo, "btnAceptar")).PerformClick();
+                    });
+
+                SeguimientoPresuConceptos linea = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(presupuesto.Id, true).Single();
+                Assert.Equal(1210m, linea.ValorP);   // 1000 + 21 % IVA
+                Assert.Equal(12.1m, linea.ValorD);
+                DataGridView grilla = (DataGridView)ListDriver.Control(form, "dgvPresupuestoConceptos");
+                Assert.Equal("Honorarios", Convert.ToString(grilla[0, 0].Value));
+
+                // Totals: pesos 1210; dollars 12.1, which at the first rate (100) make 1210 + 1210.
+                Assert.Equal(PresupuestoBO.GetSubTotalPesos(new[] { linea }.ToList()).ToString(), ListDriver.Control(form, "lblSubTotalPesos").Text);
+                Assert.Equal("2420.00", decimal.Parse(ListDriver.Control(form, "lblTotalPesos").Text).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+                DataGridView totales = (DataGridView)ListDriver.Control(form, "dgvTotales");
+                Assert.Equal("Total Pesos:", Convert.ToString(totales[0, 2].Value));
+                Assert.Equal(ListDriver.Control(form, "lblTotalPesos").Text, Convert.ToString(totales[1, 2].Value));
+            }
+            finally { cerrar(form); }
+        }
+
+        [Fact]
+        public void ThePreviewShowsTheBudgetHtmlAsTheCommandLineRunsIt()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Vista " + Marca);
+            SeguimientoPresuConceptosDA.SeguimientoPresuConceptosInsert(new SeguimientoPresuConceptos { IdPresupuesto = presupuesto.Id, Conceptos = "Flete " + Marca,
+                ValorNetoP = 500m, ValorP = 500m, Visible = 1, IdTipoDeCambio = 1 });
+            frmPresupuesto frm = new frmPresupuesto();
+            frm.LoadSeguimientoPresupuesto(presupuesto.Id);
+            frmPreviewPresupuesto vista = frm.getFormPresupuesto();
+            try
+            {
+                Assert.NotNull(vista);
+                Assert.Contains("Vista " + Marca, vista.HtmlString);
+                Assert.Contains("Flete " + Marca, vista.HtmlString);
+                Assert.True(vista.Cancel);
+            }
+            finally { if (vista != null) vista.Dispose(); frm.Dispose(); }
+        }
+
+        [Fact]
+        public void ThePrintShowsTheBudgetReportWhichExportsToPdf()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Impreso " + Marca);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                // The print button is hidden in the designer; shown, it prints as its handler does.
+                Button imprimir = (Button)ListDriver.Control(form, "btnImprimir");
+                imprimir.Visible = true;
+                sinMensajes(() => imprimir.PerformClick());
+                frmPresupuestoPrinter visor = Application.OpenForms.OfType<frmPresupuestoPrinter>().Single();
+                ReportDocument reporte = (ReportDocument)visor.MyReporte.ReportSource;
+                string pdf = Path.Combine(Path.GetTempPath(), "presupuesto" + Marca + ".pdf");
+                reporte.ExportToDisk(ExportFormatType.PortableDocFormat, pdf);
+                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
+                File.Delete(pdf);
+            }
+            finally { cerrar(form); }
+        }
+
+        [Fact]
+        public void DeletingABudgetMarksItBorrado()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Borrar " + Marca);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Delete);
+            try
+            {
+                form.frmDelete();
+                Assert.Equal((int)SeguimientoPresupuesto.Estados.Borrado, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(presupuesto.Id).Estado);
+            }
+            finally { cerrar(form); }
+        }
+    }
+}
