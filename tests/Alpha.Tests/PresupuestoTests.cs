@@ -230,5 +230,46 @@ namespace Alpha.Tests
             }
             finally { cerrar(form); }
         }
+    
+        /// <summary>The menu window: setIndex picks the list's state, read back through getID.</summary>
+        private class Menu : ICRUD
+        {
+            private int _index;
+            public int getID() { return _index; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return false; }
+            public void setCancel(bool cancel) { }
+            public void setIndex(int value) { _index = value; }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        [Fact]
+        public void ABudgetDeletedFromTheOpenListGoesToTheDeletedList()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Lista " + Marca);
+            Menu menu = new Menu();
+            menu.setIndex(0);
+            frmListPresupuestoNuevo abiertos = (frmListPresupuestoNuevo)frmListPresupuestoNuevo.newForm();
+            abiertos.setFormParent(menu, CRUD.ABM);
+            abiertos.Show();
+            try
+            {
+                int fila = ListDriver.RowWith(abiertos, "Lista " + Marca);
+                Assert.True(fila >= 0);
+                ListDriver.SelectRow(abiertos, fila);
+                ListDriver.WithDialog<frmPresupuesto>(() => abiertos.frmDelete(), dialogo => { dialogo.frmDelete(); dialogo.Close(); });
+                Assert.Equal(-1, ListDriver.RowWith(abiertos, "Lista " + Marca));
+            }
+            finally { abiertos.Dispose(); }
+
+            menu.setIndex(5);
+            frmListPresupuesto borrados = new frmListPresupuesto();
+            borrados.setFormParent(menu, CRUD.ABM);
+            borrados.Show();
+            try { Assert.True(ListDriver.RowWith(borrados, "Lista " + Marca) >= 0); }
+            finally { borrados.Dispose(); }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace Alpha.DAO.Seguimiento
@@ -8,6 +9,14 @@ namespace Alpha.DAO.Seguimiento
     /// </summary>
     public static class SeguimientoPresupuestoDA
     {
+        /// <summary>
+        /// The quotes in that state, newest first (the budget lists).
+        /// </summary>
+        public static List<SeguimientoPresupuesto> SelectByEstado(int estado)
+        {
+            return DbMap.Select<SeguimientoPresupuesto>("SELECT * FROM SeguimientoPresupuesto WHERE Estado = @Estado ORDER BY Id DESC", "@Estado", estado);
+        }
+
         public static SeguimientoPresupuesto SeguimientoPresupuestoSelectById(int id)
         {
             return DbMap.First<SeguimientoPresupuesto>("SELECT * FROM SeguimientoPresupuesto WHERE Id = @Id", "@Id", id);
