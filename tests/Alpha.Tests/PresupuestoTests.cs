@@ -271,5 +271,31 @@ namespace Alpha.Tests
             try { Assert.True(ListDriver.RowWith(borrados, "Lista " + Marca) >= 0); }
             finally { borrados.Dispose(); }
         }
+    
+        [Fact]
+        public void AMailedBudgetIsListedAndShownReadOnly()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Enviado " + Marca);
+            // The mail view reads origin and sale terms without a null check: a mailed budget has them.
+            presupuesto.OrigenDestino = "200";
+            presupuesto.IdCondicionVenta = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo("FOB").Id;
+            SeguimientoPresupuestoDA.SeguimientoPresupuestoUpDate(presupuesto);
+            int idMail = MailPresupuestoDA.MailPresupuestoInsert(presupuesto.Id, "<html>" + Marca + "</html>", 1, 1, 1);
+            Assert.True(idMail > 0);
+            frmListMailPresupuesto lista = new frmListMailPresupuesto();
+            lista.Show();
+            try
+            {
+                int fila = ListDriver.RowWith(lista, "Enviado " + Marca);
+                Assert.True(fila >= 0);
+                ListDriver.SelectRow(lista, fila);
+                ListDriver.WithDialog<frmMailPresupuesto>(() => lista.frmSelect(), vista =>
+                {
+                    Assert.Equal("Enviado " + Marca, ListDriver.Control(vista, "txtCliente").Text);
+                    vista.Close();
+                });
+            }
+            finally { lista.Dispose(); }
+        }
     }
 }

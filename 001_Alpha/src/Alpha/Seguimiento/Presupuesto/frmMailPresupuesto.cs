@@ -12,7 +12,6 @@ using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Generica.Dao;
 using CrystalDecisions.CrystalReports.Engine;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.BO.Seguimiento.Entities;
 
 
 namespace Alpha.Seguimiento.Presupuesto
@@ -354,15 +353,15 @@ namespace Alpha.Seguimiento.Presupuesto
             this.label4 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.btnDelete = new System.Windows.Forms.Button();
-            this.dgvPresupuestoConceptos = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvPresupuestoConceptos = new Alpha.Seguimiento.MyDataGridView();
             this.btnEliminarPresupuestoConceptos = new System.Windows.Forms.Button();
             this.btnModificarPresupuestoConceptos = new System.Windows.Forms.Button();
             this.btnAgregarPresupuestoConceptos = new System.Windows.Forms.Button();
-            this.dgvPresupuestoLiquidacion = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvPresupuestoLiquidacion = new Alpha.Seguimiento.MyDataGridView();
             this.btnEliminarPresupuestoLiquidacion = new System.Windows.Forms.Button();
             this.btnModificarPresupuestoLiquidacion = new System.Windows.Forms.Button();
             this.btnAgregarPresupuestoLiquidacion = new System.Windows.Forms.Button();
-            this.dgvPresupuestoReferencias = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvPresupuestoReferencias = new Alpha.Seguimiento.MyDataGridView();
             this.btnEliminarPresupuestoReferencias = new System.Windows.Forms.Button();
             this.btnModificarPresupuestoReferencias = new System.Windows.Forms.Button();
             this.btnAgregarPresupuestoReferencias = new System.Windows.Forms.Button();
@@ -1732,15 +1731,15 @@ namespace Alpha.Seguimiento.Presupuesto
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btnDelete;
-        private Alpha.Util.Crud.MyDataGridView dgvPresupuestoConceptos;
+        private Alpha.Seguimiento.MyDataGridView dgvPresupuestoConceptos;
         private System.Windows.Forms.Button btnEliminarPresupuestoConceptos;
         private System.Windows.Forms.Button btnModificarPresupuestoConceptos;
         private System.Windows.Forms.Button btnAgregarPresupuestoConceptos;
-        private Alpha.Util.Crud.MyDataGridView dgvPresupuestoLiquidacion;
+        private Alpha.Seguimiento.MyDataGridView dgvPresupuestoLiquidacion;
         private System.Windows.Forms.Button btnEliminarPresupuestoLiquidacion;
         private System.Windows.Forms.Button btnModificarPresupuestoLiquidacion;
         private System.Windows.Forms.Button btnAgregarPresupuestoLiquidacion;
-        private Alpha.Util.Crud.MyDataGridView dgvPresupuestoReferencias;
+        private Alpha.Seguimiento.MyDataGridView dgvPresupuestoReferencias;
         private System.Windows.Forms.Button btnEliminarPresupuestoReferencias;
         private System.Windows.Forms.Button btnModificarPresupuestoReferencias;
         private System.Windows.Forms.Button btnAgregarPresupuestoReferencias;

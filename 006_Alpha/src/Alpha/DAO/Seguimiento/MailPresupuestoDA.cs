@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -10,6 +11,14 @@ namespace Alpha.DAO.Seguimiento
     /// </summary>
     public static class MailPresupuestoDA
     {
+        /// <summary>
+        /// Every mailed budget, newest first (frmListMailPresupuesto).
+        /// </summary>
+        public static List<MailPresupuesto> SelectAll()
+        {
+            return DbMap.Select<MailPresupuesto>("SELECT * FROM MailPresupuesto ORDER BY Id DESC");
+        }
+
         public static MailPresupuesto MailPresupuestoSelectById(int id)
         {
             return DbMap.First<MailPresupuesto>("SELECT * FROM MailPresupuesto WHERE Id = @Id", "@Id", id);
