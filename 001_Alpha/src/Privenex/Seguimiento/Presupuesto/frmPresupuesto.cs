@@ -1,21 +1,18 @@
 using System;
-using Privenex.Generica.Dao;
+using Alpha.Generica.Dao;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Privenex.Util.Crud;
-using Privenex.Util;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.BO;
-using Privenex.BO.Seguimiento;
-using Privenex.Tools.Gui;
-using Privenex.DAO.Seguimiento.Helpers;
-using Privenex.Seguimiento.Helper;
-using Privenex.DAO;
-using Privenex.Seguimiento.BO;
-using Privenex.DAO.Seguimiento.Entities;
+using Alpha.Util.Crud;
+using Alpha.Util;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.BO;
+using Alpha.BO.Seguimiento;
+using Alpha.Seguimiento.Helper;
+using Alpha.DAO;
+using Alpha.DAO.Seguimiento.Entities;
 
-namespace Privenex.Seguimiento.Presupuesto
+namespace Alpha.Seguimiento.Presupuesto
 {
     public partial class frmPresupuesto : MyForm, ICRUD, IParameters
     {
@@ -128,7 +125,7 @@ namespace Privenex.Seguimiento.Presupuesto
             dgv[c++, f].Value = "Sub Total Pesos:";
             // The peso subtotal uses both exchange rates of the quote, since each concept row
             // carries its own rate type (A or B).
-            dgv[c++, f].Value = PresupuestoBO.GetTotalPesos(_presupuestoconceptos, _presupuestoliquidacion,_SeguimientoPresupuesto.TipoDeCambio,_SeguimientoPresupuesto.TipoDeCambio2).ToString();
+            dgv[c++, f].Value = PresupuestoBO.GetSubTotalPesos(_presupuestoconceptos).ToString();
             f++;
 
             c = 0;            
@@ -143,7 +140,7 @@ namespace Privenex.Seguimiento.Presupuesto
             dgv[c++, f].Value = "Total Pesos:";
             // This row is labelled "Total Pesos" and is filled from GetSubTotalPesos, which uses
             // the concepts only.
-            dgv[c++, f].Value = PresupuestoBO.GetSubTotalPesos(_presupuestoconceptos).ToString();
+            dgv[c++, f].Value = PresupuestoBO.GetTotalPesos(_presupuestoconceptos, _presupuestoliquidacion,_SeguimientoPresupuesto.TipoDeCambio,_SeguimientoPresupuesto.TipoDeCambio2).ToString();
             f++;
 
 
