@@ -1,6 +1,6 @@
 namespace Alpha.Seguimiento.Presupuesto
 {
-    partial class frmListDivisas
+    partial class frmListCodigoDescripcion
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -84,7 +84,7 @@ namespace Alpha.Seguimiento.Presupuesto
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
             // 
-            // frmListDivisas
+            // frmListCodigoDescripcion
             // 
             this.ClientSize = new System.Drawing.Size(464, 345);
             this.Controls.Add(this.lblBuscar);
@@ -93,11 +93,10 @@ namespace Alpha.Seguimiento.Presupuesto
             this.Controls.Add(this.btnSeleccionar);
             this.Controls.Add(this.btnCancelar);
             this.KeyPreview = true;
-            this.Name = "frmListDivisas";
+            this.Name = "frmListCodigoDescripcion";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Divisas";
-            this.Load += new System.EventHandler(this.frmListDivisas_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmListDivisas_KeyDown);
+            this.Load += new System.EventHandler(this.frmListCodigoDescripcion_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmListCodigoDescripcion_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
