@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
 
@@ -17,15 +18,15 @@ namespace SeguimientoProcesoRet
                 using (SqlConnection cn = ProcesoRetDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Despacho", ProcesoRetDb.value(despacho));
+                    cmd.Parameters.AddWithValue("@Despacho", DbValue.Param(despacho));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         if (!dr.Read()) return null;
                         CARATULA_CARATULA c = new CARATULA_CARATULA();
-                        c.DESPACHO = ProcesoRetDb.getString(dr, "DESPACHO");
-                        c.CUIT_DESPACHANTE = ProcesoRetDb.getString(dr, "CUIT_DESPACHANTE");
-                        c.FECHA_OFICIALIZACION = ProcesoRetDb.getDateTime(dr, "FECHA_OFICIALIZACION");
-                        c.UbicacionPDF = ProcesoRetDb.getString(dr, "UbicacionPDF");
+                        c.DESPACHO = DbValue.getString(dr, "DESPACHO");
+                        c.CUIT_DESPACHANTE = DbValue.getString(dr, "CUIT_DESPACHANTE");
+                        c.FECHA_OFICIALIZACION = DbValue.getDateTime(dr, "FECHA_OFICIALIZACION");
+                        c.UbicacionPDF = DbValue.getString(dr, "UbicacionPDF");
                         return c;
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
@@ -25,41 +26,41 @@ namespace SeguimientoProcesoRet
         private static Caratula read(SqlDataReader dr)
         {
             Caratula c = new Caratula();
-            c.Despacho = ProcesoRetDb.getString(dr, "DESPACHO");
-            c.IdentificadorPropio = ProcesoRetDb.getString(dr, "IDENTIFICADOR_PROPIO");
-            c.Destinacion = ProcesoRetDb.getString(dr, "DESTINACION");
-            c.TIPO_IMPO_EXPO = ProcesoRetDb.getString(dr, "TIPO_IMPO_EXPO");
-            c.FechaOficializacion = ProcesoRetDb.getDateTime(dr, "FECHA_OFICIALIZACION");
-            c.CuitCliente = ProcesoRetDb.getString(dr, "CUIT_IMPO_EXPO");
-            c.CuitDespachante = ProcesoRetDb.getString(dr, "CUIT_DESPACHANTE");
-            c.VendedorComprador = ProcesoRetDb.getString(dr, "VENDEDOR_COMPRADOR");
-            c.OrigenDestino = ProcesoRetDb.getString(dr, "ORIGEN_DESTINO");
-            c.Via = ProcesoRetDb.getString(dr, "VIA");
-            c.MedioTransporte = ProcesoRetDb.getString(dr, "MEDIO_TRANSPORTE");
-            c.NombreTransporte = ProcesoRetDb.getString(dr, "NOMBRE_TRANSPORTE");
-            c.NroDocTransporte = ProcesoRetDb.getString(dr, "NRO_DOC_TRANSPORTE");
-            c.Aduana = ProcesoRetDb.getString(dr, "ADUANA");
-            c.AduanaDestino = ProcesoRetDb.getString(dr, "ADUANA_DESTINO");
-            c.FechaArribo = ProcesoRetDb.getDateTime(dr, "FECHA_ARRIBO");
-            c.NroReferencia = ProcesoRetDb.getString(dr, "NRO_REFERENCIA");
-            c.NroOrdenCompra = ProcesoRetDb.getString(dr, "NRO_ORDEN_COMPRA");
-            c.CodigoCondicionVenta = ProcesoRetDb.getString(dr, "CODIGO_CONDICION_VENTA");
-            c.Costos = ProcesoRetDb.getDecimal(dr, "COSTOS");
-            c.IdDivisasCostos = ProcesoRetDb.getString(dr, "DIVISA_COSTOS");
-            c.PaseDolarCostos = ProcesoRetDb.getDecimal(dr, "PASE_DOLAR_COSTOS");
-            c.Flete = ProcesoRetDb.getDecimal(dr, "FLETE");
-            c.IdDivisaFlete = ProcesoRetDb.getString(dr, "DIVISA_FLETE");
-            c.PaseDolarFlete = ProcesoRetDb.getDecimal(dr, "PASE_DOLAR_FLETE");
-            c.Seguro = ProcesoRetDb.getDecimal(dr, "SEGURO");
-            c.IdDivisasSeguro = ProcesoRetDb.getString(dr, "DIVISA_SEGURO");
-            c.PaseDolarSeguro = ProcesoRetDb.getDecimal(dr, "PASE_DOLAR_SEGURO");
-            c.AjusteIncluir = ProcesoRetDb.getDecimal(dr, "AJUSTE_INCLUIR");
-            c.AjusteDeducir = ProcesoRetDb.getDecimal(dr, "AJUSTE_DEDUCIR");
-            c.TipoDeCambio = ProcesoRetDb.getDecimal(dr, "TIPO_DE_CAMBIO");
-            c.BaseImponible = ProcesoRetDb.getDecimal(dr, "BASE_IMPONIBLE");
-            c.MontoFob = ProcesoRetDb.getDecimal(dr, "MONTO_FOB");
-            c.DivisasFob = ProcesoRetDb.getString(dr, "DIVISA_FOB");
-            c.PaseDivADol = ProcesoRetDb.getDecimal(dr, "PASE_DIV_A_DOL");
+            c.Despacho = DbValue.getString(dr, "DESPACHO");
+            c.IdentificadorPropio = DbValue.getString(dr, "IDENTIFICADOR_PROPIO");
+            c.Destinacion = DbValue.getString(dr, "DESTINACION");
+            c.TIPO_IMPO_EXPO = DbValue.getString(dr, "TIPO_IMPO_EXPO");
+            c.FechaOficializacion = DbValue.getDateTime(dr, "FECHA_OFICIALIZACION");
+            c.CuitCliente = DbValue.getString(dr, "CUIT_IMPO_EXPO");
+            c.CuitDespachante = DbValue.getString(dr, "CUIT_DESPACHANTE");
+            c.VendedorComprador = DbValue.getString(dr, "VENDEDOR_COMPRADOR");
+            c.OrigenDestino = DbValue.getString(dr, "ORIGEN_DESTINO");
+            c.Via = DbValue.getString(dr, "VIA");
+            c.MedioTransporte = DbValue.getString(dr, "MEDIO_TRANSPORTE");
+            c.NombreTransporte = DbValue.getString(dr, "NOMBRE_TRANSPORTE");
+            c.NroDocTransporte = DbValue.getString(dr, "NRO_DOC_TRANSPORTE");
+            c.Aduana = DbValue.getString(dr, "ADUANA");
+            c.AduanaDestino = DbValue.getString(dr, "ADUANA_DESTINO");
+            c.FechaArribo = DbValue.getDateTime(dr, "FECHA_ARRIBO");
+            c.NroReferencia = DbValue.getString(dr, "NRO_REFERENCIA");
+            c.NroOrdenCompra = DbValue.getString(dr, "NRO_ORDEN_COMPRA");
+            c.CodigoCondicionVenta = DbValue.getString(dr, "CODIGO_CONDICION_VENTA");
+            c.Costos = DbValue.getDecimal(dr, "COSTOS");
+            c.IdDivisasCostos = DbValue.getString(dr, "DIVISA_COSTOS");
+            c.PaseDolarCostos = DbValue.getDecimal(dr, "PASE_DOLAR_COSTOS");
+            c.Flete = DbValue.getDecimal(dr, "FLETE");
+            c.IdDivisaFlete = DbValue.getString(dr, "DIVISA_FLETE");
+            c.PaseDolarFlete = DbValue.getDecimal(dr, "PASE_DOLAR_FLETE");
+            c.Seguro = DbValue.getDecimal(dr, "SEGURO");
+            c.IdDivisasSeguro = DbValue.getString(dr, "DIVISA_SEGURO");
+            c.PaseDolarSeguro = DbValue.getDecimal(dr, "PASE_DOLAR_SEGURO");
+            c.AjusteIncluir = DbValue.getDecimal(dr, "AJUSTE_INCLUIR");
+            c.AjusteDeducir = DbValue.getDecimal(dr, "AJUSTE_DEDUCIR");
+            c.TipoDeCambio = DbValue.getDecimal(dr, "TIPO_DE_CAMBIO");
+            c.BaseImponible = DbValue.getDecimal(dr, "BASE_IMPONIBLE");
+            c.MontoFob = DbValue.getDecimal(dr, "MONTO_FOB");
+            c.DivisasFob = DbValue.getString(dr, "DIVISA_FOB");
+            c.PaseDivADol = DbValue.getDecimal(dr, "PASE_DIV_A_DOL");
             return c;
         }
 
@@ -76,7 +77,7 @@ namespace SeguimientoProcesoRet
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
                     for (int i = 0; i < parameters.Length; i += 2)
-                        cmd.Parameters.AddWithValue((string)parameters[i], ProcesoRetDb.value(parameters[i + 1]));
+                        cmd.Parameters.AddWithValue((string)parameters[i], DbValue.Param(parameters[i + 1]));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         while (dr.Read())
@@ -99,7 +100,7 @@ namespace SeguimientoProcesoRet
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
                     for (int i = 0; i < parameters.Length; i += 2)
-                        cmd.Parameters.AddWithValue((string)parameters[i], ProcesoRetDb.value(parameters[i + 1]));
+                        cmd.Parameters.AddWithValue((string)parameters[i], DbValue.Param(parameters[i + 1]));
                     return cmd.ExecuteNonQuery();
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
@@ -25,17 +26,17 @@ namespace SeguimientoProcesoRet
                 using (SqlConnection cn = ProcesoRetDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Despacho", ProcesoRetDb.value(despacho));
+                    cmd.Parameters.AddWithValue("@Despacho", DbValue.Param(despacho));
                     if (codigo != null) cmd.Parameters.AddWithValue("@Codigo", codigo);
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         while (dr.Read())
                         {
                             MovimientoEstado m = new MovimientoEstado();
-                            m.IDN_DESPACHO = ProcesoRetDb.getString(dr, "IDN_DESPACHO");
-                            m.Codigo = ProcesoRetDb.getString(dr, "CODIGO_ESTADO");
-                            m.Descripcion = ProcesoRetDb.getString(dr, "DESCRIPCION");
-                            m.FechaMovEstado = ProcesoRetDb.getDateTime(dr, "FECHA_MOV_ESTADO");
+                            m.IDN_DESPACHO = DbValue.getString(dr, "IDN_DESPACHO");
+                            m.Codigo = DbValue.getString(dr, "CODIGO_ESTADO");
+                            m.Descripcion = DbValue.getString(dr, "DESCRIPCION");
+                            m.FechaMovEstado = DbValue.getDateTime(dr, "FECHA_MOV_ESTADO");
                             list.Add(m);
                         }
                     }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
 
@@ -23,10 +24,10 @@ namespace SeguimientoProcesoRet
                 using (SqlConnection cn = ProcesoRetDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Djai", ProcesoRetDb.value(djai));
-                    cmd.Parameters.AddWithValue("@Estado", ProcesoRetDb.value(estado));
-                    cmd.Parameters.AddWithValue("@Fecha", ProcesoRetDb.value(fecha));
-                    cmd.Parameters.AddWithValue("@Procesado", ProcesoRetDb.value(procesado));
+                    cmd.Parameters.AddWithValue("@Djai", DbValue.Param(djai));
+                    cmd.Parameters.AddWithValue("@Estado", DbValue.Param(estado));
+                    cmd.Parameters.AddWithValue("@Fecha", DbValue.Param(fecha));
+                    cmd.Parameters.AddWithValue("@Procesado", DbValue.Param(procesado));
                     return cmd.ExecuteNonQuery();
                 }
             }
@@ -49,7 +50,7 @@ namespace SeguimientoProcesoRet
                 using (SqlConnection cn = ProcesoRetDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Djai", ProcesoRetDb.value(djai));
+                    cmd.Parameters.AddWithValue("@Djai", DbValue.Param(djai));
                     object estado = cmd.ExecuteScalar();
                     return (estado != null && estado != DBNull.Value && Convert.ToString(estado).Trim() == "SALI") ? "SI" : "NO";
                 }

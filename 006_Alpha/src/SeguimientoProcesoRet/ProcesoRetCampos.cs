@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
 
@@ -22,7 +23,7 @@ namespace SeguimientoProcesoRet
                 using (SqlConnection cn = ProcesoRetDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Despacho", ProcesoRetDb.value(despacho));
+                    cmd.Parameters.AddWithValue("@Despacho", DbValue.Param(despacho));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         if (!dr.Read()) return null;

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
 
@@ -22,7 +23,7 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     return cmd.ExecuteScalar();
                 }
             }
@@ -47,7 +48,7 @@ namespace Alpha.Sintia
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
                     for (int i = 0; i < parameters.Length; i += 2)
-                        cmd.Parameters.AddWithValue((string)parameters[i], SintiaDb.value(parameters[i + 1]));
+                        cmd.Parameters.AddWithValue((string)parameters[i], DbValue.Param(parameters[i + 1]));
                     return cmd.ExecuteNonQuery();
                 }
             }
@@ -69,35 +70,35 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         if (!dr.Read()) return null;
                         Caratula c = new Caratula();
-                        c.NumeroInterno = SintiaDb.getString(dr, "interno");
-                        c.IdentificadorExterno = SintiaDb.getString(dr, "identificador_externo");
-                        c.CuitCliente = SintiaDb.getString(dr, "cuit_cliente");
-                        c.CuitDespachante = SintiaDb.getString(dr, "cuit_despachante");
-                        c.IdSubRegimen = SintiaDb.getString(dr, "idsubregimen");
-                        c.Aduana = SintiaDb.getString(dr, "idaduana");
-                        c.Idvendedor = SintiaDb.getString(dr, "idvendedor");
-                        c.VendedorComprador = SintiaDb.getString(dr, "dato_comprador");
-                        c.CodigoCondicionVenta = SintiaDb.getString(dr, "codigo_condicion_venta");
-                        c.Idempresa = SintiaDb.getInt(dr, "idempresa");
-                        c.OrigenDestino = SintiaDb.getString(dr, "origen_destino");
-                        c.Via = SintiaDb.getString(dr, "via");
-                        c.Costos = SintiaDb.getDecimal(dr, "costos");
-                        c.Valoraprorratear = SintiaDb.getDecimal(dr, "valor_a_prorratear");
-                        c.IdDivisasCostos = SintiaDb.getString(dr, "iddivisa_costos");
-                        c.PaseDolarCostos = SintiaDb.getDecimal(dr, "pase_dolar_costos");
-                        c.Flete = SintiaDb.getDecimal(dr, "flete");
-                        c.IdDivisaFlete = SintiaDb.getString(dr, "iddivisa_flete");
-                        c.PaseDolarFlete = SintiaDb.getDecimal(dr, "pase_dolar_flete");
-                        c.Seguro = SintiaDb.getDecimal(dr, "seguro");
-                        c.IdDivisasSeguro = SintiaDb.getString(dr, "iddivisa_seguro");
-                        c.PaseDolarSeguro = SintiaDb.getDecimal(dr, "pase_dolar_seguro");
-                        c.AjusteIncluir = SintiaDb.getDecimal(dr, "ajuste_incluir");
-                        c.AjusteDeducir = SintiaDb.getDecimal(dr, "ajuste_deducir");
+                        c.NumeroInterno = DbValue.getString(dr, "interno");
+                        c.IdentificadorExterno = DbValue.getString(dr, "identificador_externo");
+                        c.CuitCliente = DbValue.getString(dr, "cuit_cliente");
+                        c.CuitDespachante = DbValue.getString(dr, "cuit_despachante");
+                        c.IdSubRegimen = DbValue.getString(dr, "idsubregimen");
+                        c.Aduana = DbValue.getString(dr, "idaduana");
+                        c.Idvendedor = DbValue.getString(dr, "idvendedor");
+                        c.VendedorComprador = DbValue.getString(dr, "dato_comprador");
+                        c.CodigoCondicionVenta = DbValue.getString(dr, "codigo_condicion_venta");
+                        c.Idempresa = DbValue.getInt(dr, "idempresa");
+                        c.OrigenDestino = DbValue.getString(dr, "origen_destino");
+                        c.Via = DbValue.getString(dr, "via");
+                        c.Costos = DbValue.getDecimal(dr, "costos");
+                        c.Valoraprorratear = DbValue.getDecimal(dr, "valor_a_prorratear");
+                        c.IdDivisasCostos = DbValue.getString(dr, "iddivisa_costos");
+                        c.PaseDolarCostos = DbValue.getDecimal(dr, "pase_dolar_costos");
+                        c.Flete = DbValue.getDecimal(dr, "flete");
+                        c.IdDivisaFlete = DbValue.getString(dr, "iddivisa_flete");
+                        c.PaseDolarFlete = DbValue.getDecimal(dr, "pase_dolar_flete");
+                        c.Seguro = DbValue.getDecimal(dr, "seguro");
+                        c.IdDivisasSeguro = DbValue.getString(dr, "iddivisa_seguro");
+                        c.PaseDolarSeguro = DbValue.getDecimal(dr, "pase_dolar_seguro");
+                        c.AjusteIncluir = DbValue.getDecimal(dr, "ajuste_incluir");
+                        c.AjusteDeducir = DbValue.getDecimal(dr, "ajuste_deducir");
                         return c;
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
@@ -20,15 +21,15 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         while (dr.Read())
                         {
                             ConceptosSintia c = new ConceptosSintia();
-                            c.Concepto = SintiaDb.getString(dr, "concepto");
-                            c.Valorpeso = SintiaDb.getDecimal(dr, "valorpeso");
-                            c.Valordolar = SintiaDb.getDecimal(dr, "valordolar");
+                            c.Concepto = DbValue.getString(dr, "concepto");
+                            c.Valorpeso = DbValue.getDecimal(dr, "valorpeso");
+                            c.Valordolar = DbValue.getDecimal(dr, "valordolar");
                             list.Add(c);
                         }
                     }

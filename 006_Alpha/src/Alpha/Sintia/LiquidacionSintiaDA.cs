@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
@@ -20,16 +21,16 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         while (dr.Read())
                         {
                             LiquidacionSintia l = new LiquidacionSintia();
-                            l.Idconcepto = SintiaDb.getString(dr, "idconcepto");
-                            l.Concepto = SintiaDb.getString(dr, "concepto");
-                            l.Valor = SintiaDb.getDecimal(dr, "valor");
-                            l.PGC = SintiaDb.getString(dr, "pgc");
+                            l.Idconcepto = DbValue.getString(dr, "idconcepto");
+                            l.Concepto = DbValue.getString(dr, "concepto");
+                            l.Valor = DbValue.getDecimal(dr, "valor");
+                            l.PGC = DbValue.getString(dr, "pgc");
                             list.Add(l);
                         }
                     }

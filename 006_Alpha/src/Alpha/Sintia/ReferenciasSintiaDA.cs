@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
@@ -20,14 +21,14 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         while (dr.Read())
                         {
                             ReferenciasSintia r = new ReferenciasSintia();
-                            r.Referencia = SintiaDb.getString(dr, "referencia");
-                            r.Valor = SintiaDb.getString(dr, "valor");
+                            r.Referencia = DbValue.getString(dr, "referencia");
+                            r.Valor = DbValue.getString(dr, "valor");
                             list.Add(r);
                         }
                     }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Util.Log;
 
@@ -22,7 +23,7 @@ namespace Alpha.Sintia
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         if (!dr.Read()) return null;

@@ -1,3 +1,4 @@
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data;
 
@@ -13,9 +14,9 @@ namespace Alpha.DAO.Contable
                 CommandType.Text, carpeta, delegate (IDataRecord dr)
                 {
                     Anticipos_Carpeta a = new Anticipos_Carpeta();
-                    a.F_Comprobante = ContableDb.getDateTime(dr, "F_Comprobante");
-                    a.N_Comprobante = ContableDb.getInt(dr, "N_Comprobante");
-                    a.Total = ContableDb.getDecimal(dr, "Total");
+                    a.F_Comprobante = DbValue.getDateTime(dr, "F_Comprobante");
+                    a.N_Comprobante = DbValue.getInt(dr, "N_Comprobante");
+                    a.Total = DbValue.getDecimal(dr, "Total");
                     return a;
                 });
         }

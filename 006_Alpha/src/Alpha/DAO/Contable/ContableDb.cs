@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Globalization;
 using Alpha.DAO.Seguimiento;
 using Alpha.Util.Log;
 
 namespace Alpha.DAO.Contable
 {
     /// <summary>
-    /// Opens connections to the accounting database (AlphaContable), reads typed values from its
-    /// rows and runs the per-folder list queries of the DA classes.
+    /// Opens connections to the accounting database (AlphaContable) and runs the per-folder list
+    /// queries of the DA classes.
     /// </summary>
     internal static class ContableDb
     {
@@ -19,31 +18,6 @@ namespace Alpha.DAO.Contable
             SqlConnection cn = new SqlConnection(Configuracion.ConnectionStringContable);
             cn.Open();
             return cn;
-        }
-
-        internal static string getString(IDataRecord dr, string column)
-        {
-            object o = dr[column];
-            return o == DBNull.Value ? null : Convert.ToString(o, CultureInfo.InvariantCulture);
-        }
-
-        internal static decimal getDecimal(IDataRecord dr, string column)
-        {
-            object o = dr[column];
-            return o == DBNull.Value ? 0 : Convert.ToDecimal(o, CultureInfo.InvariantCulture);
-        }
-
-        internal static int getInt(IDataRecord dr, string column)
-        {
-            object o = dr[column];
-            return o == DBNull.Value ? 0 : Convert.ToInt32(o, CultureInfo.InvariantCulture);
-        }
-
-        internal static DateTime? getDateTime(IDataRecord dr, string column)
-        {
-            object o = dr[column];
-            if (o == DBNull.Value) return null;
-            return Convert.ToDateTime(o, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -17,12 +18,12 @@ namespace Alpha.DAO.Contable
                 CommandType.Text, carpeta, delegate (IDataRecord dr)
                 {
                     Factura_Carpeta f = new Factura_Carpeta();
-                    f.ComprobanteNombre = ContableDb.getString(dr, "ComprobanteNombre");
-                    f.N_Comprobante_Letra = ContableDb.getString(dr, "N_Comprobante_Letra");
-                    f.N_Comprobante_Sucursal = ContableDb.getInt(dr, "N_Comprobante_Sucursal");
-                    f.N_Comprobante = ContableDb.getInt(dr, "N_Comprobante");
-                    f.F_Comprobante = ContableDb.getDateTime(dr, "F_Comprobante");
-                    f.Total = ContableDb.getDecimal(dr, "Total");
+                    f.ComprobanteNombre = DbValue.getString(dr, "ComprobanteNombre");
+                    f.N_Comprobante_Letra = DbValue.getString(dr, "N_Comprobante_Letra");
+                    f.N_Comprobante_Sucursal = DbValue.getInt(dr, "N_Comprobante_Sucursal");
+                    f.N_Comprobante = DbValue.getInt(dr, "N_Comprobante");
+                    f.F_Comprobante = DbValue.getDateTime(dr, "F_Comprobante");
+                    f.Total = DbValue.getDecimal(dr, "Total");
                     return f;
                 });
         }

@@ -1,3 +1,4 @@
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data;
 
@@ -14,11 +15,11 @@ namespace Alpha.DAO.Contable
                 CommandType.Text, carpeta, delegate (IDataRecord dr)
                 {
                     Facturacion_Otros_Gastos f = new Facturacion_Otros_Gastos();
-                    f.ComprobanteNombre = ContableDb.getString(dr, "ComprobanteNombre");
-                    f.N_Comprobante = ContableDb.getInt(dr, "N_Comprobante");
-                    f.Concepto = ContableDb.getString(dr, "Concepto");
-                    f.SubTotal = ContableDb.getDecimal(dr, "SubTotal");
-                    f.IVA_Gral_orig = ContableDb.getDecimal(dr, "IVA_Gral_orig");
+                    f.ComprobanteNombre = DbValue.getString(dr, "ComprobanteNombre");
+                    f.N_Comprobante = DbValue.getInt(dr, "N_Comprobante");
+                    f.Concepto = DbValue.getString(dr, "Concepto");
+                    f.SubTotal = DbValue.getDecimal(dr, "SubTotal");
+                    f.IVA_Gral_orig = DbValue.getDecimal(dr, "IVA_Gral_orig");
                     return f;
                 });
         }

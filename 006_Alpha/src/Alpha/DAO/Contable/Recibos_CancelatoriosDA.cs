@@ -1,3 +1,4 @@
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data;
 
@@ -16,11 +17,11 @@ namespace Alpha.DAO.Contable
                 CommandType.StoredProcedure, carpeta, delegate (IDataRecord dr)
                 {
                     Facturacion_Recibos_Cancelatorios r = new Facturacion_Recibos_Cancelatorios();
-                    r.TipoComprobante = ContableDb.getString(dr, "TipoComprobante");
-                    r.ComprobanteNumero = ContableDb.getInt(dr, "ComprobanteNumero");
-                    r.ReciboNumero = ContableDb.getInt(dr, "ReciboNumero");
-                    r.TotalRecibo = ContableDb.getDecimal(dr, "TotalRecibo");
-                    r.ImporteCancelado = ContableDb.getDecimal(dr, "ImporteCancelado");
+                    r.TipoComprobante = DbValue.getString(dr, "TipoComprobante");
+                    r.ComprobanteNumero = DbValue.getInt(dr, "ComprobanteNumero");
+                    r.ReciboNumero = DbValue.getInt(dr, "ReciboNumero");
+                    r.TotalRecibo = DbValue.getDecimal(dr, "TotalRecibo");
+                    r.ImporteCancelado = DbValue.getDecimal(dr, "ImporteCancelado");
                     return r;
                 });
         }

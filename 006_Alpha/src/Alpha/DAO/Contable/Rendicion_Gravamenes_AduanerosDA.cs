@@ -1,3 +1,4 @@
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data;
 
@@ -16,8 +17,8 @@ namespace Alpha.DAO.Contable
                 CommandType.Text, carpeta, delegate (IDataRecord dr)
                 {
                     Rendicion_Gravamenes_Aduaneros r = new Rendicion_Gravamenes_Aduaneros();
-                    r.Concepto = ContableDb.getString(dr, "Concepto");
-                    r.Total = ContableDb.getDecimal(dr, "Total");
+                    r.Concepto = DbValue.getString(dr, "Concepto");
+                    r.Total = DbValue.getDecimal(dr, "Total");
                     return r;
                 });
         }

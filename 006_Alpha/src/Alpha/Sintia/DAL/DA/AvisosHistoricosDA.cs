@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Sintia.DAL.Entities;
@@ -67,18 +68,18 @@ namespace Alpha.Sintia.DAL.DA
                         while (dr.Read())
                         {
                             AvisosHistoricos a = new AvisosHistoricos();
-                            a.Id = SintiaDb.getInt(dr, "Id");
-                            a.Interno = SintiaDb.getString(dr, "Interno");
-                            a.identificador_externo = SintiaDb.getString(dr, "identificador_externo");
-                            a.Aviso = SintiaDb.getString(dr, "Aviso");
-                            a.FechaCreado = SintiaDb.getDateTime(dr, "FechaCreado");
-                            a.Factura_nro = SintiaDb.getString(dr, "Factura_nro");
-                            a.SolicitudInformacion = SintiaDb.getInt(dr, "SolicitudInformacion");
-                            a.RespuestaInformacion = SintiaDb.getInt(dr, "RespuestaInformacion");
-                            a.EnviadaFirma = SintiaDb.getInt(dr, "EnviadaFirma");
-                            a.RecibidaFirmada = SintiaDb.getInt(dr, "RecibidaFirmada");
-                            a.Presentada = SintiaDb.getInt(dr, "Presentada");
-                            a.Intervenida = SintiaDb.getInt(dr, "Intervenida");
+                            a.Id = DbValue.getInt(dr, "Id");
+                            a.Interno = DbValue.getString(dr, "Interno");
+                            a.identificador_externo = DbValue.getString(dr, "identificador_externo");
+                            a.Aviso = DbValue.getString(dr, "Aviso");
+                            a.FechaCreado = DbValue.getDateTime(dr, "FechaCreado");
+                            a.Factura_nro = DbValue.getString(dr, "Factura_nro");
+                            a.SolicitudInformacion = DbValue.getInt(dr, "SolicitudInformacion");
+                            a.RespuestaInformacion = DbValue.getInt(dr, "RespuestaInformacion");
+                            a.EnviadaFirma = DbValue.getInt(dr, "EnviadaFirma");
+                            a.RecibidaFirmada = DbValue.getInt(dr, "RecibidaFirmada");
+                            a.Presentada = DbValue.getInt(dr, "Presentada");
+                            a.Intervenida = DbValue.getInt(dr, "Intervenida");
                             list.Add(a);
                         }
                     }
@@ -105,8 +106,8 @@ namespace Alpha.Sintia.DAL.DA
                     while (dr.Read())
                     {
                         AvisosTextos t = new AvisosTextos();
-                        t.Id = SintiaDb.getInt(dr, "Id");
-                        t.Texto = SintiaDb.getString(dr, "Texto");
+                        t.Id = DbValue.getInt(dr, "Id");
+                        t.Texto = DbValue.getString(dr, "Texto");
                         list.Add(t);
                     }
                 }

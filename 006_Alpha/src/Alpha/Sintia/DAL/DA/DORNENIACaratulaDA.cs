@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Sintia.DAL.Entities;
 using Alpha.Util.Log;
@@ -20,7 +21,7 @@ namespace Alpha.Sintia.DAL.DA
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
                 }
             }
@@ -42,13 +43,13 @@ namespace Alpha.Sintia.DAL.DA
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(d.Interno));
-                    cmd.Parameters.AddWithValue("@ETA", SintiaDb.value(d.ETA));
-                    cmd.Parameters.AddWithValue("@MedioTransporte", SintiaDb.value(d.MedioTransporte));
-                    cmd.Parameters.AddWithValue("@NombreImpoExpo", SintiaDb.value(d.NombreImpoExpo));
-                    cmd.Parameters.AddWithValue("@CuitImpoExpo", SintiaDb.value(d.CuitImpoExpo));
-                    cmd.Parameters.AddWithValue("@PaisOrigen", SintiaDb.value(d.PaisOrigen));
-                    cmd.Parameters.AddWithValue("@PaisDestino", SintiaDb.value(d.PaisDestino));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(d.Interno));
+                    cmd.Parameters.AddWithValue("@ETA", DbValue.Param(d.ETA));
+                    cmd.Parameters.AddWithValue("@MedioTransporte", DbValue.Param(d.MedioTransporte));
+                    cmd.Parameters.AddWithValue("@NombreImpoExpo", DbValue.Param(d.NombreImpoExpo));
+                    cmd.Parameters.AddWithValue("@CuitImpoExpo", DbValue.Param(d.CuitImpoExpo));
+                    cmd.Parameters.AddWithValue("@PaisOrigen", DbValue.Param(d.PaisOrigen));
+                    cmd.Parameters.AddWithValue("@PaisDestino", DbValue.Param(d.PaisDestino));
                     cmd.Parameters.AddWithValue("@Transferido", d.Transferido);
                     cmd.Parameters.AddWithValue("@FechaCreacion", d.FechaCreacion);
                     return cmd.ExecuteNonQuery();

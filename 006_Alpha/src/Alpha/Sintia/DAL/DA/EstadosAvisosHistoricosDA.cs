@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Sintia.DAL.Entities;
@@ -22,9 +23,9 @@ namespace Alpha.Sintia.DAL.DA
                     while (dr.Read())
                     {
                         EstadosAvisosHistoricos e = new EstadosAvisosHistoricos();
-                        e.Id = SintiaDb.getInt(dr, "Id");
-                        e.Descripcion = SintiaDb.getString(dr, "Descripcion");
-                        e.CampoEstado = SintiaDb.getString(dr, "CampoEstado");
+                        e.Id = DbValue.getInt(dr, "Id");
+                        e.Descripcion = DbValue.getString(dr, "Descripcion");
+                        e.CampoEstado = DbValue.getString(dr, "CampoEstado");
                         list.Add(e);
                     }
                 }

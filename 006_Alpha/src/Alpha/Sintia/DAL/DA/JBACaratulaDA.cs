@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Data.SqlClient;
 using Alpha.Sintia.DAL.Entities;
 using Alpha.Util.Log;
@@ -26,23 +27,23 @@ namespace Alpha.Sintia.DAL.DA
                 using (SqlConnection cn = SintiaDb.open())
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(interno));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(interno));
                     using (SqlDataReader dr = cmd.ExecuteReader())
                     {
                         if (!dr.Read()) return null;
                         JBACaratula j = new JBACaratula();
-                        j.ID = SintiaDb.getInt(dr, "ID");
-                        j.Interno = SintiaDb.getString(dr, "Interno");
-                        j.ETA = SintiaDb.getString(dr, "ETA");
-                        j.MedioTransporte = SintiaDb.getString(dr, "MedioTransporte");
-                        j.NombreImpoExpo = SintiaDb.getString(dr, "NombreImpoExpo");
-                        j.CuitImpoExpo = SintiaDb.getString(dr, "CuitImpoExpo");
-                        j.PaisOrigen = SintiaDb.getString(dr, "PaisOrigen");
-                        j.PaisDestino = SintiaDb.getString(dr, "PaisDestino");
-                        j.Transferido = SintiaDb.getInt(dr, "Transferido");
-                        DateTime? fecha = SintiaDb.getDateTime(dr, "FechaCreacion");
+                        j.ID = DbValue.getInt(dr, "ID");
+                        j.Interno = DbValue.getString(dr, "Interno");
+                        j.ETA = DbValue.getString(dr, "ETA");
+                        j.MedioTransporte = DbValue.getString(dr, "MedioTransporte");
+                        j.NombreImpoExpo = DbValue.getString(dr, "NombreImpoExpo");
+                        j.CuitImpoExpo = DbValue.getString(dr, "CuitImpoExpo");
+                        j.PaisOrigen = DbValue.getString(dr, "PaisOrigen");
+                        j.PaisDestino = DbValue.getString(dr, "PaisDestino");
+                        j.Transferido = DbValue.getInt(dr, "Transferido");
+                        DateTime? fecha = DbValue.getDateTime(dr, "FechaCreacion");
                         if (fecha.HasValue) j.FechaCreacion = fecha.Value;
-                        j.CodigoSubProducto = SintiaDb.getString(dr, "CodigoSubProducto");
+                        j.CodigoSubProducto = DbValue.getString(dr, "CodigoSubProducto");
                         return j;
                     }
                 }
@@ -62,16 +63,16 @@ namespace Alpha.Sintia.DAL.DA
                 using (SqlCommand cmd = new SqlCommand(sql, cn))
                 {
                     cmd.Parameters.AddWithValue("@ID", j.ID);
-                    cmd.Parameters.AddWithValue("@Interno", SintiaDb.value(j.Interno));
-                    cmd.Parameters.AddWithValue("@ETA", SintiaDb.value(j.ETA));
-                    cmd.Parameters.AddWithValue("@MedioTransporte", SintiaDb.value(j.MedioTransporte));
-                    cmd.Parameters.AddWithValue("@NombreImpoExpo", SintiaDb.value(j.NombreImpoExpo));
-                    cmd.Parameters.AddWithValue("@CuitImpoExpo", SintiaDb.value(j.CuitImpoExpo));
-                    cmd.Parameters.AddWithValue("@PaisOrigen", SintiaDb.value(j.PaisOrigen));
-                    cmd.Parameters.AddWithValue("@PaisDestino", SintiaDb.value(j.PaisDestino));
+                    cmd.Parameters.AddWithValue("@Interno", DbValue.Param(j.Interno));
+                    cmd.Parameters.AddWithValue("@ETA", DbValue.Param(j.ETA));
+                    cmd.Parameters.AddWithValue("@MedioTransporte", DbValue.Param(j.MedioTransporte));
+                    cmd.Parameters.AddWithValue("@NombreImpoExpo", DbValue.Param(j.NombreImpoExpo));
+                    cmd.Parameters.AddWithValue("@CuitImpoExpo", DbValue.Param(j.CuitImpoExpo));
+                    cmd.Parameters.AddWithValue("@PaisOrigen", DbValue.Param(j.PaisOrigen));
+                    cmd.Parameters.AddWithValue("@PaisDestino", DbValue.Param(j.PaisDestino));
                     cmd.Parameters.AddWithValue("@Transferido", j.Transferido);
                     cmd.Parameters.AddWithValue("@FechaCreacion", j.FechaCreacion);
-                    cmd.Parameters.AddWithValue("@CodigoSubProducto", SintiaDb.value(j.CodigoSubProducto));
+                    cmd.Parameters.AddWithValue("@CodigoSubProducto", DbValue.Param(j.CodigoSubProducto));
                     return cmd.ExecuteNonQuery();
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using Alpha.DAO.Seguimiento;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Sintia.DAL.Entities;
@@ -25,11 +26,11 @@ namespace Alpha.Sintia.DAL.DA
                     while (dr.Read())
                     {
                         caratula c = new caratula();
-                        c.interno = SintiaDb.getString(dr, "interno");
-                        c.identificador_externo = SintiaDb.getString(dr, "identificador_externo");
-                        c.cuit_cliente = SintiaDb.getString(dr, "cuit_cliente");
-                        c.idsubregimen = SintiaDb.getString(dr, "idsubregimen");
-                        c.fecha_creacion = SintiaDb.getDateTime(dr, "fecha_creacion");
+                        c.interno = DbValue.getString(dr, "interno");
+                        c.identificador_externo = DbValue.getString(dr, "identificador_externo");
+                        c.cuit_cliente = DbValue.getString(dr, "cuit_cliente");
+                        c.idsubregimen = DbValue.getString(dr, "idsubregimen");
+                        c.fecha_creacion = DbValue.getDateTime(dr, "fecha_creacion");
                         list.Add(c);
                     }
                 }
