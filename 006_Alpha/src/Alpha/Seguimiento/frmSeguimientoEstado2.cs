@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento;
 using Alpha.BO.Seguimiento;
-using Alpha.Util.Date;
 using Alpha.Util.Log;
 
 

@@ -5,17 +5,13 @@ using System.Drawing;
 using Alpha.Util;
 using Alpha.Util.Crud;
 using Alpha.Util.Log;
-using Alpha.Util.Excepciones;
 using Alpha.Generica.Dao;
-using Alpha.BO.Seguimiento.Excepciones;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.BO.Seguimiento;
-using Alpha.DAO.Seguimiento.ReportesEditables;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Generica.Dao.Helper;
 using Alpha.Seguimiento.Presupuesto;
-using Alpha.Seguimiento.Logica;
 
 namespace Alpha.Seguimiento
 {
@@ -1000,7 +996,7 @@ namespace Alpha.Seguimiento
                     // The number and the date are taken from the stage 4 record, not from stage 6.
                     // A missing stage 4 record throws here and is caught below.
                     this.txtNumeroOficializacion.Text = this._SeguimientoEstado4.NumeroOficializacion;
-                    this.dtpFechaOficializacion.Value = this._SeguimientoEstado4.FechaOficializacion;
+                    this.dtpFechaOficializacion.Value = this._SeguimientoEstado4.FechaOficializacion.GetValueOrDefault(DateTime.Today);
                     this.loadGrids();
 
                     _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);

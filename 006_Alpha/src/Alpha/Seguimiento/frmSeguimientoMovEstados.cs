@@ -2,19 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
-using Alpha.Seguimiento.HelperComun;
 using Alpha.Generica.Dao;
-using Alpha.BO.Seguimiento.Reports;
 using Alpha.Util;
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.Seguimiento.Core;
-using Alpha.Seguimiento.Helper.Clases;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.ExcelImport;
-using Alpha.BO.Seguimiento.Entities;
-using Alpha.Seguimiento.Helper.ExcelExportar;
-using Alpha.BO.Seguimiento.DAOExcel;
 
 
 namespace Alpha.Seguimiento

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Alpha.BO.Seguimiento; 
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.Enum.Seguimiento;
 using Alpha.Seguimiento.Class;
 using Alpha.Util.Log;
 

@@ -6,7 +6,6 @@ using Alpha.Generica.Dao;
 using Alpha.Util.Log;
 using Alpha.Util;
 using Alpha.DAO.Seguimiento;
-using Alpha.Exceptions;
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Seguimiento.Helper;
@@ -879,7 +878,7 @@ namespace Alpha.Seguimiento
                 else
                 {
                     // When no service record exists for the id, the form switches to insert mode.
-                    _modo = Crud.CRUD.ALTA;
+                    _modo = Util.Crud.CRUD.ALTA;
                 }
                 // Permissions are checked last so that they can disable or close over whatever the
                 // record state allowed.

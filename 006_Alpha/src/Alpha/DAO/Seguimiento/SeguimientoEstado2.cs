@@ -14,5 +14,10 @@ namespace Alpha.DAO.Seguimiento
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
         public decimal GrupoId { get; set; }
+        public string NroDocTransporte { get; set; }
+        public string NombreTransporte { get; set; }
+        public string NroOrdenCompra { get; set; }
+        public string NroReferencia { get; set; }
+        public string Descripcion { get; set; }
     }
 }

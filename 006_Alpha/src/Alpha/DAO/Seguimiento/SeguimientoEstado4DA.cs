@@ -14,5 +14,15 @@ namespace Alpha.DAO.Seguimiento
         {
             return DbMap.InsertWithId("SeguimientoEstado4", estado);
         }
+
+        public static int SeguimientoEstado4UpDate(SeguimientoEstado4 estado)
+        {
+            return DbMap.Execute("UPDATE SeguimientoEstado4 SET Carpeta = @Carpeta, NumeroOficializacion = @NumeroOficializacion,"
+                + " FechaOficializacion = @FechaOficializacion, EstadoOficializacion = @EstadoOficializacion,"
+                + " FechaModificacion = @FechaModificacion, UsuarioIdModificacion = @UsuarioIdModificacion WHERE Id = @Id",
+                "@Carpeta", estado.Carpeta, "@NumeroOficializacion", estado.NumeroOficializacion, "@FechaOficializacion", estado.FechaOficializacion,
+                "@EstadoOficializacion", estado.EstadoOficializacion, "@FechaModificacion", estado.FechaModificacion,
+                "@UsuarioIdModificacion", estado.UsuarioIdModificacion, "@Id", estado.Id);
+        }
     }
 }

@@ -14,5 +14,13 @@ namespace Alpha.DAO.Seguimiento
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
         public decimal GrupoId { get; set; }
+        public string Deposito { get; set; }
+        public DateTime FechaLiberacion { get; set; }
+        public string Transportista { get; set; }
+        public string MedioTransporte { get; set; }
+        public string Custoria { get; set; }
+        public string Descripcion { get; set; }
+        public int IdMedioTransporte { get; set; }
+        public int IdOperativos { get; set; }
     }
 }

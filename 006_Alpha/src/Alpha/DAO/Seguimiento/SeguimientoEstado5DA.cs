@@ -9,5 +9,23 @@ namespace Alpha.DAO.Seguimiento
         {
             return DbMap.InsertWithId("SeguimientoEstado5", estado);
         }
+
+        public static SeguimientoEstado5 SeguimientoEstado5SelectById(int id)
+        {
+            return DbMap.First<SeguimientoEstado5>("SELECT * FROM SeguimientoEstado5 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the stage row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public static int SeguimientoEstado5UpDate(SeguimientoEstado5 estado)
+        {
+            return DbMap.UpdateAll("SeguimientoEstado5", estado);
+        }
+
+        public static int SeguimientoEstado5DeleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM SeguimientoEstado5 WHERE Id = @Id", "@Id", id);
+        }
     }
 }

@@ -6,61 +6,8 @@ using System.IO;
 
 namespace Alpha.Seguimiento.Class
 {
-    public class HttpPost
+    public partial class HttpPost
     {
-        public static string SendPdf(string fullPath, string despacho)
-        {
-            try
-            {
-                MyLog.getLog().Debug("******Entro SendPdf()******");
-
-                string tocken = HttpPost.getTocken();
-                byte[] data = readFile(fullPath);
-
-                if (data != null)
-                {
-                    string strData = Convert.ToBase64String(data);
-
-                    string Empresa = "ALRITRO";
-                    string Sucursal = "ALRITRO";
-
-                    string strinHash = HashCode(strData);
-                    string postdata = String.Format("token={0}" +
-                                                    "&archivo={1}" +
-                                                    "&hash={2}" +
-                                                    "&nro_despacho={3}" +
-                                                    "&Empresa={4}" +
-                                                    "&Sucursal={5}",
-                                                        tocken.ToLower(),
-                                                        System.Web.HttpUtility.UrlEncode(strData),
-                                                        strinHash.ToLower(),
-                                                        despacho,
-                                                        Empresa,
-                                                        Sucursal);
-                    string url = @"http://recepcion.example/Recepcion.aspx?Tipo=PDF";
-
-                    MyLog.getLog().Debug("Post url: " + url);
-
-                    string result = PostHttp(url, postdata);
-                    return result;
-                }
-                else
-                {
-                    MyLog.getLog().Error("SendPdf Error accediendo al archivo: " + fullPath);
-                    return null;
-                }
-            }
-            catch (Exception e)
-            {
-                MyLog.getLog().Error("SendPdf() " + e.ToString());
-                return null;
-            }
-            finally
-            {
-                MyLog.getLog().Debug("******FIN SendPdf()******");
-            }
-        }
-
         public static string HashCode(string str)
         {
             System.Text.ASCIIEncoding dato = new System.Text.ASCIIEncoding();

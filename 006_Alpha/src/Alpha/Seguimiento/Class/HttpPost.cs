@@ -6,7 +6,7 @@ using System.IO;
 
 namespace Alpha.Seguimiento.Class
 {
-    public class HttpPost
+    public partial class HttpPost
     {
                
         /// <summary>

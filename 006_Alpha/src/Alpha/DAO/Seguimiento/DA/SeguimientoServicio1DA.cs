@@ -11,5 +11,18 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoServicio1", servicio);
         }
+
+        public SeguimientoServicio1 selectById(int id)
+        {
+            return DbMap.First<SeguimientoServicio1>("SELECT * FROM SeguimientoServicio1 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public int update(SeguimientoServicio1 servicio)
+        {
+            return DbMap.UpdateAll("SeguimientoServicio1", servicio);
+        }
     }
 }

@@ -11,5 +11,18 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoServicio2", servicio);
         }
+
+        public SeguimientoServicio2 selectById(int id)
+        {
+            return DbMap.First<SeguimientoServicio2>("SELECT * FROM SeguimientoServicio2 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public int update(SeguimientoServicio2 servicio)
+        {
+            return DbMap.UpdateAll("SeguimientoServicio2", servicio);
+        }
     }
 }
