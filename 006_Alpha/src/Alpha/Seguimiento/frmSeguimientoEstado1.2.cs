@@ -9,7 +9,6 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
 using ExcelDataReader;
 using LiveUpdate;
-using Org.BouncyCastle.Utilities;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;

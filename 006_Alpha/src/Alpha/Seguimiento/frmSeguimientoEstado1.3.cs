@@ -158,7 +158,7 @@ namespace Alpha.Seguimiento
             if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 IParameters frmAux = null;
-                frmAux = this.Carpeta.getNewFrmCrearCarpeta();
+                frmAux = Carpeta.getNewFrmCrearCarpeta();
 
                 Alpha.Util.Crud.Parameters param = new Alpha.Util.Crud.Parameters();
                 // ParentId is this file's Id, which links the new file back to this one.
@@ -225,7 +225,7 @@ namespace Alpha.Seguimiento
             if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 IParameters frmAux = null;
-                frmAux = this.Carpeta.getNewFrmCrearCarpeta();
+                frmAux = Carpeta.getNewFrmCrearCarpeta();
 
                 Alpha.Util.Crud.Parameters param = new Alpha.Util.Crud.Parameters();
                 param.addParam("ParentId", _SeguimientoEstado1.Id);
@@ -430,7 +430,7 @@ namespace Alpha.Seguimiento
             if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 IParameters frmAux = null;
-                frmAux = this.Carpeta.getNewFrmCrearCarpeta();
+                frmAux = Carpeta.getNewFrmCrearCarpeta();
 
                 Alpha.Util.Crud.Parameters param = new Alpha.Util.Crud.Parameters();
                 param.addParam("ParentId", _SeguimientoEstado1.Id);
@@ -811,7 +811,7 @@ namespace Alpha.Seguimiento
             if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 IParameters frmAux = null;
-                frmAux = this.Carpeta.getNewFrmCrearCarpeta();
+                frmAux = Carpeta.getNewFrmCrearCarpeta();
 
                 Alpha.Util.Crud.Parameters param = new Alpha.Util.Crud.Parameters();
                 param.addParam("ParentId", _SeguimientoEstado1.Id);

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.Generica.Dao;
-using Alpha.Generica.View;
 using Alpha.Util.Crud;
-using Alpha.Util.ListExtended;
 using Alpha.Seguimiento;
 namespace Alpha.Seguimiento
 {

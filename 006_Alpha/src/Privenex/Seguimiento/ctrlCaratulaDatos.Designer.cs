@@ -1,4 +1,4 @@
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     partial class ctrlCaratulaDatos
     {

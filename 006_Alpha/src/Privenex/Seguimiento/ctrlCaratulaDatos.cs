@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Privenex.Util.Crud;
-using Privenex.Generica.Dao;
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
 
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public partial class ctrlCaratulaDatos : UserControl, ICRUD, IParameters
     {
@@ -240,7 +240,7 @@ namespace Privenex.Seguimiento
             {
                 // Errors are logged and shown to the user, not rethrown, so the caller continues
                 // with whatever fields were filled before the failure.
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado1->frmLoad() error:" + err.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado1->frmLoad() error:" + err.Message);
                 MessageBox.Show(err.Message, "frmSeguimientoEstado1->frmLoad()");
             }
             finally

@@ -40,6 +40,7 @@ namespace Alpha.Seguimiento.Presupuesto
             _formParent = f;
             _modo = modo;
             if (f != null) _estado = f.getID();
+            if (f != null && modo == CRUD.SELECT) f.setCancel(true);
         }
 
         /// <summary>
@@ -47,7 +48,9 @@ namespace Alpha.Seguimiento.Presupuesto
         /// </summary>
         protected virtual List<SeguimientoPresupuesto> seleccionar()
         {
-            return SeguimientoPresupuestoDA.SelectByEstado(_estado);
+            List<SeguimientoPresupuesto> lista = SeguimientoPresupuestoDA.SelectByEstado(_estado);
+            if (SelectByIdSeguimiento && lista != null) lista = lista.FindAll(p => p.IdSeguimiento == IdSeguimiento);
+            return lista;
         }
 
         private void frmListPresupuesto_Load(object sender, EventArgs e)
@@ -98,6 +101,7 @@ namespace Alpha.Seguimiento.Presupuesto
         public void frmUpdate()
         {
             _index = seleccionado();
+            if (_index > 0 && _modo == CRUD.SELECT) { elegir(); return; }
             if (_index > 0) abrir(CRUD.Selected);
         }
 
@@ -126,6 +130,23 @@ namespace Alpha.Seguimiento.Presupuesto
                 case Keys.Return: frmUpdate(); e.Handled = true; break;
                 case Keys.Delete: frmDelete(); e.Handled = true; break;
             }
+        }
+    
+        /// <summary>
+        /// Picker use (CRUD.SELECT, the operation header imports a budget): only the budgets of
+        /// operation IdSeguimiento when SelectByIdSeguimiento is set.
+        /// </summary>
+        public bool SelectByIdSeguimiento { get; set; }
+        public int IdSeguimiento { get; set; }
+
+        /// <summary>
+        /// Hands the selected budget to the parent (setRet, setCancel(false)) and closes.
+        /// </summary>
+        private void elegir()
+        {
+            _formParent.setRet(_index);
+            _formParent.setCancel(false);
+            this.Close();
         }
     }
 }

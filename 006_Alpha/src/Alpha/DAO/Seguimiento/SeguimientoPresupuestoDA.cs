@@ -116,5 +116,25 @@ namespace Alpha.DAO.Seguimiento
             }
             return set;
         }
+
+        /// <summary>
+        /// Deletes the quote with its lines and references; gives the rows of the quote deleted, -1 on error.
+        /// </summary>
+        public static int SeguimientoPresupuestoDeleteById(int id)
+        {
+            DbMap.Execute("DELETE FROM SeguimientoPresuConceptos WHERE IdPresupuesto = @Id", "@Id", id);
+            DbMap.Execute("DELETE FROM SeguimientoPresuLiquidacion WHERE IdPresupuesto = @Id", "@Id", id);
+            DbMap.Execute("DELETE FROM SeguimientoPresuReferencias WHERE IdPresupuesto = @Id", "@Id", id);
+            return DbMap.Execute("DELETE FROM SeguimientoPresupuesto WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// The quotes of one operation (IdSeguimiento), newest first, deleted ones left out.
+        /// </summary>
+        public static List<SeguimientoPresupuesto> SelectByIdSeguimiento(int idSeguimiento)
+        {
+            return DbMap.Select<SeguimientoPresupuesto>("SELECT * FROM SeguimientoPresupuesto WHERE IdSeguimiento = @IdSeguimiento AND Estado <> @Borrado ORDER BY Id DESC",
+                "@IdSeguimiento", idSeguimiento, "@Borrado", (int)SeguimientoPresupuesto.Estados.Borrado);
+        }
     }
 }
