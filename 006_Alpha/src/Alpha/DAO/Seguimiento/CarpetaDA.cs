@@ -77,6 +77,9 @@ namespace Alpha.DAO.Seguimiento
             detalle.Anio = anioCarpeta;
             detalle.IdCarpeta = ContadorCarpetas.Siguiente("ANIO-" + codigoEstablecimiento + "-" + servicio + "-" + anioCarpeta);
             detalle.NroCapeta = detalle.IdCarpeta.ToString();
+            detalle.Id = DbMap.Insert("INSERT INTO NroCarpetaDetalle (NroCapeta, Anio, IdCarpeta, Usar) VALUES (@NroCapeta, @Anio, @IdCarpeta, 1)",
+                "@NroCapeta", detalle.NroCapeta, "@Anio", detalle.Anio, "@IdCarpeta", detalle.IdCarpeta);
+            detalle.Usar = detalle.Id > 0;
             return detalle;
         }
 
@@ -156,6 +159,15 @@ namespace Alpha.DAO.Seguimiento
         public static int getContadorCarpetaInterno(string carpeta, int codigoEstablecimiento, int idServicio)
         {
             return ContadorCarpetas.Siguiente("INTERNO-" + carpeta + "-" + codigoEstablecimiento + "-" + idServicio);
+        }
+
+        /// <summary>
+        /// Next suffix for an internal folder of the folder opened with number-detail row
+        /// idNroCarpetaDetalle: 1, 2... per row.
+        /// </summary>
+        public static int getProximoInternoXMesXAnioXEmpresaXServicioContador(int idNroCarpetaDetalle)
+        {
+            return ContadorCarpetas.Siguiente("DETALLE-" + idNroCarpetaDetalle);
         }
     }
 }

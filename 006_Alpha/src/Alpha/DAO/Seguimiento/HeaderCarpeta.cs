@@ -1,24 +1,21 @@
-using System;
-
 namespace Alpha.DAO.Seguimiento
 {
     /// <summary>
-    /// The header data a new folder is created with (filled by the folder-creation screens).
+    /// The header data a new folder is created with (filled by the folder-creation screens): it is
+    /// stored as a quote (SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert), from which
+    /// SeguimientoDA.CreateCarpeta then opens the folder. ParentId is the folder it is opened
+    /// under (null: a top folder).
     /// </summary>
-    public class HeaderCarpeta
+    public class HeaderCarpeta : SeguimientoPresupuesto
     {
-        public int IdServicio { get; set; }
-        public int IdOperacion { get; set; }
-        public string IdSubRegimen { get; set; }
-        public int IdCliente { get; set; }
-        public string Cliente { get; set; }
-        public string Cuit { get; set; }
-        public string eMail { get; set; }
-        public string Telefono { get; set; }
-        public string Despachante { get; set; }
-        public string VendedorComprador { get; set; }
-        public string VuestraReferencia { get; set; }
-        public string Descripcion { get; set; }
-        public string Aduana { get; set; }
+        public int? ParentId { get; set; }
+
+        /// <summary>
+        /// The screens' spelling of DatosTransporte (write-only, so it is not a column of its own).
+        /// </summary>
+        public string DatosTranporte
+        {
+            set { DatosTransporte = value; }
+        }
     }
 }

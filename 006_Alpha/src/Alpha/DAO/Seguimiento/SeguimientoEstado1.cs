@@ -75,6 +75,7 @@ namespace Alpha.DAO.Seguimiento
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdCreacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
+        public int? IdNroInternoDetalle { get; set; }
 
         public override string ToString()
         {

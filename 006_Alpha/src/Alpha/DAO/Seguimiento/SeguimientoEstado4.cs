@@ -19,5 +19,6 @@ namespace Alpha.DAO.Seguimiento
         public string NumeroOficializacion { get; set; }
         public DateTime? FechaOficializacion { get; set; }
         public int EstadoOficializacion { get; set; }
+        public string Canal { get; set; }
     }
 }

@@ -109,6 +109,28 @@ namespace Alpha.DAO.Seguimiento
                 "WHERE t.Baja = 0 AND t.Descartar = 0 AND s.GrupoId = @GrupoId ORDER BY t.FechaFin, t.Id", "@GrupoId", grupoId));
         }
 
+        /// <summary>
+        /// The folder's tasks of stage idEstado and kind idTipoTarea (1 interventions, 2
+        /// certifications, 3 tasks; 0 every kind), not discarded; grupoId is not a filter (the folder's tasks are
+        /// its group's). An empty list when none or on error.
+        /// </summary>
+        public static List<ITareas> SelectBy(int idSeguimiento, int idEstado, int idTipoTarea, decimal grupoId)
+        {
+            return asTareas(DbMap.Select<SeguimientoTareas>(SELECT +
+                "WHERE t.Baja = 0 AND t.Descartar = 0 AND t.IdSeguimiento = @IdSeguimiento AND t.IdEstado = @IdEstado " +
+                "AND (@IDTipoTarea = 0 OR t.IDTipoTarea = @IDTipoTarea) ORDER BY t.FechaFin, t.Id",
+                "@IdSeguimiento", idSeguimiento, "@IdEstado", idEstado, "@IDTipoTarea", idTipoTarea)) ?? new List<ITareas>();
+        }
+
+        /// <summary>
+        /// The same with the group before the kind, as the task tabs call it after a task is
+        /// finished or removed; kind 0 lists every kind.
+        /// </summary>
+        public static List<ITareas> SelectBy(int idSeguimiento, int idEstado, decimal grupoId, int idTipoTarea)
+        {
+            return SelectBy(idSeguimiento, idEstado, idTipoTarea, grupoId);
+        }
+
         public static List<ITareas> SelectByIdSeguimientoActivasSinFinalizadas(int idSeguimiento)
         {
             return asTareas(DbMap.Select<SeguimientoTareas>(SELECT +

@@ -50,5 +50,8 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoReintegroDatosDA getSeguimientoReintegroDatosDA() { return new SeguimientoReintegroDatosDA(); }
         public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
+        public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
+        public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
+        public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
     }
 }
