@@ -1,5 +1,4 @@
 using Alpha.Seguimiento.Properties;
-using Alpha.Util.Gui;
 namespace Alpha.Seguimiento
 {
     partial class frmListCamposValores
@@ -33,7 +32,7 @@ namespace Alpha.Seguimiento
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new DataGridViewExtended();
+            this.dgv = new MyDataGridView();
             this.label25 = new System.Windows.Forms.Label();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();
@@ -260,7 +259,7 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.Button btnEliminar;
         private System.Windows.Forms.Button btnModificar;
         private System.Windows.Forms.Button btnAgregar;
-        private DataGridViewExtended dgv;
+        private MyDataGridView dgv;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.Label lblShort;
         private System.Windows.Forms.Label lblDescripcion;

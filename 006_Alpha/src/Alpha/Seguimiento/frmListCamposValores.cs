@@ -5,7 +5,6 @@ using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.Util.Gui;
 using Alpha.Seguimiento.Class;
 using Alpha.Seguimiento.Properties;
 
@@ -244,7 +243,7 @@ namespace Alpha.Seguimiento
               // Only LIST mode preloads a field. It does so when the caller passed "codigoCampo"
               // (an integer 1 to 5). Any other value maps to an empty description in
               // getCampoDescripcion.
-              if (getParameters().exits("codigoCampo"))
+              if (getParameters().exists("codigoCampo"))
               {
                   int codigoCampo=getParameters().getInt32("codigoCampo");
                   string codigoVal = getCampoDescripcion(codigoCampo);

@@ -4,7 +4,7 @@ using Alpha.DAO.Seguimiento;
 using Alpha.Generica.Dao;
 using Alpha.Util;
 using Alpha.Util.Crud;
-using Alpha.Util.Gui;
+using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
 using Alpha.Seguimiento.Properties;
 
@@ -256,8 +256,8 @@ namespace Alpha.Seguimiento
             LoadCombos();
             this.enableToolbar(toolStripMenu);
 
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             if (_paramMode != CRUD.Insert)

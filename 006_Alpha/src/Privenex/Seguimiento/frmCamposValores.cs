@@ -4,17 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Privenex.Util;
-using Privenex.Util.Crud;
-using Privenex.Util.Gui;
-using Privenex.Util.Log;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.BO.Seguimiento;
 
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Factory;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Factory;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmCamposValores : Form, IParameters
     {
@@ -245,7 +243,7 @@ namespace Privenex.Seguimiento
             // strBtnInsert
             // 
             this.strBtnInsert.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnInsert.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_32;
+            this.strBtnInsert.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_32;
             this.strBtnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnInsert.Name = "strBtnInsert";
             this.strBtnInsert.Size = new System.Drawing.Size(36, 36);
@@ -256,7 +254,7 @@ namespace Privenex.Seguimiento
             // strBtnDelete
             // 
             this.strBtnDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnDelete.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_32;
+            this.strBtnDelete.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_32;
             this.strBtnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnDelete.Name = "strBtnDelete";
             this.strBtnDelete.Size = new System.Drawing.Size(36, 36);
@@ -267,7 +265,7 @@ namespace Privenex.Seguimiento
             // strBtnUpdate
             // 
             this.strBtnUpdate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnUpdate.Image = global::Privenex.Seguimiento.Properties.Resources.Actualizar_32;
+            this.strBtnUpdate.Image = global::Alpha.Seguimiento.Properties.Resources.Actualizar_32;
             this.strBtnUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnUpdate.Name = "strBtnUpdate";
             this.strBtnUpdate.Size = new System.Drawing.Size(36, 36);
@@ -277,7 +275,7 @@ namespace Privenex.Seguimiento
             // strBtnSelect
             // 
             this.strBtnSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSelect.Image = global::Privenex.Seguimiento.Properties.Resources.Select_32;
+            this.strBtnSelect.Image = global::Alpha.Seguimiento.Properties.Resources.Select_32;
             this.strBtnSelect.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSelect.Name = "strBtnSelect";
             this.strBtnSelect.Size = new System.Drawing.Size(36, 36);
@@ -288,7 +286,7 @@ namespace Privenex.Seguimiento
             // strBtnSalir
             // 
             this.strBtnSalir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.strBtnSalir.Image = global::Privenex.Seguimiento.Properties.Resources.Salir_32;
+            this.strBtnSalir.Image = global::Alpha.Seguimiento.Properties.Resources.Salir_32;
             this.strBtnSalir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.strBtnSalir.Name = "strBtnSalir";
             this.strBtnSalir.Size = new System.Drawing.Size(36, 36);
@@ -407,8 +405,8 @@ namespace Privenex.Seguimiento
             // still shows the toolbar of the mode passed to setParent.
             enableToolbar(toolStripMenu);
 
-            DecorateGui.setFocus(this.Controls);
-            DecorateGui.setEnterEventAllControl(this.Controls);
+            HelperVistas.SetFocus(this.Controls);
+            HelperVistas.SetEnterEventAllControl(this.Controls);
             setTitulo();
 
             // The inline buttons stay hidden in every mode; actions go through the toolbar and the
@@ -426,7 +424,7 @@ namespace Privenex.Seguimiento
                 case CRUD.INSERT:
                     // The owning field code is read only when the parameter is present; otherwise
                     // new values are inserted with codigoCampo still 0.
-                    if (this.getParameters().exits("CampoCodigo"))
+                    if (this.getParameters().exists("CampoCodigo"))
                     {
                         this.codigoCampo = getParameters().getInt32("CampoCodigo");
                     }

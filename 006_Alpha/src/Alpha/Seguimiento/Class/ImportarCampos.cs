@@ -1,7 +1,5 @@
 using Alpha.DAO.Seguimiento;
-using Alpha.Util.IO;
 using Alpha.Util.Log;
-using Alpha.Util.Sys;
 
 namespace Alpha.Seguimiento.Class
 {
