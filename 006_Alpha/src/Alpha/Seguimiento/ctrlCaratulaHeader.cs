@@ -234,7 +234,7 @@ namespace Alpha.Seguimiento
 
                                 // The date is shown only when registered; otherwise the label and
                                 // picker are hidden, and their value is left as it was.
-                                dtpFechaOficializacion.Value = se4entity.FechaOficializacion;
+                                dtpFechaOficializacion.Value = se4entity.FechaOficializacion ?? DateTime.Now;
                             }
                             else
                             {
