@@ -412,6 +412,7 @@ namespace Alpha.Seguimiento
                         break;
                     }
                 case CRUD.LOAD:
+                case CRUD.READ:
                     {
                         frmLoad();
                         break;
