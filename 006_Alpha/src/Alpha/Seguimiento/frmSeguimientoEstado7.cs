@@ -32,7 +32,7 @@ namespace Alpha.Seguimiento
             tabTareas.SelectTab(2);
             HelperVistas.SetFocus(Controls);
             HelperVistas.SetEnterEventAllControl(Controls);
-            frmLoad();
+            // frmTabs fills the screen with frmLoad ("refresh") when its page is selected.
         }
 
         #region Stage data

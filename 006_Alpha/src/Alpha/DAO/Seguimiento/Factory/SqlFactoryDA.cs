@@ -51,5 +51,8 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
         public static SeguimientoUploadFileDA getSeguimientoUploadFileDA() { return new SeguimientoUploadFileDA(); }
+        public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
+        public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
+        public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
     }
 }
