@@ -23,7 +23,7 @@ namespace Alpha.Tests
     /// stand-in.
     /// </summary>
     [Collection("db")]
-    public class StagesTests
+    public partial class StagesTests
     {
         /// <summary>The folder list that opens a stage: getID() is the folder's Id.</summary>
         private class Opener : Form, ICRUD
@@ -76,7 +76,7 @@ namespace Alpha.Tests
                 {
                     if (form.Visible && form.GetType().Name.Contains("MessageBox"))
                     {
-                        texts.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
                         form.Close();
                     }
                 }
@@ -92,6 +92,52 @@ namespace Alpha.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+
+        /// <summary>
+        /// The reception server on a free local port: answers "ok" to the first POST and keeps its body.
+        /// </summary>
+        private class Receptor
+        {
+            public string Url;
+            private HttpListener listener = new HttpListener();
+            private Thread server;
+            private string body;
+
+            public Receptor()
+            {
+                Url = "http://127.0.0.1:" + (20000 + new Random().Next(20000)) + "/recepcion/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                server = new Thread(() =>
+                {
+                    HttpListenerContext ctx = listener.GetContext();
+                    using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                        body = reader.ReadToEnd();
+                    byte[] ok = Encoding.UTF8.GetBytes("ok");
+                    ctx.Response.OutputStream.Write(ok, 0, ok.Length);
+                    ctx.Response.Close();
+                });
+                server.IsBackground = true;
+                server.Start();
+            }
+
+            public string Body()
+            {
+                server.Join(5000);
+                return body;
+            }
+
+            public void Close()
+            {
+                listener.Close();
+            }
+        }
+
+        private static void set(object form, string field, object value)
+        {
+            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         [Fact]
@@ -136,47 +182,29 @@ namespace Alpha.Tests
             string pdf = Path.Combine(dir, nombre + ".pdf");
             File.WriteAllText(pdf, "%PDF-1.4 prueba");
 
-            int port = 20000 + new Random().Next(20000);
-            string url = "http://127.0.0.1:" + port + "/recepcion/";
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            string recibido = null;
-            Thread server = new Thread(() =>
-            {
-                HttpListenerContext ctx = listener.GetContext();
-                using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                    recibido = reader.ReadToEnd();
-                byte[] ok = Encoding.UTF8.GetBytes("ok");
-                ctx.Response.OutputStream.Write(ok, 0, ok.Length);
-                ctx.Response.Close();
-            });
-            server.IsBackground = true;
-            server.Start();
-
+            Receptor receptor = new Receptor();
             Parametros parametros = ParametrosDA.Parametro;
             string urlAnterior = parametros.UrlEnviarArchivos;
-            parametros.UrlEnviarArchivos = url;
+            parametros.UrlEnviarArchivos = receptor.Url;
             frmSeguimientoUpload form = new frmSeguimientoUpload();
             form.Show();
             List<string> mensajes;
             try
             {
                 // The file comes from an open-file dialog; the test sets the pick it leaves.
-                typeof(frmSeguimientoUpload).GetField("_FilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, pdf);
+                set(form, "_FilePath", pdf);
                 find<Control>(form, "txtComentario").Text = "Despacho de prueba";
                 mensajes = closingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
-                server.Join(5000);
             }
             finally
             {
                 parametros.UrlEnviarArchivos = urlAnterior;
-                listener.Close();
+                receptor.Close();
                 form.Close();
             }
             Assert.Single(mensajes);
-            Assert.Contains("%PDF-1.4 prueba", recibido);
-            Assert.Contains(nombre, recibido);
+            Assert.Contains("%PDF-1.4 prueba", receptor.Body());
+            Assert.Contains(nombre, receptor.Body());
             SeguimientoUploadFile fila = SqlFactoryDA.getSeguimientoUploadFileDA().selectAll().FirstOrDefault(u => u.FileName == nombre);
             Assert.NotNull(fila);
             Assert.Equal("Despacho de prueba", fila.Observacion);

@@ -1097,7 +1097,7 @@ namespace Alpha.Seguimiento
                     _SeguimientoEstado5.Id = _id;
                     txtCarpeta.Text = _SeguimientoEstado5.Carpeta;
                     txtDeposito.Text = _SeguimientoEstado5.Deposito;
-                    dtpFechaLiberacion.Value = _SeguimientoEstado5.FechaLiberacion;
+                    dtpFechaLiberacion.Value = _SeguimientoEstado5.FechaLiberacion > dtpFechaLiberacion.MinDate ? _SeguimientoEstado5.FechaLiberacion : DateTime.Today;
                     txtTransportista.Text = _SeguimientoEstado5.Transportista;
                     txtOperativos.Text = _SeguimientoEstado5.MedioTransporte;
                     txtCustoria.Text = _SeguimientoEstado5.Custoria;

@@ -482,7 +482,7 @@ namespace Alpha.Seguimiento
                     if (numeroOficializacion != null)
                         txtNumeroOficializacion.Text = numeroOficializacion;
                     if (FechaOficializacion.HasValue)
-                        dtpFechaOficializacion.Text = FechaOficializacion.Value.ToString();
+                        dtpFechaOficializacion.Value = FechaOficializacion.Value;
 
                    
                     SeguimientoProcesoRet.MovimientoEstado data = null;
@@ -497,7 +497,7 @@ namespace Alpha.Seguimiento
                         }
                         else
                         {
-                            dtpEstadoAuto.Text = "";
+                            dtpEstadoAuto.Value = DateTime.Now;
                         }
                     }
                     SeguimientoProcesoRet.MovimientoEstado data2 = null;
@@ -513,7 +513,7 @@ namespace Alpha.Seguimiento
                         }
                         else
                         {
-                            dtpEstadoCancelado.Text = "";
+                            dtpEstadoCancelado.Value = DateTime.Now;
                         }
                     }
                     if (BO.Seguimiento.UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
