@@ -238,11 +238,11 @@ namespace Alpha.Seguimiento
             // values there. Enter and double-click open the update dialog in READ mode instead of
             // returning a value.
             if (_paramMode == CRUD.READ) { toolStripMenu.Items.Remove(toolStripMenu.Items["strBtnSelect"]); }
-            if (_paramMode == CRUD.LIST) 
+            if (_paramMode == CRUD.LIST || _paramMode == CRUD.GetById)
             {
-              // Only LIST mode preloads a field. It does so when the caller passed "codigoCampo"
-              // (an integer 1 to 5). Any other value maps to an empty description in
-              // getCampoDescripcion.
+              // LIST mode and the folder header's pickers (GetById) preload a field. They do so
+              // when the caller passed "codigoCampo" (an integer 1 to 5). Any other value maps to
+              // an empty description in getCampoDescripcion.
               if (getParameters().exists("codigoCampo"))
               {
                   int codigoCampo=getParameters().getInt32("codigoCampo");

@@ -128,6 +128,8 @@ namespace Alpha.Seguimiento
                 case CRUD.MODIFY:
                     if (_modo == CRUD.ADD)
                     {
+                        frmLoadReferencia();
+                        txtReferencia.Enabled = _Referencias == null;
                         lblShort.Text += "- [INS] Agregar";
                         lblTitulo.Text = "Agregando Nueva Referencia.";
                     }

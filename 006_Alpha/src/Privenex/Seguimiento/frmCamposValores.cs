@@ -486,6 +486,13 @@ namespace Alpha.Seguimiento
             this.Close();
         }
 
+        // Saved: the list reloads (cancel false) and the dialog closes.
+        private void guardado()
+        {
+            if (this._parent != null) _parent.cancel(false);
+            this.Close();
+        }
+
         public void frmClose()
         {
             // Only marks the parent as cancelled and closes when a parent is set. With no parent,
@@ -531,9 +538,9 @@ namespace Alpha.Seguimiento
             {
                 // Save methods return a negative value on failure, so the form stays open with the
                 // entered text after an error message.
-                case CRUD.INSERT: if (frmInsert() >= 0 ) { frmClose(); } break;
-                case CRUD.UPDATE: if (frmUpdate() >= 0) { frmClose(); } break;
-                case CRUD.DELETE: frmDelete(); frmClose(); break;
+                case CRUD.INSERT: if (frmInsert() >= 0 ) { guardado(); } break;
+                case CRUD.UPDATE: if (frmUpdate() >= 0) { guardado(); } break;
+                case CRUD.DELETE: frmDelete(); guardado(); break;
                 // In SELECT mode the parent's flag is set only after Close, so the parent reads
                 // "not cancelled" once the form is gone.
                 case CRUD.SELECT: if (frmInsert() >= 0) { this.Close(); _parent.cancel(false); }  break;

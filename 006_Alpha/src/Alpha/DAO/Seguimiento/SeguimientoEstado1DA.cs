@@ -140,6 +140,16 @@ namespace Alpha.DAO.Seguimiento
         }
 
         /// <summary>
+        /// The folders of the client (-1: every client) that have a client reference, newest first;
+        /// an empty list when none or on error.
+        /// </summary>
+        public static List<SeguimientoEstado1> SelectConVuestraReferencia(int idCliente)
+        {
+            return DbMap.Select<SeguimientoEstado1>("SELECT * FROM SeguimientoEstado1 WHERE VuestraReferencia IS NOT NULL AND VuestraReferencia <> '' " +
+                "AND (@IdCliente = -1 OR IdCliente = @IdCliente) ORDER BY Id DESC", "@IdCliente", idCliente) ?? new List<SeguimientoEstado1>();
+        }
+
+        /// <summary>
         /// The first folder with that client reference that is not a SIMI (the definitive
         /// declaration opened for it); null when none.
         /// </summary>

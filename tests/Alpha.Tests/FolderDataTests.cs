@@ -1,0 +1,152 @@
+using System;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The folder's shared data and its small screens against the SQL Server stand-in: a folder
+    /// opened from a header under another one, a reference added from the catalog, a value of a
+    /// configurable field added and picked from the folder header's list.
+    /// </summary>
+    public class FolderDataTests
+    {
+        private static readonly string Marca = DateTime.Now.Ticks.ToString().Substring(8);
+
+        public FolderDataTests()
+        {
+            Assert.NotNull(Factory.getLoginByUsuario("admin", "admin"));
+        }
+
+        /// <summary>The folder screen as parent: getID is the folder, getID2 what the picker gave.</summary>
+        private class Carpeta : ICRUD, IParameters
+        {
+            private readonly int _id;
+            private int _ret = -1;
+            private bool _cancel;
+            private object _selected;
+            private Parameters _param;
+            public Carpeta(int id) { _id = id; }
+            public int getID() { return _id; }
+            public int getID2() { return _ret; }
+            public void setRet(int ret) { _ret = ret; }
+            public int getRet() { return _ret; }
+            public bool getCancel() { return _cancel; }
+            public void setCancel(bool cancel) { _cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+            public void cancel(bool value) { _cancel = value; }
+            public void setParameters(Parameters value) { _param = value; }
+            public Parameters getParameters() { return _param; }
+            public void setSelectedObject(object value) { _selected = value; }
+            public object getSelectedObject() { return _selected; }
+            public void setParent(IParameters parent, CRUD paramMode) { }
+        }
+
+        private static int carpeta(string numero, int? parentId)
+        {
+            HeaderCarpeta header = new HeaderCarpeta { Cliente = "Cliente " + Marca, Cuit = "30-71000000-1", IdServicio = 1, IdOperacion = 1,
+                IdSubRegimen = "IC04", CodigoEstablecimiento = 1, Aduana = "001", DatosTranporte = "MAEU " + numero, GrupoId = 1, ParentId = parentId };
+            Assert.True(SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(header) > 0);
+            return SeguimientoDA.CreateCarpeta(numero, header.Id, 1, 1, parentId, null, parentId == null ? null : "B" + Marca);
+        }
+
+        [Fact]
+        public void AFolderOpenedFromAHeaderUnderAnotherHangsFromItAndKeepsItsHistory()
+        {
+            int padre = carpeta("P" + Marca, null);
+            int hijo = carpeta("H" + Marca, padre);
+            SqlFactoryDA.getSeguimientoRelacionesDA().create(padre, hijo);
+            SeguimientoDA.InsertHistory(hijo);
+
+            SeguimientoEstado1 creada = SeguimientoEstado1DA.SeguimientoEstado1SelectById(hijo);
+            Assert.Equal(padre, creada.ParentId);
+            Assert.Equal("B" + Marca, creada.CarpetaBase);
+            Assert.Equal("MAEU H" + Marca, creada.DatosTransporte);
+            Assert.Equal(creada.Id, SeguimientoEstado1DA.SelectByDatosTransporte("MAEU H" + Marca).Id);
+            Assert.Equal(new[] { hijo }, SeguimientoEstado1DA.SelectByParentId(padre).ConvertAll(s => s.Id).ToArray());
+            Assert.Equal(padre, SqlFactoryDA.getSeguimientoRelacionesDA().selectFirstByIdSeguimiento(hijo).ParentId);
+            Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM SeguimientoEstado1History WHERE IdSeguimiento = @Id AND Accion = 'ALTA'", "@Id", hijo)));
+            // A second folder from the parent takes the parent's number and the next suffix.
+            int otra = SeguimientoDA.CreateCarpetaFromParentId(padre, 1, 1);
+            Assert.Equal("P" + Marca + "-01", SeguimientoEstado1DA.SeguimientoEstado1SelectById(otra).Carpeta);
+            Assert.Equal(2, SeguimientoEstado1DA.SelectByParentId(padre).Count);
+        }
+
+        [Fact]
+        public void AReferencePickedFromTheCatalogIsAddedToTheFolder()
+        {
+            Carpeta folder = new Carpeta(carpeta("R" + Marca, null));
+            frmListReferencias picker = new frmListReferencias();
+            picker.setFormParent(folder, CRUD.INSERT);
+            picker.Show();
+            int row = ListDriver.RowWith(picker, "BL");
+            Assert.True(row >= 0, "BL not in the catalog");
+            ListDriver.SelectRow(picker, row);
+            folder.setCancel(true);
+            picker.frmSelect();
+            picker.Dispose();
+            Assert.False(folder.getCancel());
+
+            frmSeguimientoReferencias dialog = new frmSeguimientoReferencias();
+            dialog.setFormParent(folder, CRUD.INSERT);
+            dialog.Show();
+            try
+            {
+                Assert.Equal("BL", ListDriver.Control(dialog, "txtReferencia").Text);
+                ListDriver.SetText(dialog, "txtDescripcion", "MAEU" + Marca);
+                dialog.frmEnter();
+            }
+            finally
+            {
+                dialog.Dispose();
+            }
+            SeguimientoReferencias guardada = SeguimientoReferenciasDA.SelectByIdSeguimiento(folder.getID())[0];
+            Assert.Equal("BL", guardada.Referencia);
+            Assert.Equal("MAEU" + Marca, guardada.Descripcion);
+        }
+
+        [Fact]
+        public void AValueAddedToAConfigurableFieldIsListedAndPickedForTheFolderHeader()
+        {
+            TestDb.exec(Configuracion.ConnectionString, "DELETE FROM ParametrosConfiguracion WHERE Clave IN ('chkCampo1', 'txtCampo1')");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO ParametrosConfiguracion (Clave, Valor) VALUES ('chkCampo1', '1')");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO ParametrosConfiguracion (Clave, Valor) VALUES ('txtCampo1', 'Deposito')");
+            Carpeta header = new Carpeta(0);
+            frmListCamposValores list = new frmListCamposValores();
+            Parameters param = new Parameters();
+            param.addParam("codigoCampo", 1);
+            list.setParameters(param);
+            list.setParent(header, CRUD.GetById);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmCamposValores>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtCodigo", "D" + Marca);
+                    ListDriver.SetText(dialog, "txtDescripcion", "Deposito " + Marca);
+                    dialog.frmEnter();
+                });
+                int row = ListDriver.RowWith(list, "D" + Marca);
+                Assert.True(row >= 0, "the new value is not in the list");
+                ListDriver.SelectRow(list, row);
+                list.frmSelect();
+                CamposValores elegido = (CamposValores)header.getSelectedObject();
+                Assert.Equal(1, elegido.IdCampo);
+                Assert.Equal("Deposito " + Marca, elegido.Descripcion);
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM ParametrosConfiguracion WHERE Clave IN ('chkCampo1', 'txtCampo1')");
+            }
+        }
+    }
+}
