@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.DA;
@@ -6,6 +8,7 @@ using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Generica.Dao;
 using Alpha.Seguimiento;
+using Alpha.Seguimiento.Forms;
 using Alpha.Util.Crud;
 using Xunit;
 
@@ -52,7 +55,7 @@ namespace Alpha.Tests
 
         private static int carpeta(string numero, int? parentId)
         {
-            HeaderCarpeta header = new HeaderCarpeta { Cliente = "Cliente " + Marca, Cuit = "30-71000000-1", IdServicio = 1, IdOperacion = 1,
+            HeaderCarpeta header = new HeaderCarpeta { VuestraReferencia = "V" + numero, Cliente = "Cliente " + Marca, Cuit = "30-71000000-1", IdServicio = 1, IdOperacion = 1,
                 IdSubRegimen = "IC04", CodigoEstablecimiento = 1, Aduana = "001", DatosTranporte = "MAEU " + numero, GrupoId = 1, ParentId = parentId };
             Assert.True(SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(header) > 0);
             return SeguimientoDA.CreateCarpeta(numero, header.Id, 1, 1, parentId, null, parentId == null ? null : "B" + Marca);
@@ -146,6 +149,74 @@ namespace Alpha.Tests
             {
                 list.Dispose();
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM ParametrosConfiguracion WHERE Clave IN ('chkCampo1', 'txtCampo1')");
+            }
+        }
+    
+
+        [Fact]
+        public void ASheetImportWritesTheConfigurableFieldsOfTheFoldersWithItsReferences()
+        {
+            int id = carpeta("X" + Marca, null);
+            string archivo = Path.Combine(Path.GetTempPath(), "campos" + Marca + ".xls");
+            XLSExportDemo.ExcelDocument hoja = new XLSExportDemo.ExcelDocument();
+            string[] titulos = { "Referencia", "Campo1", "Campo2", "Campo3", "Campo4", "Campo5", "Campo6", "Campo7" };
+            for (int c = 0; c < titulos.Length; c++)
+            {
+                hoja[0, c].Value = titulos[c];
+                hoja[1, c].Value = c == 0 ? "VX" + Marca : "valor" + c;
+            }
+            using (FileStream fs = File.Create(archivo))
+                hoja.Save(fs);
+            frmImportarExcel form = new frmImportarExcel();
+            form.Show();
+            string mensajes = "";
+            Timer cerrar = new Timer { Interval = 100 };
+            cerrar.Tick += delegate
+            {
+                foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                    if (abierto.Visible && abierto.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (var campo in abierto.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                            if (campo.FieldType == typeof(string)) mensajes += campo.GetValue(abierto) + " ";
+                        abierto.Close();
+                    }
+            };
+            try
+            {
+                ListDriver.ChooseFile(() => click(form, "Seleccionar [ENTER]"), archivo);
+                cerrar.Start();
+                click(form, "Importar");
+            }
+            finally
+            {
+                cerrar.Stop();
+                cerrar.Dispose();
+                form.Dispose();
+                File.Delete(archivo);
+            }
+            Assert.Contains("actualizados es 1", mensajes);
+            SeguimientoEstado1 actualizada = SeguimientoEstado1DA.SeguimientoEstado1SelectById(id);
+            Assert.Equal("valor1", actualizada.Campo1);
+            Assert.Equal("valor7", actualizada.Campo7);
+            Assert.Equal("SI", actualizada.Campo8);
+            Assert.Null(actualizada.Campo9);
+        }
+
+        // Clicks the ribbon or toolbar button captioned caption.
+        private static void click(Control parent, string caption)
+        {
+            ToolStripItem item = todos(parent).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption);
+            Assert.True(item != null, caption + " not found");
+            item.PerformClick();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> todos(Control c)
+        {
+            foreach (Control h in c.Controls)
+            {
+                yield return h;
+                foreach (Control n in todos(h))
+                    yield return n;
             }
         }
     }
