@@ -84,6 +84,21 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void FinishingATaskAddsTheTasksItFiresForTheFolderSubRegimeInTheirStages()
+        {
+            int id = carpeta("T" + Marca, null);
+            Func<string, int> tarea = nombre => DbMap.Insert("INSERT INTO Tareas (Nombre, IdTipoTarea) VALUES (@Nombre, 3)", "@Nombre", nombre + Marca);
+            int origen = tarea("Origen "), disparada = tarea("Disparada "), otroRegimen = tarea("Otro regimen ");
+            DbMap.Execute("INSERT INTO TareasAcciones (IdTarea, IdTipoAccion, IdAccion, IdSubRegimen, IdEstado) VALUES (@O, 1, @D, 'IC04', 5)", "@O", origen, "@D", disparada);
+            DbMap.Execute("INSERT INTO TareasAcciones (IdTarea, IdTipoAccion, IdAccion, IdSubRegimen, IdEstado) VALUES (@O, 1, @D, 'EC01', 5)", "@O", origen, "@D", otroRegimen);
+
+            Assert.Equal(0, SeguimientoDA.SetTareasAcciones(0, "T" + Marca, id, origen, 1, 1));
+
+            var tareas = SeguimientoTareasDA.SelectBy(id, 5, 3, 1m);
+            Assert.Equal(new[] { "Disparada " + Marca }, tareas.ConvertAll(t => t.Nombre).ToArray());
+        }
+
+        [Fact]
         public void AReferencePickedFromTheCatalogIsAddedToTheFolder()
         {
             Carpeta folder = new Carpeta(carpeta("R" + Marca, null));
