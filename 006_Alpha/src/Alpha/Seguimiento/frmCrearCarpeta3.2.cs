@@ -1,21 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using Alpha.Generica.Dao.OracleCommands;
-using Alpha.Util.Oracle;
 using Alpha.Util.Crud;
-using Alpha.Util.Crud.Dao;
-using Alpha.ConsultaObjetos;
 using Alpha.Util;
 using Alpha.DAO;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.Seguimiento.Comprobante;
 using Alpha.Generica.Dao;
 using Alpha.Seguimiento;
-using Alpha.Seguimiento.Seguimientos.Forms;
 using Alpha.Util.Log;
 using SeguimientoProcesoRet;
 using Alpha.AgentesRoles.BO;

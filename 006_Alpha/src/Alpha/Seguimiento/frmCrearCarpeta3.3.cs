@@ -11,10 +11,7 @@ using Alpha.BO.Seguimiento;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using Alpha.Seguimiento.Helper.DA;
 using Alpha.Seguimiento.Helper;
-using Alpha.DAO.Seguimiento.BO;
-using Alpha.BO.Seguimiento.Manifiestos;
 using Factory = Alpha.Generica.Dao.Factory;
 
 namespace Alpha.Seguimiento
@@ -252,17 +249,17 @@ namespace Alpha.Seguimiento
                         //Modifico la operacion seleccionada para que no salga a la vista en el monitor de pendiente 
                         if (SOP.Procesado == -1)
                         {
-                            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SeguimientoEstado1SelectById(idCarpeta);
-                            if (UtilSeguimiento.isIC04(carpeta.IdSubRegimen)) {
-                                UtilSeguimiento.SeguimientoHuerfana_UpdateIC04(carpeta.Id, SOP.Despacho);
+                            SeguimientoEstado1 carpetaSOP = SeguimientoEstado1DA.SeguimientoEstado1SelectById(idCarpeta);
+                            if (UtilSeguimiento.isIC04(carpetaSOP.IdSubRegimen)) {
+                                UtilSeguimiento.SeguimientoHuerfana_UpdateIC04(carpetaSOP.Id, SOP.Despacho);
                             }
-                            if (UtilSeguimiento.isIC06(carpeta.IdSubRegimen)) {
-                                UtilSeguimiento.SeguimientoHuerfana_UpdateIC06(carpeta.Id, SOP.Despacho);
+                            if (UtilSeguimiento.isIC06(carpetaSOP.IdSubRegimen)) {
+                                UtilSeguimiento.SeguimientoHuerfana_UpdateIC06(carpetaSOP.Id, SOP.Despacho);
                             }
-                            if (UtilSeguimiento.isSIMI(carpeta.IdSubRegimen)) {
-                                UtilSeguimiento.SeguimientoHuerfanas_UpdateDJAI(carpeta.Id, SOP.Despacho);
+                            if (UtilSeguimiento.isSIMI(carpetaSOP.IdSubRegimen)) {
+                                UtilSeguimiento.SeguimientoHuerfanas_UpdateDJAI(carpetaSOP.Id, SOP.Despacho);
                             }
-                            UtilSeguimiento.DipararTareasAccionByOficializacion(carpeta.Id, carpeta.IdSubRegimen);
+                            UtilSeguimiento.DipararTareasAccionByOficializacion(carpetaSOP.Id, carpetaSOP.IdSubRegimen);
                         }
                         else
                         {

@@ -1,18 +1,8 @@
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.Generica.DAO.Security.BO;
-using Alpha.Generica.DAO.Security.DAO;
-using Alpha.Seguimiento.Entities;
 using Alpha.Seguimiento.Helper;
 using Alpha.Util.Crud;
-using Presupuestos.BO;
-using Presupuestos.DAO.BusinessLogic;
-using Presupuestos.DAO.DataAccess;
-using SeguimientoDaoDll.BO;
-using SeguimientoDaoDll.DaoAda;
-using SeguimientoDaoDll.DomainObjects;
-using SeguimientoDaoDll.Utils;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -9,15 +9,9 @@ using Alpha.BO.Seguimiento;
 using Alpha.DAO.Seguimiento.Factory;
 using Alpha.AgentesRoles;
 using Alpha.Generica.Dao;
-using Alpha.Seguimiento.Presupuesto.BO;
-using Alpha.Seguimiento.Permisos;
-using Alpha.UsuariosNew.Recursos;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using SeguimientoSintia;
 using SeguimientoProcesoRet;
-using SeguimientoProcesoRet.BO;
-using Alpha.Seguimiento.ProcesosAutomaticos;
 using Alpha.DAO.Seguimiento.Entities;
 
 namespace Alpha.Seguimiento

@@ -8,7 +8,6 @@ using Alpha.AgentesRoles;
 using Alpha.AgentesRoles.BO;
 using Alpha.BO.Seguimiento;
 using Alpha.Util.Log;
-using Alpha.Util.Object;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.DA;
 using Alpha.DAO.Seguimiento.Entities;

@@ -1,4 +1,4 @@
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     partial class frmCrearCarpeta
     {
@@ -109,7 +109,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaBorrar = new System.Windows.Forms.Button();
             this.BtnReferenciaModificar = new System.Windows.Forms.Button();
             this.BtnReferenciaNuevo = new System.Windows.Forms.Button();
-            this.dgvSeguimientoReferencias = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoReferencias = new Alpha.Seguimiento.MyDataGridView();
             this.label2 = new System.Windows.Forms.Label();
             this.btnSeleccionarDespachante = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -816,7 +816,7 @@ namespace Privenex.Seguimiento
             // 
             // sbVaciarCarpeta
             // 
-            this.sbVaciarCarpeta.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciarCarpeta.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciarCarpeta.Location = new System.Drawing.Point(382, 100);
             this.sbVaciarCarpeta.Name = "sbVaciarCarpeta";
             this.sbVaciarCarpeta.Size = new System.Drawing.Size(23, 20);
@@ -863,7 +863,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaBorrar.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnReferenciaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnReferenciaBorrar.Location = new System.Drawing.Point(62, 398);
             this.BtnReferenciaBorrar.Name = "BtnReferenciaBorrar";
             this.BtnReferenciaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -878,7 +878,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaModificar.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnReferenciaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnReferenciaModificar.Location = new System.Drawing.Point(36, 398);
             this.BtnReferenciaModificar.Name = "BtnReferenciaModificar";
             this.BtnReferenciaModificar.Size = new System.Drawing.Size(20, 20);
@@ -893,7 +893,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnReferenciaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnReferenciaNuevo.Location = new System.Drawing.Point(10, 398);
             this.BtnReferenciaNuevo.Name = "BtnReferenciaNuevo";
             this.BtnReferenciaNuevo.Size = new System.Drawing.Size(20, 20);

@@ -2,20 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Util;
-using Privenex.Util.Log;
-using Privenex.Util.Crud;
-using Privenex.AgentesRoles.BO;
-using Privenex.Seguimiento.Presupuesto;
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Sintia;
-using Privenex.AgentesRoles;
-using Privenex.Generica.Dao;
-using Privenex.DAO.Seguimiento.DA;
-namespace Privenex.Seguimiento
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Util;
+using Alpha.Util.Log;
+using Alpha.Util.Crud;
+using Alpha.AgentesRoles.BO;
+using Alpha.Seguimiento.Presupuesto;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Sintia;
+using Alpha.AgentesRoles;
+using Alpha.Generica.Dao;
+using Alpha.DAO.Seguimiento.DA;
+namespace Alpha.Seguimiento
 {
 
     public partial class frmCrearCarpeta : MyForm, IParameters, ICRUD
@@ -513,7 +513,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmLoadDataFromPendientes() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmLoadDataFromPendientes() error:" + ex.Message);
 
                 MessageBox.Show(ex.Message, "frmCrearCarpeta->frmLoadDataFromPendientes()");
             }
@@ -687,7 +687,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmLoad() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmLoad() error:" + ex.Message);
 
                 MessageBox.Show(ex.Message, "frmCrearCarpeta->frmLoad()");
             }
@@ -959,7 +959,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmInsert() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmCrearCarpeta->frmInsert() error:" + ex.Message);
 
                 MessageBox.Show(ex.Message, "frmCrearCarpeta->frmInsert");
                 return -1;
@@ -2527,7 +2527,7 @@ namespace Privenex.Seguimiento
             if (!getCancel())
             {
                 _index2 = getRet();
-                _selectedObject = Privenex.DAO.Seguimiento.ReferenciasDA.ReferenciasSelectById(_index2);
+                _selectedObject = Alpha.DAO.Seguimiento.ReferenciasDA.ReferenciasSelectById(_index2);
                 setParameters(new Parameters());
 
                 getParameters().addParam("IdServicio", servicios.ID);

@@ -3,21 +3,20 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Generica.Dao;
-using Privenex.AgentesRoles;
-using Privenex.Util;
-using Privenex.Util.Crud;
-using Privenex.Util.Forms;
-using Privenex.Util.Log;
-using Privenex.AgentesRoles.BO;
-using Privenex.Sintia;
-using Privenex.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Generica.Dao;
+using Alpha.AgentesRoles;
+using Alpha.Util;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.AgentesRoles.BO;
+using Alpha.Sintia;
+using Alpha.BO.Seguimiento;
 
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmCrearCarpetaGeneral : MyForm, IParameters, ICRUD
     {
@@ -31,7 +30,7 @@ namespace Privenex.Seguimiento
         private IParameters _parent = null;
         private Parameters _param = null;
         private Object _selectedObject = null;
-        private Privenex.Util.Crud.CRUD _paramMode;
+        private Alpha.Util.Crud.CRUD _paramMode;
         private Boolean loaded = false;
 
         private int _EsIda4 = 0;
@@ -43,8 +42,8 @@ namespace Privenex.Seguimiento
         private HeaderCarpeta _HeaderCarpeta = null;
         private AgenteBO _AgenteBO = null;
 
-        private Privenex.DAO.Seguimiento.ListaNuevasCarpetas _NuevaCarpetas = null;
-        public Privenex.DAO.Seguimiento.ListaNuevasCarpetas NuevaCarpetas
+        private Alpha.DAO.Seguimiento.ListaNuevasCarpetas _NuevaCarpetas = null;
+        public Alpha.DAO.Seguimiento.ListaNuevasCarpetas NuevaCarpetas
         {
             get { return _NuevaCarpetas; }
             set { _NuevaCarpetas = value; }
@@ -55,7 +54,7 @@ namespace Privenex.Seguimiento
         private int? _IdNroInternoDetalle = null;
 
         private SeguimientoOperPendientes SOP = null;
-        private Privenex.DAO.Seguimiento.SeguimientoEstado1 parentSegEsta1 = null;
+        private Alpha.DAO.Seguimiento.SeguimientoEstado1 parentSegEsta1 = null;
         private List<SeguimientoReferencias> _listSeguimientoReferencias = new List<SeguimientoReferencias>();
         private List<SeguimientoDocumentos> _listSeguimientoDocumentos = null;
 
@@ -74,7 +73,7 @@ namespace Privenex.Seguimiento
             _index = value;
         }
 
-        public void setFormParent(ICRUD f, Privenex.Util.Crud.CRUD modo)
+        public void setFormParent(ICRUD f, Alpha.Util.Crud.CRUD modo)
         {
             _formParent = f;
             _paramMode = modo;
@@ -121,7 +120,7 @@ namespace Privenex.Seguimiento
             return _param;
         }
 
-        public void setParent(IParameters parent, Privenex.Util.Crud.CRUD paramMode)
+        public void setParent(IParameters parent, Alpha.Util.Crud.CRUD paramMode)
         {
             _parent = parent;
             _paramMode = paramMode;
@@ -163,18 +162,18 @@ namespace Privenex.Seguimiento
         {
             switch (_paramMode)
             {
-                case global::Privenex.Util.Crud.CRUD.SELECT:
+                case global::Alpha.Util.Crud.CRUD.SELECT:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.ABRIRCARPETA));
                     break;
 
 
-                case global::Privenex.Util.Crud.CRUD.INSERT:
+                case global::Alpha.Util.Crud.CRUD.INSERT:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.ABRIRCARPETA));
                     break;
-                case global::Privenex.Util.Crud.CRUD.UPDATE:
+                case global::Alpha.Util.Crud.CRUD.UPDATE:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.ABRIRCARPETA));
                     break;
-                case global::Privenex.Util.Crud.CRUD.DELETE:
+                case global::Alpha.Util.Crud.CRUD.DELETE:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.BORRAR));
                     break;
             }
@@ -245,7 +244,7 @@ namespace Privenex.Seguimiento
             lblOrigenDestinoDescripcion.Text = "";
             lblAduanasDescripcion.Text = "";
 
-            ParametrosConfiguracionDA c = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA();
+            ParametrosConfiguracionDA c = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA();
             Boolean val01 = c.getBooleanValue("BloqueaNumeracionManual", false);
             if (val01)
             {
@@ -265,7 +264,7 @@ namespace Privenex.Seguimiento
             {
                 // Despite the name, INSERT here means "new file from a parent". A plain new file
                 // uses SELECT.
-                case global::Privenex.Util.Crud.CRUD.INSERT://crear carpeta con datos copiados de la padre
+                case global::Alpha.Util.Crud.CRUD.INSERT://crear carpeta con datos copiados de la padre
                     Parameters prm01 = this.getParameters();
                     if (prm01.exists("ParentId"))
                     {
@@ -283,7 +282,7 @@ namespace Privenex.Seguimiento
                     loaded = true;
                     break;
 
-                case global::Privenex.Util.Crud.CRUD.SELECT://crear carpeta desde cero
+                case global::Alpha.Util.Crud.CRUD.SELECT://crear carpeta desde cero
                     txtCarpeta.Visible = true;
                     lblCarpeta.Visible = true;
                     FormUtil.selectGrupo();
@@ -291,12 +290,12 @@ namespace Privenex.Seguimiento
                     loaded = true;
                     break;
                    
-                case global::Privenex.Util.Crud.CRUD.UPDATE:
+                case global::Alpha.Util.Crud.CRUD.UPDATE:
                     txtCarpeta.Visible = true;
                     lblCarpeta.Visible = true;
                     // This check is always true inside the UPDATE case, so frmLoad is never
                     // reached from this branch.
-                    if (_paramMode == Privenex.Util.Crud.CRUD.UPDATE)
+                    if (_paramMode == Alpha.Util.Crud.CRUD.UPDATE)
                     {
                        FormUtil.selectGrupo();
                        Parameters prm02 = this.getParameters();
@@ -309,7 +308,7 @@ namespace Privenex.Seguimiento
                         frmLoad();
                     }
                     break;
-                case global::Privenex.Util.Crud.CRUD.DELETE:
+                case global::Alpha.Util.Crud.CRUD.DELETE:
                     frmLoad();
                     loaded = true;
                     break;
@@ -318,12 +317,12 @@ namespace Privenex.Seguimiento
 
         public void frmLoadDefault()
         {
-            List<Privenex.DAO.Seguimiento.Entities.Establecimientos> list01 = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectAll();
+            List<Alpha.DAO.Seguimiento.Entities.Establecimientos> list01 = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectAll();
             if (list01.Count == 1)
             {
                 cboEstablecimientos.SelectedIndex = 0;
             }
-            List<Privenex.DAO.Seguimiento.Entities.Servicios> list02 = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectAll();
+            List<Alpha.DAO.Seguimiento.Entities.Servicios> list02 = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectAll();
             if (list02.Count == 1)
             {
                 cboServicios.SelectedIndex = 0;
@@ -372,7 +371,7 @@ namespace Privenex.Seguimiento
                             }
                         }
 
-                        Aduanas aduana = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(parentSegEsta1.Aduana);
+                        Aduanas aduana = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(parentSegEsta1.Aduana);
                         if (aduana != null)
                         {
                             txtAduanasID.Text = aduana.ID;
@@ -408,14 +407,14 @@ namespace Privenex.Seguimiento
                             _HeaderCarpeta.IdCliente = (int)this._AgenteBO.Generadorid;
                         }
 
-                        Privenex.DAO.Seguimiento.Entities.Establecimientos est = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(parentSegEsta1.CodigoEstablecimiento);
+                        Alpha.DAO.Seguimiento.Entities.Establecimientos est = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(parentSegEsta1.CodigoEstablecimiento);
                         if (est != null)
                         {
                             cboEstablecimientos.SelectedIndex = cboEstablecimientos.FindStringExact(est.Razon_Social);
                         }
                         // The service is always looked up with id 1 here, unlike the parent path,
                         // which uses _ServicioId.
-                        Privenex.DAO.Seguimiento.Entities.Servicios servicios = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(1);
+                        Alpha.DAO.Seguimiento.Entities.Servicios servicios = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(1);
                         if (servicios != null)
                         {
                             cboServicios.SelectedIndex = cboServicios.FindStringExact(servicios.Nombre);
@@ -443,7 +442,7 @@ namespace Privenex.Seguimiento
                     {
                         txtCuit.Text = car.CuitCliente;
                         AgenteBO ag = null;
-                        Privenex.Generica.Dao.Agentes agente = Privenex.Generica.Dao.AgentesDA.SelectByCuit(car.CuitCliente);
+                        Alpha.Generica.Dao.Agentes agente = Alpha.Generica.Dao.AgentesDA.SelectByCuit(car.CuitCliente);
                         if (agente != null)
                         {
 
@@ -488,7 +487,7 @@ namespace Privenex.Seguimiento
                                 cboVia.SelectedIndex = cboVia.FindStringExact(via.ToString());
                             }
                         }
-                        Aduanas aduana = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(car.Aduana);
+                        Aduanas aduana = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(car.Aduana);
                         if (aduana != null)
                         {
                             txtAduanasID.Text = aduana.ID;
@@ -630,7 +629,7 @@ namespace Privenex.Seguimiento
                             }
                         }
 
-                        Aduanas aduana = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(parentSegEsta1.Aduana);
+                        Aduanas aduana = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(parentSegEsta1.Aduana);
                         if (aduana != null)
                         {
                             txtAduanasID.Text = aduana.ID;
@@ -663,14 +662,14 @@ namespace Privenex.Seguimiento
                             this._AgenteBO = crudAgen.selectById(parentSegEsta1.IdCliente);
                         }
 
-                        Privenex.DAO.Seguimiento.Entities.Establecimientos est = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(parentSegEsta1.CodigoEstablecimiento);
+                        Alpha.DAO.Seguimiento.Entities.Establecimientos est = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(parentSegEsta1.CodigoEstablecimiento);
                         if (est != null)
                         {
                             cboEstablecimientos.SelectedIndex = cboEstablecimientos.FindStringExact(est.Razon_Social);
                         }
                         // Unlike the pending path, the service comes from the caller's ServicioId,
                         // not from the parent record.
-                        Privenex.DAO.Seguimiento.Entities.Servicios servicios = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(_ServicioId.Value);
+                        Alpha.DAO.Seguimiento.Entities.Servicios servicios = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(_ServicioId.Value);
                         if (servicios != null)
                         {
                             cboServicios.SelectedIndex = cboServicios.FindStringExact(servicios.Nombre);
@@ -692,7 +691,7 @@ namespace Privenex.Seguimiento
                     }
                     else
                     {
-                        _paramMode = Privenex.Util.Crud.CRUD.INSERT;
+                        _paramMode = Alpha.Util.Crud.CRUD.INSERT;
                     }
                 }
             }
@@ -742,19 +741,19 @@ namespace Privenex.Seguimiento
             acciones = "[ESC] Salir ";
             switch (_paramMode)
             {
-                case global::Privenex.Util.Crud.CRUD.SELECT:
+                case global::Alpha.Util.Crud.CRUD.SELECT:
                     acciones += "- [F10] Crear Carpeta.";
                     this.Text = "Crear Nueva Carpeta.";
                     break;
-                case global::Privenex.Util.Crud.CRUD.INSERT:
+                case global::Alpha.Util.Crud.CRUD.INSERT:
                     acciones += "- [F10] Crear Carpeta.";
                     this.Text = "Crear Nueva Carpeta.";
                     break;
-                case global::Privenex.Util.Crud.CRUD.UPDATE:
+                case global::Alpha.Util.Crud.CRUD.UPDATE:
                     acciones += "- [F10] Crear Carpeta.";
                     this.Text = "Modificando Carpeta.";
                     break;
-                case global::Privenex.Util.Crud.CRUD.DELETE:
+                case global::Alpha.Util.Crud.CRUD.DELETE:
                     acciones += "- [DEL] Borrar y Salir";
                     this.Text = "Borrar Carpeta.";
                     break;
@@ -797,7 +796,7 @@ namespace Privenex.Seguimiento
         /// </summary>
         private void CarpetaClose()
         {
-            if (_paramMode == global::Privenex.Util.Crud.CRUD.INSERT || _paramMode == global::Privenex.Util.Crud.CRUD.SELECT || _paramMode == global::Privenex.Util.Crud.CRUD.UPDATE)
+            if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT || _paramMode == global::Alpha.Util.Crud.CRUD.SELECT || _paramMode == global::Alpha.Util.Crud.CRUD.UPDATE)
             {
                 DialogResult op = MessageBox.Show("Esta por salir de la creación de carpeta.\n  Para crear la carpeta Presione \"Si\" , para descartar los cambios Presione \"No\"",
                          "Nueva Carpeta.",
@@ -818,7 +817,7 @@ namespace Privenex.Seguimiento
 
         private void CarpetaDelete()
         {
-            if (_paramMode == global::Privenex.Util.Crud.CRUD.DELETE)
+            if (_paramMode == global::Alpha.Util.Crud.CRUD.DELETE)
             {
                 frmDelete();
                 frmClose();
@@ -887,7 +886,7 @@ namespace Privenex.Seguimiento
                     }
                     if (txtAduanasID.Text.Trim() != "")
                     {
-                        if (Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(txtAduanasID.Text.Trim()) != null)
+                        if (Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(txtAduanasID.Text.Trim()) != null)
                         {
                             _HeaderCarpeta.Aduana = txtAduanasID.Text.Trim();
                         }
@@ -912,10 +911,10 @@ namespace Privenex.Seguimiento
                         _HeaderCarpeta.Via = "-1";
                     }
                     _HeaderCarpeta.FechaCreacion = DateTime.Now;
-                    _HeaderCarpeta.UsuarioIdCreacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    _HeaderCarpeta.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                     _HeaderCarpeta.FechaModificado = DateTime.Now;
-                    _HeaderCarpeta.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
-                    _HeaderCarpeta.GrupoId = Privenex.Generica.Dao.Factory.getUsuarios().Grupoid;
+                    _HeaderCarpeta.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    _HeaderCarpeta.GrupoId = Alpha.Generica.Dao.Factory.getUsuarios().Grupoid;
                     if (cboMedioTransporte.SelectedItem != null)
                     {
                         _HeaderCarpeta.MedioTransporte = ((MedioTransporte)cboMedioTransporte.SelectedItem).Descripcion;
@@ -936,16 +935,16 @@ namespace Privenex.Seguimiento
                         _HeaderCarpeta.FechaArribo = dtpFechaArribo.DateTime;
                     }
                     _HeaderCarpeta.Giro = txtGiro.Text;
-                    _HeaderCarpeta.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    _HeaderCarpeta.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                     _HeaderCarpeta.FechaModificado = DateTime.Now;
                     _HeaderCarpeta.Estado = -1;
                     if (cboEstablecimientos.SelectedItem != null)
                     {
-                        _HeaderCarpeta.CodigoEstablecimiento = ((Privenex.DAO.Seguimiento.Entities.Establecimientos)cboEstablecimientos.SelectedItem).Codigo;
+                        _HeaderCarpeta.CodigoEstablecimiento = ((Alpha.DAO.Seguimiento.Entities.Establecimientos)cboEstablecimientos.SelectedItem).Codigo;
                     }
                     if (cboServicios.SelectedItem != null)
                     {
-                        _HeaderCarpeta.IdServicio = ((Privenex.DAO.Seguimiento.Entities.Servicios)cboServicios.SelectedItem).ID;
+                        _HeaderCarpeta.IdServicio = ((Alpha.DAO.Seguimiento.Entities.Servicios)cboServicios.SelectedItem).ID;
                     }
                     if (cboSubRegimen.SelectedItem != null)
                     {
@@ -1000,7 +999,7 @@ namespace Privenex.Seguimiento
                     UtilSeguimiento.DipararTareasAccionByOficializacion(segEstado.Id, segEstado.IdSubRegimen);
                 }
             }
-            if (Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().esUnaDestinacionDefinitiva(segEstado.IdSubRegimen))
+            if (Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().esUnaDestinacionDefinitiva(segEstado.IdSubRegimen))
             {
                 SeguimientoProcesoRet.Caratula car = SeguimientoProcesoRet.CaratulaDA.GetCaratula(numeroOficializacion);
                 if (car != null)
@@ -1024,7 +1023,7 @@ namespace Privenex.Seguimiento
                     UtilSeguimiento.DispararByTagAperturaCarpeta(idSeguimiento);
                 }
             }
-            if (Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().esUnaDestinacionIC06(segEstado.IdSubRegimen))
+            if (Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().esUnaDestinacionIC06(segEstado.IdSubRegimen))
             {
                 SeguimientoProcesoRet.Caratula car = SeguimientoProcesoRet.CaratulaDA.GetCaratula(numeroOficializacion);
                 if (car != null)
@@ -1037,7 +1036,7 @@ namespace Privenex.Seguimiento
                 }
             }
             if (segEstado.IdSubRegimen != "IDA4" && UtilSeguimiento.IsNotSIMI(segEstado.IdSubRegimen) &&
-                !(Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().ExistInSubRegimenAccion(segEstado.IdSubRegimen)))
+                !(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSubRegimenAccionDA().ExistInSubRegimenAccion(segEstado.IdSubRegimen)))
             {
                 SeguimientoProcesoRet.Caratula car = SeguimientoProcesoRet.CaratulaDA.GetCaratula(numeroOficializacion);
                 if (car != null)
@@ -1188,7 +1187,7 @@ namespace Privenex.Seguimiento
                             // When counters are off, letters are added only if
                             // "UsarLetraIndicadorDeTipo" is enabled. It defaults to false, so no
                             // letters are added when the setting is missing.
-                            Boolean val = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("UsarLetraIndicadorDeTipo", false);
+                            Boolean val = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("UsarLetraIndicadorDeTipo", false);
                             if (val)
                             {
                                 if (_EsIda4 == 1 || subregimen.extipo == "S")
@@ -1214,7 +1213,7 @@ namespace Privenex.Seguimiento
                     }
                     // C is always "" here, so CreateCarpeta always receives an empty last
                     // argument. _ParentId is null when the form was not started from a parent.
-                    int idSeg = SeguimientoDA.CreateCarpeta(letra, idCarpetaInicial, Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid, Privenex.Generica.Dao.Factory.getUsuarios().Grupoid, this._ParentId, null, C);
+                    int idSeg = SeguimientoDA.CreateCarpeta(letra, idCarpetaInicial, Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid, Alpha.Generica.Dao.Factory.getUsuarios().Grupoid, this._ParentId, null, C);
                     if (nroCarpetaDetalle != null)
                     {
                         nroCarpetaDetalle.IdSeguimiento = idSeg;
@@ -1231,7 +1230,7 @@ namespace Privenex.Seguimiento
                     {
                         // _ParentId.Value throws if an IC06 file was opened without ParentId. The
                         // exception is not caught inside openFolder.
-                        Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoRelacionesDA().create(_ParentId.Value, idSeg);
+                        Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoRelacionesDA().create(_ParentId.Value, idSeg);
                     }
 
                     // History is inserted before references and documents are copied. The snapshot
@@ -1247,11 +1246,11 @@ namespace Privenex.Seguimiento
                         foreach (SeguimientoReferencias item in _listSeguimientoReferencias)
                         {
                             item.IdSeguimiento = idSeg;
-                            item.UsuarioIdCreacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                            item.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                             item.FechaCreacion = DateTime.Now;
-                            item.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                            item.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                             item.FechaModificacion = DateTime.Now;
-                            item.GrupoId = Privenex.Generica.Dao.Factory.getUsuarios().Grupoid;
+                            item.GrupoId = Alpha.Generica.Dao.Factory.getUsuarios().Grupoid;
                             SeguimientoReferenciasDA.SeguimientoReferenciasInsert(item);
                         }
                     }
@@ -1271,8 +1270,8 @@ namespace Privenex.Seguimiento
                     if (_HeaderCarpeta.IdOperacion != 0)
                     {
                         if (SeguimientoDA.SetTareas(idSeg,
-                                                    Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid,
-                                                    Privenex.Generica.Dao.Factory.getUsuarios().Grupoid) != 0)
+                                                    Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid,
+                                                    Alpha.Generica.Dao.Factory.getUsuarios().Grupoid) != 0)
                         {
                             MessageBox.Show("No se pudo aplicar el template de tareas a la carpeta: " + letra,
                                             "Seguimiento",
@@ -1295,7 +1294,7 @@ namespace Privenex.Seguimiento
                                 SeguimientoEstado1 segEstado = SeguimientoEstado1DA.SeguimientoEstado1SelectById(this._ParentId.Value);
                                 if (segEstado != null)
                                 {
-                                    Privenex.Sintia.CaratulaDA.CopiarInterno(segEstado.Carpeta, letra);
+                                    Alpha.Sintia.CaratulaDA.CopiarInterno(segEstado.Carpeta, letra);
                                 }
                             }
                         }
@@ -1314,7 +1313,7 @@ namespace Privenex.Seguimiento
                                 }
                                 if (segEstado != null)
                                 {
-                                    Privenex.Sintia.CaratulaDA.CopiarInternoSubregimen(segEstado.Carpeta, letra, subregimen.id);
+                                    Alpha.Sintia.CaratulaDA.CopiarInternoSubregimen(segEstado.Carpeta, letra, subregimen.id);
                                 }
                                 else
                                 {
@@ -1358,7 +1357,7 @@ namespace Privenex.Seguimiento
                     // linked to the pending item's parent, its despacho is copied, and the item is
                     // marked Procesado = 15 so it is not offered again. SOP is null outside UPDATE
                     // mode.
-                    if (this._paramMode == global::Privenex.Util.Crud.CRUD.UPDATE)
+                    if (this._paramMode == global::Alpha.Util.Crud.CRUD.UPDATE)
                     {
                         //pasar segEstado.parentid=sop.intencionPadre.
                         SeguimientoEstado1 segEstado = SeguimientoEstado1DA.SeguimientoEstado1SelectById(idSeg);
@@ -1396,7 +1395,7 @@ namespace Privenex.Seguimiento
                         UtilSeguimiento.DispararTagOficializado(idSeg);
 
                         SOP.Procesado = 15;
-                        SeguimientoOperPendientesDA sopDA = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoOperPendientesDA();
+                        SeguimientoOperPendientesDA sopDA = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoOperPendientesDA();
                         sopDA.update(SOP);
                     }
                     // cboSubRegimen was checked as non-null in frmOpenFolder before this method is
@@ -1692,7 +1691,7 @@ namespace Privenex.Seguimiento
         {
             if (!(salir))
             {
-                if (_paramMode == global::Privenex.Util.Crud.CRUD.INSERT)
+                if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT)
                 {
                     DialogResult op = MessageBox.Show("Esta por salir de Apertura de Carpetas.\n Desea Guardar el Carpeta Presione  \"Si\" para descartar Presione \"No\"",
                                                      "Nuevo Carpeta.",
@@ -1707,7 +1706,7 @@ namespace Privenex.Seguimiento
                         }
                     }
                 }
-                if (_paramMode == global::Privenex.Util.Crud.CRUD.UPDATE)
+                if (_paramMode == global::Alpha.Util.Crud.CRUD.UPDATE)
                 {
                     DialogResult op = MessageBox.Show("Esta por salir de Apertura de Carpeta.\n Desea Guardar los cambios Presione \"Si\" para descartar Presione \"No\"",
                                                      "Nuevo Carpeta.",
@@ -1861,7 +1860,7 @@ namespace Privenex.Seguimiento
             disableEventChange();
             if (loaded)
             {
-                Privenex.Seguimiento.Presupuesto.frmListAduanas f = new Privenex.Seguimiento.Presupuesto.frmListAduanas();
+                Alpha.Seguimiento.Presupuesto.frmListAduanas f = new Alpha.Seguimiento.Presupuesto.frmListAduanas();
                 f.setParent(this, CRUD.SELECT);
                 f.ShowDialog();
                 if (!isCancel())
@@ -1997,28 +1996,28 @@ namespace Privenex.Seguimiento
             switch (toolbarButton)
             {
 
-                case Privenex.Util.Crud.eToolBar.SALIR:
+                case Alpha.Util.Crud.eToolBar.SALIR:
                     CarpetaClose();
                     break;
-                case Privenex.Util.Crud.eToolBar.BORRAR:
+                case Alpha.Util.Crud.eToolBar.BORRAR:
                     CarpetaDelete();
                     break;
-                case Privenex.Util.Crud.eToolBar.GUARDAR:
+                case Alpha.Util.Crud.eToolBar.GUARDAR:
                     if (frmUpdate() != -2)
                     {
                         this.frmClose();
                     }
                     break;
-                case Privenex.Util.Crud.eToolBar.ABRIRCARPETA:
+                case Alpha.Util.Crud.eToolBar.ABRIRCARPETA:
                     frmOpenFolder();
                     break;
-                case Privenex.Util.Crud.eToolBar.ARROW_SQUARE_DOWN:
+                case Alpha.Util.Crud.eToolBar.ARROW_SQUARE_DOWN:
                     frmEnter();
                     break;
-                case Privenex.Util.Crud.eToolBar.MAIL:
+                case Alpha.Util.Crud.eToolBar.MAIL:
                     frmSendMail();
                     break;
-                case Privenex.Util.Crud.eToolBar.IMPRIMIR:
+                case Alpha.Util.Crud.eToolBar.IMPRIMIR:
                     frmPrint();
                     break;
             }
@@ -2107,7 +2106,7 @@ namespace Privenex.Seguimiento
                     break;
                 // CarpetaDelete runs before the focused field is cleared, and it closes the form.
                 case Keys.Delete:
-                    if (_paramMode == global::Privenex.Util.Crud.CRUD.DELETE)
+                    if (_paramMode == global::Alpha.Util.Crud.CRUD.DELETE)
                     {
                         e.Handled = true;
                         this.CarpetaDelete();
@@ -2281,7 +2280,7 @@ namespace Privenex.Seguimiento
         {
             String val = txtAduanasID.Text.Trim();
 
-            Privenex.DAO.Seguimiento.Entities.Aduanas adua = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(val);
+            Alpha.DAO.Seguimiento.Entities.Aduanas adua = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(val);
             if (val != "")
             {
                 if (adua == null)
@@ -2355,7 +2354,7 @@ namespace Privenex.Seguimiento
             }
 
             cboIdOperacion.Properties.Items.Clear();
-            List<Operaciones> list = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectBy(0, idServicio);
+            List<Operaciones> list = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectBy(0, idServicio);
             // The comparer orders null names before any other name, and two null names as equal.
             list.Sort((x, y) => { if ((x.Nombre == null) && (y.Nombre == null)) return 0; else if (x.Nombre == null) return -1; else if (y.Nombre == null) return 1; else return x.Nombre.CompareTo(y.Nombre); });
             if (list != null)
@@ -2407,7 +2406,7 @@ namespace Privenex.Seguimiento
         private void setCaratulaToCarpeta(SeguimientoProcesoRet.Caratula caratulaRet)
         {
             String CuitSinGuiones = caratulaRet.CuitCliente;
-            Privenex.Generica.Dao.Agentes agente =Privenex.Generica.Dao.AgentesDA.SelectByCuit(CuitSinGuiones);
+            Alpha.Generica.Dao.Agentes agente =Alpha.Generica.Dao.AgentesDA.SelectByCuit(CuitSinGuiones);
             if (agente != null)
             {
                 AgentesDABO agenBO = new AgentesDABO();
@@ -2454,7 +2453,7 @@ namespace Privenex.Seguimiento
                 txtOrigenDestinoID.Text = odest.ID;
                 lblOrigenDestinoDescripcion.Text = odest.Descripcion;
             }
-            Privenex.DAO.Seguimiento.Entities.Aduanas adua = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(caratulaRet.Aduana);
+            Alpha.DAO.Seguimiento.Entities.Aduanas adua = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(caratulaRet.Aduana);
             if (adua != null)
             {
                 txtAduanasID.Text = adua.ID;
@@ -2544,10 +2543,10 @@ namespace Privenex.Seguimiento
 
         private void ReferenciasAgregar()
         {
-            Privenex.DAO.Seguimiento.Entities.Servicios serv = null;
+            Alpha.DAO.Seguimiento.Entities.Servicios serv = null;
             if (cboServicios.SelectedItem != null)
             {
-                serv = (Privenex.DAO.Seguimiento.Entities.Servicios)cboServicios.SelectedItem;
+                serv = (Alpha.DAO.Seguimiento.Entities.Servicios)cboServicios.SelectedItem;
             }
             else
             {
@@ -2654,7 +2653,7 @@ namespace Privenex.Seguimiento
         /// Used by the Sintia import. The finally block always calls setCancel(false) on
         /// _formParent, when one is set.
         /// </summary>
-        private void cargarDatosSintia(Privenex.DAO.Seguimiento.SeguimientoEstado1 _SeguimientoEstado1)
+        private void cargarDatosSintia(Alpha.DAO.Seguimiento.SeguimientoEstado1 _SeguimientoEstado1)
         {
             try
             {
@@ -2662,7 +2661,7 @@ namespace Privenex.Seguimiento
                 if (_SeguimientoEstado1 != null)
                 {
                     txtCarpeta.Text = _SeguimientoEstado1.Carpeta;
-                    Operaciones Op = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
+                    Operaciones Op = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
                     cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(_SeguimientoEstado1.MedioTransporte);
                     txtDespachante.Text = _SeguimientoEstado1.Despachante;
                     txtCliente.Text = _SeguimientoEstado1.Cliente;
@@ -2681,7 +2680,7 @@ namespace Privenex.Seguimiento
 
                     if (_SeguimientoEstado1.Aduana != null && _SeguimientoEstado1.Aduana != "")
                     {
-                        Privenex.DAO.Seguimiento.Entities.Aduanas aduana = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(_SeguimientoEstado1.Aduana);
+                        Alpha.DAO.Seguimiento.Entities.Aduanas aduana = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getAduanasDA().selectById(_SeguimientoEstado1.Aduana);
                         if (aduana != null)
                         {
                             txtAduanasID.Text = aduana.ID;
@@ -2709,12 +2708,12 @@ namespace Privenex.Seguimiento
 
                     txtDatosTransporte.Text = _SeguimientoEstado1.DatosTransporte;
 
-                    Privenex.DAO.Seguimiento.Entities.Establecimientos est = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(_SeguimientoEstado1.CodigoEstablecimiento);
+                    Alpha.DAO.Seguimiento.Entities.Establecimientos est = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(_SeguimientoEstado1.CodigoEstablecimiento);
                     if (est != null)
                     {
                         cboEstablecimientos.SelectedIndex = cboEstablecimientos.FindStringExact(est.Razon_Social);
                     }
-                    Privenex.DAO.Seguimiento.Entities.Servicios servicios = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(_SeguimientoEstado1.IdServicio);
+                    Alpha.DAO.Seguimiento.Entities.Servicios servicios = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectById(_SeguimientoEstado1.IdServicio);
                     if (servicios != null)
                     {
                         cboServicios.SelectedIndex = cboServicios.FindStringExact(servicios.Nombre);
@@ -2725,12 +2724,12 @@ namespace Privenex.Seguimiento
                     }
                     else
                     {
-                        Op = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(-1);
+                        Op = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(-1);
                         cboIdOperacion.SelectedItem = Op;
                     }
                     if (_SeguimientoEstado1.IdSubRegimen != null)
                     {
-                        Privenex.Generica.Dao.subregimen sub = Privenex.Generica.Dao.subregimenDA.subregimenSelectById(_SeguimientoEstado1.IdSubRegimen);
+                        Alpha.Generica.Dao.subregimen sub = Alpha.Generica.Dao.subregimenDA.subregimenSelectById(_SeguimientoEstado1.IdSubRegimen);
                         if (sub != null)
                         {
                             cboSubRegimen.SelectedIndex = cboSubRegimen.FindStringExact(sub.id);
@@ -2763,15 +2762,15 @@ namespace Privenex.Seguimiento
                 // Builds a temporary record from the Sintia data and then fills the form from it.
                 // The Sintia values for costs, freight, insurance and tax bases are set on the
                 // record, but the form does not show them.
-                Privenex.DAO.Seguimiento.SeguimientoEstado1 _SeguimientoEstado1 = new SeguimientoEstado1();
+                Alpha.DAO.Seguimiento.SeguimientoEstado1 _SeguimientoEstado1 = new SeguimientoEstado1();
                 _SeguimientoEstado1.Carpeta = this.txtCarpeta.Text;
-                Privenex.Sintia.Caratula sin = Privenex.Sintia.CaratulaDA.getCaratula(_SeguimientoEstado1.Carpeta);
-                decimal basI = Privenex.Sintia.CaratulaDA.getCaratulaBaseImponible(_SeguimientoEstado1.Carpeta);
-                decimal basIVA = Privenex.Sintia.CaratulaDA.getCaratulaBaseIva(_SeguimientoEstado1.Carpeta);
+                Alpha.Sintia.Caratula sin = Alpha.Sintia.CaratulaDA.getCaratula(_SeguimientoEstado1.Carpeta);
+                decimal basI = Alpha.Sintia.CaratulaDA.getCaratulaBaseImponible(_SeguimientoEstado1.Carpeta);
+                decimal basIVA = Alpha.Sintia.CaratulaDA.getCaratulaBaseIva(_SeguimientoEstado1.Carpeta);
                 if (sin != null)
                 {
                     _SeguimientoEstado1.Cuit = sin.CuitCliente;
-                    Privenex.Generica.Dao.Agentes agente = Privenex.Generica.Dao.AgentesDA.SelectByCuit(sin.CuitCliente);
+                    Alpha.Generica.Dao.Agentes agente = Alpha.Generica.Dao.AgentesDA.SelectByCuit(sin.CuitCliente);
                     if (agente != null)
                     {
                         _SeguimientoEstado1.IdCliente = (int)agente.Generadorid;
@@ -2801,7 +2800,7 @@ namespace Privenex.Seguimiento
                     }
                     if (sin.VendedorComprador != null)
                     {
-                        Privenex.Generica.Dao.Vendedor ven = Privenex.Generica.Dao.VendedorDA.SelectByNombre(sin.VendedorComprador);
+                        Alpha.Generica.Dao.Vendedor ven = Alpha.Generica.Dao.VendedorDA.SelectByNombre(sin.VendedorComprador);
                         if (ven != null)
                         {
                             _SeguimientoEstado1.VendedorComprador = ven.Nombre;
@@ -2844,11 +2843,11 @@ namespace Privenex.Seguimiento
                     _SeguimientoEstado1.AjusteDeducir = sin.AjusteDeducir;
                     // "ActualizarVsReferenciaDesdeSintia" defaults to true, so the reference is
                     // replaced unless the setting says otherwise.
-                    if (Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("ActualizarVsReferenciaDesdeSintia", true))
+                    if (Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getParametrosConfiguracionDA().getBooleanValue("ActualizarVsReferenciaDesdeSintia", true))
                     {
                         _SeguimientoEstado1.VuestraReferencia = sin.IdentificadorExterno;
                     }
-                    Privenex.DAO.Seguimiento.Entities.CondicionVenta cv = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(sin.CodigoCondicionVenta);
+                    Alpha.DAO.Seguimiento.Entities.CondicionVenta cv = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(sin.CodigoCondicionVenta);
                     if (cv != null)
                     {
                         _SeguimientoEstado1.IdCondicionVenta = cv.Id;
@@ -2945,12 +2944,12 @@ namespace Privenex.Seguimiento
                 }
             }
 
-            List<Privenex.DAO.Seguimiento.Entities.Establecimientos> listEstablecimientos = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectAll();
+            List<Alpha.DAO.Seguimiento.Entities.Establecimientos> listEstablecimientos = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectAll();
             int indexDefault = -1;
             if (listEstablecimientos != null)
             {
                 int index = 0;
-                foreach (Privenex.DAO.Seguimiento.Entities.Establecimientos est in listEstablecimientos)
+                foreach (Alpha.DAO.Seguimiento.Entities.Establecimientos est in listEstablecimientos)
                 {
                     // The establishment named "BraleTec" is preselected. If it is not present the
                     // selection stays at -1.
@@ -2961,10 +2960,10 @@ namespace Privenex.Seguimiento
             }
             cboEstablecimientos.SelectedIndex = indexDefault;
 
-            List<Privenex.DAO.Seguimiento.Entities.Servicios> listServicios = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectAll();
+            List<Alpha.DAO.Seguimiento.Entities.Servicios> listServicios = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getServiciosDA().selectAll();
             if (listServicios != null)
             {
-                foreach (Privenex.DAO.Seguimiento.Entities.Servicios serv in listServicios)
+                foreach (Alpha.DAO.Seguimiento.Entities.Servicios serv in listServicios)
                 {
                     cboServicios.Items.Add(serv);
                 }
@@ -3835,7 +3834,7 @@ namespace Privenex.Seguimiento
             // 
             // sbVaciarCarpeta
             // 
-            this.sbVaciarCarpeta.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciarCarpeta.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciarCarpeta.Location = new System.Drawing.Point(382, 100);
             this.sbVaciarCarpeta.Name = "sbVaciarCarpeta";
             this.sbVaciarCarpeta.Size = new System.Drawing.Size(23, 20);
@@ -3882,7 +3881,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaBorrar.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnReferenciaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnReferenciaBorrar.Location = new System.Drawing.Point(62, 398);
             this.BtnReferenciaBorrar.Name = "BtnReferenciaBorrar";
             this.BtnReferenciaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -3897,7 +3896,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaModificar.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnReferenciaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnReferenciaModificar.Location = new System.Drawing.Point(36, 398);
             this.BtnReferenciaModificar.Name = "BtnReferenciaModificar";
             this.BtnReferenciaModificar.Size = new System.Drawing.Size(20, 20);
@@ -3912,7 +3911,7 @@ namespace Privenex.Seguimiento
             this.BtnReferenciaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnReferenciaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnReferenciaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnReferenciaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnReferenciaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnReferenciaNuevo.Location = new System.Drawing.Point(10, 398);
             this.BtnReferenciaNuevo.Name = "BtnReferenciaNuevo";
             this.BtnReferenciaNuevo.Size = new System.Drawing.Size(20, 20);
@@ -3987,7 +3986,7 @@ namespace Privenex.Seguimiento
             // 
             // sbOpenSintia
             // 
-            this.sbOpenSintia.Image = global::Privenex.Seguimiento.Properties.Resources.sintia;
+            this.sbOpenSintia.Image = global::Alpha.Seguimiento.Properties.Resources.sintia;
             this.sbOpenSintia.Location = new System.Drawing.Point(402, 99);
             this.sbOpenSintia.Name = "sbOpenSintia";
             this.sbOpenSintia.Size = new System.Drawing.Size(23, 20);

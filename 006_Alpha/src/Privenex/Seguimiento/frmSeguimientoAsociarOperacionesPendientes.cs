@@ -3,19 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.AgentesRoles;
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Generica.Dao;
-using Privenex.Seguimiento.Properties;
-using Privenex.Util.Crud;
+using Alpha.AgentesRoles;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento.Properties;
+using Alpha.Util.Crud;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmSeguimientoAsociarOperacionesPendientes : Form, IParameters
     {

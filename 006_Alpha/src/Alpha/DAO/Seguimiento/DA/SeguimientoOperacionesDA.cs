@@ -81,5 +81,26 @@ namespace Alpha.DAO.Seguimiento.DA
                 default: return "o.FechaCreacion";
             }
         }
+
+        /// <summary>
+        /// The folders of the destination (subregime) whose declaration is not registered yet, that
+        /// a registered declaration of that destination can be linked to; an empty list when none.
+        /// </summary>
+        public List<SeguimientoOperaciones> SelectByICSinOficializar(string destinacion)
+        {
+            return DbMap.Select<SeguimientoOperaciones>("SELECT * FROM SeguimientoOperaciones WHERE IdSubRegimen = @Destinacion " +
+                "AND FlagOficializado = 0 ORDER BY Id", "@Destinacion", destinacion) ?? new List<SeguimientoOperaciones>();
+        }
+
+        /// <summary>
+        /// The child folders of the folder parentId with the destination (subregime), whose own
+        /// declaration is not registered yet; an empty list when none.
+        /// </summary>
+        public List<SeguimientoOperaciones> SelectByParentIdOficializadas(int parentId, string destinacion)
+        {
+            return DbMap.Select<SeguimientoOperaciones>("SELECT * FROM SeguimientoOperaciones WHERE ParentId = @ParentId " +
+                "AND IdSubRegimen = @Destinacion AND FlagOficializado = 0 ORDER BY Id",
+                "@ParentId", parentId, "@Destinacion", destinacion) ?? new List<SeguimientoOperaciones>();
+        }
     }
 }
