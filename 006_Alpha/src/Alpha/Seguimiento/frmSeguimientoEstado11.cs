@@ -9,7 +9,7 @@ using Alpha.Util.Log;
 
 namespace Alpha.Seguimiento
 {
-    public partial class frmSeguimientoEstado11 : BO.Seguimiento.frmAbstractTareas, IFormTab, ICRUD
+    public partial class frmSeguimientoEstado11 : frmAbstractTareas, IFormTab, ICRUD
     {
         /// <summary>
         /// The hosting tab container. Escape closes it and showToolTips focuses it, so it must be

@@ -165,7 +165,7 @@ namespace Alpha.Seguimiento
         /// Returns the tab page for a task type, or null for a type not listed here. The indexes
         /// match getTipoTareaSelected.
         /// </summary>
-        public override TabPage getPage(Alpha.BO.Seguimiento.TIPOS_TAREAS tipoTarea)
+        public override TabPage getPage(TIPOS_TAREAS tipoTarea)
         {
             if (tipoTarea == TIPOS_TAREAS.INTERVENCION)
             {
@@ -189,7 +189,7 @@ namespace Alpha.Seguimiento
         /// A grid counts as focused when its tab is the selected one, not when the grid holds
         /// keyboard focus.
         /// </summary>
-        public override bool isGridFocused(Alpha.BO.Seguimiento.TIPOS_TAREAS tipoTarea)
+        public override bool isGridFocused(TIPOS_TAREAS tipoTarea)
         {
 
             if (tipoTarea == TIPOS_TAREAS.INTERVENCION)

@@ -1,14 +1,14 @@
 using System;
 using System.Windows.Forms;
-using Privenex.Generica.Dao;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.BO.Seguimiento;
-using Privenex.Util.Crud;
-using Privenex.Util.Log;
+using Alpha.Generica.Dao;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.BO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
 using System.Drawing;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     /// <summary>
     /// Screen for stage 12 of a case file. It shows folder, description and linked operation, with
@@ -533,21 +533,21 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionModificar = new System.Windows.Forms.Button();
             this.BtnCertificacionNuevo = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoCertificaciones = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoCertificaciones = new Alpha.Seguimiento.MyDataGridView();
             this.tpIntervenciones = new System.Windows.Forms.TabPage();
             this.btnIntervencionesFinalizar = new System.Windows.Forms.Button();
             this.BtnIntervencionBorrar = new System.Windows.Forms.Button();
             this.BtnIntervencionModificar = new System.Windows.Forms.Button();
             this.BtnIntervencionNuevo = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoIntervenciones = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoIntervenciones = new Alpha.Seguimiento.MyDataGridView();
             this.tpTareas = new System.Windows.Forms.TabPage();
             this.btnTareasFinalizar = new System.Windows.Forms.Button();
             this.btnTareaBorrar = new System.Windows.Forms.Button();
             this.btnTareaModificar = new System.Windows.Forms.Button();
             this.BtnTareaNuevo = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoTarea = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoTarea = new Alpha.Seguimiento.MyDataGridView();
             this.lblCarpeta = new System.Windows.Forms.Label();
             this.txtCarpeta = new System.Windows.Forms.TextBox();
             this.lblDescripcion = new System.Windows.Forms.Label();
@@ -599,7 +599,7 @@ namespace Privenex.Seguimiento
             this.btnCertificacionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnCertificacionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnCertificacionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCertificacionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnCertificacionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnCertificacionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnCertificacionesFinalizar.Name = "btnCertificacionesFinalizar";
             this.btnCertificacionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -614,7 +614,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnCertificacionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnCertificacionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnCertificacionBorrar.Name = "BtnCertificacionBorrar";
             this.BtnCertificacionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -629,7 +629,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionModificar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnCertificacionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnCertificacionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnCertificacionModificar.Name = "BtnCertificacionModificar";
             this.BtnCertificacionModificar.Size = new System.Drawing.Size(20, 20);
@@ -644,7 +644,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnCertificacionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnCertificacionNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnCertificacionNuevo.Name = "BtnCertificacionNuevo";
             this.BtnCertificacionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -695,7 +695,7 @@ namespace Privenex.Seguimiento
             this.btnIntervencionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnIntervencionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnIntervencionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIntervencionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnIntervencionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnIntervencionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnIntervencionesFinalizar.Name = "btnIntervencionesFinalizar";
             this.btnIntervencionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -710,7 +710,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnIntervencionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnIntervencionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnIntervencionBorrar.Name = "BtnIntervencionBorrar";
             this.BtnIntervencionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -725,7 +725,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionModificar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnIntervencionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnIntervencionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnIntervencionModificar.Name = "BtnIntervencionModificar";
             this.BtnIntervencionModificar.Size = new System.Drawing.Size(20, 20);
@@ -740,7 +740,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnIntervencionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnIntervencionNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnIntervencionNuevo.Name = "BtnIntervencionNuevo";
             this.BtnIntervencionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -791,7 +791,7 @@ namespace Privenex.Seguimiento
             this.btnTareasFinalizar.FlatAppearance.BorderSize = 0;
             this.btnTareasFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareasFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareasFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnTareasFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnTareasFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnTareasFinalizar.Name = "btnTareasFinalizar";
             this.btnTareasFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -806,7 +806,7 @@ namespace Privenex.Seguimiento
             this.btnTareaBorrar.FlatAppearance.BorderSize = 0;
             this.btnTareaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.btnTareaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.btnTareaBorrar.Location = new System.Drawing.Point(66, 4);
             this.btnTareaBorrar.Name = "btnTareaBorrar";
             this.btnTareaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -821,7 +821,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar.FlatAppearance.BorderSize = 0;
             this.btnTareaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.btnTareaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.btnTareaModificar.Location = new System.Drawing.Point(40, 4);
             this.btnTareaModificar.Name = "btnTareaModificar";
             this.btnTareaModificar.Size = new System.Drawing.Size(20, 20);
@@ -836,7 +836,7 @@ namespace Privenex.Seguimiento
             this.BtnTareaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnTareaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnTareaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnTareaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnTareaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnTareaNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnTareaNuevo.Name = "BtnTareaNuevo";
             this.BtnTareaNuevo.Size = new System.Drawing.Size(20, 20);
@@ -980,7 +980,7 @@ namespace Privenex.Seguimiento
                     _SeguimientoEstado12.Id = _id;
                     _SeguimientoEstado12.Carpeta = txtCarpeta.Text;
                     _SeguimientoEstado12.Descripcion = txtDescripcion.Text;
-                    _SeguimientoEstado12.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    _SeguimientoEstado12.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                     _SeguimientoEstado12.FechaModificacion = DateTime.Now;
 
                     SeguimientoEstado12DA.SeguimientoEstado12UpDate(_SeguimientoEstado12);
@@ -1015,9 +1015,9 @@ namespace Privenex.Seguimiento
                 _SeguimientoEstado3.Descripcion = txtDescripcion.Text;
                 // Creation and modification are stamped with the same user. A new row therefore
                 // starts with matching audit fields.
-                _SeguimientoEstado3.UsuarioIdCreacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                _SeguimientoEstado3.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                 _SeguimientoEstado3.FechaCreacion = DateTime.Now;
-                _SeguimientoEstado3.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                _SeguimientoEstado3.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                 _SeguimientoEstado3.FechaModificacion = DateTime.Now;
                 return SeguimientoEstado3DA.SeguimientoEstado3Insert(_SeguimientoEstado3);
             }
@@ -1075,7 +1075,7 @@ namespace Privenex.Seguimiento
 
                 if (_SeguimientoEstado1 != null)
                 {
-                    Operaciones operacion = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
+                    Operaciones operacion = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
                     if (operacion != null)
                     {
                         txtOperacion.Text = operacion.ToString();

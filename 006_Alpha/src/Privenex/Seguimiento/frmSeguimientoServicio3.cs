@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Generica.Dao;
-using Privenex.Util;
-using Privenex.Util.Log;
-using Privenex.Seguimiento.Properties;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
+using Alpha.Util;
+using Alpha.Util.Log;
+using Alpha.Seguimiento.Properties;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmSeguimientoServicio3 : frmAbstractTareas, IFormTab
     {
@@ -454,7 +454,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar = new System.Windows.Forms.Button();
             this.BtnTareaNuevo = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoTarea = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoTarea = new Alpha.Seguimiento.MyDataGridView();
             this.lblOperacion = new System.Windows.Forms.Label();
             this.txtOperacion = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -556,7 +556,7 @@ namespace Privenex.Seguimiento
             this.btnCertificacionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnCertificacionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnCertificacionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCertificacionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnCertificacionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnCertificacionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnCertificacionesFinalizar.Name = "btnCertificacionesFinalizar";
             this.btnCertificacionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -571,7 +571,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnCertificacionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnCertificacionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnCertificacionBorrar.Name = "BtnCertificacionBorrar";
             this.BtnCertificacionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -586,7 +586,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionModificar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnCertificacionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnCertificacionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnCertificacionModificar.Name = "BtnCertificacionModificar";
             this.BtnCertificacionModificar.Size = new System.Drawing.Size(20, 20);
@@ -601,7 +601,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnCertificacionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnCertificacionNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnCertificacionNuevo.Name = "BtnCertificacionNuevo";
             this.BtnCertificacionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -652,7 +652,7 @@ namespace Privenex.Seguimiento
             this.btnIntervencionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnIntervencionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnIntervencionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIntervencionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnIntervencionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnIntervencionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnIntervencionesFinalizar.Name = "btnIntervencionesFinalizar";
             this.btnIntervencionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -667,7 +667,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnIntervencionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnIntervencionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnIntervencionBorrar.Name = "BtnIntervencionBorrar";
             this.BtnIntervencionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -682,7 +682,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionModificar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnIntervencionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnIntervencionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnIntervencionModificar.Name = "BtnIntervencionModificar";
             this.BtnIntervencionModificar.Size = new System.Drawing.Size(20, 20);
@@ -697,7 +697,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnIntervencionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnIntervencionNuevo.Location = new System.Drawing.Point(15, 4);
             this.BtnIntervencionNuevo.Name = "BtnIntervencionNuevo";
             this.BtnIntervencionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -748,7 +748,7 @@ namespace Privenex.Seguimiento
             this.btnTareasFinalizar.FlatAppearance.BorderSize = 0;
             this.btnTareasFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareasFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareasFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnTareasFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnTareasFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnTareasFinalizar.Name = "btnTareasFinalizar";
             this.btnTareasFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -763,7 +763,7 @@ namespace Privenex.Seguimiento
             this.btnTareaBorrar.FlatAppearance.BorderSize = 0;
             this.btnTareaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.btnTareaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.btnTareaBorrar.Location = new System.Drawing.Point(66, 4);
             this.btnTareaBorrar.Name = "btnTareaBorrar";
             this.btnTareaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -778,7 +778,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar.FlatAppearance.BorderSize = 0;
             this.btnTareaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.btnTareaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.btnTareaModificar.Location = new System.Drawing.Point(40, 4);
             this.btnTareaModificar.Name = "btnTareaModificar";
             this.btnTareaModificar.Size = new System.Drawing.Size(20, 20);
@@ -793,7 +793,7 @@ namespace Privenex.Seguimiento
             this.BtnTareaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnTareaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnTareaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnTareaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnTareaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnTareaNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnTareaNuevo.Name = "BtnTareaNuevo";
             this.BtnTareaNuevo.Size = new System.Drawing.Size(20, 20);
@@ -1010,7 +1010,7 @@ namespace Privenex.Seguimiento
                 }
                 else
                 {
-                    _modo = Crud.CRUD.ALTA;
+                    _modo = Util.Crud.CRUD.ALTA;
                 }
                 setPermisos();
             }

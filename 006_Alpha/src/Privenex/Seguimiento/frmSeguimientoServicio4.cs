@@ -1,15 +1,15 @@
-using Privenex.BO.Seguimiento;
-using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Generica.Dao;
-using Privenex.Util.Log;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Generica.Dao;
+using Alpha.Util.Log;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Factory = Privenex.Generica.Dao.Factory;
+using Factory = Alpha.Generica.Dao.Factory;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     /// <summary>
     /// Stage form for shipment tracking. It shows the folder and operation, lists certifications,
@@ -46,7 +46,7 @@ namespace Privenex.Seguimiento
         private System.Windows.Forms.Button btnTareaModificar;
         private System.Windows.Forms.Button BtnTareaNuevo;
         private System.Windows.Forms.Label label3;
-        private Privenex.Seguimiento.MyDataGridView dgvSeguimientoTarea;
+        private Alpha.Seguimiento.MyDataGridView dgvSeguimientoTarea;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.Button BtnIntervencionBorrar;
         private System.Windows.Forms.Button BtnIntervencionModificar;
@@ -495,7 +495,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar = new System.Windows.Forms.Button();
             this.BtnTareaNuevo = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoTarea = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoTarea = new Alpha.Seguimiento.MyDataGridView();
             this.lblOperacion = new System.Windows.Forms.Label();
             this.txtOperacion = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -597,7 +597,7 @@ namespace Privenex.Seguimiento
             this.btnCertificacionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnCertificacionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnCertificacionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCertificacionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnCertificacionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnCertificacionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnCertificacionesFinalizar.Name = "btnCertificacionesFinalizar";
             this.btnCertificacionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -612,7 +612,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnCertificacionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnCertificacionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnCertificacionBorrar.Name = "BtnCertificacionBorrar";
             this.BtnCertificacionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -627,7 +627,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionModificar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnCertificacionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnCertificacionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnCertificacionModificar.Name = "BtnCertificacionModificar";
             this.BtnCertificacionModificar.Size = new System.Drawing.Size(20, 20);
@@ -642,7 +642,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnCertificacionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnCertificacionNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnCertificacionNuevo.Name = "BtnCertificacionNuevo";
             this.BtnCertificacionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -693,7 +693,7 @@ namespace Privenex.Seguimiento
             this.btnIntervencionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnIntervencionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnIntervencionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIntervencionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnIntervencionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnIntervencionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnIntervencionesFinalizar.Name = "btnIntervencionesFinalizar";
             this.btnIntervencionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -708,7 +708,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnIntervencionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnIntervencionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnIntervencionBorrar.Name = "BtnIntervencionBorrar";
             this.BtnIntervencionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -723,7 +723,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionModificar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnIntervencionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnIntervencionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnIntervencionModificar.Name = "BtnIntervencionModificar";
             this.BtnIntervencionModificar.Size = new System.Drawing.Size(20, 20);
@@ -738,7 +738,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnIntervencionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnIntervencionNuevo.Location = new System.Drawing.Point(15, 4);
             this.BtnIntervencionNuevo.Name = "BtnIntervencionNuevo";
             this.BtnIntervencionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -789,7 +789,7 @@ namespace Privenex.Seguimiento
             this.btnTareasFinalizar.FlatAppearance.BorderSize = 0;
             this.btnTareasFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareasFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareasFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnTareasFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnTareasFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnTareasFinalizar.Name = "btnTareasFinalizar";
             this.btnTareasFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -804,7 +804,7 @@ namespace Privenex.Seguimiento
             this.btnTareaBorrar.FlatAppearance.BorderSize = 0;
             this.btnTareaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.btnTareaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.btnTareaBorrar.Location = new System.Drawing.Point(66, 4);
             this.btnTareaBorrar.Name = "btnTareaBorrar";
             this.btnTareaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -819,7 +819,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar.FlatAppearance.BorderSize = 0;
             this.btnTareaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.btnTareaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.btnTareaModificar.Location = new System.Drawing.Point(40, 4);
             this.btnTareaModificar.Name = "btnTareaModificar";
             this.btnTareaModificar.Size = new System.Drawing.Size(20, 20);
@@ -834,7 +834,7 @@ namespace Privenex.Seguimiento
             this.BtnTareaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnTareaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnTareaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnTareaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnTareaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnTareaNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnTareaNuevo.Name = "BtnTareaNuevo";
             this.BtnTareaNuevo.Size = new System.Drawing.Size(20, 20);
@@ -932,7 +932,7 @@ namespace Privenex.Seguimiento
                 _SeguimientoServicio4.UsuarioIdModificacion = Factory.getUsuarios().Usuarioid;
                 _SeguimientoServicio4.FechaModificacion = DateTime.Now;
 
-                Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().update(_SeguimientoServicio4);
+                Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().update(_SeguimientoServicio4);
                 // The cancel flag is cleared here and again in finally. The finally block covers
                 // the failure path, and it also checks for a null parent, which this line does
                 // not.
@@ -1012,7 +1012,7 @@ namespace Privenex.Seguimiento
                 // The field is cleared before the lookup. If selectById throws, the previous
                 // record does not stay attached to this form.
                 _SeguimientoServicio4 = null;
-                _SeguimientoServicio4 = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().selectById(_id);
+                _SeguimientoServicio4 = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().selectById(_id);
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
 
                 if (_SeguimientoServicio4 != null)
@@ -1026,7 +1026,7 @@ namespace Privenex.Seguimiento
                     _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
                     if (_SeguimientoEstado1 != null)
                     {
-                        Operaciones operacion = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
+                        Operaciones operacion = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
                         if (operacion != null)
                         {
                             this.txtOperacion.Text = operacion.ToString();
@@ -1431,7 +1431,7 @@ namespace Privenex.Seguimiento
         {
             _SeguimientoServicio4.UsuarioIdModificacion = Factory.getUsuarios().Usuarioid;
             _SeguimientoServicio4.FechaModificacion = DateTime.Now;
-            Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().update(_SeguimientoServicio4);
+            Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().update(_SeguimientoServicio4);
         }
     }
 }

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento;
 
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
-    public class frmSeguimientoServicio5 : frmAbstractTareas, Privenex.DAO.Seguimiento.IFormTab
+    public class frmSeguimientoServicio5 : frmAbstractTareas, Alpha.DAO.Seguimiento.IFormTab
     {
         private System.Windows.Forms.Form _frmTabs;
         public System.Windows.Forms.Form FrmTabs
@@ -17,7 +17,7 @@ namespace Privenex.Seguimiento
             set { _frmTabs = value; }
         }
 
-        Privenex.DAO.Seguimiento.Entities.SeguimientoServicio5 _SeguimientoServicio5 = null;
+        Alpha.DAO.Seguimiento.Entities.SeguimientoServicio5 _SeguimientoServicio5 = null;
 
         private System.Windows.Forms.TextBox txtCarpeta;
         private System.Windows.Forms.Label lblCarpeta;
@@ -76,14 +76,14 @@ namespace Privenex.Seguimiento
             // Index 2 is the Tareas page, so the form opens on tasks.
             tabTareas.SelectTab(2);
             registerEvents();
-            Privenex.BO.Seguimiento.HelperVistas.SetFocus(this.Controls);
-            Privenex.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetFocus(this.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(this.Controls);
             txtCarpeta.Enabled = false;
             switch (_modo)
             {
-                case Privenex.Util.Crud.CRUD.CREATE:
-                case Privenex.Util.Crud.CRUD.CLON:
-                    if (_modo == Privenex.Util.Crud.CRUD.CREATE)
+                case Alpha.Util.Crud.CRUD.CREATE:
+                case Alpha.Util.Crud.CRUD.CLON:
+                    if (_modo == Alpha.Util.Crud.CRUD.CREATE)
                     {
 
                     }
@@ -91,7 +91,7 @@ namespace Privenex.Seguimiento
                     {
                     }
                     break;
-                case Privenex.Util.Crud.CRUD.UPDATE:
+                case Alpha.Util.Crud.CRUD.UPDATE:
                     break;
             }
             txtNumeroOficializacion.Enabled = false;
@@ -188,15 +188,15 @@ namespace Privenex.Seguimiento
                 case Keys.F8:
                     // F8, F9 and F10 add a certification, an intervention and a task. They match
                     // the hint labels on each tab and work whatever tab is showing.
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 case Keys.F9:
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 case Keys.F10:
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.TAREA); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarSeguimientoTareas(TIPOS_TAREAS.TAREA); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 case Keys.Escape:
@@ -205,15 +205,15 @@ namespace Privenex.Seguimiento
                 case Keys.Insert:
                     // Insert, Delete and Return act on the grid of the selected tab through the
                     // base class. They check the Alta, Baja and Modificacion flags.
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarGrid(); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1") { AgregarGrid(); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 case Keys.Delete:
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1") { DeleteGrid(); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1") { DeleteGrid(); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 case Keys.Return:
-                    if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1") { ModificarGrid(); }
+                    if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1") { ModificarGrid(); }
                     else MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
             }
@@ -255,7 +255,7 @@ namespace Privenex.Seguimiento
         /// </summary>
         private void BtnCertificacionNuevo_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 AgregarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION);
             }
@@ -265,7 +265,7 @@ namespace Privenex.Seguimiento
 
         private void BtnCertificacionBorrar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
             {
                 EliminarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION);
             }
@@ -275,7 +275,7 @@ namespace Privenex.Seguimiento
 
         private void BtnCertificacionModificar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 ModificarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION);
             }
@@ -285,7 +285,7 @@ namespace Privenex.Seguimiento
 
         private void BtnIntervencionNuevo_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 AgregarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
             }
@@ -295,7 +295,7 @@ namespace Privenex.Seguimiento
 
         private void BtnIntervencionBorrar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
             {
                 EliminarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
             }
@@ -305,7 +305,7 @@ namespace Privenex.Seguimiento
 
         private void BtnIntervencionModificar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 ModificarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
             }
@@ -315,7 +315,7 @@ namespace Privenex.Seguimiento
 
         private void BtnTareaNuevo_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
                 AgregarSeguimientoTareas(TIPOS_TAREAS.TAREA);
             }
@@ -325,7 +325,7 @@ namespace Privenex.Seguimiento
 
         private void btnTareaModificar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 ModificarSeguimientoTareas(TIPOS_TAREAS.TAREA);
             }
@@ -335,7 +335,7 @@ namespace Privenex.Seguimiento
 
         private void btnTareaBorrar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
             {
                 EliminarSeguimientoTareas(TIPOS_TAREAS.TAREA);
             }
@@ -368,7 +368,7 @@ namespace Privenex.Seguimiento
         /// </summary>
         private void btnCertificacionesFinalizar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 FinalizarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION);
             }
@@ -378,7 +378,7 @@ namespace Privenex.Seguimiento
 
         private void btnIntervencionesFinalizar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 FinalizarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
             }
@@ -388,7 +388,7 @@ namespace Privenex.Seguimiento
 
         private void btnTareasFinalizar_Click(object sender, EventArgs e)
         {
-            if (Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
                 FinalizarSeguimientoTareas(TIPOS_TAREAS.TAREA);
             }
@@ -436,7 +436,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar = new System.Windows.Forms.Button();
             this.BtnTareaNuevo = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoTarea = new Privenex.Seguimiento.MyDataGridView();
+            this.dgvSeguimientoTarea = new Alpha.Seguimiento.MyDataGridView();
             this.lblOperacion = new System.Windows.Forms.Label();
             this.txtOperacion = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -538,7 +538,7 @@ namespace Privenex.Seguimiento
             this.btnCertificacionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnCertificacionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnCertificacionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCertificacionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnCertificacionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnCertificacionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnCertificacionesFinalizar.Name = "btnCertificacionesFinalizar";
             this.btnCertificacionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -553,7 +553,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnCertificacionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnCertificacionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnCertificacionBorrar.Name = "BtnCertificacionBorrar";
             this.BtnCertificacionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -568,7 +568,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionModificar.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnCertificacionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnCertificacionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnCertificacionModificar.Name = "BtnCertificacionModificar";
             this.BtnCertificacionModificar.Size = new System.Drawing.Size(20, 20);
@@ -583,7 +583,7 @@ namespace Privenex.Seguimiento
             this.BtnCertificacionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnCertificacionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnCertificacionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnCertificacionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnCertificacionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnCertificacionNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnCertificacionNuevo.Name = "BtnCertificacionNuevo";
             this.BtnCertificacionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -634,7 +634,7 @@ namespace Privenex.Seguimiento
             this.btnIntervencionesFinalizar.FlatAppearance.BorderSize = 0;
             this.btnIntervencionesFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnIntervencionesFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIntervencionesFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnIntervencionesFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnIntervencionesFinalizar.Location = new System.Drawing.Point(536, 6);
             this.btnIntervencionesFinalizar.Name = "btnIntervencionesFinalizar";
             this.btnIntervencionesFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -649,7 +649,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionBorrar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.BtnIntervencionBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.BtnIntervencionBorrar.Location = new System.Drawing.Point(66, 4);
             this.BtnIntervencionBorrar.Name = "BtnIntervencionBorrar";
             this.BtnIntervencionBorrar.Size = new System.Drawing.Size(20, 20);
@@ -664,7 +664,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionModificar.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.BtnIntervencionModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.BtnIntervencionModificar.Location = new System.Drawing.Point(40, 4);
             this.BtnIntervencionModificar.Name = "BtnIntervencionModificar";
             this.BtnIntervencionModificar.Size = new System.Drawing.Size(20, 20);
@@ -679,7 +679,7 @@ namespace Privenex.Seguimiento
             this.BtnIntervencionNuevo.FlatAppearance.BorderSize = 0;
             this.BtnIntervencionNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnIntervencionNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnIntervencionNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnIntervencionNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnIntervencionNuevo.Location = new System.Drawing.Point(15, 4);
             this.BtnIntervencionNuevo.Name = "BtnIntervencionNuevo";
             this.BtnIntervencionNuevo.Size = new System.Drawing.Size(20, 20);
@@ -730,7 +730,7 @@ namespace Privenex.Seguimiento
             this.btnTareasFinalizar.FlatAppearance.BorderSize = 0;
             this.btnTareasFinalizar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareasFinalizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareasFinalizar.Image = global::Privenex.Seguimiento.Properties.Resources.lock_break;
+            this.btnTareasFinalizar.Image = global::Alpha.Seguimiento.Properties.Resources.lock_break;
             this.btnTareasFinalizar.Location = new System.Drawing.Point(532, 6);
             this.btnTareasFinalizar.Name = "btnTareasFinalizar";
             this.btnTareasFinalizar.Size = new System.Drawing.Size(20, 20);
@@ -745,7 +745,7 @@ namespace Privenex.Seguimiento
             this.btnTareaBorrar.FlatAppearance.BorderSize = 0;
             this.btnTareaBorrar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaBorrar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaBorrar.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.btnTareaBorrar.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.btnTareaBorrar.Location = new System.Drawing.Point(66, 4);
             this.btnTareaBorrar.Name = "btnTareaBorrar";
             this.btnTareaBorrar.Size = new System.Drawing.Size(20, 20);
@@ -760,7 +760,7 @@ namespace Privenex.Seguimiento
             this.btnTareaModificar.FlatAppearance.BorderSize = 0;
             this.btnTareaModificar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.btnTareaModificar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnTareaModificar.Image = global::Privenex.Seguimiento.Properties.Resources.Open_16;
+            this.btnTareaModificar.Image = global::Alpha.Seguimiento.Properties.Resources.Open_16;
             this.btnTareaModificar.Location = new System.Drawing.Point(40, 4);
             this.btnTareaModificar.Name = "btnTareaModificar";
             this.btnTareaModificar.Size = new System.Drawing.Size(20, 20);
@@ -775,7 +775,7 @@ namespace Privenex.Seguimiento
             this.BtnTareaNuevo.FlatAppearance.BorderSize = 0;
             this.BtnTareaNuevo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Silver;
             this.BtnTareaNuevo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BtnTareaNuevo.Image = global::Privenex.Seguimiento.Properties.Resources.Agregar_16;
+            this.BtnTareaNuevo.Image = global::Alpha.Seguimiento.Properties.Resources.Agregar_16;
             this.BtnTareaNuevo.Location = new System.Drawing.Point(14, 4);
             this.BtnTareaNuevo.Name = "BtnTareaNuevo";
             this.BtnTareaNuevo.Size = new System.Drawing.Size(20, 20);
@@ -874,10 +874,10 @@ namespace Privenex.Seguimiento
                 // The date comes from the picker's displayed text, so the conversion follows the
                 // current culture's short date format.
                 _SeguimientoServicio5.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
-                _SeguimientoServicio5.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                _SeguimientoServicio5.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                 _SeguimientoServicio5.FechaModificacion = System.DateTime.Now;
 
-                Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().update(_SeguimientoServicio5);
+                Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().update(_SeguimientoServicio5);
 
                 // Cleared here and again in finally, so a successful save gives the same outcome
                 // as the finally path.
@@ -885,7 +885,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmUpdate() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoEstado6->frmUpdate()");
             }
             finally
@@ -903,17 +903,17 @@ namespace Privenex.Seguimiento
             int retorno = 0;
             try
             {
-                Privenex.DAO.Seguimiento.SeguimientoEstado6 e = new Privenex.DAO.Seguimiento.SeguimientoEstado6();
+                Alpha.DAO.Seguimiento.SeguimientoEstado6 e = new Alpha.DAO.Seguimiento.SeguimientoEstado6();
                 e.Id = _id;
                 e.Carpeta = txtCarpeta.Text;
                 e.NumeroOficializacion = txtNumeroOficializacion.Text;
                 e.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
 
-                retorno = Privenex.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6Insert(e);
+                retorno = Alpha.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6Insert(e);
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmInsert() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmInsert() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoEstado6->frmInsert");
                 retorno = -1;
             }
@@ -933,11 +933,11 @@ namespace Privenex.Seguimiento
         {
             try
             {
-                Privenex.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6DeleteById(_id);
+                Alpha.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6DeleteById(_id);
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmDelete() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmDelete() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoEstado6->frmDelete()");
             }
             finally
@@ -973,9 +973,9 @@ namespace Privenex.Seguimiento
         {
             try
             {
-                Privenex.BO.Seguimiento.HelperVistas.EnableAll(this.Controls);
+                Alpha.BO.Seguimiento.HelperVistas.EnableAll(this.Controls);
 
-                _SeguimientoServicio5 = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().selectById(_id);
+                _SeguimientoServicio5 = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().selectById(_id);
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
 
                 // When no service record exists, the form switches to CREATE mode and shows no
@@ -992,23 +992,23 @@ namespace Privenex.Seguimiento
                     _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
                     if (_SeguimientoEstado1 != null)
                     {
-                        Privenex.DAO.Seguimiento.Entities.Operaciones o = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
+                        Alpha.DAO.Seguimiento.Entities.Operaciones o = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(_SeguimientoEstado1.IdOperacion);
                         if(o != null)
                         {
                             txtOperacion.Text = o.ToString();
                         }
                         // Operation states that the helper marks as closed turn the whole form
                         // read-only.
-                        if (Privenex.BO.Seguimiento.UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
+                        if (Alpha.BO.Seguimiento.UtilSeguimiento.disableAllControlByEstadoOperacion(_SeguimientoEstado1.Estado))
                         {
-                            Privenex.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
+                            Alpha.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
                         }
                     }
 
                 }
                 else
                 {
-                    _modo = Privenex.Util.Crud.CRUD.CREATE;
+                    _modo = Alpha.Util.Crud.CRUD.CREATE;
                 }
 
                 // Permissions are applied last, after data load and any state-based disabling, so
@@ -1017,7 +1017,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmLoad() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoEstado6->frmLoad() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoEstado6->frmLoad()");
             }
             finally
@@ -1040,7 +1040,7 @@ namespace Privenex.Seguimiento
         /// actions. Columns are added by hand because AutoGenerateColumns is off. A null list
         /// leaves the grid with headers and no rows.
         /// </summary>
-        void llenarGrilla(System.Windows.Forms.DataGridView dgv, List<Privenex.DAO.Seguimiento.SeguimientoTareas> _listSeguimientoCertificaciones)
+        void llenarGrilla(System.Windows.Forms.DataGridView dgv, List<Alpha.DAO.Seguimiento.SeguimientoTareas> _listSeguimientoCertificaciones)
         {
             dgv.Rows.Clear();
             dgv.Columns.Clear();
@@ -1093,7 +1093,7 @@ namespace Privenex.Seguimiento
             int i = 0;
             if (_listSeguimientoCertificaciones != null)
             {
-                foreach (Privenex.DAO.Seguimiento.SeguimientoTareas b in _listSeguimientoCertificaciones)
+                foreach (Alpha.DAO.Seguimiento.SeguimientoTareas b in _listSeguimientoCertificaciones)
                 {
                     // The row index i is kept by hand and matches the Add order, because the grid
                     // was cleared just before.
@@ -1217,7 +1217,7 @@ namespace Privenex.Seguimiento
                 Point myPoint = PointToClient(MousePosition);
                 // Reads the row Tag as an ITareas and uses its name as the title and its
                 // description as the text.
-                Privenex.DAO.Seguimiento.ITareas t = (Privenex.DAO.Seguimiento.ITareas)dgv.Rows[cellRowIndex].Tag;
+                Alpha.DAO.Seguimiento.ITareas t = (Alpha.DAO.Seguimiento.ITareas)dgv.Rows[cellRowIndex].Tag;
                 // Focus goes to the hosting tab form before Show. This relies on FrmTabs having
                 // been set by the host.
                 _frmTabs.Focus();
@@ -1339,10 +1339,10 @@ namespace Privenex.Seguimiento
         /// </summary>
         public void isBlock()
         {
-            if (Privenex.DAO.Seguimiento.GestorOperaciones.isBlock(_id, getNivel()))
+            if (Alpha.DAO.Seguimiento.GestorOperaciones.isBlock(_id, getNivel()))
             {
                 System.Windows.Forms.MessageBox.Show("Resguardo Documental se encuentra bloqueada. Sólo podra ver el contenido.", "Seguimiento", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                Privenex.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
+                Alpha.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
             }
         }
 
@@ -1362,10 +1362,10 @@ namespace Privenex.Seguimiento
         /// </summary>
         public void setPermisos()
         {
-            Privenex.Generica.Dao.AccesosPerfiles acceso;
+            Alpha.Generica.Dao.AccesosPerfiles acceso;
             int idModulo = getIdModulo();
 
-            acceso = Privenex.Generica.Dao.Factory.getAccesosPerfilesPorModulo(idModulo);
+            acceso = Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(idModulo);
 
             if (acceso != null)
             {
@@ -1393,7 +1393,7 @@ namespace Privenex.Seguimiento
                     {
                         // This disables every control on the form, so it also blocks the add and
                         // delete buttons even when Alta or Baja is granted.
-                        Privenex.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
+                        Alpha.BO.Seguimiento.HelperVistas.DisableAll(this.Controls);
                     }
                 }
             }
@@ -1426,10 +1426,10 @@ namespace Privenex.Seguimiento
         /// </summary>
         public override void updateSeguimientoUsuario()
         {
-            _SeguimientoServicio5.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+            _SeguimientoServicio5.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
             _SeguimientoServicio5.FechaModificacion = System.DateTime.Now;
 
-            Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().update(_SeguimientoServicio5);
+            Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().update(_SeguimientoServicio5);
         }
     }
 }

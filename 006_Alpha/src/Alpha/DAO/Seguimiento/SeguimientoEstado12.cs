@@ -14,5 +14,6 @@ namespace Alpha.DAO.Seguimiento
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
         public decimal GrupoId { get; set; }
+        public string Descripcion { get; set; }
     }
 }

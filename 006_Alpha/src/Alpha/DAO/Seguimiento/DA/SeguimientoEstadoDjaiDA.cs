@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Alpha.DAO.Seguimiento.Entities;
 
 namespace Alpha.DAO.Seguimiento.DA
@@ -15,6 +16,15 @@ namespace Alpha.DAO.Seguimiento.DA
         public int insert(SeguimientoEstadoDjai estado)
         {
             return DbMap.InsertWithId("SeguimientoEstadoDjai", estado);
+        }
+
+        /// <summary>
+        /// The DJAI rows of the folders opened under folder parentId.
+        /// </summary>
+        public List<SeguimientoEstadoDjai> selectByParentId(int parentId)
+        {
+            return DbMap.Select<SeguimientoEstadoDjai>("SELECT d.* FROM SeguimientoEstadoDjai d INNER JOIN SeguimientoEstado1 s ON s.Id = d.Id " +
+                "WHERE s.ParentId = @ParentId ORDER BY d.Id", "@ParentId", parentId) ?? new List<SeguimientoEstadoDjai>();
         }
     }
 }

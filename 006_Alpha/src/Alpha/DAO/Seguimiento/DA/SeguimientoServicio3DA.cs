@@ -11,5 +11,18 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoServicio3", servicio);
         }
+
+        public SeguimientoServicio3 selectById(int id)
+        {
+            return DbMap.First<SeguimientoServicio3>("SELECT * FROM SeguimientoServicio3 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public int update(SeguimientoServicio3 servicio)
+        {
+            return DbMap.UpdateAll("SeguimientoServicio3", servicio);
+        }
     }
 }

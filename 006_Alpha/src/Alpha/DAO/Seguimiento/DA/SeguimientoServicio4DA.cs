@@ -11,5 +11,18 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoServicio4", servicio);
         }
+
+        public SeguimientoServicio4 selectById(int id)
+        {
+            return DbMap.First<SeguimientoServicio4>("SELECT * FROM SeguimientoServicio4 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public int update(SeguimientoServicio4 servicio)
+        {
+            return DbMap.UpdateAll("SeguimientoServicio4", servicio);
+        }
     }
 }

@@ -11,5 +11,18 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoServicio5", servicio);
         }
+
+        public SeguimientoServicio5 selectById(int id)
+        {
+            return DbMap.First<SeguimientoServicio5>("SELECT * FROM SeguimientoServicio5 WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>
+        /// Saves every field of the row of the folder; gives the rows saved, -1 on error.
+        /// </summary>
+        public int update(SeguimientoServicio5 servicio)
+        {
+            return DbMap.UpdateAll("SeguimientoServicio5", servicio);
+        }
     }
 }

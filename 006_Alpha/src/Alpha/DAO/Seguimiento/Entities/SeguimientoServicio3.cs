@@ -15,5 +15,7 @@ namespace Alpha.DAO.Seguimiento.Entities
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
         public decimal GrupoId { get; set; }
+        public string NumeroOficializacion { get; set; }
+        public DateTime? FechaOficializacion { get; set; }
     }
 }

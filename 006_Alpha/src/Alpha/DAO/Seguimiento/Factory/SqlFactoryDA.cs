@@ -53,5 +53,7 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
         public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
         public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
+        public static SeguimientoEstadoLnaDA getSeguimientoEstadoLnaDA() { return new SeguimientoEstadoLnaDA(); }
+        public static SeguimientoEstadoDjaiLnaDA getSeguimientoEstadoDjaiLnaDA() { return new SeguimientoEstadoDjaiLnaDA(); }
     }
 }
