@@ -654,24 +654,24 @@ namespace Alpha.Seguimiento
             this.BtnCertificacionModificar = new System.Windows.Forms.Button();
             this.BtnCertificacionNuevo = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoCertificaciones = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvSeguimientoCertificaciones = new Alpha.Seguimiento.MyDataGridView();
             this.tpIntervenciones = new System.Windows.Forms.TabPage();
             this.BtnIntervencionBorrar = new System.Windows.Forms.Button();
             this.BtnIntervencionModificar = new System.Windows.Forms.Button();
             this.BtnIntervencionNuevo = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.dgvSeguimientoIntervenciones = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvSeguimientoIntervenciones = new Alpha.Seguimiento.MyDataGridView();
             this.tpTareas = new System.Windows.Forms.TabPage();
             this.btnTareaBorrar = new System.Windows.Forms.Button();
             this.btnTareaModificar = new System.Windows.Forms.Button();
             this.BtnTareaNuevo = new System.Windows.Forms.Button();
-            this.dgvSeguimientoTarea = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvSeguimientoTarea = new Alpha.Seguimiento.MyDataGridView();
             this.label4 = new System.Windows.Forms.Label();
             this.lblOperacion = new System.Windows.Forms.Label();
             this.txtOperacion = new System.Windows.Forms.TextBox();
             this.txtDescripcion = new System.Windows.Forms.TextBox();
             this.lblDescripcion = new System.Windows.Forms.Label();
-            this.dgvLnas = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvLnas = new Alpha.Seguimiento.MyDataGridView();
             this.cboEstadoLna = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -684,7 +684,7 @@ namespace Alpha.Seguimiento
             this.deFechaAprobacion = new DevExpress.XtraEditors.DateEdit();
             this.lblDJAIs = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.dgvDJAIs = new Alpha.Util.Crud.MyDataGridView();
+            this.dgvDJAIs = new Alpha.Seguimiento.MyDataGridView();
             this.btnNewLna = new System.Windows.Forms.Button();
             this.btnSelectLna = new System.Windows.Forms.Button();
             this.btnEliminarLna = new System.Windows.Forms.Button();
@@ -1813,7 +1813,7 @@ namespace Alpha.Seguimiento
                 {
                     if (isGridFocused(tipoTarea))
                     {
-                        IParameters parametros = new Parameters();
+                        Parameters parametros = new Parameters();
 
                         // The list form reads these parameters through setParameters. IdServicio
                         // comes from _SeguimientoEstado1, which must already be loaded by frmLoad.
