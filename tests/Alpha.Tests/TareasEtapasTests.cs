@@ -1,0 +1,201 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The task tabs of the folder (frmAbstractTareas and the stage screens on it), each opened as
+    /// frmTabs opens it: parented to the folder list, docked in a tabs window, then loaded.
+    /// </summary>
+    public class TareasEtapasTests
+    {
+        private class Lista : ICRUD
+        {
+            public int Id;
+            public bool Cancel;
+            public int getID() { return Id; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return Cancel; }
+            public void setCancel(bool cancel) { Cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        private static int nuevaCarpeta()
+        {
+            Usuarios admin = Factory.getLoginByUsuario("admin", "admin");
+            Assert.NotNull(admin);
+            admin.Grupoid = 1;
+            SeguimientoEstado1 s = new SeguimientoEstado1
+            {
+                Carpeta = TestDb.unique("TE"), Cliente = "Cliente Tareas", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1, Estado = 10
+            };
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
+            DbMap.Execute("EXEC BO_SeguimientoCrearEtapas @Id, @Carpeta, 1, 1", "@Id", s.Id, "@Carpeta", s.Carpeta);
+            return s.Id;
+        }
+
+        private static int nuevaTareaCatalogo(string nombre)
+        {
+            return DbMap.Insert("INSERT INTO Tareas (Nombre, Descripcion, IdTipoTarea, IdServicio) VALUES (@Nombre, @Nombre, 3, 0)", "@Nombre", nombre);
+        }
+
+        /// <summary>
+        /// tpGestion: the stage description is saved; a task picked from the catalogue is added to
+        /// the folder in stage 3 and, once finished, adds the task TareasAcciones says it fires.
+        /// </summary>
+        [Fact]
+        public void GestionTabSavesItsDescriptionAddsAndFinishesATask()
+        {
+            int id = nuevaCarpeta();
+            string origen = TestDb.unique("Revisar ");
+            string disparada = TestDb.unique("Avisar ");
+            int idOrigen = nuevaTareaCatalogo(origen);
+            int idDisparada = nuevaTareaCatalogo(disparada);
+            DbMap.Insert("INSERT INTO TareasAcciones (IdTarea, IdTipoAccion, IdAccion, IdEstado) VALUES (@IdTarea, 3, @IdAccion, 3)",
+                "@IdTarea", idOrigen, "@IdAccion", idDisparada);
+
+            Form tabs = new Form();
+            frmSeguimientoEstado3 f = new frmSeguimientoEstado3();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                ListDriver.SetText(f, "txtDescripcion", "Gestion en curso");
+                f.frmUpdate();
+                Assert.Equal("Gestion en curso", SeguimientoEstado3DA.SeguimientoEstado3SelectById(id).Descripcion);
+
+                ((TabControl)ListDriver.Control(f, "tabTareas")).SelectedIndex = 2;
+                ListDriver.WithDialog<frmAgenda>(() =>
+                    ListDriver.WithDialog<frmListTareas>(() => f.AgregarSeguimientoTareas(TIPOS_TAREAS.TAREA), list =>
+                    {
+                        ListDriver.SelectRow(list, ListDriver.RowWith(list, origen));
+                        list.frmSelect();
+                    }), agenda => agenda.frmEnter());
+                DataGridView grid = f.getGridTipoTarea(TIPOS_TAREAS.TAREA);
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal("Tareas (1)", f.getPage(TIPOS_TAREAS.TAREA).Text);
+
+                grid.CurrentCell = grid[0, 0];
+                f.FinalizarSeguimientoTareas(TIPOS_TAREAS.TAREA);
+                var tareas = SeguimientoTareasDA.SelectBy(id, 3, 3, 1m).Cast<SeguimientoTareas>().ToList();
+                Assert.Equal(1, tareas.Single(t => t.Nombre == origen).Finalizado);
+                Assert.Equal(0, tareas.Single(t => t.Nombre == disparada).Finalizado);
+                Assert.Equal(2, grid.RowCount);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        private static frmAbstractTareas solapa(string nombre)
+        {
+            switch (nombre)
+            {
+                case "tpEstado11": return new frmSeguimientoEstado11();
+                case "tpEstado12": return new frmSeguimientoEstado12();
+                case "tpServicios3": return new frmSeguimientoServicio3();
+                case "tpServicios4": return new frmSeguimientoServicio4();
+                default: return new frmSeguimientoServicio5();
+            }
+        }
+
+        /// <summary>
+        /// The other task tabs: each loads the folder and adds a catalogue task to the folder in
+        /// its own stage, counted in the caption of its tasks page.
+        /// </summary>
+        [Theory]
+        [InlineData("tpEstado11")]
+        [InlineData("tpEstado12")]
+        [InlineData("tpServicios3")]
+        [InlineData("tpServicios4")]
+        [InlineData("tpServicios5")]
+        public void TaskTabAddsACatalogueTaskInItsStage(string nombre)
+        {
+            int id = nuevaCarpeta();
+            string tarea = TestDb.unique("Controlar ");
+            nuevaTareaCatalogo(tarea);
+
+            Form tabs = new Form();
+            frmAbstractTareas f = solapa(nombre);
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            ((IFormTab)f).setDockInTabs(true);
+            ((IFormTab)f).FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                ListDriver.Call(f, "frmLoad");
+                Assert.Equal(SeguimientoEstado1DA.SeguimientoEstado1SelectById(id).Carpeta, ListDriver.Control(f, "txtCarpeta").Text);
+                TabPage page = f.getPage(TIPOS_TAREAS.TAREA);
+                ((TabControl)page.Parent).SelectedTab = page;
+                ListDriver.WithDialog<frmAgenda>(() =>
+                    ListDriver.WithDialog<frmListTareas>(() => f.AgregarSeguimientoTareas(TIPOS_TAREAS.TAREA), list =>
+                    {
+                        ListDriver.SelectRow(list, ListDriver.RowWith(list, tarea));
+                        list.frmSelect();
+                    }), agenda => agenda.frmEnter());
+                Assert.Equal(tarea, SeguimientoTareasDA.SelectBy(id, f.getNivel(), 3, 1m).Single().Nombre);
+                Assert.Equal(1, f.getGridTipoTarea(TIPOS_TAREAS.TAREA).RowCount);
+                Assert.Equal("Tareas (1)", page.Text);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
+        /// tpLNA: the DJAI folders under the folder are listed, and a licence added to the first
+        /// one through the licence dialog shows in its licence grid.
+        /// </summary>
+        [Fact]
+        public void LnaTabListsTheDjaiFoldersAndAddsALicence()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id = @Id", "@Raiz", raiz, "@Id", djai);
+            DbMap.Execute("UPDATE SeguimientoEstadoDjai SET DJAI = @Djai WHERE Id = @Id", "@Djai", "16001DJAI" + djai, "@Id", djai);
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = new frmSeguimientoEstadoLNA();
+            f.setFormParent(new Lista { Id = raiz }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                DataGridView djais = (DataGridView)ListDriver.Control(f, "dgvDJAIs");
+                Assert.Equal(1, djais.RowCount);
+                ListDriver.WithDialog<frmSeguimientoLNA>(() => ((Button)ListDriver.Control(f, "btnNewLna")).PerformClick(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNroDeTramite", "T-77");
+                    dialog.frmEnter();
+                });
+                DataGridView lnas = (DataGridView)ListDriver.Control(f, "dgvLnas");
+                Assert.Equal(1, lnas.RowCount);
+                Assert.Equal("T-77", ((SeguimientoEstadoLna)lnas.Rows[0].Tag).NroTramite);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+    }
+}
