@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Alpha.SeguimientoCore.DAOEntities;
 
 using Alpha.Util;
 using Alpha.Util.Crud;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.Seguimiento.Forms;
-using Alpha.GenericaForms;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.Generica.Dao;
 using SeguimientoProcesoRet;
@@ -397,7 +394,7 @@ namespace Alpha.Seguimiento
             SeguimientoProcesoRet.DespachosOficializados despachosOficializados = null;
 
 
-            Alpha.GenericaForms.formPresentacion fInstance = new formPresentacion();
+            formPresentacion fInstance = new formPresentacion();
             // The ribbon buttons use LargeImageIndex values that point into this shared large
             // image set.
             this.ribbonControl1.Images = fInstance.getLarge();

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.Util.Crud;
-using Privenex.Generica.Dao;
-using Privenex.DAO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.Generica.Dao;
+using Alpha.DAO.Seguimiento;
 
 
 
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 
 {
     public class frmListPersonas : MyForm, ICRUD
@@ -353,7 +353,7 @@ C_IdTipoPersona.Width = 100;
 
                 if (!getCancel())
                 {
-                    _listPersonas = Privenex.DAO.Seguimiento.PersonasDA.SelectByBaja(0);
+                    _listPersonas = Alpha.DAO.Seguimiento.PersonasDA.SelectByBaja(0);
                     llenarGrilla(_listPersonas);
                 }
             }

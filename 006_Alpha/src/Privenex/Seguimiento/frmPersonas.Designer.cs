@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     partial class frmPersonas
     {

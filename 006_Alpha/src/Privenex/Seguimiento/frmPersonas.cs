@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento;
-using Privenex.Util.Crud;
-using Privenex.Util.Log;
-using Privenex.BO.Seguimiento;
-using Privenex.Util;
+using Alpha.DAO.Seguimiento;
+using Alpha.Util.Crud;
+using Alpha.Util.Log;
+using Alpha.BO.Seguimiento;
+using Alpha.Util;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public partial class frmPersonas : MyForm, ICRUD
     {

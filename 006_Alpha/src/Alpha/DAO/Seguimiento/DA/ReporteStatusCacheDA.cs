@@ -16,7 +16,14 @@ namespace Alpha.DAO.Seguimiento.DA
     /// </summary>
     public class ReporteStatusCacheDA
     {
-        private const string Columnas = "CodigoEstablecimiento, Cuit, Cliente, TotalAbiertas, TotalDjaiAbiertas, TotalPreAlertaAbiertas, " +
+        private static readonly string[] Totales = { "TotalAbiertas", "TotalDjaiAbiertas", "TotalPreAlertaAbiertas",
+            "TotalDjaiOficializadas", "TotalImpoOficializadas", "TotalExpoOficializadas", "TotalOficializadas" };
+
+        /// <summary>The folders (cancelled ones left out) with their stage 4 and DJAI stage.</summary>
+        private const string Desde = "FROM SeguimientoOperaciones v INNER JOIN SeguimientoEstado1 s1 ON s1.Id = v.Id " +
+            "LEFT JOIN SeguimientoEstado4 s4 ON s4.Id = v.Id LEFT JOIN SeguimientoEstadoDjai dj ON dj.Id = v.Id WHERE v.Estado <> 2";
+
+        private const string Columnas = "CodigoEstablecimiento, Cuit, IMPORTADOR_EXPORTADOR, TotalAbiertas, TotalDjaiAbiertas, TotalPreAlertaAbiertas, " +
             "TotalDjaiOficializadas, TotalImpoOficializadas, TotalExpoOficializadas, TotalOficializadas";
 
         /// <summary>reporteGenerar: 0 or null the status of every folder, 1 the SIMI folders (with a DJAI stage).</summary>
@@ -35,9 +42,16 @@ namespace Alpha.DAO.Seguimiento.DA
             return status("DRAVARIO", filtro(tipoDespacho, tipoFechaId, desde, hasta, oficializada, cliente, reporteGenerar));
         }
 
-        public List<CantidadCarpetasAbiertasOficializadas> selectStatusZalbevik(string tipoDespacho, int? tipoFechaId, DateTime? desde, DateTime? hasta, int? oficializada, string cliente)
+        /// <summary>
+        /// The folders themselves (one row each, by Carpeta), not counts: this report is not kept
+        /// in the cache.
+        /// </summary>
+        public DataTable selectStatusZalbevik(string tipoDespacho, int? tipoFechaId, DateTime? desde, DateTime? hasta, int? oficializada, string cliente)
         {
-            return status("Zalbevik", filtro(tipoDespacho, tipoFechaId, desde, hasta, oficializada, cliente, null));
+            Filtro f = filtro(tipoDespacho, tipoFechaId, desde, hasta, oficializada, cliente, null);
+            return DbMap.Table("Carpetas", "SELECT v.Carpeta, v.Cliente, v.Cuit, v.NombreServicio, v.NombreOperacion, v.VuestraReferencia, " +
+                "v.FechaCreacion, s1.FechaArribo, v.Despacho, v.FechaOficializacion, v.Oficializado " + Desde + f.where + " ORDER BY v.Id DESC",
+                f.parametros.ToArray());
         }
 
         /// <summary>Registered folders still active a day or more after their registration.</summary>
@@ -116,7 +130,7 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             if (s == null)
                 return new Filtro();
-            Filtro f = filtro(null, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente, null);
+            Filtro f = filtro(s.tipoDespacho, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente, s.ReporteGenerar);
             if (s.codigoEstablecimiento != null)
             {
                 f.where += " AND v.CodigoEstablecimiento = @CodigoEstablecimiento";
@@ -174,22 +188,15 @@ namespace Alpha.DAO.Seguimiento.DA
         private static List<CantidadCarpetasAbiertasOficializadas> status(string reporte, Filtro f)
         {
             List<CantidadCarpetasAbiertasOficializadas> cache = DbMap.Select<CantidadCarpetasAbiertasOficializadas>(
-                "SELECT " + Columnas + " FROM ReporteStatusCache WHERE Reporte = @Reporte AND Clave = @Clave AND FechaCache >= @Hoy ORDER BY Cliente, Cuit",
+                "SELECT " + Columnas + " FROM ReporteStatusCache WHERE Reporte = @Reporte AND Clave = @Clave AND FechaCache >= @Hoy ORDER BY IMPORTADOR_EXPORTADOR, Cuit",
                 "@Reporte", reporte, "@Clave", f.clave, "@Hoy", DateTime.Today);
             if (cache != null && cache.Count > 0)
                 return cache;
 
-            string sql = "SELECT v.CodigoEstablecimiento, v.Cuit, v.Cliente, " +
-                "SUM(CASE WHEN v.Estado = 1 AND v.FlagOficializado = 0 THEN 1 ELSE 0 END) AS TotalAbiertas, " +
-                "SUM(CASE WHEN v.Estado = 1 AND v.FlagOficializado = 0 AND dj.Id IS NOT NULL THEN 1 ELSE 0 END) AS TotalDjaiAbiertas, " +
-                "SUM(CASE WHEN v.Estado = 1 AND v.FlagOficializado = 0 AND dj.Id IS NULL AND s4.Id IS NULL THEN 1 ELSE 0 END) AS TotalPreAlertaAbiertas, " +
-                "SUM(CASE WHEN v.FlagOficializado = 1 AND (s4.NumeroOficializacion IS NULL OR s4.NumeroOficializacion = '') THEN 1 ELSE 0 END) AS TotalDjaiOficializadas, " +
-                "SUM(CASE WHEN v.FlagOficializado = 1 AND v.NombreOperacion = 'IMPO' THEN 1 ELSE 0 END) AS TotalImpoOficializadas, " +
-                "SUM(CASE WHEN v.FlagOficializado = 1 AND v.NombreOperacion = 'EXPO' THEN 1 ELSE 0 END) AS TotalExpoOficializadas, " +
-                "SUM(CASE WHEN v.FlagOficializado = 1 THEN 1 ELSE 0 END) AS TotalOficializadas " +
-                "FROM SeguimientoOperaciones v INNER JOIN SeguimientoEstado1 s1 ON s1.Id = v.Id " +
-                "LEFT JOIN SeguimientoEstado4 s4 ON s4.Id = v.Id LEFT JOIN SeguimientoEstadoDjai dj ON dj.Id = v.Id " +
-                "WHERE v.Estado <> 2" + f.where +
+            string sql = "SELECT v.CodigoEstablecimiento, v.Cuit, v.Cliente AS IMPORTADOR_EXPORTADOR";
+            foreach (string total in Totales)
+                sql += ", SUM(CASE WHEN " + CantidadCarpetasAbiertasOficializadasDA.condicion(total) + " THEN 1 ELSE 0 END) AS " + total;
+            sql += " " + Desde + f.where +
                 " GROUP BY v.CodigoEstablecimiento, v.Cuit, v.Cliente ORDER BY v.Cliente, v.Cuit";
             List<CantidadCarpetasAbiertasOficializadas> list = DbMap.Select<CantidadCarpetasAbiertasOficializadas>(sql, f.parametros.ToArray());
             if (list == null)
@@ -200,10 +207,10 @@ namespace Alpha.DAO.Seguimiento.DA
             foreach (CantidadCarpetasAbiertasOficializadas c in list)
             {
                 DbMap.Execute("INSERT INTO ReporteStatusCache (Reporte, Clave, FechaCache, " + Columnas + ") VALUES (@Reporte, @Clave, @FechaCache, " +
-                    "@CodigoEstablecimiento, @Cuit, @Cliente, @TotalAbiertas, @TotalDjaiAbiertas, @TotalPreAlertaAbiertas, " +
+                    "@CodigoEstablecimiento, @Cuit, @Importador, @TotalAbiertas, @TotalDjaiAbiertas, @TotalPreAlertaAbiertas, " +
                     "@TotalDjaiOficializadas, @TotalImpoOficializadas, @TotalExpoOficializadas, @TotalOficializadas)",
                     "@Reporte", reporte, "@Clave", f.clave, "@FechaCache", ahora,
-                    "@CodigoEstablecimiento", c.CodigoEstablecimiento, "@Cuit", c.Cuit, "@Cliente", c.Cliente,
+                    "@CodigoEstablecimiento", c.CodigoEstablecimiento, "@Cuit", c.Cuit, "@Importador", c.IMPORTADOR_EXPORTADOR,
                     "@TotalAbiertas", c.TotalAbiertas, "@TotalDjaiAbiertas", c.TotalDjaiAbiertas, "@TotalPreAlertaAbiertas", c.TotalPreAlertaAbiertas,
                     "@TotalDjaiOficializadas", c.TotalDjaiOficializadas, "@TotalImpoOficializadas", c.TotalImpoOficializadas,
                     "@TotalExpoOficializadas", c.TotalExpoOficializadas, "@TotalOficializadas", c.TotalOficializadas);

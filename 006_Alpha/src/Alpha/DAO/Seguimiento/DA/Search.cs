@@ -28,5 +28,9 @@ namespace Alpha.DAO.Seguimiento.DA
         /// <summary>Text looked for in the folder number, references, client, declaration and transport.</summary>
         public string search;
         public decimal? idGrupo;
+        /// <summary>TipoDespacho.Codigo: "I" import, "E" export, other codes the rest.</summary>
+        public string tipoDespacho;
+        /// <summary>The report picked in the status reports: 0 status, 1 SIMI folders.</summary>
+        public int? ReporteGenerar;
     }
 }

@@ -9,7 +9,8 @@ namespace Alpha.DAO.Seguimiento.Entities
     {
         public int CodigoEstablecimiento { get; set; }
         public string Cuit { get; set; }
-        public string Cliente { get; set; }
+        /// <summary>The client (importer or exporter) by name.</summary>
+        public string IMPORTADOR_EXPORTADOR { get; set; }
         /// <summary>Active folders not registered yet.</summary>
         public int TotalAbiertas { get; set; }
         /// <summary>Open folders with an import-declaration (DJAI/SIMI) stage.</summary>

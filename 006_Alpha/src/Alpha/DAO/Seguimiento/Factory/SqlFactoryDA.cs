@@ -51,5 +51,6 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
         public static ReporteStatusCacheDA getReporteStatusCacheDA() { return new ReporteStatusCacheDA(); }
+        public static CantidadCarpetasAbiertasOficializadasDA getCantidadCarpetasAbiertasOficializadasDA() { return new CantidadCarpetasAbiertasOficializadasDA(); }
     }
 }
