@@ -52,5 +52,8 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
         public static ReporteStatusCacheDA getReporteStatusCacheDA() { return new ReporteStatusCacheDA(); }
         public static CantidadCarpetasAbiertasOficializadasDA getCantidadCarpetasAbiertasOficializadasDA() { return new CantidadCarpetasAbiertasOficializadasDA(); }
+        public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
+        public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
+        public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
     }
 }
