@@ -76,5 +76,35 @@ namespace Alpha.Tests
                 list.Close();
             }
         }
+    
+        /// <summary>
+        /// The DJAI tab's "assign parent DJAI" (frmListOperaciones with LIST_DJAI_PARENT) lists the
+        /// group's top SIMI folders and hands the one picked back to the tab.
+        /// </summary>
+        [Fact]
+        public void ParentDjaiIsPickedFromTheGroupsTopFolders()
+        {
+            decimal grupo = new Random().Next(100000, 999999);
+            SeguimientoEstado1 padre = new SeguimientoEstado1 { Carpeta = TestDb.unique("P"), Estado = 1, GrupoId = grupo, IdSubRegimen = "SIMI", FechaCreacion = DateTime.Now };
+            SeguimientoEstado1 otro = new SeguimientoEstado1 { Carpeta = TestDb.unique("X"), Estado = 1, GrupoId = grupo, IdSubRegimen = "IC04", FechaCreacion = DateTime.Now };
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(padre) > 0);
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(otro) > 0);
+
+            ParamOpener tab = new ParamOpener();
+            frmListOperaciones f = new frmListOperaciones();
+            Parameters p0 = new Parameters();
+            p0.addParam("LIST_DJAI_PARENT", "1");
+            p0.addParam("DESP_ACTUAL", new SeguimientoEstado1 { GrupoId = grupo });
+            f.setParameters(p0);
+            f.setParent(tab, CRUD.SELECT);
+            ListDriver.WithDialog<frmListOperaciones>(() => f.ShowDialog(), list =>
+            {
+                Assert.Equal(-1, ListDriver.RowWith(list, otro.Carpeta));
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, padre.Carpeta));
+                list.frmSelect();
+            });
+            Assert.False(tab.Cancelled);
+            Assert.Equal(padre.Id, ((SeguimientoEstado1)tab.Selected).Id);
+        }
     }
 }

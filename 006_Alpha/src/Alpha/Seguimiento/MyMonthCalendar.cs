@@ -43,7 +43,7 @@ namespace Alpha.Seguimiento
         public int getSemanaDelMes(DateTime datetime)
         {
             CultureInfo ci = CultureInfo.CreateSpecificCulture("es");
-            Calendar c = ci.Calendar;
+            System.Globalization.Calendar c = ci.Calendar;
 
             int weekOfYear = c.GetWeekOfYear(datetime, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
             int firstWeekOfMonth = c.GetWeekOfYear(new DateTime(datetime.Year, datetime.Month, 1), ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
@@ -74,7 +74,7 @@ namespace Alpha.Seguimiento
         int getPosicionXCalendar(DateTime date)
         {
             CultureInfo ci = CultureInfo.CreateSpecificCulture("es");
-            Calendar c = ci.Calendar;
+            System.Globalization.Calendar c = ci.Calendar;
             int dayOfWeek = (int)c.GetDayOfWeek(date);
             if (dayOfWeek == 0)
                 return 6;
@@ -90,7 +90,7 @@ namespace Alpha.Seguimiento
         int getPosionYCalendar(DateTime date)
         {
             CultureInfo ci = CultureInfo.CreateSpecificCulture("es");
-            Calendar c = ci.Calendar;
+            System.Globalization.Calendar c = ci.Calendar;
 
             int ofDayWeek = getPosicionXCalendar(new DateTime(date.Year, date.Month, 1));
 
@@ -136,7 +136,7 @@ namespace Alpha.Seguimiento
 
             DateTime date = dateTime;
             CultureInfo ci = CultureInfo.CreateSpecificCulture("es");
-            Calendar c = ci.Calendar;
+            System.Globalization.Calendar c = ci.Calendar;
             int dayOfWeek = getPosicionXCalendar(date);
             int semana = getPosionYCalendar(date);
 

@@ -32,7 +32,7 @@ namespace Alpha.Seguimiento
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new Alpha.Util.Gui.DataGridViewExtended();
+            this.dgv = new Alpha.Seguimiento.MyDataGridView();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();
             this.toolStripMenu = new System.Windows.Forms.ToolStrip();
@@ -295,7 +295,7 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.ToolStripButton strBtnOpen;
         private System.Windows.Forms.ToolStripButton strBtnSalir;
         private System.Windows.Forms.ToolStripButton strBtnSelect;
-        private Util.Gui.DataGridViewExtended dgv;
+        private MyDataGridView dgv;
         private System.Windows.Forms.Label label1;
         private DevExpress.XtraEditors.DateEdit dtpFechaFin;
         private DevExpress.XtraEditors.DateEdit dtpFechaIni;
