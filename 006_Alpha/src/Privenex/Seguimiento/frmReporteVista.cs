@@ -19,31 +19,16 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Privenex.Util.Cache;
-using Privenex.Util.Reporting;
-using Privenex.Util;
-using Privenex.Util.Crud;
-using Privenex.Util.Data;
-using Privenex.Util.Text;
-using Privenex.Util.Conversion;
-using Privenex.Util.Forms.Controls;
+using Alpha.AgentesRoles.BO;
+using Alpha.BO.Seguimiento;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.DA;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Util;
+using Alpha.Util.Crud;
 
-using Privenex.AgentesRoles.BO;
-using Privenex.Generica.Dao;
-using Privenex.Seguimiento.Bo.Reporting;
-using Privenex.DAO.Seguimiento.Values;
-using Privenex.DAO.Seguimiento.CacheHandler;
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.DA;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.DAO.Seguimiento.ObjectDataSource;
-using Privenex.DAO.Seguimiento;
-using Privenex.BO.Seguimiento;
-using Privenex.Seguimiento.Helper;
-using Privenex.Seguimiento.Properties;
-using Privenex.Seguimiento.Forms.Helper;
-
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
     public class frmReporteVista : Form, IParameters
     {
@@ -181,7 +166,7 @@ namespace Privenex.Seguimiento
 
         private void doFillGrid()
         {
-            Privenex.DAO.Seguimiento.DA.Search s = this.configurarBusqueda();
+            Alpha.DAO.Seguimiento.DA.Search s = this.configurarBusqueda();
             this.llenarGrilla(s);
         }
 
@@ -208,7 +193,7 @@ namespace Privenex.Seguimiento
 
             if (!isCancel())
             {
-                Privenex.DAO.Seguimiento.DA.Search s = this.configurarBusqueda();
+                Alpha.DAO.Seguimiento.DA.Search s = this.configurarBusqueda();
                 this.llenarGrilla(s);
             }
             return 0;
@@ -371,7 +356,7 @@ namespace Privenex.Seguimiento
 
 
             // Explorer is opened with the new file selected, so the user can find the export.
-            Privenex.Util.Shell.execute("Explorer.exe", "/select ," + sFile);
+            Shell.execute("Explorer.exe", "/select ," + sFile);
         }
 
         private String getTitulo()
@@ -408,7 +393,7 @@ namespace Privenex.Seguimiento
             // the title is centred, and the print date sits on the right.
             phf.Header.Content.AddRange(new string[] { "", titulo, "[Date Printed]" });
             phf.Header.LineAlignment = BrickAlignment.Center;
-            phf.Footer.Content.AddRange(new string[] { "Por: [" + Factory.getUsuarios().UsuarioNombre + "]", " ", "Página [Page # of Pages #]   " });
+            phf.Footer.Content.AddRange(new string[] { "Por: [" + Alpha.Generica.Dao.Factory.getUsuarios().UsuarioNombre + "]", " ", "Página [Page # of Pages #]   " });
             phf.Footer.LineAlignment = BrickAlignment.Center;
 
             pcl.ShowPreviewDialog();
@@ -516,12 +501,12 @@ namespace Privenex.Seguimiento
 
             // Layouts are stored per Windows account name, form name and grid name. The same user
             // gets the same view on any machine, and each grid on a form keeps its own row.
-            Privenex.DAO.Seguimiento.Settings settings = SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), this.Name, strGrid);
+            Alpha.DAO.Seguimiento.Settings settings = SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), this.Name, strGrid);
             // With no stored row a new one is inserted, otherwise the existing row is updated.
             // Each (user, form, grid) key therefore keeps at most one layout.
             if (settings == null)
             {
-                settings = new Privenex.DAO.Seguimiento.Settings();
+                settings = new Alpha.DAO.Seguimiento.Settings();
                 settings.FormName = this.Name;
                 settings.NameComputer = WindowsIdentity.GetCurrent().Name.ToString(); 
                 settings.Key = strGrid;
@@ -543,7 +528,7 @@ namespace Privenex.Seguimiento
             try
             {
                 String strGrid = this.gridControl1.Name;
-                Privenex.DAO.Seguimiento.Settings settings = SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), this.Name, strGrid);
+                Alpha.DAO.Seguimiento.Settings settings = SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), this.Name, strGrid);
                 String strValue = "";
                 if (settings != null)
                 {
@@ -663,24 +648,24 @@ namespace Privenex.Seguimiento
         private void CargarFechasEnCbo()
         {
             cboTipoFecha.Properties.Items.Clear();
-            List<Privenex.DAO.Seguimiento.FechasTipo> listFechasTipo = FechasTipoDA.getEmpty();
+            List<FechasTipo> listFechasTipo = FechasTipoDA.getEmpty();
 
             // For this client number with the second report selected (index 1), only the
             // officialization date type is offered. Every other case gets the full list.
-            if (Privenex.DAO.Seguimiento.ParametrosDA.Parametro.NroCliente == 4464 && cbo_ReporteSeleccionado.SelectedIndex == 1)
+            if (Alpha.DAO.Seguimiento.ParametrosDA.Parametro.NroCliente == 4464 && cbo_ReporteSeleccionado.SelectedIndex == 1)
             {
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo( 4, "Fecha de Oficialización") );
+                listFechasTipo.Add(new FechasTipo( 4, "Fecha de Oficialización") );
             }
             else
             {
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(1, "Fecha de Creación"));
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(2, "Fecha de Arribo"));
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(2, "Fecha de Arribo"));
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(4, "Fecha de Oficialización"));
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(6, "Fecha Presentada"));
+                listFechasTipo.Add(new FechasTipo(1, "Fecha de Creación"));
+                listFechasTipo.Add(new FechasTipo(2, "Fecha de Arribo"));
+                listFechasTipo.Add(new FechasTipo(2, "Fecha de Arribo"));
+                listFechasTipo.Add(new FechasTipo(4, "Fecha de Oficialización"));
+                listFechasTipo.Add(new FechasTipo(6, "Fecha Presentada"));
 
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(8, "Fecha Liberado"));
-                listFechasTipo.Add(new DAO.Seguimiento.FechasTipo(9, "Fecha Ready"));
+                listFechasTipo.Add(new FechasTipo(8, "Fecha Liberado"));
+                listFechasTipo.Add(new FechasTipo(9, "Fecha Ready"));
             }
 
             foreach (FechasTipo op in listFechasTipo)
@@ -743,7 +728,7 @@ namespace Privenex.Seguimiento
 
             // The report selector is shown and filled only for this client number. Everywhere else
             // it stays hidden with no selection, and ReporteGenerar goes out as null.
-            if (Privenex.DAO.Seguimiento.ParametrosDA.Parametro.NroCliente == 4464)
+            if (Alpha.DAO.Seguimiento.ParametrosDA.Parametro.NroCliente == 4464)
             {
                 lbl_ReporteGenerar.Visible = true;
                 cbo_ReporteSeleccionado.Visible = true;
@@ -849,7 +834,7 @@ namespace Privenex.Seguimiento
         {
             // This clears the stored report results, so the next search runs the report again
             // instead of reading the cache.
-            Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getReporteStatusCacheDA().deleteCacheDRAVARIO();
+            Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getReporteStatusCacheDA().deleteCacheDRAVARIO();
         }
 
         private void sbVaciarTipoDespacho_Click(object sender, EventArgs e)
@@ -1199,7 +1184,7 @@ namespace Privenex.Seguimiento
             // 
             // sbVaciaOficiliado
             // 
-            this.sbVaciaOficiliado.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciaOficiliado.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciaOficiliado.Location = new System.Drawing.Point(236, 112);
             this.sbVaciaOficiliado.Name = "sbVaciaOficiliado";
             this.sbVaciaOficiliado.Size = new System.Drawing.Size(23, 20);
@@ -1246,7 +1231,7 @@ namespace Privenex.Seguimiento
             // 
             // sbVaciarTipoDespacho
             // 
-            this.sbVaciarTipoDespacho.Image = global::Privenex.Seguimiento.Properties.Resources.Borrar_16;
+            this.sbVaciarTipoDespacho.Image = global::Alpha.Seguimiento.Properties.Resources.Borrar_16;
             this.sbVaciarTipoDespacho.Location = new System.Drawing.Point(127, 112);
             this.sbVaciarTipoDespacho.Name = "sbVaciarTipoDespacho";
             this.sbVaciarTipoDespacho.Size = new System.Drawing.Size(23, 20);
