@@ -7,6 +7,10 @@ using Alpha.Generica.Dao;
 using Alpha.Seguimiento;
 using Alpha.Util.Crud;
 using System.Windows.Forms;
+using System.Data;
+using System.Reflection;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace Alpha.Tests
@@ -19,7 +23,7 @@ namespace Alpha.Tests
     {
         private static SeguimientoEstado1 carpeta(string cliente)
         {
-            SeguimientoEstado1 c = new SeguimientoEstado1 { Carpeta = TestDb.unique("C"), Estado = 1, Cliente = cliente, Cuit = "30-11111111-1", CodigoEstablecimiento = 1, IdOperacion = 1, FechaCreacion = DateTime.Now };
+            SeguimientoEstado1 c = new SeguimientoEstado1 { Carpeta = TestDb.unique("C"), Estado = 1, Cliente = cliente, Cuit = cliente, CodigoEstablecimiento = 1, IdOperacion = 1, FechaCreacion = DateTime.Now };
             Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(c) > 0);
             return c;
         }
@@ -105,6 +109,60 @@ namespace Alpha.Tests
             });
             Assert.False(tab.Cancelled);
             Assert.Equal(padre.Id, ((SeguimientoEstado1)tab.Selected).Id);
+        }
+    
+        private static T field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// The status report screen (installation 7786) counts a client's import folders; a double click
+        /// on the open-folders count shows that folder in frmListCantidadesDetalleCampos.
+        /// </summary>
+        [Fact]
+        public void StatusScreenDrillsDownToTheOpenFolders()
+        {
+            int nroCliente = ParametrosDA.Parametro.NroCliente;
+            ParametrosDA.Parametro.NroCliente = 7786;
+            string cliente = TestDb.unique("Status");
+            SeguimientoEstado1 abierta = carpeta(cliente);
+            SeguimientoEstado1 oficializada = carpeta(cliente);
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoEstado4 (Id, Carpeta, NumeroOficializacion, FechaOficializacion, EstadoOficializacion) VALUES (@Id, @Carpeta, '26001IC04000002B', @Fecha, 1)",
+                "@Id", oficializada.Id, "@Carpeta", oficializada.Carpeta, "@Fecha", DateTime.Now);
+            frmListStatusDRAVARIO f = new frmListStatusDRAVARIO();
+            try
+            {
+                f.Show();
+                field<Control>(f, "txtCliente").Text = cliente;
+                f.GetType().GetMethod("sbActualizar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                GridControl grid = field<GridControl>(f, "gridControl1");
+                List<CantidadCarpetasAbiertasOficializadas> rows = (List<CantidadCarpetasAbiertasOficializadas>)grid.DataSource;
+                Assert.Single(rows);
+                Assert.Equal(new[] { 1, 1 }, new[] { rows[0].TotalAbiertas, rows[0].TotalOficializadas });
+
+                GridView view = field<GridView>(f, "gridView1");
+                // The user clicks the open-folders count of the row.
+                DataGridView cells = (DataGridView)typeof(GridControl).GetProperty("Grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                foreach (DataGridViewColumn c in cells.Columns)
+                    if (c.Tag == view.Columns["TotalAbiertas"])
+                        cells.CurrentCell = cells.Rows[0].Cells[c.Index];
+                Assert.Equal("TotalAbiertas", view.FocusedColumn.FieldName);
+                ListDriver.WithDialog<frmListCantidadesDetalleCampos>(
+                    () => f.GetType().GetMethod("gridControl1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }),
+                    detalle =>
+                    {
+                        DataTable carpetas = (DataTable)field<GridControl>(detalle, "gridControl1").DataSource;
+                        Assert.Equal(1, carpetas.Rows.Count);
+                        Assert.Equal(abierta.Carpeta, carpetas.Rows[0]["Carpeta"]);
+                        detalle.Close();
+                    });
+            }
+            finally
+            {
+                f.Close();
+                ParametrosDA.Parametro.NroCliente = nroCliente;
+            }
         }
     }
 }

@@ -8,14 +8,15 @@ namespace Alpha.Util
     public static class HelperString
     {
         /// <summary>
-        /// 1-based position of find in text searching from start, or 0 when it is not there.
+        /// 1-based position of find in text searching from start, or 0 when it is not there. A
+        /// start below 1 (the status reports pass 0) searches from the beginning.
         /// </summary>
         public static int InStr(int start, string text, string find, bool caseSensitive = true)
         {
             if (text == null || find == null || start > text.Length)
                 return 0;
             StringComparison comparison = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            return text.IndexOf(find, start - 1, comparison) + 1;
+            return text.IndexOf(find, Math.Max(start, 1) - 1, comparison) + 1;
         }
 
         /// <summary>
