@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.DAO.Contable;
-using Alpha.DAO.Interfaces;
 using Alpha.DAO.Seguimiento;
 using Alpha.Util.Crud;
 using Alpha.Util.Log;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Alpha.DAO.Seguimiento.HelperObject;
 using Alpha.BO.Seguimiento;
-using Alpha.BO.Seguimiento.HelpersDates;
 using System.Drawing;
 using System.Data.SqlClient;
 using Alpha.Generica.Dao;
-using Alpha.DAO.Clientes;
 using Alpha.Util;
 
 namespace Alpha.Seguimiento

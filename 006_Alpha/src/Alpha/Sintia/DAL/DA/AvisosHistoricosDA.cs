@@ -118,5 +118,72 @@ namespace Alpha.Sintia.DAL.DA
             }
             return list;
         }
+
+        public int insertAvisoTexto(AvisosTextos t)
+        {
+            return execute("INSERT INTO AvisosTextos (Texto) VALUES (@Texto)", "@Texto", t.Texto);
+        }
+
+        public int updateAvisoTexto(AvisosTextos t)
+        {
+            return execute("UPDATE AvisosTextos SET Texto = @Texto WHERE Id = @Id", "@Texto", t.Texto, "@Id", t.Id);
+        }
+
+        public int deleteAvisoTexto(int id)
+        {
+            return execute("DELETE FROM AvisosTextos WHERE Id = @Id", "@Id", id);
+        }
+
+        public int insert(AvisosHistoricos a)
+        {
+            return execute("INSERT INTO AvisosHistoricos (Interno, identificador_externo, Aviso, FechaCreado, Factura_nro, SolicitudInformacion,"
+                + " RespuestaInformacion, EnviadaFirma, RecibidaFirmada, Presentada, Intervenida) VALUES (@Interno, @Externo, @Aviso, @FechaCreado,"
+                + " @Factura, @F0, @F1, @F2, @F3, @F4, @F5)", parameters(a));
+        }
+
+        public int update(AvisosHistoricos a)
+        {
+            List<object> p = new List<object>(parameters(a));
+            p.Add("@Id");
+            p.Add(a.Id);
+            return execute("UPDATE AvisosHistoricos SET Interno = @Interno, identificador_externo = @Externo, Aviso = @Aviso, FechaCreado = @FechaCreado,"
+                + " Factura_nro = @Factura, SolicitudInformacion = @F0, RespuestaInformacion = @F1, EnviadaFirma = @F2, RecibidaFirmada = @F3,"
+                + " Presentada = @F4, Intervenida = @F5 WHERE Id = @Id", p.ToArray());
+        }
+
+        public int deleteById(int id)
+        {
+            return execute("DELETE FROM AvisosHistoricos WHERE Id = @Id", "@Id", id);
+        }
+
+        /// <summary>Deletes every notice of an invoice; gives the rows deleted, or -1 on error.</summary>
+        public int deleteByFactura(string facturaNro)
+        {
+            return execute("DELETE FROM AvisosHistoricos WHERE Factura_nro = @Factura", "@Factura", facturaNro);
+        }
+
+        private static object[] parameters(AvisosHistoricos a)
+        {
+            return new object[] { "@Interno", a.Interno, "@Externo", a.identificador_externo, "@Aviso", a.Aviso, "@FechaCreado", a.FechaCreado,
+                "@Factura", a.Factura_nro, "@F0", a.SolicitudInformacion, "@F1", a.RespuestaInformacion, "@F2", a.EnviadaFirma,
+                "@F3", a.RecibidaFirmada, "@F4", a.Presentada, "@F5", a.Intervenida };
+        }
+
+        private static int execute(string sql, params object[] parameters)
+        {
+            try
+            {
+                using (SqlConnection cn = SintiaDb.open())
+                using (SqlCommand cmd = DbMap.Command(cn, sql, parameters))
+                {
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                MyLog.getLog().Error("[AvisosHistoricosDA]: " + sql + "\n" + ex.Message);
+                return -1;
+            }
+        }
     }
 }

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Sintia.DAL.Entities;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The customs tabs of a folder and their dialogs, opened as frmTabs opens them.
+    /// </summary>
+    public class CustomsTests
+    {
+        private class Carpeta : ICRUD
+        {
+            public int Id;
+            public bool Cancel;
+            public int getID() { return Id; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return Cancel; }
+            public void setCancel(bool cancel) { Cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        private static Carpeta nuevaCarpeta(string prefijo)
+        {
+            Usuarios admin = Factory.getLoginByUsuario("admin", "admin");
+            Assert.NotNull(admin);
+            admin.Grupoid = 1;
+            SeguimientoEstado1 s = new SeguimientoEstado1
+            {
+                Carpeta = TestDb.unique(prefijo), Cliente = "Cliente Aduana", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1
+            };
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
+            return new Carpeta { Id = s.Id };
+        }
+
+        /// <summary>
+        /// tpContenedores: a container added through the dialog is saved with the folder when the
+        /// tab saves, comes back on reload, and an edit replaces it.
+        /// </summary>
+        [Fact]
+        public void ContainersOfAFolderAreAddedSavedAndEdited()
+        {
+            Carpeta carpeta = nuevaCarpeta("CT");
+            frmSeguimientoContenedores tab = new frmSeguimientoContenedores();
+            tab.setFormParent(carpeta, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                ListDriver.WithDialog<frmCrearEditarContenedor>(() => tab.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNroContenedor", "MSCU1234567");
+                    ListDriver.SetText(dialog, "txtCantidadPallets", "12");
+                    ListDriver.SetText(dialog, "txtPesoBruto", "1500");
+                    ((Button)ListDriver.Control(dialog, "btnGuardar")).PerformClick();
+                });
+                tab.frmUpdate();
+                Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM DetalleSeguimientoContenedores WHERE Id = @Id AND NroContenedor = 'MSCU1234567' AND CantidadPallets = 12", "@Id", carpeta.Id)));
+
+                tab.frmLoad();
+                Assert.Single(tab.Contenedores);
+                ListDriver.WithDialog<frmCrearEditarContenedor>(() => tab.frmModify(), dialog =>
+                {
+                    Assert.Equal("12", ListDriver.Control(dialog, "txtCantidadPallets").Text);
+                    ListDriver.SetText(dialog, "txtNroPrecinto", "P-77");
+                    ((Button)ListDriver.Control(dialog, "btnGuardar")).PerformClick();
+                });
+                tab.frmUpdate();
+                Assert.Equal("P-77", Convert.ToString(DbMap.Scalar("SELECT NroPrecinto FROM DetalleSeguimientoContenedores WHERE Id = @Id", "@Id", carpeta.Id)));
+            }
+            finally
+            {
+                tab.Close();
+            }
+        }
+
+        /// <summary>
+        /// frmListAvisosTextos: a notice text added through frmDemoras shows in the list and is
+        /// deleted through it.
+        /// </summary>
+        [Fact]
+        public void NoticeTextsAreAddedAndDeleted()
+        {
+            string texto = TestDb.unique("Demora en puerto ");
+            frmListAvisosTextos list = new frmListAvisosTextos();
+            list.setParent(null, CRUD.LIST);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmDemoras>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtTexto", texto);
+                    dialog.frmEnter();
+                });
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)ListDriver.Control(list, "gridControl1");
+                List<AvisosTextos> rows = (List<AvisosTextos>)grid.DataSource;
+                int row = rows.FindIndex(t => t.Texto == texto);
+                Assert.True(row >= 0);
+
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = row;
+                ListDriver.WithDialog<frmDemoras>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                Assert.Equal(0, Convert.ToInt32(DbMap.SelectIn<AvisosTextos>(Configuracion.ConnectionStringSintia,
+                    "SELECT * FROM AvisosTextos WHERE Texto = @Texto", "@Texto", texto).Count));
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+    }
+}
