@@ -115,5 +115,41 @@ namespace Alpha.Tests
                 list.Close();
             }
         }
+
+        /// <summary>
+        /// frmSeguimientoIntervenciones: a notice added through frmAvisosHistoricos is found by
+        /// its invoice, and "borrar factura" deletes the invoice's notices.
+        /// </summary>
+        [Fact]
+        public void InterventionNoticesAreAddedAndDeletedByInvoice()
+        {
+            string factura = TestDb.unique("F");
+            frmSeguimientoIntervenciones form = new frmSeguimientoIntervenciones();
+            form.Show();
+            try
+            {
+                ListDriver.SetText(form, "txtTexto", factura);
+                ListDriver.WithDialog<frmAvisosHistoricos>(() => form.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtInterno", "INT-" + factura);
+                    ListDriver.SetText(dialog, "cboAviso", "Verificacion documental");
+                    ListDriver.SetText(dialog, "txtFactura", factura);
+                    ((CheckBox)ListDriver.Control(dialog, "chkPresentada")).Checked = true;
+                    dialog.frmEnter();
+                });
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)ListDriver.Control(form, "gridControl1");
+                List<AvisosHistoricos> rows = (List<AvisosHistoricos>)grid.DataSource;
+                Assert.Single(rows);
+                Assert.Equal(1, rows[0].Presentada);
+
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = 0;
+                ListDriver.WithDialog<Alpha.Seguimiento.Intervenciones.frmAvisosHistoricoBorrar>(() => form.frmBorrarFactura(), dialog => dialog.frmEnter());
+                Assert.Empty((List<AvisosHistoricos>)grid.DataSource);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
