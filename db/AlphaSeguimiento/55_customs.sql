@@ -19,3 +19,24 @@ CREATE TABLE DetalleSeguimientoContenedores (
     PRIMARY KEY (Id, NroContenedor)
 )
 GO
+-- Stage 10 (frmSeguimientoEstado10): its remark and the dates of the declaration's states.
+ALTER TABLE SeguimientoEstado10 ADD Descripcion varchar(500) NULL
+GO
+ALTER TABLE SeguimientoEstado10 ADD FechaAutorizado datetime NULL
+GO
+ALTER TABLE SeguimientoEstado10 ADD FechaCancelado datetime NULL
+GO
+ALTER TABLE SeguimientoEstado10 ADD FechaPresentado datetime NULL
+GO
+-- The customs declarations by number: state dates and expiries (DeclaracionDA).
+CREATE TABLE Declaracion (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    NroDespacho varchar(30) NOT NULL,
+    FechaEstadoPRES datetime NULL,
+    FechaEstadoAUTO datetime NULL,
+    FechaEstadoCANC datetime NULL,
+    FechaVencimiento datetime NULL,
+    FechaVencimiendoLNA datetime NULL,
+    FechaVencimiendoLA datetime NULL
+)
+GO

@@ -1453,7 +1453,7 @@ namespace Alpha.Seguimiento
                     this.lblFechaOficializacion.Visible = true;
                     this.dtpFechaOficializacion.Visible = true;
 
-                    this.dtpFechaOficializacion.Value = SeguimientoEstado4I.FechaOficializacion;
+                    this.dtpFechaOficializacion.Value = SeguimientoEstado4I.FechaOficializacion ?? DateTime.Today;
                 }
                 else
                 {

@@ -14,5 +14,9 @@ namespace Alpha.DAO.Seguimiento
         public DateTime FechaModificacion { get; set; }
         public decimal UsuarioIdModificacion { get; set; }
         public decimal GrupoId { get; set; }
+        public string Descripcion { get; set; }
+        public DateTime? FechaAutorizado { get; set; }
+        public DateTime? FechaCancelado { get; set; }
+        public DateTime? FechaPresentado { get; set; }
     }
 }

@@ -50,5 +50,6 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoReintegroDatosDA getSeguimientoReintegroDatosDA() { return new SeguimientoReintegroDatosDA(); }
         public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
+        public static DeclaracionDA getDeclaracionDA() { return new DeclaracionDA(); }
     }
 }
