@@ -151,5 +151,38 @@ namespace Alpha.Tests
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// The documents tab's "único PDF": frmConsolidarPdf, opened as the tab opens it, merges
+        /// the PDFs in order into the chosen file.
+        /// </summary>
+        [Fact]
+        public void PdfsAreMergedIntoOne()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), TestDb.unique("pdf"));
+            System.IO.Directory.CreateDirectory(dir);
+            List<string> pdfs = new List<string>();
+            for (int n = 1; n <= 2; n++)
+            {
+                string path = System.IO.Path.Combine(dir, "doc" + n + ".pdf");
+                using (PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument())
+                {
+                    for (int i = 0; i < n; i++)
+                        doc.AddPage();
+                    doc.Save(path);
+                }
+                pdfs.Add(path);
+            }
+            string salida = System.IO.Path.Combine(dir, "unico.pdf");
+            using (frmConsolidarPdf fPad = new frmConsolidarPdf())
+            {
+                fPad.PdfsAIncluir = pdfs;
+                fPad.RutaSalida = salida;
+                fPad.ShowDialog();
+                Assert.True(fPad.Exito, fPad.Error == null ? "" : fPad.Error.ToString());
+            }
+            using (PdfSharp.Pdf.PdfDocument merged = PdfSharp.Pdf.IO.PdfReader.Open(salida, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                Assert.Equal(3, merged.PageCount);
+        }
     }
 }
