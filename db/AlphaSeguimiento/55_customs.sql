@@ -40,3 +40,34 @@ CREATE TABLE Declaracion (
     FechaVencimiendoLA datetime NULL
 )
 GO
+-- The delays recorded on a folder (SeguimientoDemorasDA) and the preset observations of each kind
+-- of delay (DemorasObservacionesDA).
+CREATE TABLE SeguimientoDemoras (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdSeguimiento int NOT NULL,
+    Demoras varchar(100) NULL,
+    Descripcion varchar(255) NULL,
+    Observacion varchar(1000) NULL,
+    PostOficializacion int NULL,
+    AplicaIntervencion int NULL,
+    UsuarioIdCreacion decimal(18,4) NOT NULL DEFAULT 0,
+    FechaCreacion datetime NULL,
+    UsuarioIdModificacion decimal(18,4) NOT NULL DEFAULT 0,
+    FechaModificacion datetime NULL,
+    GrupoId decimal(18,4) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE DemorasObservaciones (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdDemora int NOT NULL,
+    Observaciones varchar(1000) NOT NULL
+)
+GO
+INSERT INTO Demoras (Demora, Descripcion, PostOficializacion, AplicaIntervencion) VALUES ('DOC', 'Documentacion incompleta', 0, 0)
+GO
+INSERT INTO Demoras (Demora, Descripcion, PostOficializacion, AplicaIntervencion) VALUES ('VER', 'Verificacion en canal rojo', 1, 1)
+GO
+INSERT INTO DemorasObservaciones (IdDemora, Observaciones) SELECT Id, 'Falta factura comercial original' FROM Demoras WHERE Demora = 'DOC'
+GO
+INSERT INTO DemorasObservaciones (IdDemora, Observaciones) SELECT Id, 'Falta certificado de origen' FROM Demoras WHERE Demora = 'DOC'
+GO

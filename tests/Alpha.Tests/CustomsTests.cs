@@ -184,5 +184,61 @@ namespace Alpha.Tests
             using (PdfSharp.Pdf.PdfDocument merged = PdfSharp.Pdf.IO.PdfReader.Open(salida, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
                 Assert.Equal(3, merged.PageCount);
         }
+
+        private class Tab : IParameters
+        {
+            public object Selected;
+            public bool Cancelled;
+            public void setSelectedObject(object value) { Selected = value; }
+            public object getSelectedObject() { return Selected; }
+            public void setParameters(Parameters value) { }
+            public Parameters getParameters() { return null; }
+            public void setParent(IParameters parent, CRUD paramMode) { }
+            public IParameters getParent() { return null; }
+            public bool isCancel() { return Cancelled; }
+            public void cancel(bool value) { Cancelled = value; }
+        }
+
+        /// <summary>
+        /// The delay tab's "add": a kind of delay picked in frmListDemoras, then frmSeguimientoDemoras
+        /// with one of its preset observations picked in frmListDemorasObservaciones, saves the delay
+        /// on the folder.
+        /// </summary>
+        [Fact]
+        public void ADelayIsRecordedOnAFolder()
+        {
+            Carpeta carpeta = nuevaCarpeta("DM");
+            Tab tab = new Tab();
+            using (frmListDemoras list = new frmListDemoras())
+            {
+                list.setParent(tab, CRUD.ACCION_SELECT);
+                ListDriver.WithDialog<frmListDemoras>(() => list.ShowDialog(), l =>
+                {
+                    ListDriver.SelectRow(l, ListDriver.RowWith(l, "DOC"));
+                    l.frmSelect();
+                });
+            }
+            Assert.False(tab.Cancelled);
+            Assert.Equal("DOC", ((Alpha.DAO.Seguimiento.Entities.Demoras)tab.Selected).Demora);
+
+            using (frmSeguimientoDemoras dialog = new frmSeguimientoDemoras())
+            {
+                Parameters param = new Parameters();
+                param.addParam("IDSEGUIMIENTO", carpeta.Id);
+                dialog.setParameters(param);
+                dialog.setParent(tab, CRUD.ACCION_ADD);
+                ListDriver.WithDialog<frmSeguimientoDemoras>(() => dialog.ShowDialog(), d =>
+                {
+                    ListDriver.WithDialog<frmListDemorasObservaciones>(() => ((Button)ListDriver.Control(d, "btnObservacionesDemora")).PerformClick(), o =>
+                    {
+                        ListDriver.SelectRow(o, ListDriver.RowWith(o, "Falta certificado de origen"));
+                        o.frmSelect();
+                    });
+                    Assert.Equal("Falta certificado de origen", ListDriver.Control(d, "txtObservacion").Text);
+                    d.frmEnter();
+                });
+            }
+            Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM SeguimientoDemoras WHERE IdSeguimiento = @Id AND Demoras = 'DOC' AND Observacion = 'Falta certificado de origen'", "@Id", carpeta.Id)));
+        }
     }
 }

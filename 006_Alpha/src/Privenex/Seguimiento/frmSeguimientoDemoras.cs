@@ -1,20 +1,20 @@
-using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Util.Crud;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Util.Crud;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 
 using System.Windows.Forms;
 
-namespace Privenex.Seguimiento
+namespace Alpha.Seguimiento
 {
 	/// <summary>
 	/// Dialog that records one customs delay on a tracking entry. The caller passes the mode
 	/// through setParent and the selected record through its own getSelectedObject. In INSERT mode
 	/// that record is a Demoras; in UPDATE and DELETE mode it is a SeguimientoDemoras.
 	/// </summary>
-	public class frmSeguimientoDemoras : Form, Privenex.Util.Crud.IParameters
+	public class frmSeguimientoDemoras : Form, Alpha.Util.Crud.IParameters
 	{
 		private bool _isCancel;
 		private CRUD _paramMode;
@@ -113,7 +113,7 @@ namespace Privenex.Seguimiento
 		/// True only when every bit of value is set in _toolbar. For a single-flag value this is a
 		/// plain membership test.
 		/// </summary>
-		private bool isToolBar(Privenex.Util.Crud.eToolBar _toolbar, Privenex.Util.Crud.eToolBar value)
+		private bool isToolBar(Alpha.Util.Crud.eToolBar _toolbar, Alpha.Util.Crud.eToolBar value)
 		{
 			return (_toolbar & value) == value;
 		}
@@ -122,61 +122,61 @@ namespace Privenex.Seguimiento
 		{
 		}
 
-		protected void RemoveItemToolBar(Privenex.Util.Crud.eToolBar _toolbar)
+		protected void RemoveItemToolBar(Alpha.Util.Crud.eToolBar _toolbar)
 		{
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnOpen))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnOpen))
 			{
 				this.RemoveItemToolBar("strBtnOpen");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnInsert))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnInsert))
 			{
 				this.RemoveItemToolBar("strBtnInsert");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnDelete))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnDelete))
 			{
 				this.RemoveItemToolBar("strBtnDelete");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnUpdate))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnUpdate))
 			{
 				this.RemoveItemToolBar("strBtnUpdate");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnSave))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnSave))
 			{
 				this.RemoveItemToolBar("strBtnSave");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnCancel))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnCancel))
 			{
 				this.RemoveItemToolBar("");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnSearch))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnSearch))
 			{
 				this.RemoveItemToolBar("strBtnSearch");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnPrint))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnPrint))
 			{
 				this.RemoveItemToolBar("strBtnPrint");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnSalir))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnSalir))
 			{
 				this.RemoveItemToolBar("strBtnSalir");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnSelect))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnSelect))
 			{
 				this.RemoveItemToolBar("strBtnSelect");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnEmailGo))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnEmailGo))
 			{
 				this.RemoveItemToolBar("strBtnEmailGo");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnEditSchedule))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnEditSchedule))
 			{
 				this.RemoveItemToolBar("strBtnEditSchedule");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnDeleteSchedule))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnDeleteSchedule))
 			{
 				this.RemoveItemToolBar("strBtnDeleteSchedule");
 			}
-			if (this.isToolBar(_toolbar, Privenex.Util.Crud.eToolBar.strBtnAddSchedule))
+			if (this.isToolBar(_toolbar, Alpha.Util.Crud.eToolBar.strBtnAddSchedule))
 			{
 				this.RemoveItemToolBar("strBtnAddSchedule");
 			}
@@ -190,16 +190,16 @@ namespace Privenex.Seguimiento
 					// Each mode passes the complement of the buttons to keep. For example, VIEW
 					// passes every flag except strBtnSalir and strBtnSelect, so all other items
 					// are requested for removal.
-					this.RemoveItemToolBar(~(Privenex.Util.Crud.eToolBar.strBtnSalir | Privenex.Util.Crud.eToolBar.strBtnSelect));
+					this.RemoveItemToolBar(~(Alpha.Util.Crud.eToolBar.strBtnSalir | Alpha.Util.Crud.eToolBar.strBtnSelect));
 					break;
 				case CRUD.INSERT:
-					this.RemoveItemToolBar(~(Privenex.Util.Crud.eToolBar.strBtnSalir | Privenex.Util.Crud.eToolBar.strBtnInsert));
+					this.RemoveItemToolBar(~(Alpha.Util.Crud.eToolBar.strBtnSalir | Alpha.Util.Crud.eToolBar.strBtnInsert));
 					break;
 				case CRUD.UPDATE:
-					this.RemoveItemToolBar(~(Privenex.Util.Crud.eToolBar.strBtnSalir | Privenex.Util.Crud.eToolBar.strBtnUpdate));
+					this.RemoveItemToolBar(~(Alpha.Util.Crud.eToolBar.strBtnSalir | Alpha.Util.Crud.eToolBar.strBtnUpdate));
 					break;
 				case CRUD.DELETE:
-					this.RemoveItemToolBar(~(Privenex.Util.Crud.eToolBar.strBtnSalir | Privenex.Util.Crud.eToolBar.strBtnDelete));
+					this.RemoveItemToolBar(~(Alpha.Util.Crud.eToolBar.strBtnSalir | Alpha.Util.Crud.eToolBar.strBtnDelete));
 					break;
 			}
 		}
@@ -246,8 +246,8 @@ namespace Privenex.Seguimiento
 		private void frmSeguimientoDemoras_Load(object sender, EventArgs e)
 		{
 			this.LoadCombos();
-			Privenex.Util.Gui.DecorateGui.setFocus(base.Controls);
-            Privenex.Util.Gui.DecorateGui.setEnterEventAllControl(base.Controls);
+			Alpha.BO.Seguimiento.HelperVistas.SetFocus(base.Controls);
+            Alpha.BO.Seguimiento.HelperVistas.SetEnterEventAllControl(base.Controls);
             this.setTitulo();
 			Parameters parameters = this.getParameters();
 			// IDSEGUIMIENTO is read only when the parameter exists. Otherwise _idSeguimiento stays
@@ -306,23 +306,23 @@ namespace Privenex.Seguimiento
 		{
 			frmEnter();
 		}
-		public void frmEnter(Privenex.Util.Crud.eToolBar toolbarButton)
+		public void frmEnter(Alpha.Util.Crud.eToolBar toolbarButton)
 		{
 			switch (toolbarButton)
 			{
-			case Privenex.Util.Crud.eToolBar.strBtnInsert:
+			case Alpha.Util.Crud.eToolBar.strBtnInsert:
 				this.frmEnter();
 				return;
-			case Privenex.Util.Crud.eToolBar.strBtnDelete:
+			case Alpha.Util.Crud.eToolBar.strBtnDelete:
 				this.frmEnter();
 				return;
-			case Privenex.Util.Crud.eToolBar.strBtnUpdate:
+			case Alpha.Util.Crud.eToolBar.strBtnUpdate:
 				this.frmEnter();
 				return;
-			case Privenex.Util.Crud.eToolBar.strBtnSelect:
+			case Alpha.Util.Crud.eToolBar.strBtnSelect:
 				this.frmEnter();
 				return;
-			case Privenex.Util.Crud.eToolBar.strBtnSalir:
+			case Alpha.Util.Crud.eToolBar.strBtnSalir:
 				this.frmClose();
 				return;
 			}
@@ -944,12 +944,12 @@ namespace Privenex.Seguimiento
 				// handler touches its arguments.
 				this.txtDemora_Validating(null, null);
 				this.txtObservacion_Validating(null, null);
-				if (Privenex.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
+				if (Alpha.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
 				{
 					this._SeguimientoDemoras.Demoras = txtDemora.Text;
 					this._SeguimientoDemoras.Descripcion = txtDescripcion.Text;
 					this._SeguimientoDemoras.Observacion = txtObservacion.Text;
-					this._SeguimientoDemoras.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+					this._SeguimientoDemoras.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
 					// DateTime.Now is local time, taken separately on each assignment.
 					this._SeguimientoDemoras.FechaModificacion = DateTime.Now;
 					
@@ -964,7 +964,7 @@ namespace Privenex.Seguimiento
 			}
 			catch (Exception ex)
 			{
-			Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmUpdate() error:" + ex.Message);
+			Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmUpdate() error:" + ex.Message);
 				MessageBox.Show(ex.Message, "frmSeguimientoDemoras->frmUpdate()");
 				result = -1;
 			}
@@ -993,7 +993,7 @@ namespace Privenex.Seguimiento
 			}
 			catch (Exception ex)
 			{
-				Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmDelete() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmDelete() error:" + ex.Message);
 				MessageBox.Show(ex.Message, "frmSeguimientoDemoras->frmDelete()");
 			}
 			finally
@@ -1013,7 +1013,7 @@ namespace Privenex.Seguimiento
             {
                 this.txtDemora_Validating(null, null);
                 this.txtObservacion_Validating(null, null);
-                if (Privenex.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
+                if (Alpha.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
                 {
                     seguimientoDemoras = new SeguimientoDemoras();
                     seguimientoDemoras.IdSeguimiento = this._idSeguimiento;
@@ -1023,11 +1023,11 @@ namespace Privenex.Seguimiento
                     // Creation and modification user are set to the same logged-in user. The two
                     // timestamps come from separate DateTime.Now calls and can differ by a few
                     // ticks.
-                    seguimientoDemoras.UsuarioIdCreacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    seguimientoDemoras.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                     seguimientoDemoras.FechaCreacion = DateTime.Now;
-                    seguimientoDemoras.UsuarioIdModificacion = Privenex.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                    seguimientoDemoras.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                     seguimientoDemoras.FechaModificacion = DateTime.Now;
-                    seguimientoDemoras.GrupoId = Privenex.Generica.Dao.Factory.getUsuarios().Grupoid;
+                    seguimientoDemoras.GrupoId = Alpha.Generica.Dao.Factory.getUsuarios().Grupoid;
 
                     // agregamos las demoras
                     SqlFactoryDA.getSeguimientoDemorasDA().insert(seguimientoDemoras);
@@ -1042,7 +1042,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmInsert() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmInsert() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoDemoras->frmInsert");
                 result = -1;
             }
@@ -1086,7 +1086,7 @@ namespace Privenex.Seguimiento
             }
             catch (Exception ex)
             {
-                Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmLoad() error:" + ex.Message);
+                Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmLoad() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoDemoras->frmLoad()");
             }
             finally
@@ -1116,7 +1116,7 @@ namespace Privenex.Seguimiento
 			}
 			catch (Exception ex)
 			{
-				Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmLoad() error:" + ex.Message);
+				Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoDemoras->frmLoad() error:" + ex.Message);
 				MessageBox.Show(ex.Message, "frmSeguimientoDemoras->frmLoad()");
 			}
 			finally

@@ -20,5 +20,17 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.Execute("DELETE FROM Demoras WHERE Id = @Id", "@Id", id);
         }
+
+        /// <summary>Every kind of delay, by name; null on error.</summary>
+        public System.Collections.Generic.List<Demoras> selectAll()
+        {
+            return DbMap.Select<Demoras>("SELECT * FROM Demoras ORDER BY Demora");
+        }
+
+        /// <summary>The kind of delay with that name, or null.</summary>
+        public Demoras selectByDemora(string demora)
+        {
+            return DbMap.First<Demoras>("SELECT * FROM Demoras WHERE Demora = @Demora", "@Demora", demora);
+        }
     }
 }

@@ -51,5 +51,6 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoEstampillasDA getSeguimientoEstampillasDA() { return new SeguimientoEstampillasDA(); }
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
         public static DeclaracionDA getDeclaracionDA() { return new DeclaracionDA(); }
+        public static SeguimientoDemorasDA getSeguimientoDemorasDA() { return new SeguimientoDemorasDA(); }
     }
 }
