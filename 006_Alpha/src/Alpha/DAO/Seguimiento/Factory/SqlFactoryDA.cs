@@ -52,5 +52,8 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoEstampillasDatosDA getSeguimientoEstampillasDatosDA() { return new SeguimientoEstampillasDatosDA(); }
         public static DeclaracionDA getDeclaracionDA() { return new DeclaracionDA(); }
         public static SeguimientoDemorasDA getSeguimientoDemorasDA() { return new SeguimientoDemorasDA(); }
+        public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
+        public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
+        public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
     }
 }
