@@ -26,10 +26,6 @@ ALTER TABLE SeguimientoEstado5 ADD IdMedioTransporte int NOT NULL DEFAULT 0
 GO
 ALTER TABLE SeguimientoEstado5 ADD IdOperativos int NOT NULL DEFAULT 0
 GO
-ALTER TABLE SeguimientoEstado6 ADD NumeroOficializacion varchar(50) NULL
-GO
-ALTER TABLE SeguimientoEstado6 ADD FechaOficializacion datetime NULL
-GO
 ALTER TABLE SeguimientoEstado7 ADD Descripcion varchar(2000) NULL
 GO
 ALTER TABLE SeguimientoServicio1 ADD NumeroOficializacion varchar(50) NULL
