@@ -18,7 +18,10 @@ namespace Alpha.BO.Seguimiento
         {
             // Late-bound COM lookup by ProgID; if the class is not registered, GetTypeFromProgID
             // returns null and nothing is shown.
-            Type foo = Type.GetTypeFromProgID("axConsOp.Cls_Main");
+            Type foo;
+            try { foo = Type.GetTypeFromProgID("axConsOp.Cls_Main"); }
+            // Mono has no COM registry: it takes the viewer's class from its assembly by name.
+            catch (NotImplementedException) { foo = Type.GetType("axConsOp.Cls_Main, axConsOp.StandIn"); }
 
             if (foo != null)
             {
