@@ -59,6 +59,15 @@ namespace DevExpress.XtraEditors
 
         public bool EnterMoveNextControl { get; set; }
 
+        /// <summary>
+        /// An index outside the items selects nothing and leaves the box empty.
+        /// </summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             // While code replaces the items the selection changes raise nothing.
