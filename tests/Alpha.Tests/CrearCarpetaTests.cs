@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Alpha.AgentesRoles;
+using Alpha.AgentesRoles.Frm;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The folder-opening screen as the folder list opens it (Carpeta.getNewFrmCrearCarpeta, a new
+    /// folder from scratch), filled in and opened with its toolbar, the folder read back.
+    /// </summary>
+    public class CrearCarpetaTests
+    {
+        /// <summary>
+        /// Runs action; the message boxes it shows are answered with their default button and
+        /// their texts returned, a group picker is closed.
+        /// </summary>
+        private static List<string> answeringMessages(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Visible)
+                        continue;
+                    if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(field != null ? Convert.ToString(field.GetValue(form)) : form.Text);
+                        form.Close();
+                        return;
+                    }
+                    if (form is frmSelectGrupo)
+                    {
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static void select(ComboBox combo, Predicate<object> which)
+        {
+            foreach (object item in combo.Items)
+                if (which(item))
+                {
+                    combo.SelectedItem = item;
+                    return;
+                }
+            Assert.True(false, combo.Name + ": no such item");
+        }
+
+        private static void select(ComboBoxEdit combo, Predicate<object> which)
+        {
+            foreach (object item in combo.Properties.Items)
+                if (which(item))
+                {
+                    combo.SelectedItem = item;
+                    return;
+                }
+            Assert.True(false, combo.Name + ": no such item");
+        }
+
+        /// <summary>
+        /// A client with the data a folder needs, and an operation of service 1 whose only
+        /// sub-regime is IC04; returns the operation's id.
+        /// </summary>
+        private static int clienteYOperacion(string marca, string cliente)
+        {
+            Factory.getLoginByUsuario("admin", "admin");
+            AgentesDA.AgentesInsert(new Agentes { Nombre = cliente, Documento_Numero = "30" + marca.Substring(2), Id_CondIVA = 1 }, 0);
+            int operacion = DbMap.Insert("INSERT INTO Operaciones (IdServicio, Nombre, Descripcion, Enable) VALUES (1, @Nombre, 'IMPO', 1)", "@Nombre", "Op " + marca);
+            DbMap.Execute("INSERT INTO TemplateSubRegimen (IdTemplate, IdSubRegimen, Descripcion) VALUES (@Op, 'IC04', 'Consumo')", "@Op", operacion);
+            return operacion;
+        }
+
+        private static void elegirCliente(Form frm, string cliente)
+        {
+            ListDriver.WithDialog<frmListAgentes>(() => ((Button)ListDriver.Control(frm, "btnSeleccionarCliente")).PerformClick(), pick =>
+            {
+                ListDriver.SelectRow(pick, ListDriver.RowWith(pick, cliente));
+                pick.frmSelect();
+            });
+            Assert.Equal(cliente, ListDriver.Control(frm, "txtCliente").Text);
+        }
+
+        [Fact]
+        public void ANewFolderIsOpenedForTheChosenClientOperationAndSubRegime()
+        {
+            string marca = TestDb.unique("CC");
+            string cliente = "Cliente " + marca;
+            int operacion = clienteYOperacion(marca, cliente);
+
+            ParamOpener lista = new ParamOpener();
+            MyForm frm = (MyForm)Carpeta.getNewFrmCrearCarpeta();
+            Assert.IsType<frmCrearCarpeta>(frm);
+            ((IParameters)frm).setParent(lista, CRUD._SELECT);
+            List<string> mensajes = new List<string>();
+            try
+            {
+                mensajes.AddRange(answeringMessages(() => frm.Show()));
+                elegirCliente(frm, cliente);
+                select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
+                select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
+                select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
+                select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
+                select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
+                if (ListDriver.Control(frm, "txtDespachante").Text == "")
+                    ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+                ListDriver.SetText(frm, "txtCarpeta", marca);
+                ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
+                ListDriver.SetText(frm, "txtAduanasID", "001");
+
+                mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.IMPRIMIR)));
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    frm.Close();
+            }
+
+            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia("VR" + marca, "VR" + marca);
+            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            Assert.StartsWith(marca, carpeta.Carpeta);
+            Assert.Equal(cliente, carpeta.Cliente);
+            Assert.Equal(operacion, carpeta.IdOperacion);
+            Assert.Equal("IC04", carpeta.IdSubRegimen);
+            Assert.Equal("001", carpeta.Aduana);
+            Assert.Contains("Se abrio la carpeta Nro: " + carpeta.Carpeta, mensajes);
+            Assert.False(lista.Cancelled);
+            Assert.Equal(carpeta.Id, ((IParameters)frm).getParameters().getInt32("Id"));
+        }
+        /// <summary>
+        /// With the NewCarpeta setting on, the folder list opens frmCrearCarpeta3, which also asks
+        /// for the transport data and opens the folder from its toolbar's Open.
+        /// </summary>
+        [Fact]
+        public void WithNewCarpetaSetTheNewFolderScreenOpensTheFolder()
+        {
+            string marca = TestDb.unique("CN");
+            string cliente = "Cliente " + marca;
+            int operacion = clienteYOperacion(marca, cliente);
+            int clave = DbMap.Insert("INSERT INTO ParametrosConfiguracion (Clave, Valor) VALUES ('NewCarpeta', '1')");
+            Form frm;
+            try
+            {
+                frm = (Form)Carpeta.getNewFrmCrearCarpeta();
+            }
+            finally
+            {
+                DbMap.Execute("DELETE FROM ParametrosConfiguracion WHERE Id = @Id", "@Id", clave);
+            }
+            frmCrearCarpeta3 pantalla = Assert.IsType<frmCrearCarpeta3>(frm);
+            ParamOpener lista = new ParamOpener();
+            pantalla.setParent(lista, CRUD._SELECT);
+            List<string> mensajes = new List<string>();
+            try
+            {
+                mensajes.AddRange(answeringMessages(() => frm.Show()));
+                elegirCliente(frm, cliente);
+                select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
+                select((ComboBoxEdit)ListDriver.Control(frm, "cboServicios2"), s => ((Servicios)s).ID == 1);
+                select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
+                select((ComboBox)ListDriver.Control(frm, "agre"), v => ((Vias)v).ID == "4");
+                select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Avion");
+                if (ListDriver.Control(frm, "txtDespachante").Text == "")
+                    ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+                ListDriver.SetText(frm, "txtDatosTransporte", "AWB " + marca);
+                ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
+                ListDriver.SetText(frm, "txtAduanasID", "001");
+
+                mensajes.AddRange(answeringMessages(() => pantalla.frmEnter(eToolBar.Open)));
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    frm.Close();
+            }
+
+            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByDatosTransporte("AWB " + marca);
+            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            Assert.Equal(cliente, carpeta.Cliente);
+            Assert.Equal(operacion, carpeta.IdOperacion);
+            Assert.Equal("IC04", carpeta.IdSubRegimen);
+            Assert.Equal("VR" + marca, carpeta.VuestraReferencia);
+            Assert.False(lista.Cancelled);
+        }
+    }
+}
