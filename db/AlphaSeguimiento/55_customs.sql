@@ -71,3 +71,32 @@ INSERT INTO DemorasObservaciones (IdDemora, Observaciones) SELECT Id, 'Falta fac
 GO
 INSERT INTO DemorasObservaciones (IdDemora, Observaciones) SELECT Id, 'Falta certificado de origen' FROM Demoras WHERE Demora = 'DOC'
 GO
+-- DJAI tab (frmSeguimientoEstadoDJAI): a DJAI's remark and approval date; each DJAI state's
+-- code in MOVIMIENTO_ESTADOS_DJAI (Equivalencia) and its number in CARATULA_CARATULA.ESTADO_DJAI.
+ALTER TABLE SeguimientoEstadoDjai ADD Descripcion varchar(500) NULL
+GO
+ALTER TABLE SeguimientoEstadoDjai ADD FechaAprobacion datetime NULL
+GO
+ALTER TABLE EstadosDjai ADD Equivalencia varchar(10) NULL
+GO
+ALTER TABLE EstadosDjai ADD IdEstadoProcesoRet decimal(18,0) NULL
+GO
+UPDATE EstadosDjai SET Equivalencia = 'OFIC', IdEstadoProcesoRet = 0 WHERE Id = 0
+GO
+UPDATE EstadosDjai SET Equivalencia = 'SALI', IdEstadoProcesoRet = 1 WHERE Id = 1
+GO
+UPDATE EstadosDjai SET Equivalencia = 'OBSE', IdEstadoProcesoRet = 2 WHERE Id = 2
+GO
+UPDATE EstadosDjai SET Equivalencia = 'ANUL', IdEstadoProcesoRet = 3 WHERE Id = 3
+GO
+-- The certificates stage of a folder (SeguimientoEstadoCertificadosDA).
+CREATE TABLE SeguimientoEstadoCertificados (
+    Id int NOT NULL PRIMARY KEY,
+    Carpeta varchar(255) NULL,
+    FechaCreacion datetime NULL,
+    UsuarioIdCreacion decimal(18,4) NOT NULL DEFAULT 0,
+    FechaModificacion datetime NULL,
+    UsuarioIdModificacion decimal(18,4) NOT NULL DEFAULT 0,
+    GrupoId decimal(18,4) NOT NULL DEFAULT 0
+)
+GO

@@ -10,12 +10,7 @@ using Alpha.DAO.Seguimiento;
 using Alpha.BO.Seguimiento;
 using Alpha.Generica.Dao;
 using Alpha.DAO.Seguimiento.Factory;
-using Alpha.DAO.Seguimiento.Services;
-using Alpha.DAO.Seguimiento.Services.Entities;
-using Alpha.Util.Dialog;
-using Alpha.Util.LiveUpdate;
 using Alpha.Util.Log;
-using Alpha.Seguimiento.Helper.Util;
 
 namespace Alpha.Seguimiento
     {

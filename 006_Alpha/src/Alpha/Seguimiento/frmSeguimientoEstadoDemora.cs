@@ -4,12 +4,10 @@ using System.Windows.Forms;
 
 using Alpha.Util;
 using Alpha.Util.Crud;
-using Alpha.Util.UI;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
 using Alpha.BO.Seguimiento;
 using Alpha.Sintia.DAL.Entities;
-using Alpha.Generica.DAO.Seguimiento.Entities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Alpha.DAO.Seguimiento.Factory;
@@ -436,7 +434,7 @@ namespace Alpha.Seguimiento
                         this.dtpFechaOficializacion.Text = "";
                     }
                     this.txtNumeroOficializacion.Text = obj.Despacho;
-                    this.txtOperacion.Text = obj.DescripcionOperacion;
+                    this.txtOperacion.Text = obj.NombreOperacion;
 
                     // The header fields come from the operation and are shown read-only here.
                     this.txtCarpeta.Enabled = false;

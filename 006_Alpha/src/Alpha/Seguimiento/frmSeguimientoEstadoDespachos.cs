@@ -1169,7 +1169,7 @@ namespace Alpha.Seguimiento
                         {
                             lblFechaOficializacion.Visible = true;
                             dtpFechaOficializacion.Visible = true;
-                            dtpFechaOficializacion.Value = seguimientoEstado4.FechaOficializacion;
+                            dtpFechaOficializacion.Value = seguimientoEstado4.FechaOficializacion ?? DateTime.Today;
                         }
                         else
                         {

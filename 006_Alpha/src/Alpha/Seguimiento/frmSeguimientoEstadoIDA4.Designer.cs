@@ -51,8 +51,8 @@ namespace Alpha.Seguimiento
             this.lblDescripcion = new System.Windows.Forms.Label();
             this.dgvIC06 = new Alpha.Seguimiento.MyDataGridView();
             this.lblIDA4 = new System.Windows.Forms.Label();
-            this.ctrlCaratulaHeaderIC06 = new Alpha.Seguimiento.ControlesUsuario.ctrlCaratulaHeader();
-            this.ctrlCaratulaHeaderDJAI = new Alpha.Seguimiento.ControlesUsuario.ctrlCaratulaHeader();
+            this.ctrlCaratulaHeaderIC06 = new Alpha.Seguimiento.ctrlCaratulaHeader();
+            this.ctrlCaratulaHeaderDJAI = new Alpha.Seguimiento.ctrlCaratulaHeader();
             this.label4 = new System.Windows.Forms.Label();
             this.tabTareas.SuspendLayout();
             this.tpCertificaciones.SuspendLayout();
@@ -567,8 +567,8 @@ namespace Alpha.Seguimiento
         private System.Windows.Forms.Label lblDescripcion;
         private Alpha.Seguimiento.MyDataGridView dgvIC06;
         private System.Windows.Forms.Label lblIDA4;
-        private ControlesUsuario.ctrlCaratulaHeader ctrlCaratulaHeaderIC06;
-        private ControlesUsuario.ctrlCaratulaHeader ctrlCaratulaHeaderDJAI;
+        private ctrlCaratulaHeader ctrlCaratulaHeaderIC06;
+        private ctrlCaratulaHeader ctrlCaratulaHeaderDJAI;
         private System.Windows.Forms.Label label4;
     }
 }

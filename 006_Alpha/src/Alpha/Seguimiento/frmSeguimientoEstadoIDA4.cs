@@ -6,9 +6,7 @@ using Alpha.Util.Crud;
 using Alpha.Util.Log;
 using Alpha.DAO.Seguimiento;
 using Alpha.BO.Seguimiento;
-using Alpha.Seguimiento.ControlesUsuario;
 using Alpha.DAO.Seguimiento.Entities;
-using Alpha.BO.Seguimiento.DJAI;
 using SeguimientoProcesoRet;
 using Alpha.DAO.Seguimiento.DA;
 using System.Diagnostics;
@@ -493,7 +491,7 @@ namespace Alpha.Seguimiento
                         {
                             lblFechaOficializacion.Visible = true;
                             dtpFechaOficializacion.Visible = true;
-                            dtpFechaOficializacion.Value = _seguimientoEstado4.FechaOficializacion;
+                            dtpFechaOficializacion.Value = _seguimientoEstado4.FechaOficializacion ?? DateTime.Today;
                         }
                         else
                         {

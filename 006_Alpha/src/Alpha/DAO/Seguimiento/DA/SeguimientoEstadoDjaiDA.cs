@@ -16,5 +16,19 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.InsertWithId("SeguimientoEstadoDjai", estado);
         }
+
+        /// <summary>
+        /// The DJAI rows of the parent folder and of its child folders, by folder Id; null on error.
+        /// </summary>
+        public System.Collections.Generic.List<SeguimientoEstadoDjai> selectByParentId(int parentId)
+        {
+            return DbMap.Select<SeguimientoEstadoDjai>("SELECT d.* FROM SeguimientoEstadoDjai d INNER JOIN SeguimientoEstado1 s ON s.Id = d.Id"
+                + " WHERE s.Id = @ParentId OR s.ParentId = @ParentId ORDER BY d.Id", "@ParentId", parentId);
+        }
+
+        public int update(SeguimientoEstadoDjai estado)
+        {
+            return DbMap.UpdateAll("SeguimientoEstadoDjai", estado);
+        }
     }
 }

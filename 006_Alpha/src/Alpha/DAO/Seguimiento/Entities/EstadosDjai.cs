@@ -7,6 +7,8 @@ namespace Alpha.DAO.Seguimiento.Entities
     {
         public int Id { get; set; }
         public string Descripcion { get; set; }
+        public string Equivalencia { get; set; }
+        public decimal? IdEstadoProcesoRet { get; set; }
 
         public override string ToString()
         {

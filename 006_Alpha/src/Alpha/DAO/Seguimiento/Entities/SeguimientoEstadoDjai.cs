@@ -18,5 +18,7 @@ namespace Alpha.DAO.Seguimiento.Entities
         public string DJAI { get; set; }
         public DateTime? FechaOficializacion { get; set; }
         public int EstadoDjai { get; set; }
+        public string Descripcion { get; set; }
+        public DateTime? FechaAprobacion { get; set; }
     }
 }

@@ -55,5 +55,6 @@ namespace Alpha.DAO.Seguimiento.Factory
         public static SeguimientoRelacionesDA getSeguimientoRelacionesDA() { return new SeguimientoRelacionesDA(); }
         public static SeguimientoOperPendientesDA getSeguimientoOperPendientesDA() { return new SeguimientoOperPendientesDA(); }
         public static CamposValoresDA getCamposValoresDA() { return new CamposValoresDA(); }
+        public static SeguimientoEstadoCertificadosDA getSeguimientoEstadoCertificadosDA() { return new SeguimientoEstadoCertificadosDA(); }
     }
 }
