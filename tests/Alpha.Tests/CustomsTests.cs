@@ -240,5 +240,38 @@ namespace Alpha.Tests
             }
             Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM SeguimientoDemoras WHERE IdSeguimiento = @Id AND Demoras = 'DOC' AND Observacion = 'Falta certificado de origen'", "@Id", carpeta.Id)));
         }
+
+        /// <summary>
+        /// tpDocumentacion: a file attached through frmSeguimientoDocumentos is copied into the
+        /// folder's documents directory, recorded with the folder and listed in the tab.
+        /// </summary>
+        [Fact]
+        public void ADocumentIsAttachedToAFolder()
+        {
+            Carpeta carpeta = nuevaCarpeta("DC");
+            string origen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), TestDb.unique("acta") + ".txt");
+            System.IO.File.WriteAllText(origen, "acta de verificacion");
+            frmSeguimientoDocumentacion tab = new frmSeguimientoDocumentacion();
+            tab.setFormParent(carpeta, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                tab.frmLoad();
+                ListDriver.WithDialog<frmSeguimientoDocumentos>(() => tab.frmInsertDocumentos(), d =>
+                {
+                    ListDriver.ChooseFile(() => ((Button)ListDriver.Control(d, "btnSelect")).PerformClick(), origen);
+                    ListDriver.SetText(d, "txtDescripcion", "Acta");
+                    d.frmEnter();
+                });
+                string copia = Convert.ToString(DbMap.Scalar("SELECT FullPath FROM SeguimientoDocumentos WHERE IdSeguimiento = @Id AND Descripcion = 'Acta'", "@Id", carpeta.Id));
+                Assert.True(System.IO.File.Exists(copia), copia);
+                Assert.Equal("acta de verificacion", System.IO.File.ReadAllText(copia));
+                Assert.Equal(1, ((DataGridView)ListDriver.Control(tab, "dgvSeguimientoDocumentos")).RowCount);
+            }
+            finally
+            {
+                tab.Close();
+            }
+        }
     }
 }
