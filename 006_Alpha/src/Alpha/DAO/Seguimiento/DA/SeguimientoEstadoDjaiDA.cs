@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Alpha.DAO.Seguimiento.Entities;
 
 namespace Alpha.DAO.Seguimiento.DA
@@ -18,12 +19,12 @@ namespace Alpha.DAO.Seguimiento.DA
         }
 
         /// <summary>
-        /// The DJAI rows of the parent folder and of its child folders, by folder Id; null on error.
+        /// The DJAI rows of the folders opened under folder parentId.
         /// </summary>
-        public System.Collections.Generic.List<SeguimientoEstadoDjai> selectByParentId(int parentId)
+        public List<SeguimientoEstadoDjai> selectByParentId(int parentId)
         {
-            return DbMap.Select<SeguimientoEstadoDjai>("SELECT d.* FROM SeguimientoEstadoDjai d INNER JOIN SeguimientoEstado1 s ON s.Id = d.Id"
-                + " WHERE s.Id = @ParentId OR s.ParentId = @ParentId ORDER BY d.Id", "@ParentId", parentId);
+            return DbMap.Select<SeguimientoEstadoDjai>("SELECT d.* FROM SeguimientoEstadoDjai d INNER JOIN SeguimientoEstado1 s ON s.Id = d.Id " +
+                "WHERE s.ParentId = @ParentId ORDER BY d.Id", "@ParentId", parentId) ?? new List<SeguimientoEstadoDjai>();
         }
 
         public int update(SeguimientoEstadoDjai estado)
