@@ -273,5 +273,32 @@ namespace Alpha.Tests
                 tab.Close();
             }
         }
+
+        /// <summary>
+        /// tpAnticipos: the folder's advances and expense renderings, read from the accounting
+        /// database by the folder's number.
+        /// </summary>
+        [Fact]
+        public void TheAdvancesTabShowsTheFoldersAdvancesAndRenderings()
+        {
+            Carpeta carpeta = nuevaCarpeta("AN");
+            string numero = SeguimientoEstado1DA.SeguimientoEstado1SelectById(carpeta.Id).Carpeta;
+            string cs = Configuracion.ConnectionStringContable;
+            TestDb.exec(cs, "INSERT INTO Anticipos_Carpeta (Carpeta, F_Comprobante, N_Comprobante, Total) VALUES (@C, @F, 31, 800)", "@C", numero, "@F", new DateTime(2022, 4, 1));
+            TestDb.exec(cs, "INSERT INTO Rendicion_Otros_Gastos (Carpeta_Numero, Concepto, Total) VALUES (@C, 'ESTIBAJE', 120)", "@C", numero);
+            frmSeguimientoAnticipos tab = new frmSeguimientoAnticipos();
+            tab.setFormParent(carpeta, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                tab.frmLoad();
+                Assert.Equal(1, ((DataGridView)ListDriver.Control(tab, "dgvAnticipos_Carpeta")).RowCount);
+                Assert.Equal(1, ((DataGridView)ListDriver.Control(tab, "dgvRendicion_Otros_Gastos")).RowCount);
+            }
+            finally
+            {
+                tab.Close();
+            }
+        }
     }
 }
