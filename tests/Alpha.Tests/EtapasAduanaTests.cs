@@ -1,0 +1,101 @@
+using System;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The customs stage tabs on frmAbstractTareas, each opened as frmTabs opens it: parented to
+    /// the folder list, docked in a tabs window, then loaded. Kept out of the test build until
+    /// frmTabs and these tabs come in.
+    /// </summary>
+    public class EtapasAduanaTests
+    {
+        private class Lista : ICRUD
+        {
+            public int Id;
+            public bool Cancel;
+            public int getID() { return Id; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return Cancel; }
+            public void setCancel(bool cancel) { Cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        private static int nuevaCarpeta()
+        {
+            Usuarios admin = Factory.getLoginByUsuario("admin", "admin");
+            Assert.NotNull(admin);
+            admin.Grupoid = 1;
+            SeguimientoEstado1 s = new SeguimientoEstado1
+            {
+                Carpeta = TestDb.unique("EA"), Cliente = "Cliente Aduana", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1, Estado = 10
+            };
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
+            DbMap.Execute("EXEC BO_SeguimientoCrearEtapas @Id, @Carpeta, 1, 1", "@Id", s.Id, "@Carpeta", s.Carpeta);
+            return s.Id;
+        }
+
+        /// <summary>tpEstado10: the stage's remark is saved.</summary>
+        [Fact]
+        public void Stage10SavesItsRemark()
+        {
+            int id = nuevaCarpeta();
+            frmSeguimientoEstado10 f = new frmSeguimientoEstado10();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                ListDriver.SetText(f, "txtDescripcion", "Factura enviada");
+                f.frmUpdate();
+                Assert.Equal("Factura enviada", SeguimientoEstado10DA.SeguimientoEstado10SelectById(id).Descripcion);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        /// <summary>tpDemora: the folder's delays are listed and one is deleted through its dialog.</summary>
+        [Fact]
+        public void DelayTabListsAndDeletesADelay()
+        {
+            int id = nuevaCarpeta();
+            SqlFactoryDA.getSeguimientoDemorasDA().insert(new SeguimientoDemoras
+            {
+                IdSeguimiento = id, Demoras = "DOC", Descripcion = "Documentacion incompleta", Observacion = "Falta factura",
+                FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now
+            });
+            frmSeguimientoEstadoDemora f = new frmSeguimientoEstadoDemora();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                DataGridView grid = (DataGridView)ListDriver.Control(f, "dgvSeguimientoDemoras");
+                Assert.Equal(1, grid.RowCount);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                ListDriver.WithDialog<frmSeguimientoDemoras>(() => f.DemorasEliminar(), d => d.frmEnter());
+                Assert.Equal(0, grid.RowCount);
+                Assert.Empty(SqlFactoryDA.getSeguimientoDemorasDA().selectByIdSeguimiento(id));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+    }
+}
