@@ -26,5 +26,10 @@ namespace Alpha.DAO.Seguimiento.DA
             return DbMap.Select<SeguimientoEstadoDjai>("SELECT d.* FROM SeguimientoEstadoDjai d INNER JOIN SeguimientoEstado1 s ON s.Id = d.Id " +
                 "WHERE s.ParentId = @ParentId ORDER BY d.Id", "@ParentId", parentId) ?? new List<SeguimientoEstadoDjai>();
         }
+
+        public int update(SeguimientoEstadoDjai estado)
+        {
+            return DbMap.UpdateAll("SeguimientoEstadoDjai", estado);
+        }
     }
 }
