@@ -572,7 +572,7 @@ namespace Alpha.Seguimiento
         {
             if (_DockInTabs)
             {
-                ((dynamic)_frmTabs).frmClose(); // frmTabs is not in the build yet: (_frmTabs as frmTabs).frmClose();
+                (_frmTabs as frmTabs).frmClose();
             }
             else
             {
