@@ -3,7 +3,7 @@
 -- TareaDuracionMinutosDA), with the stages (Estados) the tabs and template tasks name.
 --
 -- SolapasNombres: one row a tab (SolapaSeguimiento is the tab key frmTabs.getForm knows, Label
--- its caption, Estado the stage whose tasks it shows). SolapasServicios: the tabs a service
+-- its caption, Estado the stage number frmTabs keeps in the page Tag, as frmTabs.Designer tags it). SolapasServicios: the tabs a service
 -- shows, with their order, visibility and the default one.
 CREATE TABLE SolapasNombres (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -49,7 +49,7 @@ GO
 -- A first task template, so that the template list has one to give tasks to.
 INSERT INTO Templates (Nombre) VALUES ('Importacion')
 GO
-INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpApertura', 'frmSeguimientoEstado1', 'Apertura', 1)
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpApertura', 'frmSeguimientoEstado1', 'Apertura', 2)
 GO
 INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpGestion', 'frmSeguimientoEstado3', 'Gestion', 3)
 GO
@@ -59,9 +59,55 @@ INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VA
 GO
 INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpAgenda', 'frmListAgenda2', 'Agenda', 0)
 GO
-INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpDocumentacion', 'frmSeguimientoDocumentacion', 'Documentacion', 0)
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpDocumentacion', 'frmSeguimientoDocumentacion', 'Documentacion', 9)
 GO
--- Imports (service 1) show every tab, opening on Apertura; exports (service 2) four of them.
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpPresupuesto', 'frmSeguimientoListPresupuesto', 'Presupuesto', 1)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpOficializacion', 'frmSeguimientoEstado4', 'Oficializacion', 4)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpSeguimiento', 'frmSeguimientoEstado7', 'Seguimiento', 7)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpFacturacion', 'frmFacturacion', 'Facturacion', 8)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstado10', 'frmSeguimientoEstado10', 'Estado 10', 10)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstado11', 'frmSeguimientoEstado11', 'Estado 11', 11)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstado12', 'frmSeguimientoEstado12', 'Estado 12', 12)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstado13Referencias', 'frmSeguimientoEstado13Referencias', 'Referencias', 300)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpDJAI', 'frmSeguimientoEstadoDJAI', 'DJAI', 14)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpLNA', 'frmSeguimientoEstadoLNA', 'LNA', 15)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpCertificados', 'frmSeguimientoEstadoDespachos', 'Despachos', 16)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpServicios1', 'frmSeguimientoServicio1', 'Servicio 1', 101)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpServicios2', 'frmSeguimientoServicio2', 'Servicio 2', 102)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpServicios3', 'frmSeguimientoServicio3', 'Servicio 3', 103)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpServicios4', 'frmSeguimientoServicio4', 'Servicio 4', 104)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpServicios5', 'frmSeguimientoServicio5', 'Servicio 5', 105)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstadosIDA', 'frmSeguimientoEstadoIDA4', 'IDA4', 106)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstadosIC06', 'frmSeguimientoEstadoIC06', 'IC06', 107)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpEstadosMovimientoEstados', 'frmSeguimientoMovEstados', 'Movimientos', 200)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpDemora', 'frmSeguimientoEstadoDemora', 'Demoras', 16)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpContenedores', 'frmSeguimientoContenedores', 'Contenedores', 2000)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpAnticipos', 'frmSeguimientoAnticipos', 'Anticipos', 2100)
+GO
+INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpSendFiles', 'frmSeguimientoSendFilesServer', 'Envio de archivos', 3000)
+GO
+-- Imports (service 1) show the main stage tabs, opening on Apertura; exports (service 2) four of them.
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpApertura', 1, 1, 1)
 GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpGestion', 1, 2, 0)
@@ -73,6 +119,14 @@ GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpAgenda', 1, 5, 0)
 GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpDocumentacion', 1, 6, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpPresupuesto', 1, 7, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpOficializacion', 1, 8, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpSeguimiento', 1, 9, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpEstado13Referencias', 1, 10, 0)
 GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpApertura', 1, 1, 1)
 GO

@@ -105,8 +105,14 @@ namespace Alpha.Seguimiento
 
 
 
-        [DllImport("User32.dll", EntryPoint = "SetParent")]
-        public static extern int SetParent(int hWndChild, int hWndNewParent);
+        // Mono has no User32.dll: the page takes the form in as a child control, as Win32 SetParent does.
+        public static int SetParent(int hWndChild, int hWndNewParent)
+        {
+            Form child = (Form)Control.FromHandle(new IntPtr(hWndChild));
+            child.TopLevel = false;
+            Control.FromHandle(new IntPtr(hWndNewParent)).Controls.Add(child);
+            return 0;
+        }
 
         #region ICRUD Members
 

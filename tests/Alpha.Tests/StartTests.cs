@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Seguimiento;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The program's start as Program.Main makes it: the main window asks for the sign-in, then its
+    /// menu opens the screens inside it.
+    /// </summary>
+    [Collection("db")]
+    public class StartTests
+    {
+        private static ToolStripMenuItem entry(frmMain main, string menu, string text)
+        {
+            MenuStrip strip = main.Controls.OfType<MenuStrip>().Single();
+            ToolStripMenuItem top = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == menu);
+            return top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+        }
+
+        [Fact]
+        public void SignInThenTheActiveFoldersOpenInsideTheMainWindow()
+        {
+            frmMain main = new frmMain();
+            ListDriver.WithDialog<frmLogin>(() => main.Show(), login =>
+            {
+                ListDriver.SetText(login, "txtUsuario", "admin");
+                ListDriver.SetText(login, "txtClave", "admin");
+                ((Button)ListDriver.Control(login, "btnAceptar")).PerformClick();
+            });
+            Assert.True(main.Visible);
+
+            string carpeta = TestDb.unique("ST");
+            int id = DbMap.Insert("INSERT INTO SeguimientoEstado1 (Carpeta, CarpetaBase, Estado, IdServicio, IdSubRegimen, GrupoId, Cliente, FechaCreacion) VALUES (@c, @c, 10, 1, 'IC04', 1, 'Cliente Inicio', @f)",
+                "@c", carpeta, "@f", DateTime.Now);
+            List<string> mensajes = new List<string>();
+            entry(main, "Operaciones", "Operaciones Activas").PerformClick();
+            frmListSeguimientoEstado1 list = main.MdiChildren.OfType<frmListSeguimientoEstado1>().Single();
+            Assert.True(list.Visible);
+
+            // A double click on the folder's row opens it with frmUpdate2, as a window of the main one.
+            mensajes.AddRange(answering(() => list.frmUpdate2(id)));
+            frmTabs tabs = main.MdiChildren.OfType<frmTabs>().Single();
+            TabControl pages = (TabControl)ListDriver.Control(tabs, "tabControl");
+            Assert.True(pages.TabPages.Count >= 4, string.Join(" | ", mensajes));
+            Assert.Contains(pages.TabPages.Cast<TabPage>(), p => p.Text == "Apertura" && p.Controls.OfType<frmSeguimientoEstado1>().Any());
+            mensajes.AddRange(answering(() => tabs.Close()));
+            list.Close();
+            main.Close();
+        }
+
+        /// <summary>
+        /// Runs action, closing each message box it shows; gives their texts.
+        /// </summary>
+        private static List<string> answering(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(field != null ? Convert.ToString(field.GetValue(form)) : form.Text);
+                        form.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
