@@ -208,5 +208,51 @@ namespace Alpha.Tests
             Assert.Equal("VR" + marca, carpeta.VuestraReferencia);
             Assert.False(lista.Cancelled);
         }
+        /// <summary>
+        /// For client 8633 the folder list (new folder from scratch, CRUD._SELECT) opens
+        /// frmCrearCarpetaAlritro, which opens the folder from its toolbar's Abrir Carpeta.
+        /// </summary>
+        [Fact]
+        public void ForClient8633TheListsNewFolderOpensTheFolderOnItsOwnScreen()
+        {
+            string marca = TestDb.unique("CA");
+            string cliente = "Cliente " + marca;
+            int operacion = clienteYOperacion(marca, cliente);
+            int nroCliente = ParametrosDA.Parametro.NroCliente;
+            ParametrosDA.Parametro.NroCliente = 8633;
+            MyForm frm = null;
+            List<string> mensajes = new List<string>();
+            try
+            {
+                frm = (MyForm)Carpeta.getNewFrmCrearCarpeta();
+                Assert.IsType<frmCrearCarpetaAlritro>(frm);
+                ((IParameters)frm).setParent(new ParamOpener(), CRUD._SELECT);
+                mensajes.AddRange(answeringMessages(() => frm.Show()));
+                elegirCliente(frm, cliente);
+                select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
+                select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
+                select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
+                select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
+                select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
+                if (ListDriver.Control(frm, "txtDespachante").Text == "")
+                    ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+                ListDriver.SetText(frm, "txtCarpeta", marca);
+                ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
+                ListDriver.SetText(frm, "txtAduanasID", "001");
+                mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.tbbAbrirCarpeta)));
+            }
+            finally
+            {
+                ParametrosDA.Parametro.NroCliente = nroCliente;
+                if (frm != null && !frm.IsDisposed)
+                    frm.Close();
+            }
+
+            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia("VR" + marca, "VR" + marca);
+            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            Assert.StartsWith(marca, carpeta.Carpeta);
+            Assert.Equal(cliente, carpeta.Cliente);
+            Assert.Equal("IC04", carpeta.IdSubRegimen);
+        }
     }
 }

@@ -138,7 +138,9 @@ namespace Alpha.Seguimiento
         public void setParent(IParameters parent, CRUD paramMode)
         {
             _parent = parent;
-            _paramMode = paramMode;
+            // The folder list asks for a new folder with SELECT and for a copy with CLON; this
+            // screen calls those modes LIST and INSERTWITHDATA.
+            _paramMode = paramMode == CRUD.SELECT ? CRUD.LIST : paramMode == CRUD.CLON ? CRUD.INSERTWITHDATA : paramMode;
         }
 
         public IParameters getParent()
