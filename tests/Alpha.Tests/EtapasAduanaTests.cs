@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.DAO.Seguimiento.Entities;
@@ -38,11 +40,49 @@ namespace Alpha.Tests
             admin.Grupoid = 1;
             SeguimientoEstado1 s = new SeguimientoEstado1
             {
-                Carpeta = TestDb.unique("EA"), Cliente = "Cliente Aduana", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1, Estado = 10
+                Carpeta = TestDb.unique("EA"), Cliente = "Cliente Aduana", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1, Estado = 10, IdSubRegimen = "IC06"
             };
             Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
             DbMap.Execute("EXEC BO_SeguimientoCrearEtapas @Id, @Carpeta, 1, 1", "@Id", s.Id, "@Carpeta", s.Carpeta);
             return s.Id;
+        }
+
+        private static string textOf(Control control)
+        {
+            string text = "";
+            foreach (Control child in control.Controls)
+                text += child.Text + " " + textOf(child);
+            return text;
+        }
+
+        /// <summary>Runs action while closing each message box that shows up; gives their texts.</summary>
+        private static List<string> closingMessages(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
+                    {
+                        texts.Add(form.Text + ": " + textOf(form));
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
         }
 
         /// <summary>tpEstado10: the stage's remark is saved.</summary>
@@ -95,6 +135,48 @@ namespace Alpha.Tests
             finally
             {
                 f.Close();
+            }
+        }
+
+        /// <summary>tpDJAI: the DJAI's remark is saved; the certificates, IDA4 and IC06 tabs load.</summary>
+        [Fact]
+        public void DjaiTabSavesItsRemarkAndTheDispatchTabsLoad()
+        {
+            int id = nuevaCarpeta();
+            frmSeguimientoEstadoDJAI f = new frmSeguimientoEstadoDJAI();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                List<string> mensajes = closingMessages(() =>
+                {
+                    f.frmLoad();
+                    ListDriver.SetText(f, "txtDescripcion", "SIMI presentada");
+                    f.frmUpdate();
+                });
+                Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+                Assert.Equal("SIMI presentada", SqlFactoryDA.getSeguimientoEstadoDjaiDA().selectById(id).Descripcion);
+            }
+            finally
+            {
+                f.Close();
+            }
+
+            Form[] tabs = { new frmSeguimientoEstadoDespachos(), new frmSeguimientoEstadoIDA4(), new frmSeguimientoEstadoIC06() };
+            foreach (Form tab in tabs)
+            {
+                ((ICRUD)tab).setFormParent(new Lista { Id = id }, CRUD.modificacion);
+                ((Alpha.DAO.Seguimiento.IFormTab)tab).setDockInTabs(true);
+                ((Alpha.DAO.Seguimiento.IFormTab)tab).FrmTabs = new Form();
+                List<string> mensajes = closingMessages(() =>
+                {
+                    tab.Show();
+                    ListDriver.Call(tab, "frmLoad");
+                });
+                tab.Close();
+                Assert.True(mensajes.Count == 0, tab.Name + ": " + string.Join(" | ", mensajes));
             }
         }
     }
