@@ -14,8 +14,7 @@ namespace Alpha.Tests
 {
     /// <summary>
     /// The customs stage tabs on frmAbstractTareas, each opened as frmTabs opens it: parented to
-    /// the folder list, docked in a tabs window, then loaded. Kept out of the test build until
-    /// frmTabs and these tabs come in.
+    /// the folder list, docked in a tabs window, then loaded.
     /// </summary>
     public class EtapasAduanaTests
     {
