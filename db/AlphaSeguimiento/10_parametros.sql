@@ -57,7 +57,7 @@ INSERT INTO Parametros (NroCliente, PathDocumentos, MaxSizeAdjuntos, TipoDeCambi
     SmtpServerSvcVencimiento, SmtpPuertoSvcVencimiento, SmtpUsuarioSvcVencimiento, EmailFromSvcVencimiento,
     ResumenDiasDeLaSemana, ResumenHoras)
 VALUES (100, '/tmp/AlphaDocumentos', 10485760, 1,
-    1, 1, 1, 1,
+    1, 1, 1, 0,
     'Data Source=127.0.0.1,1433;Initial Catalog=F3101_Test;User ID=sa;Password=alpha', 'http://127.0.0.1:8085/',
     '127.0.0.1', 2525, 0, 'seguimiento', '', 'seguimiento@localhost', 'Presupuesto',
     1, 'operaciones@localhost',

@@ -128,6 +128,12 @@ INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], S
 GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpEstado13Referencias', 1, 10, 0)
 GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpDJAI', 1, 11, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpCertificados', 1, 12, 0)
+GO
+INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (1, 'tpContenedores', 1, 13, 0)
+GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpApertura', 1, 1, 1)
 GO
 INSERT INTO SolapasServicios (IdServicio, SolapaSeguimiento, Visible, [Orden], SolapaDefault) VALUES (2, 'tpGestion', 1, 2, 0)
