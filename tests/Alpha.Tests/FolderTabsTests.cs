@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Alpha.DAO.Seguimiento;
+using Alpha.Generica.Dao;
+using Alpha.Seguimiento;
+using Alpha.Util.Crud;
+using Xunit;
+
+namespace Alpha.Tests
+{
+    /// <summary>
+    /// The folder list, the cover sheet (frmSeguimientoEstado1) and the budget tab, opened as the menu
+    /// and frmTabs open them (tabs: setFormParent with the folder list as parent, then "refresh" =
+    /// frmLoad). Kept out of the test build until frmTabs and these screens come in.
+    /// </summary>
+    [Collection("db")]
+    public class FolderTabsTests
+    {
+        /// <summary>The folder list: its getID() is the selected operation.</summary>
+        private class Lista : Form, ICRUD
+        {
+            public int Id = -1;
+            public bool Cancel = true;
+            public int getID() { return Id; }
+            public int getID2() { return -1; }
+            public void setRet(int ret) { }
+            public int getRet() { return -1; }
+            public bool getCancel() { return Cancel; }
+            public void setCancel(bool cancel) { Cancel = cancel; }
+            public void setIndex(int value) { }
+            public void setFormParent(ICRUD f, CRUD modo) { }
+        }
+
+        private static T find<T>(Control parent, string name) where T : Control
+        {
+            Control[] found = parent.Controls.Find(name, true);
+            Assert.True(found.Length == 1, name + " not found");
+            return (T)found[0];
+        }
+
+        private static SeguimientoEstado1 nuevaCarpeta()
+        {
+            Usuarios admin = Factory.getLoginByUsuario("admin", "admin");
+            Assert.NotNull(admin);
+            SeguimientoEstado1 s = new SeguimientoEstado1
+            {
+                Carpeta = TestDb.unique("CA"), Cliente = "Cliente Caratula", Cuit = "20222222223", Despachante = "Despachante Caratula",
+                Mercaderia = "Tornillos", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1,
+                TipoDeCambio = 100, Costos = 1000, PaseDolarCostos = 1, Seguro = 20, PaseDolarSeguro = 1, Flete = 150, PaseDolarFlete = 1,
+                IdDivisasCostos = "-1", IdDivisasSeguro = "-1", IdDivisaFlete = "-1", OrigenDestino = "-1", Aduana = "-1", IdCondicionVenta = -1
+            };
+            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
+            return s;
+        }
+
+        /// <summary>
+        /// Cover sheet tab: the operation and its references show, an edit is saved, the sheet prints.
+        /// </summary>
+        [Fact]
+        public void CoverSheetShowsTheOperationAndSavesAnEdit()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            SeguimientoReferenciasDA.SeguimientoReferenciasInsert(new SeguimientoReferencias { IdSeguimiento = s.Id, Referencia = "PO", Descripcion = "4500123", FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now, GrupoId = 1 });
+            Lista lista = new Lista { Id = s.Id };
+            frmSeguimientoEstado1 frm = new frmSeguimientoEstado1();
+            frm.setFormParent(lista, CRUD.modificacion);
+            frm.Show();
+            try
+            {
+                frm.frmLoad();
+                Assert.Equal(s.Carpeta, find<TextBox>(frm, "txtCarpeta").Text);
+                Assert.Equal("Cliente Caratula", find<TextBox>(frm, "txtCliente").Text);
+                Assert.Equal("1170", find<TextBox>(frm, "txtCif").Text.Split(',', '.')[0]);
+                DataGridView grilla = find<DataGridView>(frm, "dgvSeguimientoReferencias");
+                Assert.Equal(1, grilla.Rows.Count);
+                Assert.Equal("4500123", grilla.Rows[0].Cells[1].Value);
+
+                find<TextBox>(frm, "txtMercaderia").Text = "Bulones";
+                Assert.Equal(0, frm.frmUpdate());
+                Assert.Equal("Bulones", SeguimientoEstado1DA.SeguimientoEstado1SelectById(s.Id).Mercaderia);
+                Assert.False(lista.Cancel);
+
+                frm.frmImprimir();
+                frmCaratulaPrinter printer = null;
+                foreach (Form o in Application.OpenForms) if (o is frmCaratulaPrinter) printer = (frmCaratulaPrinter)o;
+                Assert.NotNull(printer);
+                Assert.NotNull(printer.MyReporte.ReportSource);
+                printer.Close();
+            }
+            finally
+            {
+                frm.Close();
+                frm.Dispose();
+            }
+        }
+    
+        /// <summary>
+        /// Budget tab: the budgets of the operation are listed and the selected one opens read-only.
+        /// </summary>
+        [Fact]
+        public void BudgetTabListsAndShowsTheOperationsBudgets()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            SeguimientoPresupuesto p = new SeguimientoPresupuesto { IdSeguimiento = s.Id, Cliente = "Cliente Caratula", Mercaderia = "Tuercas", Estado = 15, Via = "1",
+                OrigenDestino = "310", Aduana = "001", IdCondicionVenta = 1, CodigoEstablecimiento = 1, IdServicio = 1, IdOperacion = 1, TipoDeCambio = 1, TipoDeCambio2 = 1 };
+            Assert.True(SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(p) > 0);
+            frmSeguimientoListPresupuesto tab = new frmSeguimientoListPresupuesto();
+            tab.setFormParent(new Lista { Id = s.Id }, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                tab.frmLoad();
+                DataGridView grilla = find<DataGridView>(tab, "dgvPresupuestos");
+                Assert.Equal(1, grilla.Rows.Count);
+                Assert.Equal("Tuercas", grilla.Rows[0].Cells[3].Value);
+                string cliente = null;
+                ListDriver.WithDialog<frmSeguimientoPresupuesto>(() => tab.frmUpdate(), d => { cliente = find<TextBox>(d, "txtCliente").Text; d.Close(); });
+                Assert.Equal("Cliente Caratula", cliente);
+            }
+            finally
+            {
+                tab.Close();
+                tab.Dispose();
+            }
+        }
+    
+        /// <summary>
+        /// The folder list as the menu opens it (active folders): a search shows a folder created today.
+        /// </summary>
+        [Fact]
+        public void FolderListFindsANewFolder()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            frmListSeguimientoEstado1 lista = new frmListSeguimientoEstado1();
+            lista.Estado = SEGUIMIENTO_TIPO_ESTADOS.ACTIVO;
+            lista.Show();
+            try
+            {
+                find<Button>(lista, "btnBuscar").PerformClick();
+                System.Data.DataTable tabla = (System.Data.DataTable)find<DevExpress.XtraGrid.GridControl>(lista, "gridControl1").DataSource;
+                Assert.NotNull(tabla);
+                Assert.Contains(tabla.Select(), r => r["Carpeta"].ToString() == s.Carpeta);
+            }
+            finally
+            {
+                lista.Close();
+                lista.Dispose();
+            }
+        }
+    }
+}
