@@ -1271,13 +1271,11 @@ namespace Alpha.Seguimiento
                     }
                     else
                     {
-                        MessageBox.Show("3");
                         frmTabs frm2 = (frmTabs)frmTabs.newForm();
                         frm2.setFormParent(this, CRUD._UPDATE);
                         frm2.MdiParent = this.MdiParent;
                          frm2.Show();
                         frm2.BringToFront();
-                        MessageBox.Show("4");
                     }
                 }
                 else
@@ -1317,13 +1315,11 @@ namespace Alpha.Seguimiento
                     }
                     else
                     {
-                        MessageBox.Show("3");
                         frmTabs frm2 = (frmTabs)frmTabs.newForm();
                         frm2.setFormParent(this, CRUD._UPDATE);
                         frm2.MdiParent = this.MdiParent;
                         frm2.Show();
                         frm2.BringToFront();
-                        MessageBox.Show("4");
                     }
                 }
                 else
