@@ -1271,11 +1271,13 @@ namespace Alpha.Seguimiento
                     }
                     else
                     {
+                        MessageBox.Show("3");
                         frmTabs frm2 = (frmTabs)frmTabs.newForm();
                         frm2.setFormParent(this, CRUD._UPDATE);
                         frm2.MdiParent = this.MdiParent;
                          frm2.Show();
                         frm2.BringToFront();
+                        MessageBox.Show("4");
                     }
                 }
                 else
@@ -1315,11 +1317,13 @@ namespace Alpha.Seguimiento
                     }
                     else
                     {
+                        MessageBox.Show("3");
                         frmTabs frm2 = (frmTabs)frmTabs.newForm();
                         frm2.setFormParent(this, CRUD._UPDATE);
                         frm2.MdiParent = this.MdiParent;
                         frm2.Show();
                         frm2.BringToFront();
+                        MessageBox.Show("4");
                     }
                 }
                 else
