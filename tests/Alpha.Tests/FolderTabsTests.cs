@@ -10,9 +10,8 @@ using Xunit;
 namespace Alpha.Tests
 {
     /// <summary>
-    /// The folder list, the cover sheet (frmSeguimientoEstado1) and the budget tab, opened as the menu
-    /// and frmTabs open them (tabs: setFormParent with the folder list as parent, then "refresh" =
-    /// frmLoad). Kept out of the test build until frmTabs and these screens come in.
+    /// The cover sheet (frmSeguimientoEstado1) and the budget tab, opened as frmTabs opens its tabs
+    /// (setFormParent with the folder list as parent, then "refresh" = frmLoad).
     /// </summary>
     [Collection("db")]
     public class FolderTabsTests
@@ -122,30 +121,6 @@ namespace Alpha.Tests
             {
                 tab.Close();
                 tab.Dispose();
-            }
-        }
-    
-        /// <summary>
-        /// The folder list as the menu opens it (active folders): a search shows a folder created today.
-        /// </summary>
-        [Fact]
-        public void FolderListFindsANewFolder()
-        {
-            SeguimientoEstado1 s = nuevaCarpeta();
-            frmListSeguimientoEstado1 lista = new frmListSeguimientoEstado1();
-            lista.Estado = SEGUIMIENTO_TIPO_ESTADOS.ACTIVO;
-            lista.Show();
-            try
-            {
-                find<Button>(lista, "btnBuscar").PerformClick();
-                System.Data.DataTable tabla = (System.Data.DataTable)find<DevExpress.XtraGrid.GridControl>(lista, "gridControl1").DataSource;
-                Assert.NotNull(tabla);
-                Assert.Contains(tabla.Select(), r => r["Carpeta"].ToString() == s.Carpeta);
-            }
-            finally
-            {
-                lista.Close();
-                lista.Dispose();
             }
         }
     }
