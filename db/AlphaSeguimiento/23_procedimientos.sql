@@ -474,6 +474,7 @@ BEGIN
     INSERT INTO SeguimientoServicio3 (Id, Carpeta, FechaCreacion, UsuarioIdCreacion, FechaModificacion, UsuarioIdModificacion, GrupoId) VALUES (@Id, @Carpeta, @ahora, @UsuarioId, @ahora, @UsuarioId, @GrupoId)
     INSERT INTO SeguimientoServicio4 (Id, Carpeta, FechaCreacion, UsuarioIdCreacion, FechaModificacion, UsuarioIdModificacion, GrupoId) VALUES (@Id, @Carpeta, @ahora, @UsuarioId, @ahora, @UsuarioId, @GrupoId)
     INSERT INTO SeguimientoServicio5 (Id, Carpeta, FechaCreacion, UsuarioIdCreacion, FechaModificacion, UsuarioIdModificacion, GrupoId) VALUES (@Id, @Carpeta, @ahora, @UsuarioId, @ahora, @UsuarioId, @GrupoId)
+    INSERT INTO SeguimientoEstadoCertificados (Id, Carpeta, FechaCreacion, UsuarioIdCreacion, FechaModificacion, UsuarioIdModificacion, GrupoId) VALUES (@Id, @Carpeta, @ahora, @UsuarioId, @ahora, @UsuarioId, @GrupoId)
     RETURN 0
 END
 GO

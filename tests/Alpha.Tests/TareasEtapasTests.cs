@@ -110,6 +110,7 @@ namespace Alpha.Tests
                 case "tpEstado12": return new frmSeguimientoEstado12();
                 case "tpServicios3": return new frmSeguimientoServicio3();
                 case "tpServicios4": return new frmSeguimientoServicio4();
+                case "tpCertificados": return new frmSeguimientoEstadoDespachos();
                 default: return new frmSeguimientoServicio5();
             }
         }
@@ -124,6 +125,7 @@ namespace Alpha.Tests
         [InlineData("tpServicios3")]
         [InlineData("tpServicios4")]
         [InlineData("tpServicios5")]
+        [InlineData("tpCertificados")]
         public void TaskTabAddsACatalogueTaskInItsStage(string nombre)
         {
             int id = nuevaCarpeta();
@@ -139,7 +141,8 @@ namespace Alpha.Tests
             try
             {
                 ListDriver.Call(f, "frmLoad");
-                Assert.Equal(SeguimientoEstado1DA.SeguimientoEstado1SelectById(id).Carpeta, ListDriver.Control(f, "txtCarpeta").Text);
+                if (nombre != "tpCertificados") // the dispatch tab shows the folder in its header control
+                    Assert.Equal(SeguimientoEstado1DA.SeguimientoEstado1SelectById(id).Carpeta, ListDriver.Control(f, "txtCarpeta").Text);
                 TabPage page = f.getPage(TIPOS_TAREAS.TAREA);
                 ((TabControl)page.Parent).SelectedTab = page;
                 ListDriver.WithDialog<frmAgenda>(() =>

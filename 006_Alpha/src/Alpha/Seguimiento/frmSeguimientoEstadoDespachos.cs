@@ -1310,6 +1310,7 @@ namespace Alpha.Seguimiento
                 HelperVistas.EnableAll(Controls);
 
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
+                _SeguimientoEstadoCertificados = SqlFactoryDA.getSeguimientoEstadoCertificadosDA().selectById(_id);
 
                 if (_SeguimientoEstado1 != null)
                 {
@@ -1524,8 +1525,7 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// This depends on _SeguimientoEstadoCertificados, which this class never assigns, so the
-        /// field must be set before it is called.
+        /// The folder number of the certificates stage that frmLoad reads.
         /// </summary>
         public override String getCarpeta()
         {

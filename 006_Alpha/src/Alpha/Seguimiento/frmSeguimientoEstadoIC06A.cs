@@ -129,6 +129,7 @@ namespace Alpha.Seguimiento
                 // from a known state.
                 HelperVistas.EnableAll(this.Controls);
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
+                _SeguimientoEstadoCertificados = SqlFactoryDA.getSeguimientoEstadoCertificadosDA().selectById(_id);
                 ctrlCaratulaHeaderIC06.SeguimientoEstado1 = _SeguimientoEstado1;
 
                 // These checks are not exclusive. When more than one matches, the last one decides

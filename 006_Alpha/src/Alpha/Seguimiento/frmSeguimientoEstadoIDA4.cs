@@ -580,6 +580,7 @@ namespace Alpha.Seguimiento
             {
                 HelperVistas.EnableAll(this.Controls);
                 _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
+                _SeguimientoEstadoCertificados = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoCertificadosDA().selectById(_id);
                 frmLoadHeader(_SeguimientoEstado1);
 
                 SeguimientoRelacionesDA relacionesDA = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoRelacionesDA();
@@ -775,7 +776,7 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Depends on _SeguimientoEstadoCertificados being set before it is called.
+        /// The folder number of the certificates stage that frmLoad reads.
         /// </summary>
         public override string getCarpeta()
         {
