@@ -140,7 +140,7 @@ namespace Alpha.Seguimiento
             _parent = parent;
             // The folder list asks for a new folder with SELECT and for a copy with CLON; this
             // screen calls those modes LIST and INSERTWITHDATA.
-            _paramMode = paramMode == CRUD.SELECT ? CRUD.LIST : paramMode == CRUD.CLON ? CRUD.INSERTWITHDATA : paramMode;
+            _paramMode = paramMode == CRUD.SELECT ? CRUD.LIST : paramMode;
         }
 
         public IParameters getParent()

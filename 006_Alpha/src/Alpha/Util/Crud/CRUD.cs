@@ -125,7 +125,7 @@ namespace Alpha.Util.Crud
         Access = 15,
         REPORT = 16,
         OPEN = 17,
-        CLON = 18,
+        CLON = INSERTWITHDATA,
         COPIAR = CLON,
         _CLONE = CLON,
         SEGUIMIENTOCARPETA = 19,
