@@ -12,7 +12,7 @@ server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 1 60); do (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.5; done
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
-xvfb-run -a mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow 9>&- | tee "$data/tests.log"
+timeout 1200 xvfb-run -a mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow 9>&- | tee "$data/tests.log"
 rc=${PIPESTATUS[0]}
 total=$(grep -aoP 'Total: \K[0-9]+' "$data/tests.log" | tail -1)
 failed=$(( $(grep -aoP 'Failed: \K[0-9]+' "$data/tests.log" | tail -1) + $(grep -aoP 'Errors: \K[0-9]+' "$data/tests.log" | tail -1) ))

@@ -69,6 +69,8 @@ namespace Alpha.Tests
             caratula(despacho, carpeta, vendedor);
             string nombre = TestDb.unique("Reporte");
 
+            // As under Application.Run, the report worker's end comes back on the window's thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // MenuAccess.btnReportes_Click without an MDI window.
             frmListReportes list = new frmListReportes();
             list.setFormParent(new Opener(), CRUD.ABM);
