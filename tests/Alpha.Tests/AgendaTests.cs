@@ -118,38 +118,6 @@ namespace Alpha.Tests
             return agenda.Appointments.Any(a => ((AgendaBO)a.Tag).Id == idTarea);
         }
 
-        /// <summary>
-        /// Runs action while closing each message box that shows up; gives their texts.
-        /// </summary>
-        private static List<string> closingMessages(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
-                    {
-                        texts.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
-        }
-
         [Fact]
         public void TheGlobalAgendaAddsATaskInTheCalendarFinishesItAndDeletesAnother()
         {
@@ -549,7 +517,7 @@ namespace Alpha.Tests
             {
                 find<TextBox>(dialog, "txtCarpeta").Text = "NO-EXISTE-" + nombre;
                 find<TextBox>(dialog, "txtNombre").Text = nombre;
-                mensajes = closingMessages(() => dialog.frmEnter());
+                mensajes = ListDriver.ClosingMessages(() => dialog.frmEnter());
                 Assert.True(dialog.Visible, "the dialog closed on an unknown folder");
                 dialog.Close();
             });

@@ -46,44 +46,6 @@ namespace Alpha.Tests
             return s.Id;
         }
 
-        private static string textOf(Control control)
-        {
-            string text = "";
-            foreach (Control child in control.Controls)
-                text += child.Text + " " + textOf(child);
-            return text;
-        }
-
-        /// <summary>Runs action while closing each message box that shows up; gives their texts.</summary>
-        private static List<string> closingMessages(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
-                    {
-                        texts.Add(form.Text + ": " + textOf(form));
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
-        }
-
         /// <summary>tpEstado10: the stage's remark is saved.</summary>
         [Fact]
         public void Stage10SavesItsRemark()
@@ -149,7 +111,7 @@ namespace Alpha.Tests
             f.Show();
             try
             {
-                List<string> mensajes = closingMessages(() =>
+                List<string> mensajes = ListDriver.ClosingMessages(() =>
                 {
                     f.frmLoad();
                     ListDriver.SetText(f, "txtDescripcion", "SIMI presentada");
@@ -169,7 +131,7 @@ namespace Alpha.Tests
                 ((ICRUD)tab).setFormParent(new Lista { Id = id }, CRUD.modificacion);
                 ((Alpha.DAO.Seguimiento.IFormTab)tab).setDockInTabs(true);
                 ((Alpha.DAO.Seguimiento.IFormTab)tab).FrmTabs = new Form();
-                List<string> mensajes = closingMessages(() =>
+                List<string> mensajes = ListDriver.ClosingMessages(() =>
                 {
                     tab.Show();
                     ListDriver.Call(tab, "frmLoad");

@@ -169,6 +169,38 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// Runs action while closing each message box that shows up; gives their texts (Mono's
+        /// message box keeps its text in msgbox_text).
+        /// </summary>
+        public static System.Collections.Generic.List<string> ClosingMessages(Action action)
+        {
+            System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(field != null ? Convert.ToString(field.GetValue(form)) : form.Text);
+                        form.Close();
+                    }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
         /// Adds a row through the list's Insert action, changes it through Update, deletes it
         /// through Delete, checking the grid after each; the dialog's field is named field.
         /// </summary>

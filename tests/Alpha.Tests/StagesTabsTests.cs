@@ -74,11 +74,11 @@ namespace Alpha.Tests
             List<string> mensajes;
             try
             {
-                mensajes = closingMessages(() => form.frmLoad());
+                mensajes = ListDriver.ClosingMessages(() => form.frmLoad());
                 find<TextBox>(form, "txtDeposito").Text = "Depósito Fiscal Norte";
                 find<TextBox>(form, "txtCustoria").Text = "Custodia 24h";
                 find<DateTimePicker>(form, "dtpFechaLiberacion").Value = new DateTime(2026, 4, 10);
-                mensajes.AddRange(closingMessages(() => form.frmUpdate()));
+                mensajes.AddRange(ListDriver.ClosingMessages(() => form.frmUpdate()));
             }
             finally
             {
@@ -104,7 +104,7 @@ namespace Alpha.Tests
             frmSeguimientoEstado6 form = docked(new frmSeguimientoEstado6(), new Opener { Id = carpeta.Id });
             try
             {
-                Assert.Empty(closingMessages(() => form.frmLoad()));
+                Assert.Empty(ListDriver.ClosingMessages(() => form.frmLoad()));
                 Assert.Equal("26001IC04000777B", find<TextBox>(form, "txtNumeroOficializacion").Text);
                 Assert.Equal(new DateTime(2026, 5, 6), find<DateTimePicker>(form, "dtpFechaOficializacion").Value.Date);
             }
@@ -156,7 +156,7 @@ namespace Alpha.Tests
                 set(form, "_FilePath", pdf);
                 set(form, "_NroDespacho", despacho);
                 set(form, "_SubRegimen", despacho.Substring(5, 4));
-                mensajes = closingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
+                mensajes = ListDriver.ClosingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
             }
             finally
             {
@@ -182,7 +182,7 @@ namespace Alpha.Tests
                 Id = carpeta.Id, Carpeta = carpeta.Carpeta, GrupoId = 1, NumeroOficializacion = "26001IC04000888C", FechaOficializacion = new DateTime(2026, 6, 1), EstadoOficializacion = 1
             });
             frmSeguimientoMovEstados form = new frmSeguimientoMovEstados();
-            List<string> mensajes = closingMessages(() => docked(form, new Opener { Id = carpeta.Id }));
+            List<string> mensajes = ListDriver.ClosingMessages(() => docked(form, new Opener { Id = carpeta.Id }));
             try
             {
                 Assert.Empty(mensajes);

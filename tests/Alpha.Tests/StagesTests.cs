@@ -64,36 +64,6 @@ namespace Alpha.Tests
             return (T)found[0];
         }
 
-        /// <summary>Runs action while closing each message box that shows up; gives their texts.</summary>
-        private static List<string> closingMessages(Action action)
-        {
-            List<string> texts = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
-                    {
-                        texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
-        }
-
 
         /// <summary>
         /// The reception server on a free local port: answers "ok" to the first POST and keeps its body.
@@ -194,7 +164,7 @@ namespace Alpha.Tests
                 // The file comes from an open-file dialog; the test sets the pick it leaves.
                 set(form, "_FilePath", pdf);
                 find<Control>(form, "txtComentario").Text = "Despacho de prueba";
-                mensajes = closingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
+                mensajes = ListDriver.ClosingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
             }
             finally
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.Seguimiento;
@@ -44,39 +43,15 @@ namespace Alpha.Tests
             Assert.True(list.Visible);
 
             // A double click on the folder's row opens it with frmUpdate2, as a window of the main one.
-            mensajes.AddRange(answering(() => list.frmUpdate2(id)));
+            mensajes.AddRange(ListDriver.ClosingMessages(() => list.frmUpdate2(id)));
             frmTabs tabs = main.MdiChildren.OfType<frmTabs>().Single();
             TabControl pages = (TabControl)ListDriver.Control(tabs, "tabControl");
             Assert.True(pages.TabPages.Count >= 4, string.Join(" | ", mensajes));
             Assert.Contains(pages.TabPages.Cast<TabPage>(), p => p.Text == "Apertura" && p.Controls.OfType<frmSeguimientoEstado1>().Any());
-            mensajes.AddRange(answering(() => tabs.Close()));
+            mensajes.AddRange(ListDriver.ClosingMessages(() => tabs.Close()));
             list.Close();
             main.Close();
         }
 
-        /// <summary>
-        /// Runs action, closing each message box it shows; gives their texts.
-        /// </summary>
-        private static List<string> answering(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
-                    {
-                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(field != null ? Convert.ToString(field.GetValue(form)) : form.Text);
-                        form.Close();
-                        return;
-                    }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
     }
 }
