@@ -10,49 +10,10 @@ using Xunit;
 namespace Alpha.Tests
 {
     /// <summary>
-    /// The cover sheet (frmSeguimientoEstado1) and the budget tab, opened as frmTabs opens its tabs
-    /// (setFormParent with the folder list as parent, then "refresh" = frmLoad).
+    /// The cover sheet (frmSeguimientoEstado1) and the budget tab, opened as frmTabs opens its tabs.
     /// </summary>
-    [Collection("db")]
-    public class FolderTabsTests
+    public partial class FolderTests
     {
-        /// <summary>The folder list: its getID() is the selected operation.</summary>
-        private class Lista : Form, ICRUD
-        {
-            public int Id = -1;
-            public bool Cancel = true;
-            public int getID() { return Id; }
-            public int getID2() { return -1; }
-            public void setRet(int ret) { }
-            public int getRet() { return -1; }
-            public bool getCancel() { return Cancel; }
-            public void setCancel(bool cancel) { Cancel = cancel; }
-            public void setIndex(int value) { }
-            public void setFormParent(ICRUD f, CRUD modo) { }
-        }
-
-        private static T find<T>(Control parent, string name) where T : Control
-        {
-            Control[] found = parent.Controls.Find(name, true);
-            Assert.True(found.Length == 1, name + " not found");
-            return (T)found[0];
-        }
-
-        private static SeguimientoEstado1 nuevaCarpeta()
-        {
-            Usuarios admin = Factory.getLoginByUsuario("admin", "admin");
-            Assert.NotNull(admin);
-            SeguimientoEstado1 s = new SeguimientoEstado1
-            {
-                Carpeta = TestDb.unique("CA"), Cliente = "Cliente Caratula", Cuit = "20222222223", Despachante = "Despachante Caratula",
-                Mercaderia = "Tornillos", GrupoId = 1, IdServicio = 1, IdOperacion = 1, CodigoEstablecimiento = 1,
-                TipoDeCambio = 100, Costos = 1000, PaseDolarCostos = 1, Seguro = 20, PaseDolarSeguro = 1, Flete = 150, PaseDolarFlete = 1,
-                IdDivisasCostos = "-1", IdDivisasSeguro = "-1", IdDivisaFlete = "-1", OrigenDestino = "-1", Aduana = "-1", IdCondicionVenta = -1
-            };
-            Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(s) > 0);
-            return s;
-        }
-
         /// <summary>
         /// Cover sheet tab: the operation and its references show, an edit is saved, the sheet prints.
         /// </summary>

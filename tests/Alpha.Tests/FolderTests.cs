@@ -14,7 +14,7 @@ namespace Alpha.Tests
     /// opens its tab forms (setFormParent with the folder list as parent, then "refresh" = frmLoad).
     /// </summary>
     [Collection("db")]
-    public class FolderTests
+    public partial class FolderTests
     {
         /// <summary>The folder list: its getID() is the selected operation.</summary>
         private class Lista : Form, ICRUD
