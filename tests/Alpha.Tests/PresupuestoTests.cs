@@ -184,17 +184,19 @@ namespace Alpha.Tests
             SeguimientoPresupuesto presupuesto = nuevo("Vista " + Marca);
             SeguimientoPresuConceptosDA.SeguimientoPresuConceptosInsert(new SeguimientoPresuConceptos { IdPresupuesto = presupuesto.Id, Conceptos = "Flete " + Marca,
                 ValorNetoP = 500m, ValorP = 500m, Visible = 1, IdTipoDeCambio = 1 });
+            // The command line (Program.showPresupuesto) signs nobody in.
+            typeof(Factory).GetField("_usuario", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             frmPresupuesto frm = new frmPresupuesto();
-            frm.LoadSeguimientoPresupuesto(presupuesto.Id);
-            frmPreviewPresupuesto vista = frm.getFormPresupuesto();
+            frmPreviewPresupuesto vista = null;
             try
             {
+                sinMensajes(() => { frm.LoadSeguimientoPresupuesto(presupuesto.Id); vista = frm.getFormPresupuesto(); });
                 Assert.NotNull(vista);
                 Assert.Contains("Vista " + Marca, vista.HtmlString);
                 Assert.Contains("Flete " + Marca, vista.HtmlString);
                 Assert.True(vista.Cancel);
             }
-            finally { if (vista != null) vista.Dispose(); frm.Dispose(); }
+            finally { if (vista != null) vista.Dispose(); frm.Dispose(); Factory.getLoginByUsuario("admin", "admin"); }
         }
 
         [Fact]

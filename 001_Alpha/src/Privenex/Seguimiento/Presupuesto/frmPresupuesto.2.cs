@@ -225,7 +225,8 @@ namespace Alpha.Seguimiento.Presupuesto
             {
                 _SeguimientoPresupuesto = null;
                 _SeguimientoPresupuesto = SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(idseg);
-                _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(idseg, Factory.getUsuarios().esAdmin());
+                // The command-line preview runs with nobody signed in: no user is no administrator.
+                _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(idseg, Factory.getUsuarios() != null && Factory.getUsuarios().esAdmin());
                 _presupuestoliquidacion = SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(idseg);
                 _presupuestoreferencias = SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(idseg);
             }
