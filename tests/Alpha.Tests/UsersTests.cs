@@ -88,8 +88,10 @@ namespace Alpha.Tests
             }
         }
 
-        [Fact]
-        public void UserScreenGrantsAModuleFromThePickerAndTogglesItsRights()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UserScreenGrantsAModuleFromThePickerAndTogglesItsRights(bool f11)
         {
             AssertFormValidationReturns();
             SignInAsAdmin();
@@ -126,7 +128,10 @@ namespace Alpha.Tests
                         ((CheckBox)f.Controls.Find("chkAutorizacion", true)[0]).Checked = true;
                         ((CheckBox)f.Controls.Find("chkConsulta", true)[0]).Checked = true;
                         ((CheckBox)f.Controls.Find("chkAlta", true)[0]).Checked = true;
-                        ((ToolStrip)f.Controls.Find("toolStripMenu", true)[0]).Items["strBtnSelect"].PerformClick();
+                        if (f11)
+                            Ui.Handler(f, "frmAccesosPerfiles_KeyDown", new KeyEventArgs(Keys.F11));
+                        else
+                            ((ToolStrip)f.Controls.Find("toolStripMenu", true)[0]).Items["strBtnSelect"].PerformClick();
                     }));
 
                 Assert.NotNull(Factory.getLoginByUsuario(usuario.UsuarioSmartID, "clave"));

@@ -308,9 +308,8 @@ namespace Alpha.Users.Frm
                     frmClose();
                     break;
                 case CRUD.Select:
-                    // Select mode returns nothing here: the record from frmInsert is thrown away,
-                    // not stored in _AccesosPerfiles as strBtnSelect does.
-                    if (frmInsert() != null)
+                    // Select mode keeps the record in _AccesosPerfiles, as strBtnSelect does.
+                    if ((_AccesosPerfiles = frmInsert()) != null)
                     {
                         this.Close(); _formParent.setCancel(false);
                     }
