@@ -85,6 +85,7 @@ namespace Alpha.Seguimiento
         /// </summary>
         protected override void enableToolbar(ToolStrip toolStripBar)
         {
+            RemoveItemToolBar(~(eToolBar.TBADD | eToolBar.TBMODIFY | eToolBar.TBVIEW | eToolBar.TBDELETE | eToolBar.TBEXIT));
             switch (_modo)
             {
                 case CRUD.NONE: RemoveItemToolBar(eToolBar.TBSEP2 | eToolBar.TBADD | eToolBar.TBSEP3 | eToolBar.TBMODIFY | eToolBar.TBSEP4 | eToolBar.TBDELETE | eToolBar.TBSEP5); break;

@@ -143,6 +143,7 @@ namespace Alpha.Seguimiento
                 case CRUD.SELECT:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.IMPRIMIR));
                     break;
+                case CRUD.INSERTWITHDATA:
                 case CRUD.INSERT:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.IMPRIMIR));
                     break;

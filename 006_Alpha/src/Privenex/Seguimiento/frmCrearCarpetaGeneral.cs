@@ -167,6 +167,7 @@ namespace Alpha.Seguimiento
                     break;
 
 
+                case global::Alpha.Util.Crud.CRUD.INSERTWITHDATA:
                 case global::Alpha.Util.Crud.CRUD.INSERT:
                     RemoveItemToolBar(~(eToolBar.SALIR | eToolBar.ABRIRCARPETA));
                     break;

@@ -206,6 +206,7 @@ C_IdTipoPersona.Width = 100;
 
         protected override void enableToolbar(ToolStrip toolStripBar)
         {
+            RemoveItemToolBar(~(eToolBar.tbAbrir | eToolBar.tbSalir | eToolBar.tbEliminar | eToolBar.tbGuardar | eToolBar.tbNuevo));
             RemoveItemToolBar(eToolBar.tbEdicion);
             RemoveItemToolBar(eToolBar.tbImageAddPages);
             if (_modo != CRUD.SELECCIONAR)

@@ -284,6 +284,8 @@ namespace Alpha.Seguimiento.Presupuesto
         /// <param name="toolStripBar">Barra defecto del formulario MDI</param>
         protected override void enableToolbar(ToolStrip toolStripBar)
         {
+            // The bar keeps only the buttons frmEnter runs.
+            RemoveItemToolBar(~(eToolBar.toolBarBtnNew | eToolBar.toolBarBtnDelete | eToolBar.toolBarBtnCloseClient | eToolBar.toolBarBtnAnularPresupuesto | eToolBar.toolBarBtnMail | eToolBar.toolBarBtnWord | eToolBar.toolBarBtnPrint));
             // Each mode removes the toolbar action that does not apply. Update, for example, drops
             // "save current records", which F11 in the footer provides instead.
             switch (_modo)
