@@ -41,6 +41,22 @@ namespace Alpha.Tests
             }
         }
         [Fact]
+        public void GuaranteeIsAddedChangedAndDeletedFromTheGuaranteesList()
+        {
+            // The screen edits the dispatch (the line's other boxes are disabled).
+            frmListSeguimientoGarantias list = new frmListSeguimientoGarantias();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.AddChangeDelete<frmSeguimientoGarantias>(list, "txtIDN_DESPACHO", TestDb.unique("D"), TestDb.unique("E"));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+        [Fact]
         public void RefundStateIsSetFromTheRefundsList()
         {
             string despacho = TestDb.unique("D");

@@ -431,7 +431,7 @@ namespace Alpha.Seguimiento
                     {
                         if (frmInsert() >= 0)
                         {
-                            frmClose();
+                            this.Close();
                         }
                         break;
                     }
@@ -830,6 +830,7 @@ namespace Alpha.Seguimiento
                 {
                     _SeguimientoGarantias.IdCompania = ((CompaniaAseguradora)cboIdCompania.SelectedItem).Id;
                 }
+                SqlFactoryDA.getSeguimientoGarantiasDA().update(_SeguimientoGarantias);
                 // _formParent is used here without a null check. The finally block below checks
                 // for null before using it.
                 _formParent.setCancel(false);
@@ -872,7 +873,7 @@ namespace Alpha.Seguimiento
                     // -1 marks "no insurer selected" when the combo has no selection.
                     _SeguimientoGarantias.IdCompania = -1; 
                 }
-                return 1;
+                return SqlFactoryDA.getSeguimientoGarantiasDA().insert(_SeguimientoGarantias);
             }
             catch (Exception e)
             {
@@ -892,7 +893,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-             
+                SqlFactoryDA.getSeguimientoGarantiasDA().deleteById(_id);
             }
             catch (Exception e)
             {

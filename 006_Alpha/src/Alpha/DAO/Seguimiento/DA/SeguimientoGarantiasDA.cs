@@ -41,6 +41,15 @@ namespace Alpha.DAO.Seguimiento.DA
                 "@MONTO_AFECTADO", obj.MONTO_AFECTADO, "@IDN_DESPACHO", obj.IDN_DESPACHO, "@IdCompania", obj.IdCompania);
         }
 
+        /// <summary>
+        /// Saves what the guarantee screen edits (the dispatch and the insurer); the line's other columns stay.
+        /// </summary>
+        public int update(SeguimientoGarantias obj)
+        {
+            return DbMap.Execute("UPDATE SeguimientoGarantias SET IDN_DESPACHO = @IDN_DESPACHO, IdCompania = @IdCompania WHERE Id = @Id",
+                "@IDN_DESPACHO", obj.IDN_DESPACHO, "@IdCompania", obj.IdCompania, "@Id", obj.Id);
+        }
+
         public int deleteById(int id)
         {
             return DbMap.Execute("DELETE FROM SeguimientoGarantias WHERE Id = @Id", "@Id", id);
