@@ -1,6 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
+using Alpha.DAO.Seguimiento.Entities;
+using Alpha.DAO.Seguimiento.Factory;
 using Alpha.Seguimiento;
 using Alpha.Util.Crud;
 using Xunit;
@@ -43,17 +46,36 @@ namespace Alpha.Tests
         [Fact]
         public void GuaranteeIsAddedChangedAndDeletedFromTheGuaranteesList()
         {
-            // The screen edits the dispatch (the line's other boxes are disabled).
+            // The screen edits the insurer (the line's boxes are disabled or hidden).
+            string primera = TestDb.unique("Aseguradora"), segunda = TestDb.unique("Aseguradora");
+            int idPrimera = CompaniaAseguradoraDA.CompaniaAseguradoraInsert(new CompaniaAseguradora { Compania = primera });
+            int idSegunda = CompaniaAseguradoraDA.CompaniaAseguradoraInsert(new CompaniaAseguradora { Compania = segunda });
             frmListSeguimientoGarantias list = new frmListSeguimientoGarantias();
             list.setParent(null, CRUD.ABM);
             list.Show();
+            Action<frmSeguimientoGarantias, string> elegir = (dialog, compania) =>
+            {
+                ComboBox combo = (ComboBox)ListDriver.Control(dialog, "cboIdCompania");
+                combo.SelectedIndex = combo.FindStringExact(compania);
+                dialog.frmEnter();
+            };
             try
             {
-                ListDriver.AddChangeDelete<frmSeguimientoGarantias>(list, "txtIDN_DESPACHO", TestDb.unique("D"), TestDb.unique("E"));
+                ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmInsert(), dialog => elegir(dialog, primera));
+                DataGridViewRow row = ListDriver.Grid(list).Rows.Cast<DataGridViewRow>().Single(r => ((SeguimientoGarantias)r.Tag).IdCompania == idPrimera);
+                int id = ((SeguimientoGarantias)row.Tag).Id;
+                ListDriver.SelectRow(list, row.Index);
+                ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmUpdate(), dialog => elegir(dialog, segunda));
+                Assert.Equal(idSegunda, SqlFactoryDA.getSeguimientoGarantiasDA().selectById(id).IdCompania);
+                ListDriver.SelectRow(list, ListDriver.Grid(list).Rows.Cast<DataGridViewRow>().Single(r => ((SeguimientoGarantias)r.Tag).Id == id).Index);
+                ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmDelete(), dialog => dialog.frmEnter());
+                Assert.Null(SqlFactoryDA.getSeguimientoGarantiasDA().selectById(id));
             }
             finally
             {
                 list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IdCompania IN (@A, @B)", "@A", idPrimera, "@B", idSegunda);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM CompaniaAseguradora WHERE Id IN (@A, @B)", "@A", idPrimera, "@B", idSegunda);
             }
         }
         [Fact]

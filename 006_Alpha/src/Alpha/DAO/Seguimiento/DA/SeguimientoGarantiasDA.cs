@@ -42,12 +42,11 @@ namespace Alpha.DAO.Seguimiento.DA
         }
 
         /// <summary>
-        /// Saves what the guarantee screen edits (the dispatch and the insurer); the line's other columns stay.
+        /// Saves what the guarantee screen edits (its insurer); the line's own columns stay.
         /// </summary>
         public int update(SeguimientoGarantias obj)
         {
-            return DbMap.Execute("UPDATE SeguimientoGarantias SET IDN_DESPACHO = @IDN_DESPACHO, IdCompania = @IdCompania WHERE Id = @Id",
-                "@IDN_DESPACHO", obj.IDN_DESPACHO, "@IdCompania", obj.IdCompania, "@Id", obj.Id);
+            return DbMap.Execute("UPDATE SeguimientoGarantias SET IdCompania = @IdCompania WHERE Id = @Id", "@IdCompania", obj.IdCompania, "@Id", obj.Id);
         }
 
         public int deleteById(int id)
