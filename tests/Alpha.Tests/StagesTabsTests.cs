@@ -140,36 +140,48 @@ namespace Alpha.Tests
             signIn();
             SeguimientoEstado1 carpeta = nuevaCarpeta();
             Assert.Equal(1, SqlFactoryDA.getSeguimientoServicio1DA().insert(new SeguimientoServicio1 { Id = carpeta.Id, Carpeta = carpeta.Carpeta, GrupoId = 1 }));
-            string despacho = "26001IC04" + new Random().Next(1000000, 9999999);
-            string pdf = Path.Combine(Path.GetTempPath(), despacho + ".pdf");
-            File.WriteAllText(pdf, "%PDF-1.4 despacho");
-            Receptor receptor = new Receptor();
+            string despacho = "26001IC04" + new Random().Next(100000, 999999);
             Parametros parametros = ParametrosDA.Parametro;
             string urlAnterior = parametros.UrlEnviarArchivos;
-            parametros.UrlEnviarArchivos = receptor.Url;
             frmSeguimientoSendFilesServer form = docked(new frmSeguimientoSendFilesServer(), new Opener { Id = carpeta.Id });
-            List<string> mensajes;
+            // Sends the PDF named after the dispatch (what the file dialog leaves) to a receptor;
+            // gives its messages and what the receptor got.
+            Func<string, string, List<string>> enviar = (nro, cuerpo) =>
+            {
+                string pdf = Path.Combine(Path.GetTempPath(), nro + ".pdf");
+                File.WriteAllText(pdf, cuerpo);
+                Receptor receptor = new Receptor();
+                parametros.UrlEnviarArchivos = receptor.Url;
+                try
+                {
+                    set(form, "_FilePath", pdf);
+                    set(form, "_NroDespacho", nro);
+                    set(form, "_SubRegimen", nro.Substring(5, 4));
+                    List<string> mensajes = ListDriver.ClosingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
+                    Assert.Contains(cuerpo, receptor.Body());
+                    return mensajes;
+                }
+                finally
+                {
+                    receptor.Close();
+                }
+            };
             try
             {
                 form.frmLoad();
-                // What the file dialog leaves for a PDF named after the dispatch.
-                set(form, "_FilePath", pdf);
-                set(form, "_NroDespacho", despacho);
-                set(form, "_SubRegimen", despacho.Substring(5, 4));
-                mensajes = ListDriver.ClosingMessages(() => find<Button>(form, "cmdEnviar").PerformClick());
+                Assert.Single(enviar(despacho + "A", "%PDF-1.4 despacho"));
+                // A second send leaves the first one's dispatch as it was.
+                Assert.Single(enviar(despacho + "B", "%PDF-1.4 otro"));
             }
             finally
             {
                 parametros.UrlEnviarArchivos = urlAnterior;
-                receptor.Close();
                 form.Close();
             }
-            Assert.Single(mensajes);
-            Assert.Contains("%PDF-1.4 despacho", receptor.Body());
-            SeguimientoUploadFile fila = Assert.Single(SqlFactoryDA.getSeguimientoUploadFileDA().selectByIdSeguimiento(carpeta.Id));
-            Assert.Equal(despacho, fila.FileName);
-            Assert.Equal(despacho, fila.NroDespacho);
-            Assert.Equal("IC04", fila.SubRegimen);
+            List<SeguimientoUploadFile> filas = SqlFactoryDA.getSeguimientoUploadFileDA().selectByIdSeguimiento(carpeta.Id);
+            Assert.Equal(2, filas.Count);
+            Assert.All(filas, fila => Assert.Equal(fila.FileName, fila.NroDespacho));
+            Assert.All(filas, fila => Assert.Equal("IC04", fila.SubRegimen));
         }
 
         [Fact]

@@ -31,12 +31,13 @@ namespace Alpha.DAO.Seguimiento.DA
         }
 
         /// <summary>
-        /// Marks the files sent for the folder with the sub-regime and dispatch number they were sent
-        /// under; gives the rows changed, -1 on error.
+        /// Marks the folder's send just recorded (the one with no dispatch yet; the earlier sends keep
+        /// theirs) with the sub-regime and dispatch number it was sent under; gives the rows changed,
+        /// -1 on error.
         /// </summary>
         public int UpdateDespachoSeguimiento(int idSeguimiento, string subRegimen, string nroDespacho)
         {
-            return DbMap.Execute("UPDATE SeguimientoUploadFile SET SubRegimen = @SubRegimen, NroDespacho = @NroDespacho WHERE IdSeguimiento = @IdSeguimiento",
+            return DbMap.Execute("UPDATE SeguimientoUploadFile SET SubRegimen = @SubRegimen, NroDespacho = @NroDespacho WHERE IdSeguimiento = @IdSeguimiento AND NroDespacho IS NULL",
                 "@SubRegimen", subRegimen, "@NroDespacho", nroDespacho, "@IdSeguimiento", idSeguimiento);
         }
     }
