@@ -48,6 +48,8 @@ namespace Alpha.Tests
             TabControl pages = (TabControl)ListDriver.Control(tabs, "tabControl");
             Assert.True(pages.TabPages.Count >= 4, string.Join(" | ", mensajes));
             Assert.Contains(pages.TabPages.Cast<TabPage>(), p => p.Text == "Apertura" && p.Controls.OfType<frmSeguimientoEstado1>().Any());
+            // Each stage form sits at its page's origin (not at a new window's cascade offset).
+            Assert.All(pages.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<Form>()), f => Assert.Equal(System.Drawing.Point.Empty, f.Location));
             mensajes.AddRange(ListDriver.ClosingMessages(() => tabs.Close()));
             list.Close();
             main.Close();

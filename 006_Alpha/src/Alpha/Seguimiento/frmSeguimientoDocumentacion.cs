@@ -127,7 +127,12 @@ namespace Alpha.Seguimiento
             if (ParametrosDA.Parametro.DocumentosEnable == 0)
                 tabDocumentacion.TabPages.Remove(tabDocumentacion.TabPages["tpDocumentos"]);
             if (ParametrosDA.Parametro.AutoArchivoEnable == 0)
+            {
+                // The page left is selected first: under Mono, removing the selected page leaves
+                // the one that takes its index unshown.
+                tabDocumentacion.SelectedTab = tabDocumentacion.TabPages["tpDocumentos"];
                 tabDocumentacion.TabPages.Remove(tabDocumentacion.TabPages["tpSeti"]);
+            }
         }
         /// <summary>
         /// Loads the operation header, both grids and the state record. Permissions are applied

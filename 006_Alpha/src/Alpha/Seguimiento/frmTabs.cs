@@ -105,11 +105,13 @@ namespace Alpha.Seguimiento
 
 
 
-        // Mono has no User32.dll: the page takes the form in as a child control, as Win32 SetParent does.
+        // Mono has no User32.dll: the page takes the form in as a child control, as Win32 SetParent does;
+        // docked, it sits at the page's origin and fills it (a maximized child window does so under Win32).
         public static int SetParent(int hWndChild, int hWndNewParent)
         {
             Form child = (Form)Control.FromHandle(new IntPtr(hWndChild));
             child.TopLevel = false;
+            child.Dock = DockStyle.Fill;
             Control.FromHandle(new IntPtr(hWndNewParent)).Controls.Add(child);
             return 0;
         }
