@@ -22,7 +22,7 @@ namespace Alpha.Tests
 
         // Puts an operation with its families in the queue database that Parametros names; gives
         // the families' ids.
-        private static List<int> seedOperacion(string nroOperacion, int estado, params string[] familias)
+        internal static List<int> seedOperacion(string nroOperacion, int estado, params string[] familias)
         {
             var ids = new List<int>();
             using (var cn = new SqlConnection(ConfiguracionAutoArchivo.ConnectionString))

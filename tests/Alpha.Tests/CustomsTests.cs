@@ -275,6 +275,34 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpDocumentacion with AutoArchivo on: the queue lists the folder's dispatch only.
+        /// </summary>
+        [Fact]
+        public void TheAutoArchiveQueueOfAFolderListsItsDispatchOnly()
+        {
+            Carpeta carpeta = nuevaCarpeta("AA");
+            string despacho = "26001IC04" + DateTime.Now.Ticks.ToString().Substring(9) + "A";
+            Assert.Equal(1, SeguimientoEstado4DA.SeguimientoEstado4Insert(new SeguimientoEstado4 { Id = carpeta.Id, NumeroOficializacion = despacho, GrupoId = 1 }));
+            AutoarchivoTests.seedOperacion(despacho, 0, "FACTURA");
+            AutoarchivoTests.seedOperacion("26001IC04" + DateTime.Now.Ticks.ToString().Substring(9) + "B", 0, "FACTURA");
+            int autoArchivo = ParametrosDA.Parametro.AutoArchivoEnable;
+            ParametrosDA.Parametro.AutoArchivoEnable = 1;
+            frmSeguimientoDocumentacion tab = new frmSeguimientoDocumentacion();
+            tab.setFormParent(carpeta, CRUD.modificacion);
+            try
+            {
+                tab.Show();
+                tab.frmLoad();
+                Assert.Equal(1, ((DataGridView)ListDriver.Control(tab, "dgvAutoArchivo")).RowCount);
+            }
+            finally
+            {
+                ParametrosDA.Parametro.AutoArchivoEnable = autoArchivo;
+                tab.Close();
+            }
+        }
+
+        /// <summary>
         /// tpAnticipos: the folder's advances and expense renderings, read from the accounting
         /// database by the folder's number.
         /// </summary>

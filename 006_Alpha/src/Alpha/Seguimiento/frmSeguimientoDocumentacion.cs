@@ -156,6 +156,8 @@ namespace Alpha.Seguimiento
 
                     #endregion
                 }
+                // The queue is listed by the folder's dispatch number, kept in its stage-4 row.
+                _SeguimientoEstado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id);
                 // Uses the same flag that removed the tpSeti tab in Load. Filling the grid when
                 // the tab is gone would index a missing page.
                 if (ParametrosDA.Parametro.AutoArchivoEnable == 1)
