@@ -127,7 +127,12 @@ namespace Alpha.Seguimiento
             if (ParametrosDA.Parametro.DocumentosEnable == 0)
                 tabDocumentacion.TabPages.Remove(tabDocumentacion.TabPages["tpDocumentos"]);
             if (ParametrosDA.Parametro.AutoArchivoEnable == 0)
+            {
+                // The page left is selected first: under Mono, removing the selected page leaves
+                // the one that takes its index unshown.
+                tabDocumentacion.SelectedTab = tabDocumentacion.TabPages["tpDocumentos"];
                 tabDocumentacion.TabPages.Remove(tabDocumentacion.TabPages["tpSeti"]);
+            }
         }
         /// <summary>
         /// Loads the operation header, both grids and the state record. Permissions are applied
@@ -151,6 +156,8 @@ namespace Alpha.Seguimiento
 
                     #endregion
                 }
+                // The queue is listed by the folder's dispatch number, kept in its stage-4 row.
+                _SeguimientoEstado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id);
                 // Uses the same flag that removed the tpSeti tab in Load. Filling the grid when
                 // the tab is gone would index a missing page.
                 if (ParametrosDA.Parametro.AutoArchivoEnable == 1)

@@ -41,6 +41,14 @@ namespace Alpha.DAO.Seguimiento.DA
                 "@MONTO_AFECTADO", obj.MONTO_AFECTADO, "@IDN_DESPACHO", obj.IDN_DESPACHO, "@IdCompania", obj.IdCompania);
         }
 
+        /// <summary>
+        /// Saves what the guarantee screen edits (its insurer); the line's own columns stay.
+        /// </summary>
+        public int update(SeguimientoGarantias obj)
+        {
+            return DbMap.Execute("UPDATE SeguimientoGarantias SET IdCompania = @IdCompania WHERE Id = @Id", "@IdCompania", obj.IdCompania, "@Id", obj.Id);
+        }
+
         public int deleteById(int id)
         {
             return DbMap.Execute("DELETE FROM SeguimientoGarantias WHERE Id = @Id", "@Id", id);
