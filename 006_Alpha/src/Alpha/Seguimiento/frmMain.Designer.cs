@@ -16,6 +16,7 @@ namespace Alpha.Seguimiento
         private void InitializeComponent()
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.menuStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mnu0 = new System.Windows.Forms.ToolStripMenuItem("Presupuestos");
             this.menuStrip.Items.Add(this.mnu0);
             this.mnu_presupuestos_Click = new System.Windows.Forms.ToolStripMenuItem("Presupuestos", null, new System.EventHandler(this.menu_presupuestos_Click));
