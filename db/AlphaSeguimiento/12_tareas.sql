@@ -102,11 +102,19 @@ CREATE TABLE AgendaVistas (
     Periodo int NOT NULL DEFAULT 0
 )
 GO
+-- The task kinds as TIPOS_TAREAS numbers them (the task pages of the stage tabs).
+INSERT INTO TipoTarea (Nombre) VALUES ('Intervencion')
+GO
+INSERT INTO TipoTarea (Nombre) VALUES ('Certificacion')
+GO
 INSERT INTO TipoTarea (Nombre) VALUES ('Tarea')
 GO
-INSERT INTO TipoTarea (Nombre) VALUES ('Vencimiento')
+-- One task of each kind, common to every service, for the task pages of a folder to offer.
+INSERT INTO Tareas (Nombre, Descripcion, IdTipoTarea, IdServicio) VALUES ('Intervencion de organismo', 'Pedir la intervencion del organismo de control', 1, 0)
 GO
-INSERT INTO TipoTarea (Nombre) VALUES ('Documentacion')
+INSERT INTO Tareas (Nombre, Descripcion, IdTipoTarea, IdServicio) VALUES ('Certificado de origen', 'Obtener el certificado de origen', 2, 0)
+GO
+INSERT INTO Tareas (Nombre, Descripcion, IdTipoTarea, IdServicio) VALUES ('Pedir documentacion al cliente', 'Pedir al cliente la factura y el conocimiento de embarque', 3, 0)
 GO
 -- Due-date colours: overdue red, today orange, within 3 days yellow, later green; finished grey.
 INSERT INTO AgendaColor (DiasINI, DiasFin, Finalizado, R, G, B) VALUES (-100000, -1, 0, 255, 0, 0)

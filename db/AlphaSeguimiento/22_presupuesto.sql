@@ -142,6 +142,12 @@ INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('CIF', 'Costo, seguro y
 GO
 INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('EXW', 'En fabrica')
 GO
+-- The screens store an origin, customs office or sale condition left empty as -1 ("-1"), and the
+-- budget view (frmSeguimientoPresupuesto) looks each one up: these rows are that "none".
+SET IDENTITY_INSERT CondicionVenta ON
+INSERT INTO CondicionVenta (Id, Codigo, Descripcion) VALUES (-1, '', 'Sin definir')
+SET IDENTITY_INSERT CondicionVenta OFF
+GO
 CREATE TABLE Aduanas (
     ID varchar(10) NOT NULL PRIMARY KEY,
     Descripcion varchar(100) NULL
@@ -150,6 +156,8 @@ GO
 INSERT INTO Aduanas (ID, Descripcion) VALUES ('001', 'Buenos Aires')
 GO
 INSERT INTO Aduanas (ID, Descripcion) VALUES ('073', 'Ezeiza')
+GO
+INSERT INTO Aduanas (ID, Descripcion) VALUES ('-1', 'Sin definir')
 GO
 CREATE TABLE OrigenDestino (
     ID varchar(10) NOT NULL PRIMARY KEY,
@@ -161,6 +169,8 @@ GO
 INSERT INTO OrigenDestino (ID, Descripcion) VALUES ('212', 'Estados Unidos')
 GO
 INSERT INTO OrigenDestino (ID, Descripcion) VALUES ('310', 'China')
+GO
+INSERT INTO OrigenDestino (ID, Descripcion) VALUES ('-1', 'Sin definir')
 GO
 CREATE TABLE Vias (
     ID varchar(10) NOT NULL PRIMARY KEY,

@@ -46,8 +46,17 @@ INSERT INTO Estados (Id, Nombre) VALUES (5, 'Libramiento')
 INSERT INTO Estados (Id, Nombre) VALUES (6, 'BCRA')
 SET IDENTITY_INSERT Estados OFF
 GO
--- A first task template, so that the template list has one to give tasks to.
+-- The task templates of the two operations (a template's Id is its operation's, IMPO 1 and EXPO 2),
+-- and the sub-regimes a folder of each is opened with (the new-folder screens' SubRegimen picker).
 INSERT INTO Templates (Nombre) VALUES ('Importacion')
+GO
+INSERT INTO Templates (Nombre) VALUES ('Exportacion')
+GO
+INSERT INTO TemplateSubRegimen (IdTemplate, IdSubRegimen, Descripcion) VALUES (1, 'IC04', 'Importacion a consumo')
+GO
+INSERT INTO TemplateSubRegimen (IdTemplate, IdSubRegimen, Descripcion) VALUES (1, 'IT01', 'Importacion temporal')
+GO
+INSERT INTO TemplateSubRegimen (IdTemplate, IdSubRegimen, Descripcion) VALUES (2, 'EC01', 'Exportacion a consumo')
 GO
 INSERT INTO SolapasNombres (SolapaSeguimiento, SolapaTemplate, Label, Estado) VALUES ('tpApertura', 'frmSeguimientoEstado1', 'Apertura', 2)
 GO

@@ -124,7 +124,7 @@ namespace Alpha.Tests
             AgendaBO tarea = Assert.Single(agenda);
             Assert.Equal(idTarea, tarea.Id);
             Assert.Equal("Cliente Agenda", tarea.Cliente);
-            Assert.Equal("Vencimiento", tarea.TipoTarea.Nombre);
+            Assert.Equal("Certificacion", tarea.TipoTarea.Nombre);
             Assert.Equal("3 días atrasados", tarea.getVenceEn());
             Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), tarea.AgendaColor.ColorDays().ToArgb());
 

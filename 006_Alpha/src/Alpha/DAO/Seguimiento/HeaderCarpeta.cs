@@ -11,6 +11,14 @@ namespace Alpha.DAO.Seguimiento
         public int? ParentId { get; set; }
 
         /// <summary>
+        /// No creation screen asks for a sale condition: the header carries the screens' "none" (-1).
+        /// </summary>
+        public HeaderCarpeta()
+        {
+            IdCondicionVenta = -1;
+        }
+
+        /// <summary>
         /// The screens' spelling of DatosTransporte (write-only, so it is not a column of its own).
         /// </summary>
         public string DatosTranporte
