@@ -18,7 +18,7 @@ namespace Alpha.Tests
     /// The folder-opening screen as the folder list opens it (Carpeta.getNewFrmCrearCarpeta, a new
     /// folder from scratch), filled in and opened with its toolbar, the folder read back.
     /// </summary>
-    public class CrearCarpetaTests
+    public partial class CrearCarpetaTests
     {
         /// <summary>
         /// Runs action; the message boxes it shows are answered with their default button and

@@ -17,7 +17,7 @@ namespace Alpha.Tests
     public partial class FolderTests
     {
         /// <summary>The folder list: its getID() is the selected operation.</summary>
-        private class Lista : Form, ICRUD
+        internal class Lista : Form, ICRUD
         {
             public int Id = -1;
             public bool Cancel = true;
