@@ -23,6 +23,13 @@ CREATE TABLE SubRegimenAccion (
     DescripcionAccion varchar(100) NULL
 )
 GO
+-- No screen writes these: the seeded consumption sub-regimes are definitive destinations (1), IC06 is 2.
+INSERT INTO SubRegimenAccion (IdSubregimen, Accion, DescripcionAccion) VALUES ('IC04', 1, 'Destinacion definitiva')
+GO
+INSERT INTO SubRegimenAccion (IdSubregimen, Accion, DescripcionAccion) VALUES ('EC01', 1, 'Destinacion definitiva')
+GO
+INSERT INTO SubRegimenAccion (IdSubregimen, Accion, DescripcionAccion) VALUES ('IC06', 2, 'Destinacion IC06')
+GO
 -- Working days (Monday to Friday, holidays left out) from @fechaIni to @fechaFin, both days
 -- counted; given as the RETURN value. 1900-01-01 was a Monday, so the day's distance from it
 -- modulo 7 gives 5 for Saturday and 6 for Sunday whatever DATEFIRST says.
