@@ -107,6 +107,30 @@ namespace Alpha.Tests
             Assert.Equal(cliente, ListDriver.Control(frm, "txtCliente").Text);
         }
 
+        /// <summary>
+        /// Shows the new-folder screen, picks the client, fills the rest (completar) and the
+        /// reference, opens the folder with F10 (IMPRIMIR); gives the folder found by that reference.
+        /// </summary>
+        private static SeguimientoEstado1 abrirCarpeta(MyForm frm, string cliente, string referencia, List<string> mensajes, Action completar)
+        {
+            try
+            {
+                mensajes.AddRange(answeringMessages(() => frm.Show()));
+                elegirCliente(frm, cliente);
+                completar();
+                ListDriver.SetText(frm, "txtVuestraReferencia", referencia);
+                mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.IMPRIMIR)));
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    frm.Close();
+            }
+            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia(referencia, referencia);
+            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            return carpeta;
+        }
+
         [Fact]
         public void ANewFolderIsOpenedForTheChosenClientOperationAndSubRegime()
         {
@@ -119,10 +143,8 @@ namespace Alpha.Tests
             Assert.IsType<frmCrearCarpeta>(frm);
             ((IParameters)frm).setParent(lista, CRUD._SELECT);
             List<string> mensajes = new List<string>();
-            try
+            SeguimientoEstado1 carpeta = abrirCarpeta(frm, cliente, "VR" + marca, mensajes, () =>
             {
-                mensajes.AddRange(answeringMessages(() => frm.Show()));
-                elegirCliente(frm, cliente);
                 select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
                 select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
                 select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
@@ -131,19 +153,8 @@ namespace Alpha.Tests
                 if (ListDriver.Control(frm, "txtDespachante").Text == "")
                     ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
                 ListDriver.SetText(frm, "txtCarpeta", marca);
-                ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
                 ListDriver.SetText(frm, "txtAduanasID", "001");
-
-                mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.IMPRIMIR)));
-            }
-            finally
-            {
-                if (!frm.IsDisposed)
-                    frm.Close();
-            }
-
-            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia("VR" + marca, "VR" + marca);
-            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            });
             Assert.StartsWith(marca, carpeta.Carpeta);
             Assert.Equal(cliente, carpeta.Cliente);
             Assert.Equal(operacion, carpeta.IdOperacion);

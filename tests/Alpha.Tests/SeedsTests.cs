@@ -45,27 +45,15 @@ namespace Alpha.Tests
 
             MyForm frm = (MyForm)Carpeta.getNewFrmCrearCarpeta();
             ((IParameters)frm).setParent(new ParamOpener(), CRUD._SELECT);
-            List<string> mensajes = new List<string>();
-            try
+            SeguimientoEstado1 carpeta = abrirCarpeta(frm, cliente, "VR" + marca, new List<string>(), () =>
             {
-                mensajes.AddRange(answeringMessages(() => frm.Show()));
-                elegirCliente(frm, cliente);
                 select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == operacion);
                 select((DevExpress.XtraEditors.ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
                 select((ComboBox)ListDriver.Control(frm, "cboSubRegimen"), s => s.ToString() == subRegimen + " - " + descripcion);
                 select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
                 select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
                 ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
-                ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
-                mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.IMPRIMIR)));
-            }
-            finally
-            {
-                if (!frm.IsDisposed)
-                    frm.Close();
-            }
-            SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia("VR" + marca, "VR" + marca);
-            Assert.True(carpeta != null, string.Join(" | ", mensajes));
+            });
             Assert.Equal(subRegimen, carpeta.IdSubRegimen);
 
             // Origin and customs office left empty: the budget view finds their "none" rows.
