@@ -73,17 +73,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        // An empty editor's Text is "" (callers test Text.Length); setting "" empties it.
+        // An empty editor's Text is "" (callers test Text.Length); setting "" empties it. A date given as text (the
+        // Text saved earlier, a date's ToString()) is read in the current culture, as EditValue reads it.
         public override string Text
         {
             get { return editValue == null ? "" : base.Text; }
-            set
-            {
-                if (value == null || value.Trim().Length == 0)
-                    EditValue = null;
-                else
-                    base.Text = value;
-            }
+            set { EditValue = value; }
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
