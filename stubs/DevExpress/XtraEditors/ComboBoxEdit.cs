@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraEditors.ComboBoxEdit): a combo box whose items live in
-// Properties.Items and whose value is also read and set as EditValue.
+// Properties.Items and whose value is also read and set as EditValue. The value may be any object: SelectedItem is
+// that value, SelectedIndex its index in the items (-1 when it is not one of them), and the box shows its text.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -25,6 +26,7 @@ namespace DevExpress.XtraEditors
             properties.Items.Changed += ItemsChanged;
             properties.PropertiesChanged += delegate { ApplyProperties(); };
             Items.AddRange(properties.Items.ToArray());
+            DrawMode = DrawMode.OwnerDrawFixed;
             ApplyProperties();
         }
 
@@ -46,9 +48,10 @@ namespace DevExpress.XtraEditors
                 try
                 {
                     int index = IndexOfValue(value);
-                    SelectedIndex = index;
+                    base.SelectedIndex = index;
                     if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList)
                         Text = value == null ? "" : value.ToString();
+                    Invalidate();
                 }
                 finally
                 {
@@ -60,12 +63,31 @@ namespace DevExpress.XtraEditors
         public bool EnterMoveNextControl { get; set; }
 
         /// <summary>
-        /// An index outside the items selects nothing and leaves the box empty.
+        /// An index outside the items selects nothing and leaves the box empty (EditValue null).
         /// </summary>
         public override int SelectedIndex
         {
             get { return base.SelectedIndex; }
-            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+            set
+            {
+                if (value >= 0 && value < Items.Count)
+                    base.SelectedIndex = value;
+                else
+                    EditValue = null;
+            }
+        }
+
+        // The value, also when it is not one of the items; only an item can be set (any other empties the box).
+        public new object SelectedItem
+        {
+            get { return editValue; }
+            set { SelectedIndex = IndexOfValue(value); }
+        }
+
+        // A value that is not one of the items is shown by its text.
+        public override string Text
+        {
+            get { return DropDownStyle == ComboBoxStyle.DropDownList && base.SelectedIndex < 0 && editValue != null ? editValue.ToString() : base.Text; }
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -74,7 +96,7 @@ namespace DevExpress.XtraEditors
             if (replacingItems)
                 return;
             if (!settingValue && SelectedIndex >= 0)
-                SetEditValue(SelectedItem);
+                SetEditValue(base.SelectedItem);
             base.OnSelectedIndexChanged(e);
         }
 
@@ -83,6 +105,17 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
             if (!settingValue && !replacingItems && SelectedIndex < 0 && DropDownStyle != ComboBoxStyle.DropDownList)
                 SetEditValue(Text);
+        }
+
+        // Drawn here so that the box shows a value that is not one of the items.
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            object shown = e.Index >= 0 ? Items[e.Index] : (e.State & DrawItemState.ComboBoxEdit) != 0 ? editValue : null;
+            e.DrawBackground();
+            if (shown != null)
+                TextRenderer.DrawText(e.Graphics, GetItemText(shown), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -119,7 +152,7 @@ namespace DevExpress.XtraEditors
                 {
                     Items.Add(added);
                     if (SelectedIndex < 0 && editValue != null && Equals(added, editValue))
-                        SelectedIndex = Items.Count - 1;
+                        base.SelectedIndex = Items.Count - 1;
                 }
             }
             finally
@@ -150,7 +183,7 @@ namespace DevExpress.XtraEditors
                 try
                 {
                     DropDownStyle = style;
-                    SelectedIndex = IndexOfValue(editValue);
+                    base.SelectedIndex = IndexOfValue(editValue);
                 }
                 finally
                 {
