@@ -183,6 +183,8 @@ namespace Alpha.Tests
                     "@t", idTemplate, "@e", idEstado, "@ta", idTarea, "@o", orden--);
 
             TemplateTareasBO template = TemplateTareasAdapter.getTemplateTareasBy(idTemplate, idEstado);
+            // Its tasks go again: a folder of an operation with the same id would take them as its template's.
+            DbMap.Execute("DELETE FROM TemplatesTareas WHERE IdTemplate = @t", "@t", idTemplate);
 
             Assert.Equal("Importacion " + Marca, template.Template.Nombre);
             Assert.Equal("Documentacion", template.Estado.Nombre);
