@@ -303,6 +303,34 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpDocumentacion with Documentos off, the setting under which the Auto Archivo queue shows
+        /// alone: the tab loads the folder with no error (its documents page is gone).
+        /// </summary>
+        [Fact]
+        public void WithDocumentsOffTheDocumentsTabLoadsTheFolder()
+        {
+            Carpeta carpeta = nuevaCarpeta("DO");
+            Assert.Equal(1, SeguimientoEstado4DA.SeguimientoEstado4Insert(new SeguimientoEstado4 { Id = carpeta.Id, GrupoId = 1 }));
+            int documentos = ParametrosDA.Parametro.DocumentosEnable, autoArchivo = ParametrosDA.Parametro.AutoArchivoEnable;
+            ParametrosDA.Parametro.DocumentosEnable = 0;
+            ParametrosDA.Parametro.AutoArchivoEnable = 1;
+            frmSeguimientoDocumentacion tab = new frmSeguimientoDocumentacion();
+            tab.setFormParent(carpeta, CRUD.modificacion);
+            try
+            {
+                tab.Show();
+                Assert.Empty(ListDriver.ClosingMessages(() => tab.frmLoad()));
+                Assert.Equal("IMPO", ListDriver.Control(tab, "txtOperacion").Text);
+            }
+            finally
+            {
+                ParametrosDA.Parametro.DocumentosEnable = documentos;
+                ParametrosDA.Parametro.AutoArchivoEnable = autoArchivo;
+                tab.Close();
+            }
+        }
+
+        /// <summary>
         /// tpAnticipos: the folder's advances and expense renderings, read from the accounting
         /// database by the folder's number.
         /// </summary>

@@ -50,6 +50,13 @@ namespace Alpha.Tests
             Assert.Contains(pages.TabPages.Cast<TabPage>(), p => p.Text == "Apertura" && p.Controls.OfType<frmSeguimientoEstado1>().Any());
             // Each stage form sits at its page's origin (not at a new window's cascade offset).
             Assert.All(pages.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<Form>()), f => Assert.Equal(System.Drawing.Point.Empty, f.Location));
+            // The window goes idle: the agenda sizes itself on each Resize and its page must not size
+            // it back (that loop kept the window from drawing); the test stops it at 50.
+            frmListAgenda2 agenda = pages.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<frmListAgenda2>()).Single();
+            int resizes = 0;
+            agenda.Resize += delegate { if (++resizes == 50) agenda.Parent.Controls.Remove(agenda); };
+            Application.DoEvents();
+            Assert.True(resizes < 50, "the agenda was resized " + resizes + " times");
             mensajes.AddRange(ListDriver.ClosingMessages(() => tabs.Close()));
             list.Close();
             main.Close();

@@ -158,12 +158,13 @@ namespace Alpha.Seguimiento
                 }
                 // The queue is listed by the folder's dispatch number, kept in its stage-4 row.
                 _SeguimientoEstado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id);
-                // Uses the same flag that removed the tpSeti tab in Load. Filling the grid when
-                // the tab is gone would index a missing page.
+                // Uses the same flags that removed the tpSeti and tpDocumentos tabs in Load. Filling
+                // a grid when its tab is gone would index a missing page.
                 if (ParametrosDA.Parametro.AutoArchivoEnable == 1)
                     llenarGrillaF3101();
 
-                llenarGrillaDocumentos();
+                if (ParametrosDA.Parametro.DocumentosEnable == 1)
+                    llenarGrillaDocumentos();
 
                 // _SeguimientoEstado1 must be set before insert, delete, open-folder or zip run,
                 // because those handlers read Carpeta and Cliente from it.

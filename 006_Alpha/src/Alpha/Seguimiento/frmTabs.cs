@@ -106,12 +106,13 @@ namespace Alpha.Seguimiento
 
 
         // Mono has no User32.dll: the page takes the form in as a child control, as Win32 SetParent does;
-        // docked, it sits at the page's origin and fills it (a maximized child window does so under Win32).
+        // it sits at the page's origin (as a maximized child window does under Win32) and is not docked:
+        // SetParent does not lay it out, so a form that sizes itself (the agenda) does not fight the page.
         public static int SetParent(int hWndChild, int hWndNewParent)
         {
             Form child = (Form)Control.FromHandle(new IntPtr(hWndChild));
             child.TopLevel = false;
-            child.Dock = DockStyle.Fill;
+            child.Location = Point.Empty;
             Control.FromHandle(new IntPtr(hWndNewParent)).Controls.Add(child);
             return 0;
         }
