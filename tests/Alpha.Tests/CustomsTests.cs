@@ -304,13 +304,12 @@ namespace Alpha.Tests
 
         /// <summary>
         /// tpDocumentacion with Documentos off, the setting under which the Auto Archivo queue shows
-        /// alone: the tab loads the folder with no error (its documents page is gone).
+        /// alone: the tab loads the folder with no error (its documents page is gone, no dispatch yet).
         /// </summary>
         [Fact]
         public void WithDocumentsOffTheDocumentsTabLoadsTheFolder()
         {
-            Carpeta carpeta = nuevaCarpeta("DO");
-            Assert.Equal(1, SeguimientoEstado4DA.SeguimientoEstado4Insert(new SeguimientoEstado4 { Id = carpeta.Id, GrupoId = 1 }));
+            Carpeta carpeta = nuevaCarpeta("DO");   // a new folder has no stage-4 row yet
             int documentos = ParametrosDA.Parametro.DocumentosEnable, autoArchivo = ParametrosDA.Parametro.AutoArchivoEnable;
             ParametrosDA.Parametro.DocumentosEnable = 0;
             ParametrosDA.Parametro.AutoArchivoEnable = 1;

@@ -157,7 +157,7 @@ namespace Alpha.Seguimiento
                     #endregion
                 }
                 // The queue is listed by the folder's dispatch number, kept in its stage-4 row.
-                _SeguimientoEstado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id);
+                _SeguimientoEstado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id) ?? new SeguimientoEstado4();
                 // Uses the same flags that removed the tpSeti and tpDocumentos tabs in Load. Filling
                 // a grid when its tab is gone would index a missing page.
                 if (ParametrosDA.Parametro.AutoArchivoEnable == 1)
