@@ -142,8 +142,10 @@ INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('CIF', 'Costo, seguro y
 GO
 INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('EXW', 'En fabrica')
 GO
--- The screens store an origin, customs office or sale condition left empty as -1 ("-1"), and the
--- budget view (frmSeguimientoPresupuesto) looks each one up: these rows are that "none".
+-- The screens store an origin, customs office, sale condition or currency left empty as -1 ("-1"),
+-- and the budget view (frmSeguimientoPresupuesto) looks each one up: these rows are that "none".
+INSERT INTO Divisas (ID, Descripcion, ISOMoneda, SimboloMoneda) VALUES ('-1', 'Sin definir', NULL, NULL)
+GO
 SET IDENTITY_INSERT CondicionVenta ON
 INSERT INTO CondicionVenta (Id, Codigo, Descripcion) VALUES (-1, '', 'Sin definir')
 SET IDENTITY_INSERT CondicionVenta OFF

@@ -84,5 +84,38 @@ namespace Alpha.Tests
                 tab.Dispose();
             }
         }
+
+        /// <summary>
+        /// Budget tab > Ver: the budget shows its number, its lines and the totals they make.
+        /// </summary>
+        [Fact]
+        public void BudgetTabShowsTheBudgetsNumberLinesAndTotals()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            SeguimientoPresupuesto p = new SeguimientoPresupuesto { IdSeguimiento = s.Id, Cliente = "Cliente Caratula", Estado = 15, Via = "1",
+                OrigenDestino = "310", Aduana = "001", IdCondicionVenta = 1, CodigoEstablecimiento = 1, IdServicio = 1, IdOperacion = 1, TipoDeCambio = 1, TipoDeCambio2 = 1,
+                IdDivisasCostos = "-1", IdDivisasSeguro = "-1", IdDivisaFlete = "-1" };   // currencies left empty, as the budget screen stores them
+            Assert.True(SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(p) > 0);
+            SeguimientoPresuConceptosDA.SeguimientoPresuConceptosInsert(new SeguimientoPresuConceptos { IdPresupuesto = p.Id, Conceptos = "Honorarios", ValorNetoP = 45000m, ValorP = 54450m, Visible = 1, IdTipoDeCambio = 1 });
+            frmSeguimientoListPresupuesto tab = new frmSeguimientoListPresupuesto();
+            tab.setFormParent(new Lista { Id = s.Id }, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                tab.frmLoad();
+                ListDriver.WithDialog<frmSeguimientoPresupuesto>(() => tab.frmUpdate(), d =>
+                {
+                    Assert.Equal(p.Id.ToString(), find<TextBox>(d, "txtIdPresupuesto").Text);
+                    Assert.Equal("Honorarios", find<DataGridView>(d, "dgvSeguimientoPresuConceptos").Rows[0].Cells[0].Value);
+                    Assert.Equal(54450m, decimal.Parse(find<Label>(d, "lblSubTotalPesos").Text));
+                    d.Close();
+                });
+            }
+            finally
+            {
+                tab.Close();
+                tab.Dispose();
+            }
+        }
     }
 }

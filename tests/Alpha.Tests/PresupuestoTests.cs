@@ -233,6 +233,25 @@ namespace Alpha.Tests
             finally { cerrar(form); }
         }
     
+        [Fact]
+        public void TheToolbarsAgregarAndWordDeleteABudgetOpenedToDelete()
+        {
+            foreach (eToolBar boton in new[] { eToolBar.Insert, eToolBar.toolBarBtnWord })
+            {
+                SeguimientoPresupuesto presupuesto = nuevo("Boton " + boton + Marca);
+                frmPresupuesto form = abrir(presupuesto.Id, CRUD.Delete);
+                try
+                {
+                    ToolStripItem item = form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => boton.Equals(i.Tag));
+                    Assert.True(item.Visible);
+                    sinMensajes(() => item.PerformClick());
+                    Assert.Equal((int)SeguimientoPresupuesto.Estados.Borrado, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(presupuesto.Id).Estado);
+                    Assert.False(form.Visible);
+                }
+                finally { cerrar(form); }
+            }
+        }
+
         /// <summary>The menu window: setIndex picks the list's state, read back through getID.</summary>
         private class Menu : ICRUD
         {

@@ -320,6 +320,15 @@ namespace Alpha.Seguimiento
                         dtpFechaArribo.Text = "";
                     txtGiro.Text = _SeguimientoPresupuesto.Giro;
                     txtTipoDeCambio.Text = _SeguimientoPresupuesto.TipoDeCambio.ToString();
+                    txtIdPresupuesto.Text = _id.ToString();
+
+                    // The lines are read as the budget screen reads them, the concepts by the
+                    // user's admin flag.
+                    _seguimientopresuconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(_id, Alpha.Generica.Dao.Factory.getUsuarios().esAdmin());
+                    _seguimientopresuliquidacion = SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(_id);
+                    llenarGrilla(dgvSeguimientoPresuConceptos, _seguimientopresuconceptos);
+                    llenarGrilla(dgvSeguimientoPresuLiquidacion, _seguimientopresuliquidacion);
+                    llenarGrilla(dgvSeguimientoPresuReferencias, SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(_id));
 
                     // Totals are recalculated only after a budget is found and every field is
                     // filled. A budget that is not found leaves the designer's "0.00" labels as

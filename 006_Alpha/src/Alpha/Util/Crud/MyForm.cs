@@ -26,7 +26,19 @@ namespace Alpha.Util.Crud
         };
 
         public virtual void frmEnter(eToolBar toolbarButton) { }
-        public virtual void frmEnter() { }
+        /// <summary>
+        /// Runs the current mode's action: insert or update close the screen on a success (0 or
+        /// more); delete closes it whatever the outcome, as frmDelete reports errors itself.
+        /// </summary>
+        public virtual void frmEnter()
+        {
+            switch (_modo)
+            {
+                case CRUD.INSERT: if (frmInsert() >= 0) { frmClose(); } break;
+                case CRUD.UPDATE: if (frmUpdate() >= 0) { frmClose(); } break;
+                case CRUD.DELETE: frmDelete(); frmClose(); break;
+            }
+        }
         public virtual int frmInsert() { return 0; }
         public virtual int frmUpdate() { return 0; }
         public virtual void frmDelete() { }
