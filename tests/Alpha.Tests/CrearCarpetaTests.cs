@@ -265,5 +265,42 @@ namespace Alpha.Tests
             Assert.Equal(cliente, carpeta.Cliente);
             Assert.Equal("IC04", carpeta.IdSubRegimen);
         }
+
+        /// <summary>
+        /// For client 8633 the list's Copiar (IdClonar, CRUD._CLONE) opens frmCrearCarpetaAlritro
+        /// with the source folder's operation, read afresh, shown and its sub-regimes loaded.
+        /// </summary>
+        [Fact]
+        public void ForClient8633TheCopyShowsTheSourceFoldersOperation()
+        {
+            string marca = TestDb.unique("CO");
+            int operacion = clienteYOperacion(marca, "Cliente " + marca);
+            int origen = DbMap.Insert("INSERT INTO SeguimientoEstado1 (Carpeta, CarpetaBase, IdServicio, IdOperacion, IdSubRegimen, FechaCreacion) VALUES (@c, @c, 1, @o, 'IC04', @f)",
+                "@c", marca, "@o", operacion, "@f", DateTime.Now);
+            int nroCliente = ParametrosDA.Parametro.NroCliente;
+            ParametrosDA.Parametro.NroCliente = 8633;
+            Form frm = null;
+            try
+            {
+                IParameters copia = Carpeta.getNewFrmCrearCarpeta();
+                frm = (Form)copia;
+                Parameters p = new Parameters();
+                p.addParam("IdClonar", origen);
+                p.addParam("EsClonada", 1);
+                copia.setParameters(p);
+                copia.setParent(new ParamOpener(), CRUD._CLONE);
+                answeringMessages(() => frm.Show());
+                ComboBoxEdit operaciones = (ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion");
+                Assert.Equal("Op " + marca, operaciones.Text);
+                Assert.Equal(operacion, ((Operaciones)operaciones.SelectedItem).Id);
+                Assert.Single(((ComboBox)ListDriver.Control(frm, "cboSubRegimen")).Items);
+            }
+            finally
+            {
+                ParametrosDA.Parametro.NroCliente = nroCliente;
+                if (frm != null && !frm.IsDisposed)
+                    answeringMessages(() => frm.Close());
+            }
+        }
     }
 }

@@ -132,6 +132,32 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void TheFiltersCreationDatesAreReadOnceTheDialogClosed()
+        {
+            // frmListReportes.frmObtenerFiltros reads getFiltroReporte after the dialog has closed.
+            DateTime desde = new DateTime(2026, 11, 16), hasta = new DateTime(2026, 11, 17);
+            frmListReportes list = new frmListReportes();
+            list.setFormParent(new Opener(), CRUD.ABM);
+            list.Show();
+            try
+            {
+                FiltroReporte filtro = null;
+                ListDriver.WithDialog<frmFiltroReportes>(() => filtro = list.frmObtenerFiltros(), dialog =>
+                {
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaInicio")).DateTime = desde;
+                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaFin")).DateTime = hasta;
+                    invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty);
+                });
+                Assert.Equal(desde, filtro.FechaCreacionIni);
+                Assert.Equal(hasta, filtro.FechaCreacionFin);
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
+        [Fact]
         public void AFormulaColumnCountsTheDaysBetweenTwoTasks()
         {
             // A report whose only column is a formula made in frmReporteFormula: calendar days from

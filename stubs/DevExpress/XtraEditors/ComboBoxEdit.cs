@@ -43,6 +43,8 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
+                bool changed = !Equals(editValue, value);
+                int before = base.SelectedIndex;
                 SetEditValue(value);
                 settingValue = true;
                 try
@@ -57,6 +59,9 @@ namespace DevExpress.XtraEditors
                 {
                     settingValue = false;
                 }
+                // The selected item changed while the index did not (a value that is not one of the items).
+                if (changed && base.SelectedIndex == before)
+                    base.OnSelectedIndexChanged(EventArgs.Empty);
             }
         }
 
@@ -77,11 +82,11 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        // The value, also when it is not one of the items; only an item can be set (any other empties the box).
+        // The value, also when it is not one of the items; setting it sets EditValue.
         public new object SelectedItem
         {
             get { return editValue; }
-            set { SelectedIndex = IndexOfValue(value); }
+            set { EditValue = value; }
         }
 
         // A value that is not one of the items is shown by its text.

@@ -73,11 +73,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        // An empty editor's Text is "" (callers test Text.Length); setting "" empties it. A date given as text (the
-        // Text saved earlier, a date's ToString()) is read in the current culture, as EditValue reads it.
+        // Text is the edit value's display text (short date), also once the form is closed; an empty editor's Text
+        // is "" (callers test Text.Length); setting "" empties it. A date given as text (the Text saved earlier, a
+        // date's ToString()) is read in the current culture, as EditValue reads it.
         public override string Text
         {
-            get { return editValue == null ? "" : base.Text; }
+            get { return editValue == null ? "" : ((DateTime)editValue).ToShortDateString(); }
             set { EditValue = value; }
         }
 
