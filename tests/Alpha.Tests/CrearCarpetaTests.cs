@@ -165,6 +165,116 @@ namespace Alpha.Tests
             Assert.Equal(carpeta.Id, ((IParameters)frm).getParameters().getInt32("Id"));
         }
         /// <summary>
+        /// Copiar on the operations list, with the seeded NroCliente (frmCrearCarpeta) and with 7786
+        /// (frmCrearCarpetaGeneral), screens with no copy code: the copy screen works as a new-folder
+        /// screen (its client picker opens, the toolbar opens the folder, then the folder window
+        /// shows the new folder; or Salir leaves it, and nothing is opened).
+        /// </summary>
+        [Theory]
+        [InlineData(100, eToolBar.IMPRIMIR)]
+        [InlineData(7786, eToolBar.ABRIRCARPETA)]
+        [InlineData(100, eToolBar.SALIR)]
+        public void CopiarOnTheListOpensANewFolderScreenThenTheNewFolder(int nroCliente, eToolBar abrir)
+        {
+            string marca = TestDb.unique("CP");
+            string cliente = "Cliente " + marca;
+            int operacion = clienteYOperacion(marca, cliente);
+            int origen = DbMap.Insert("INSERT INTO SeguimientoEstado1 (Carpeta, CarpetaBase, Estado, IdServicio, IdSubRegimen, GrupoId, CodigoEstablecimiento, Cliente, FechaCreacion)"
+                + " VALUES (@c, @c, 10, 1, 'IC04', 1, 1, 'Origen', @f)",
+                "@c", marca + "O", "@f", DateTime.Now);
+            int guardado = ParametrosDA.Parametro.NroCliente;
+            ParametrosDA.Parametro.NroCliente = nroCliente;
+            frmListSeguimientoEstado1 list = new frmListSeguimientoEstado1 { Estado = SEGUIMIENTO_TIPO_ESTADOS.ACTIVO };
+            List<string> mensajes = new List<string>();
+            string fallo = null;
+            string abierta = null;
+            List<Form> dialogos = new List<Form>();
+            Timer pantallas = new Timer { Interval = 50 };
+            pantallas.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Visible && form.GetType().Name.Contains("MessageBox"))
+                    {
+                        // The copy's question is answered OK; others with their default button.
+                        mensajes.Add(form.Text);
+                        foreach (Control boton in form.Controls)
+                            if (boton is Button && boton.Text == "OK")
+                                ((Button)boton).PerformClick();
+                        form.Close();
+                        return;
+                    }
+                    else if (form.Visible && form is frmTabs)
+                    {
+                        abierta = form.Text;
+                        dialogos.Add(form);
+                        form.Close();
+                        return;
+                    }
+                    else if (form.Visible && (form is frmCrearCarpeta || form is frmCrearCarpetaGeneral))
+                    {
+                        pantallas.Stop();
+                        dialogos.Add(form);
+                        try
+                        {
+                            elegirCliente(form, cliente);
+                            select((ComboBox)ListDriver.Control(form, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
+                            select((ComboBox)ListDriver.Control(form, "cboServicios"), s => ((Servicios)s).ID == 1);
+                            select((ComboBoxEdit)ListDriver.Control(form, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
+                            select((ComboBox)ListDriver.Control(form, "cboVia"), v => ((Vias)v).ID == "1");
+                            select((ComboBox)ListDriver.Control(form, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
+                            ListDriver.SetText(form, "txtDespachante", "Despachante " + marca);
+                            ListDriver.SetText(form, "txtVuestraReferencia", "VR" + marca);
+                            ListDriver.SetText(form, "txtAduanasID", "001");
+                            mensajes.AddRange(answeringMessages(() => ((MyForm)form).frmEnter(abrir)));
+                        }
+                        catch (Exception ex)
+                        {
+                            fallo = ex.ToString();
+                        }
+                        if (form.Visible)
+                        {
+                            fallo = fallo ?? "the screen stayed open: " + string.Join(" | ", mensajes);
+                            answeringMessages(() => form.Close());
+                        }
+                        pantallas.Start();
+                        return;
+                    }
+            };
+            try
+            {
+                list.Show();
+                ListDriver.SetText(list, "txtNroCarpeta", marca + "O");
+                ((Button)ListDriver.Control(list, "btnBuscar")).PerformClick();
+                DevExpress.XtraGrid.Views.Grid.GridView vista = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(frmListSeguimientoEstado1)
+                    .GetField("gridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                for (int fila = 0; vista.GetDataRow(fila) != null; fila++)
+                    if (Convert.ToInt32(vista.GetDataRow(fila)["Id"]) == origen)
+                        vista.FocusedRowHandle = fila;
+                pantallas.Start();
+                typeof(frmListSeguimientoEstado1).GetMethod("bbiCopiar_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, null });
+            }
+            finally
+            {
+                pantallas.Stop();
+                pantallas.Dispose();
+                ParametrosDA.Parametro.NroCliente = guardado;
+                dialogos.ForEach(d => d.Dispose());
+                list.Close();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Settings WHERE FormName = 'frmListSeguimientoEstado1' AND [Key] = 'dtpFechaCreacionIni'");
+            }
+            Assert.True(fallo == null, fallo);
+            SeguimientoEstado1 copia = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia("VR" + marca, "VR" + marca);
+            if (abrir == eToolBar.SALIR)
+            {
+                Assert.Null(copia);
+                Assert.Null(abierta);
+                return;
+            }
+            Assert.True(copia != null, string.Join(" | ", mensajes));
+            Assert.Equal(cliente, copia.Cliente);
+            Assert.StartsWith("Operacion Nro: " + copia.Carpeta + " ", abierta);
+        }
+        /// <summary>
         /// With the NewCarpeta setting on, the folder list opens frmCrearCarpeta3, which also asks
         /// for the transport data and opens the folder from its toolbar's Open.
         /// </summary>

@@ -139,6 +139,22 @@ namespace Alpha.Tests
             finally { cerrar(form); }
         }
 
+        /// <summary>A reopened budget shows its own sub-regime, the second one (IT01) its operation (IMPO) offers.</summary>
+        [Fact]
+        public void AReopenedBudgetShowsItsSubRegime()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("SubRegimen " + Marca);
+            presupuesto.IdSubRegimen = "IT01";
+            SeguimientoPresupuestoDA.SeguimientoPresupuestoUpDate(presupuesto);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                TemplateSubRegimenEx elegido = (TemplateSubRegimenEx)((ComboBox)ListDriver.Control(form, "cboSubRegimen")).SelectedItem;
+                Assert.Equal("IT01", elegido == null ? null : elegido.IdSubRegimen);
+            }
+            finally { cerrar(form); }
+        }
+
         [Fact]
         public void AConceptLineIsAddedThroughItsDialogAndTheTotalsFollow()
         {

@@ -49,7 +49,7 @@ namespace Alpha.Tests
             {
                 select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == operacion);
                 select((DevExpress.XtraEditors.ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
-                select((ComboBox)ListDriver.Control(frm, "cboSubRegimen"), s => s.ToString() == subRegimen + " - " + descripcion);
+                select((ComboBox)ListDriver.Control(frm, "cboSubRegimen"), s => s.ToString() == subRegimen && ((TemplateSubRegimenEx)s).Descripcion == descripcion);
                 select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
                 select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
                 ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);

@@ -2378,10 +2378,8 @@ namespace Alpha.Seguimiento
                         p = frm.getParameters();
                         if (p.exists("Id"))
                         {
-                            // The returned Id is assigned to the local variable tag, while frmTabs
-                            // reads getID(), which returns _index. At this point _index still
-                            // holds the Id of the source row that getIndex stored.
-                            tag = p.getInt32("Id");
+                            // frmTabs reads getID(), which returns _index: the new folder's Id.
+                            _index = p.getInt32("Id");
                             frmTabs frmo = new frmTabs();
                             frmo.setFormParent(this, CRUD._UPDATE);
                             

@@ -276,6 +276,7 @@ namespace Alpha.Seguimiento
             // Mode comes from setParent or setFormParent and must be set before the form loads.
             switch (_paramMode) //pregunto que modo estoy usando siempre me vienen el parametro mode
             {
+                case CRUD.INSERTWITHDATA:
                 case CRUD.INSERT: //da nueva carpeta
                     {
                         Parameters param = getParameters();
@@ -794,7 +795,7 @@ namespace Alpha.Seguimiento
         /// </summary>
         private void CarpetaClose()
         {
-            if (_paramMode == CRUD.INSERT || _paramMode == CRUD.SELECT || _paramMode == CRUD.UPDATE)
+            if (_paramMode == CRUD.INSERT || _paramMode == CRUD.INSERTWITHDATA || _paramMode == CRUD.SELECT || _paramMode == CRUD.UPDATE)
             {
                 DialogResult res = MessageBox.Show("Esta por salir de la creación de carpeta.\n  Para crear la carpeta Presione \"Si\" , para descartar los cambios Presione \"No\"", "Nueva Carpeta.", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 if (res == DialogResult.Yes)
@@ -1663,7 +1664,7 @@ namespace Alpha.Seguimiento
         {
             if (salir == false)
             {
-                if (_paramMode == CRUD.INSERT)
+                if (_paramMode == CRUD.INSERT || _paramMode == CRUD.INSERTWITHDATA)
                 {
                     DialogResult res = MessageBox.Show("Esta por salir de Apertura de Carpetas.\n Desea Guardar el Carpeta Presione  \"Si\" para descartar Presione \"No\"", "Nuevo Carpeta.", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     if (res == DialogResult.Yes)

@@ -265,6 +265,7 @@ namespace Alpha.Seguimiento
             {
                 // Despite the name, INSERT here means "new file from a parent". A plain new file
                 // uses SELECT.
+                case global::Alpha.Util.Crud.CRUD.INSERTWITHDATA:
                 case global::Alpha.Util.Crud.CRUD.INSERT://crear carpeta con datos copiados de la padre
                     Parameters prm01 = this.getParameters();
                     if (prm01.exists("ParentId"))
@@ -797,7 +798,7 @@ namespace Alpha.Seguimiento
         /// </summary>
         private void CarpetaClose()
         {
-            if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT || _paramMode == global::Alpha.Util.Crud.CRUD.SELECT || _paramMode == global::Alpha.Util.Crud.CRUD.UPDATE)
+            if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT || _paramMode == global::Alpha.Util.Crud.CRUD.INSERTWITHDATA || _paramMode == global::Alpha.Util.Crud.CRUD.SELECT || _paramMode == global::Alpha.Util.Crud.CRUD.UPDATE)
             {
                 DialogResult op = MessageBox.Show("Esta por salir de la creación de carpeta.\n  Para crear la carpeta Presione \"Si\" , para descartar los cambios Presione \"No\"",
                          "Nueva Carpeta.",
@@ -1692,7 +1693,7 @@ namespace Alpha.Seguimiento
         {
             if (!(salir))
             {
-                if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT)
+                if (_paramMode == global::Alpha.Util.Crud.CRUD.INSERT || _paramMode == global::Alpha.Util.Crud.CRUD.INSERTWITHDATA)
                 {
                     DialogResult op = MessageBox.Show("Esta por salir de Apertura de Carpetas.\n Desea Guardar el Carpeta Presione  \"Si\" para descartar Presione \"No\"",
                                                      "Nuevo Carpeta.",

@@ -15,7 +15,7 @@ namespace Alpha.DAO.Seguimiento
 
         public override string ToString()
         {
-            return IdSubRegimen + " - " + Descripcion;
+            return IdSubRegimen;
         }
     }
 }
