@@ -203,6 +203,11 @@ namespace Alpha.Tests
                         form.Close();
                         return;
                     }
+                    else if (form.Visible && form is frmSelectGrupo)
+                    {
+                        form.Close();
+                        return;
+                    }
                     else if (form.Visible && form is frmTabs)
                     {
                         abierta = form.Text;
