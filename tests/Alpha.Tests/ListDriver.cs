@@ -89,6 +89,8 @@ namespace Alpha.Tests
         /// </summary>
         public static void ChooseFile(Action action, string path)
         {
+            // Mono's file dialog may start in the desktop folder and refuses a save while that folder is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             bool chosen = false;
             Timer timer = new Timer();
             timer.Interval = 50;
