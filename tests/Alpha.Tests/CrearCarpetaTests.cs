@@ -108,6 +108,23 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// Fills what a new folder of the operation needs besides the client and the references:
+        /// establishment 1, service 1, the operation, the sea way, a broker when none came filled in,
+        /// customs office 001.
+        /// </summary>
+        private static void completar(Form frm, int operacion, string marca)
+        {
+            select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
+            select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
+            select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
+            select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
+            select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
+            if (ListDriver.Control(frm, "txtDespachante").Text == "")
+                ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+            ListDriver.SetText(frm, "txtAduanasID", "001");
+        }
+
+        /// <summary>
         /// Shows the new-folder screen, picks the client, fills the rest (completar) and the
         /// reference, opens the folder with F10 (IMPRIMIR); gives the folder found by that reference.
         /// </summary>
@@ -145,15 +162,8 @@ namespace Alpha.Tests
             List<string> mensajes = new List<string>();
             SeguimientoEstado1 carpeta = abrirCarpeta(frm, cliente, "VR" + marca, mensajes, () =>
             {
-                select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
-                select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
-                select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
-                select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
-                select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
-                if (ListDriver.Control(frm, "txtDespachante").Text == "")
-                    ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+                completar(frm, operacion, marca);
                 ListDriver.SetText(frm, "txtCarpeta", marca);
-                ListDriver.SetText(frm, "txtAduanasID", "001");
             });
             Assert.StartsWith(marca, carpeta.Carpeta);
             Assert.Equal(cliente, carpeta.Cliente);
@@ -222,14 +232,8 @@ namespace Alpha.Tests
                         try
                         {
                             elegirCliente(form, cliente);
-                            select((ComboBox)ListDriver.Control(form, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
-                            select((ComboBox)ListDriver.Control(form, "cboServicios"), s => ((Servicios)s).ID == 1);
-                            select((ComboBoxEdit)ListDriver.Control(form, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
-                            select((ComboBox)ListDriver.Control(form, "cboVia"), v => ((Vias)v).ID == "1");
-                            select((ComboBox)ListDriver.Control(form, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
-                            ListDriver.SetText(form, "txtDespachante", "Despachante " + marca);
+                            completar(form, operacion, marca);
                             ListDriver.SetText(form, "txtVuestraReferencia", "VR" + marca);
-                            ListDriver.SetText(form, "txtAduanasID", "001");
                             mensajes.AddRange(answeringMessages(() => ((MyForm)form).frmEnter(abrir)));
                         }
                         catch (Exception ex)
@@ -355,16 +359,9 @@ namespace Alpha.Tests
                 ((IParameters)frm).setParent(new ParamOpener(), CRUD._SELECT);
                 mensajes.AddRange(answeringMessages(() => frm.Show()));
                 elegirCliente(frm, cliente);
-                select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
-                select((ComboBox)ListDriver.Control(frm, "cboServicios"), s => ((Servicios)s).ID == 1);
-                select((ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion"), o => ((Operaciones)o).Id == operacion);
-                select((ComboBox)ListDriver.Control(frm, "cboVia"), v => ((Vias)v).ID == "1");
-                select((ComboBox)ListDriver.Control(frm, "cboMedioTransporte"), m => ((MedioTransporte)m).Descripcion == "Buque");
-                if (ListDriver.Control(frm, "txtDespachante").Text == "")
-                    ListDriver.SetText(frm, "txtDespachante", "Despachante " + marca);
+                completar(frm, operacion, marca);
                 ListDriver.SetText(frm, "txtCarpeta", marca);
                 ListDriver.SetText(frm, "txtVuestraReferencia", "VR" + marca);
-                ListDriver.SetText(frm, "txtAduanasID", "001");
                 mensajes.AddRange(answeringMessages(() => frm.frmEnter(eToolBar.tbbAbrirCarpeta)));
             }
             finally
