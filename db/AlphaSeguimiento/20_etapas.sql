@@ -200,6 +200,11 @@ CREATE TABLE TiposDocumentos (
     Documento varchar(100) NULL
 )
 GO
+-- A document saved with no type picked is stored with type -1 (frmSeguimientoDocumentos): this row is that "none".
+SET IDENTITY_INSERT TiposDocumentos ON
+INSERT INTO TiposDocumentos (Id, Documento) VALUES (-1, 'Sin definir')
+SET IDENTITY_INSERT TiposDocumentos OFF
+GO
 CREATE TABLE SeguimientoDocumentos (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdSeguimiento int NOT NULL DEFAULT 0,

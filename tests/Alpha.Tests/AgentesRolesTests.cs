@@ -157,8 +157,10 @@ namespace Alpha.Tests
         {
             Usuarios usuario = new Usuarios { UsuarioNombre = "sin clientes", UsuarioSmartID = unique("t").Replace(" ", ""), UsuarioPassord = "clave", NivelId = 3, Grupoid = 1 };
             UsuariosDA.UsuariosInsert(usuario);
-            AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles { Usuarioid = usuario.Usuarioid, ModuloID = 102, ModuloAcceso = "1",
+            AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles { Usuarioid = usuario.Usuarioid, ModuloID = 116, ModuloAcceso = "1",
                 Autorizacion = "0", Consulta = "0", Alta = "0", Modificacion = "0", Baja = "0" });
+            AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles { Usuarioid = usuario.Usuarioid, ModuloID = 102, ModuloAcceso = "1",
+                Autorizacion = "1", Consulta = "1", Alta = "1", Modificacion = "1", Baja = "1" });
             Factory.getLoginByUsuario(usuario.UsuarioSmartID, "clave");
             new CRUDDespachantes().despachanteABM();
             frmListDespadu list = opened<frmListDespadu>();

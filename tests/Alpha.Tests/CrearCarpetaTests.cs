@@ -293,23 +293,15 @@ namespace Alpha.Tests
             string marca = TestDb.unique("CN");
             string cliente = "Cliente " + marca;
             int operacion = clienteYOperacion(marca, cliente);
-            int clave = DbMap.Insert("INSERT INTO ParametrosConfiguracion (Clave, Valor) VALUES ('NewCarpeta', '1')");
-            Form frm;
-            try
-            {
-                frm = (Form)Carpeta.getNewFrmCrearCarpeta();
-            }
-            finally
-            {
-                DbMap.Execute("DELETE FROM ParametrosConfiguracion WHERE Id = @Id", "@Id", clave);
-            }
-            frmCrearCarpeta3 pantalla = Assert.IsType<frmCrearCarpeta3>(frm);
+            frmCrearCarpeta3 pantalla = pantallaNewCarpeta();
+            Form frm = pantalla;
             ParamOpener lista = new ParamOpener();
             pantalla.setParent(lista, CRUD._SELECT);
             List<string> mensajes = new List<string>();
             try
             {
                 mensajes.AddRange(answeringMessages(() => frm.Show()));
+                Assert.Equal("Crear Nueva Carpeta.", frm.Text);
                 elegirCliente(frm, cliente);
                 select((ComboBox)ListDriver.Control(frm, "cboEstablecimientos"), e => ((Establecimientos)e).Codigo == 1);
                 select((ComboBoxEdit)ListDriver.Control(frm, "cboServicios2"), s => ((Servicios)s).ID == 1);
@@ -338,6 +330,51 @@ namespace Alpha.Tests
             Assert.Equal("VR" + marca, carpeta.VuestraReferencia);
             Assert.False(lista.Cancelled);
         }
+        /// <summary>
+        /// The screen the folder list gets with the NewCarpeta setting on.
+        /// </summary>
+        private static frmCrearCarpeta3 pantallaNewCarpeta()
+        {
+            int clave = DbMap.Insert("INSERT INTO ParametrosConfiguracion (Clave, Valor) VALUES ('NewCarpeta', '1')");
+            try
+            {
+                return Assert.IsType<frmCrearCarpeta3>(Carpeta.getNewFrmCrearCarpeta());
+            }
+            finally
+            {
+                DbMap.Execute("DELETE FROM ParametrosConfiguracion WHERE Id = @Id", "@Id", clave);
+            }
+        }
+
+        /// <summary>
+        /// The list's Copiar (CRUD._CLONE) opens the NewCarpeta screen as a new folder, with its
+        /// title and F10 hint; the ribbon's Cerrar asks, and "No" leaves the screen.
+        /// </summary>
+        [Fact]
+        public void WithNewCarpetaSetTheCopyIsANewFolderScreenThatCerrarLeaves()
+        {
+            frmCrearCarpeta3 frm = pantallaNewCarpeta();
+            frm.setParent(new ParamOpener(), CRUD._CLONE);
+            List<string> mensajes;
+            bool abierta;
+            try
+            {
+                answeringMessages(() => frm.Show());
+                Assert.Equal("Crear Nueva Carpeta.", frm.Text);
+                Assert.Contains("[F10]", ListDriver.Control(frm, "lblShort").Text);
+                mensajes = answeringMessages(() => typeof(frmCrearCarpeta3).GetMethod("briCerrar_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { null, null }));
+                abierta = frm.Visible;
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    answeringMessages(() => frm.Close());
+            }
+            Assert.Contains(mensajes, m => m.StartsWith("Esta por salir de la creación de carpeta."));
+            Assert.False(abierta);
+        }
+
         /// <summary>
         /// For client 8633 the folder list (new folder from scratch, CRUD._SELECT) opens
         /// frmCrearCarpetaAlritro, which opens the folder from its toolbar's Abrir Carpeta.
@@ -380,7 +417,8 @@ namespace Alpha.Tests
 
         /// <summary>
         /// For client 8633 the list's Copiar (IdClonar, CRUD._CLONE) opens frmCrearCarpetaAlritro
-        /// with the source folder's operation, read afresh, shown and its sub-regimes loaded.
+        /// with the source folder's operation, read afresh, selected as the list's item and its
+        /// sub-regime selected.
         /// </summary>
         [Fact]
         public void ForClient8633TheCopyShowsTheSourceFoldersOperation()
@@ -405,7 +443,10 @@ namespace Alpha.Tests
                 ComboBoxEdit operaciones = (ComboBoxEdit)ListDriver.Control(frm, "cboIdOperacion");
                 Assert.Equal("Op " + marca, operaciones.Text);
                 Assert.Equal(operacion, ((Operaciones)operaciones.SelectedItem).Id);
-                Assert.Single(((ComboBox)ListDriver.Control(frm, "cboSubRegimen")).Items);
+                Assert.NotEqual(-1, operaciones.SelectedIndex);
+                ComboBox subRegimenes = (ComboBox)ListDriver.Control(frm, "cboSubRegimen");
+                Assert.Single(subRegimenes.Items);
+                Assert.Equal("IC04", subRegimenes.Text);
             }
             finally
             {

@@ -243,7 +243,8 @@ namespace Alpha.Tests
 
         /// <summary>
         /// tpDocumentacion: a file attached through frmSeguimientoDocumentos is copied into the
-        /// folder's documents directory, recorded with the folder and listed in the tab.
+        /// folder's documents directory, recorded with the folder and listed in the tab; saved with
+        /// no type picked (-1), it opens again and is modified.
         /// </summary>
         [Fact]
         public void ADocumentIsAttachedToAFolder()
@@ -267,6 +268,13 @@ namespace Alpha.Tests
                 Assert.True(System.IO.File.Exists(copia), copia);
                 Assert.Equal("acta de verificacion", System.IO.File.ReadAllText(copia));
                 Assert.Equal(1, ((DataGridView)ListDriver.Control(tab, "dgvSeguimientoDocumentos")).RowCount);
+                ListDriver.WithDialog<frmSeguimientoDocumentos>(() => tab.frmUpdateDocumentos(), d =>
+                {
+                    Assert.Equal("Acta", ListDriver.Control(d, "txtDescripcion").Text);
+                    ListDriver.SetText(d, "txtDescripcion", "Acta firmada");
+                    d.frmEnter();
+                });
+                Assert.Equal(System.IO.Path.GetFileName(copia), Convert.ToString(DbMap.Scalar("SELECT Nombre FROM SeguimientoDocumentos WHERE IdSeguimiento = @Id AND Descripcion = 'Acta firmada'", "@Id", carpeta.Id)));
             }
             finally
             {

@@ -268,6 +268,23 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>The toolbar's Word on an opened budget saves it and closes the screen, as F11's "Si" does.</summary>
+        [Fact]
+        public void TheToolbarsWordSavesAnOpenedBudgetAndClosesIt()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Word " + Marca);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                ListDriver.SetText(form, "txtMercaderia", "Word " + Marca);
+                ToolStripItem word = form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => eToolBar.toolBarBtnWord.Equals(i.Tag));
+                sinMensajes(() => word.PerformClick());
+                Assert.Equal("Word " + Marca, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(presupuesto.Id).Mercaderia);
+                Assert.False(form.Visible);
+            }
+            finally { cerrar(form); }
+        }
+
         /// <summary>The menu window: setIndex picks the list's state, read back through getID.</summary>
         private class Menu : ICRUD
         {

@@ -134,7 +134,8 @@ namespace Alpha.Tests
         [Fact]
         public void TheFiltersCreationDatesAreReadOnceTheDialogClosed()
         {
-            // frmListReportes.frmObtenerFiltros reads getFiltroReporte after the dialog has closed.
+            // frmListReportes.frmObtenerFiltros reads getFiltroReporte after the dialog has closed. The
+            // start is picked in the calendar, whose value carries the time of day: the day counts from 00:00.
             DateTime desde = new DateTime(2026, 11, 16), hasta = new DateTime(2026, 11, 17);
             frmListReportes list = new frmListReportes();
             list.setFormParent(new Opener(), CRUD.ABM);
@@ -144,7 +145,7 @@ namespace Alpha.Tests
                 FiltroReporte filtro = null;
                 ListDriver.WithDialog<frmFiltroReportes>(() => filtro = list.frmObtenerFiltros(), dialog =>
                 {
-                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaInicio")).DateTime = desde;
+                    ((DateTimePicker)ListDriver.Control(dialog, "dtpFechaInicio")).Value = desde.AddHours(10);
                     ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaFin")).DateTime = hasta;
                     invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty);
                 });

@@ -9,7 +9,7 @@ namespace Alpha.Generica.Dao.Helper
         /// <summary>
         /// Module of the clients in the Modulos table.
         /// </summary>
-        public const int MODULO_CLIENTES = 102;
+        public const int MODULO_CLIENTES = 116;
 
         public static HelperPermisos getPermisosClientes()
         {

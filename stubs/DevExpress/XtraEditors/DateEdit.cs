@@ -112,7 +112,8 @@ namespace DevExpress.XtraEditors
         private void TakeValue()
         {
             Format = DateTimePickerFormat.Short;
-            SetEditValue(Value);
+            // The editor edits dates (no time in its mask): a picked day is that day at 00:00.
+            SetEditValue(Value.Date);
         }
 
         private void ShowEmpty()

@@ -799,7 +799,9 @@ namespace Alpha.Seguimiento
         public void setParent(IParameters parent, CRUD paramMode)
         {
             _parent = parent;
-            _paramMode = paramMode;
+            // The folder list asks for a new folder with _SELECT and for a copy with _CLONE; this
+            // screen has no copy code and opens both as a new folder (Insert).
+            _paramMode = paramMode == CRUD._SELECT || paramMode == CRUD._CLONE ? CRUD.Insert : paramMode;
         }
 
         public IParameters getParent()

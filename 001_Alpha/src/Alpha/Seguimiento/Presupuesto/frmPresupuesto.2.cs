@@ -186,6 +186,18 @@ namespace Alpha.Seguimiento.Presupuesto
         #endregion
 
         #region ButtonsToolbar New / Modified / Edit
+        /// <summary>
+        /// A new or opened budget is added or saved and the screen closes, as F11's "Si" does; the
+        /// other modes run the base's action.
+        /// </summary>
+        public override void frmEnter()
+        {
+            if (_modo == CRUD.Insert || _modo == CRUD.Selected)
+                frmSalirUpdate();
+            else
+                base.frmEnter();
+        }
+
         public override void frmEnter(eToolBar toolbarButton)
         {
             switch (toolbarButton)

@@ -21,5 +21,20 @@ namespace Alpha.DAO.Seguimiento.Entities
         {
             return Nombre;
         }
+
+        /// <summary>
+        /// The same operation (same Id), whichever read gave it: a combo finds an operation read
+        /// afresh among its items.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            Operaciones other = obj as Operaciones;
+            return other != null && other.Id == Id;
+        }
+
+        public override int GetHashCode()
+        {
+            return Id;
+        }
     }
 }
