@@ -131,12 +131,28 @@ namespace Alpha.Tests
             return id;
         }
 
+        /// <summary>
+        /// Picks day in a date box's drop-down calendar as a click on it does under Mono: the calendar's
+        /// date is set (the picker's value takes it with its own time of day), then DateSelected closes it.
+        /// </summary>
+        private static void pickInCalendar(Form dialog, string name, DateTime day)
+        {
+            DateTimePicker picker = (DateTimePicker)ListDriver.Control(dialog, name);
+            picker.Focus();
+            typeof(DateTimePicker).GetMethod("DropDownMonthCalendar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, null);
+            MonthCalendar calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+            calendar.SetDate(day);
+            invoke(calendar, "OnDateSelected", new DateRangeEventArgs(day, day));
+            Application.DoEvents();
+        }
+
         [Fact]
         public void TheFiltersCreationDatesAreReadOnceTheDialogClosed()
         {
             // frmListReportes.frmObtenerFiltros reads getFiltroReporte after the dialog has closed. The
-            // start is picked in the calendar, whose value carries the time of day: the day counts from 00:00.
-            DateTime desde = new DateTime(2026, 11, 16), hasta = new DateTime(2026, 11, 17);
+            // dates are picked in the calendar: today on the empty start box (the day already under it),
+            // and the end, whose picked value carries the time of day; each counts from 00:00.
+            DateTime desde = DateTime.Today, hasta = DateTime.Today.AddDays(3);
             frmListReportes list = new frmListReportes();
             list.setFormParent(new Opener(), CRUD.ABM);
             list.Show();
@@ -145,8 +161,8 @@ namespace Alpha.Tests
                 FiltroReporte filtro = null;
                 ListDriver.WithDialog<frmFiltroReportes>(() => filtro = list.frmObtenerFiltros(), dialog =>
                 {
-                    ((DateTimePicker)ListDriver.Control(dialog, "dtpFechaInicio")).Value = desde.AddHours(10);
-                    ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaFin")).DateTime = hasta;
+                    pickInCalendar(dialog, "dtpFechaInicio", desde);
+                    pickInCalendar(dialog, "dtpFechaFin", hasta);
                     invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty);
                 });
                 Assert.Equal(desde, filtro.FechaCreacionIni);

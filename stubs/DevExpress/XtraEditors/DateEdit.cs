@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
         private readonly RepositoryItemDateEdit properties;
         private object editValue;
         private bool settingValue;
+        private bool droppedDown;
 
         public DateEdit() : this(new RepositoryItemDateEdit())
         {
@@ -21,6 +22,7 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             properties.PropertiesChanged += delegate { EditorHelper.ApplyAppearance(this, properties.Appearance); };
+            DropDown += delegate { droppedDown = true; };
             ShowEmpty();
         }
 
@@ -92,9 +94,22 @@ namespace DevExpress.XtraEditors
         protected override void OnCloseUp(EventArgs eventargs)
         {
             base.OnCloseUp(eventargs);
-            // Picking the date already under the (blank) picker raises no ValueChanged.
-            if (editValue == null)
+            TakePicked();
+        }
+
+        // Mono raises no CloseUp: its calendar gives the focus back to the picker once a day is picked.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            TakePicked();
+        }
+
+        // Picking the date already under the (blank) picker raises no ValueChanged.
+        private void TakePicked()
+        {
+            if (droppedDown && editValue == null)
                 TakeValue();
+            droppedDown = false;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
