@@ -133,16 +133,22 @@ namespace Alpha.Tests
 
         /// <summary>
         /// Picks day in a date box's drop-down calendar as a click on it does under Mono: the calendar's
-        /// date is set (the picker's value takes it with its own time of day), then DateSelected closes it.
+        /// date is set (the picker's value takes it with its own time of day), then DateSelected closes it;
+        /// with no day, the calendar is closed as a click outside it does.
         /// </summary>
-        private static void pickInCalendar(Form dialog, string name, DateTime day)
+        private static void pickInCalendar(Form dialog, string name, DateTime? day)
         {
             DateTimePicker picker = (DateTimePicker)ListDriver.Control(dialog, name);
             picker.Focus();
-            typeof(DateTimePicker).GetMethod("DropDownMonthCalendar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, null);
+            invoke(picker, "DropDownMonthCalendar");
             MonthCalendar calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
-            calendar.SetDate(day);
-            invoke(calendar, "OnDateSelected", new DateRangeEventArgs(day, day));
+            if (day.HasValue)
+            {
+                calendar.SetDate(day.Value);
+                invoke(calendar, "OnDateSelected", new DateRangeEventArgs(day.Value, day.Value));
+            }
+            else
+                invoke(picker, "HideMonthCalendar");
             Application.DoEvents();
         }
 
@@ -151,7 +157,8 @@ namespace Alpha.Tests
         {
             // frmListReportes.frmObtenerFiltros reads getFiltroReporte after the dialog has closed. The
             // dates are picked in the calendar: today on the empty start box (the day already under it),
-            // and the end, whose picked value carries the time of day; each counts from 00:00.
+            // and the end, whose picked value carries the time of day; each counts from 00:00. A calendar
+            // closed with no day picked leaves its box empty.
             DateTime desde = DateTime.Today, hasta = DateTime.Today.AddDays(3);
             frmListReportes list = new frmListReportes();
             list.setFormParent(new Opener(), CRUD.ABM);
@@ -163,10 +170,12 @@ namespace Alpha.Tests
                 {
                     pickInCalendar(dialog, "dtpFechaInicio", desde);
                     pickInCalendar(dialog, "dtpFechaFin", hasta);
+                    pickInCalendar(dialog, "dtpOficIni", null);
                     invoke(dialog, "cmdAceptar_Click_1", null, EventArgs.Empty);
                 });
                 Assert.Equal(desde, filtro.FechaCreacionIni);
                 Assert.Equal(hasta, filtro.FechaCreacionFin);
+                Assert.Null(filtro.FechaOficIni);
             }
             finally
             {

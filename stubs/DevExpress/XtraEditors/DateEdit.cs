@@ -1,6 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraEditors.DateEdit): a date picker that can also be empty. EditValue is
 // null or a DateTime; DateTime reads DateTime.MinValue while it is empty. Delete empties it.
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -11,7 +12,6 @@ namespace DevExpress.XtraEditors
         private readonly RepositoryItemDateEdit properties;
         private object editValue;
         private bool settingValue;
-        private bool droppedDown;
 
         public DateEdit() : this(new RepositoryItemDateEdit())
         {
@@ -22,7 +22,11 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             properties.PropertiesChanged += delegate { EditorHelper.ApplyAppearance(this, properties.Appearance); };
-            DropDown += delegate { droppedDown = true; };
+            // Mono raises no CloseUp: its drop-down is a MonthCalendar of the picker's own, which raises DateSelected
+            // when a day is picked (and nothing when it is closed without one).
+            MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
+            if (calendar != null)
+                calendar.DateSelected += delegate { if (editValue == null) TakeValue(); };
             ShowEmpty();
         }
 
@@ -94,22 +98,9 @@ namespace DevExpress.XtraEditors
         protected override void OnCloseUp(EventArgs eventargs)
         {
             base.OnCloseUp(eventargs);
-            TakePicked();
-        }
-
-        // Mono raises no CloseUp: its calendar gives the focus back to the picker once a day is picked.
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            TakePicked();
-        }
-
-        // Picking the date already under the (blank) picker raises no ValueChanged.
-        private void TakePicked()
-        {
-            if (droppedDown && editValue == null)
+            // Picking the date already under the (blank) picker raises no ValueChanged.
+            if (editValue == null)
                 TakeValue();
-            droppedDown = false;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
