@@ -134,7 +134,7 @@ namespace Alpha.Tests
         /// <summary>
         /// Picks day in a date box's drop-down calendar as a click on it does under Mono: the calendar's
         /// date is set (the picker's value takes it with its own time of day), then DateSelected closes it;
-        /// with no day, the calendar is closed as a click outside it does.
+        /// with no day, the calendar moves a month back (its arrow) and is closed as a click outside it does.
         /// </summary>
         private static void pickInCalendar(Form dialog, string name, DateTime? day)
         {
@@ -148,7 +148,10 @@ namespace Alpha.Tests
                 invoke(calendar, "OnDateSelected", new DateRangeEventArgs(day.Value, day.Value));
             }
             else
+            {
+                calendar.SetDate(calendar.SelectionStart.AddMonths(-1));
                 invoke(picker, "HideMonthCalendar");
+            }
             Application.DoEvents();
         }
 

@@ -12,6 +12,7 @@ namespace DevExpress.XtraEditors
         private readonly RepositoryItemDateEdit properties;
         private object editValue;
         private bool settingValue;
+        private bool droppedDown;
 
         public DateEdit() : this(new RepositoryItemDateEdit())
         {
@@ -22,11 +23,15 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             properties.PropertiesChanged += delegate { EditorHelper.ApplyAppearance(this, properties.Appearance); };
-            // Mono raises no CloseUp: its drop-down is a MonthCalendar of the picker's own, which raises DateSelected
-            // when a day is picked (and nothing when it is closed without one).
+            // Mono raises no CloseUp: its drop-down is a MonthCalendar of the picker's own, whose moves (a month
+            // arrow) change the picker's value and which raises DateSelected when a day is picked. The value is
+            // taken then only; closed without a pick (the focus back on the picker), the box shows its value again.
             MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
             if (calendar != null)
-                calendar.DateSelected += delegate { if (editValue == null) TakeValue(); };
+            {
+                DropDown += delegate { droppedDown = true; };
+                calendar.DateSelected += (sender, e) => EditValue = e.Start.Date;
+            }
             ShowEmpty();
         }
 
@@ -91,8 +96,18 @@ namespace DevExpress.XtraEditors
         protected override void OnValueChanged(EventArgs eventargs)
         {
             base.OnValueChanged(eventargs);
-            if (!settingValue)
+            if (!settingValue && !droppedDown)
                 TakeValue();
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (droppedDown)
+            {
+                droppedDown = false;
+                EditValue = editValue;
+            }
         }
 
         protected override void OnCloseUp(EventArgs eventargs)
