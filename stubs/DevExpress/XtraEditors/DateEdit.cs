@@ -1,6 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraEditors.DateEdit): a date picker that can also be empty. EditValue is
 // null or a DateTime; DateTime reads DateTime.MinValue while it is empty. Delete empties it.
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -66,7 +67,7 @@ namespace DevExpress.XtraEditors
                     }
                     else
                     {
-                        Format = DateTimePickerFormat.Short;
+                        ShowDate();
                         Value = (DateTime)v;
                     }
                 }
@@ -132,9 +133,16 @@ namespace DevExpress.XtraEditors
 
         private void TakeValue()
         {
-            Format = DateTimePickerFormat.Short;
+            ShowDate();
             // The editor edits dates (no time in its mask): a picked day is that day at 00:00.
             SetEditValue(Value.Date);
+        }
+
+        // The format stays Custom: under Mono a change of Format rebuilds the control, which loses the focus.
+        private void ShowDate()
+        {
+            CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            Format = DateTimePickerFormat.Custom;
         }
 
         private void ShowEmpty()
