@@ -138,17 +138,20 @@ namespace DevExpress.XtraEditors
             SetEditValue(Value.Date);
         }
 
-        // The format stays Custom: under Mono a change of Format rebuilds the control, which loses the focus.
+        // The format stays Custom: under Mono a change of Format rebuilds the control, which loses the focus; a change
+        // of CustomFormat alone is not redrawn.
         private void ShowDate()
         {
             CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             Format = DateTimePickerFormat.Custom;
+            Invalidate();
         }
 
         private void ShowEmpty()
         {
             CustomFormat = " ";
             Format = DateTimePickerFormat.Custom;
+            Invalidate();
         }
 
         private void SetEditValue(object value)
