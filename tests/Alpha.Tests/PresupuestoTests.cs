@@ -155,6 +155,41 @@ namespace Alpha.Tests
             finally { cerrar(form); }
         }
 
+        /// <summary>Adds a Honorarios line (1000 pesos, 10 dollars net) through the toolbar's new-line dialog.</summary>
+        private static void agregarHonorarios(frmPresupuesto form)
+        {
+            ToolStripItem nuevoGasto = ((ToolStrip)ListDriver.Control(form, "toolStripGastos")).Items["strBtnGastosNuevo"];
+            Assert.NotNull(nuevoGasto);
+            ListDriver.WithDialog<frmPresupuestoConceptos>(() =>
+                ListDriver.WithDialog<frmListConceptos>(() => nuevoGasto.PerformClick(), lista =>
+                {
+                    ListDriver.SelectRow(lista, ListDriver.RowWith(lista, "Honorarios"));
+                    lista.frmSelect();
+                }),
+                dialogo =>
+                {
+                    Assert.Equal("Honorarios", ListDriver.Control(dialogo, "txtConcepto").Text);
+                    ListDriver.SetText(dialogo, "txtValorNetoP", "1000");
+                    ListDriver.SetText(dialogo, "txtValorNetoD", "10");
+                    ((Button)ListDriver.Control(dialogo, "btnAceptar")).PerformClick();
+                });
+        }
+
+        /// <summary>A new budget with a concept line and no reference or liquidation line builds its mail.</summary>
+        [Fact]
+        public void ANewBudgetsMailHtmlHasItsConceptLine()
+        {
+            frmPresupuesto form = abrir(-1, CRUD.Insert);
+            try
+            {
+                agregarHonorarios(form);
+                string html = null;
+                sinMensajes(() => html = form.getHmlPresupuesto());
+                Assert.Contains("Honorarios", html);
+            }
+            finally { cerrar(form); }
+        }
+
         [Fact]
         public void AConceptLineIsAddedThroughItsDialogAndTheTotalsFollow()
         {
@@ -162,22 +197,7 @@ namespace Alpha.Tests
             frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
             try
             {
-                ToolStripItem nuevoGasto = ((ToolStrip)ListDriver.Control(form, "toolStripGastos")).Items["strBtnGastosNuevo"];
-                Assert.NotNull(nuevoGasto);
-                ListDriver.WithDialog<frmPresupuestoConceptos>(() =>
-                    ListDriver.WithDialog<frmListConceptos>(() => nuevoGasto.PerformClick(), lista =>
-                    {
-                        ListDriver.SelectRow(lista, ListDriver.RowWith(lista, "Honorarios"));
-                        lista.frmSelect();
-                    }),
-                    dialogo =>
-                    {
-                        Assert.Equal("Honorarios", ListDriver.Control(dialogo, "txtConcepto").Text);
-                        ListDriver.SetText(dialogo, "txtValorNetoP", "1000");
-                        ListDriver.SetText(dialogo, "txtValorNetoD", "10");
-                        ((Button)ListDriver.Control(dialogo, "btnAceptar")).PerformClick();
-                    });
-
+                agregarHonorarios(form);
                 SeguimientoPresuConceptos linea = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(presupuesto.Id, true).Single();
                 Assert.Equal(1210m, linea.ValorP);   // 1000 + 21 % IVA
                 Assert.Equal(12.1m, linea.ValorD);

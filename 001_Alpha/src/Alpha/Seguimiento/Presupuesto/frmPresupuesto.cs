@@ -388,6 +388,10 @@ namespace Alpha.Seguimiento.Presupuesto
                 case CRUD.Insert:
                     frmLoadDefault();
                     _id = frmInsert();
+                    // The new budget's line lists are read as an opened budget's are, so mail and print see them.
+                    _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(_id, Alpha.Generica.Dao.Factory.getUsuarios().esAdmin());
+                    _presupuestoliquidacion = SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(_id);
+                    _presupuestoreferencias = SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(_id);
                     // loaded is set only after the record is loaded, so it stays false during the
                     // initial filling of the controls.
                     loaded = true;
