@@ -62,11 +62,13 @@ namespace Alpha.Seguimiento.Presupuesto
             if (loaded)
             {
                 CRUDAgentes form = new CRUDAgentes();
-                // A cancelled picker leaves _AgenteBO null. The previously chosen client object is
-                // then lost while the text boxes keep the old values.
-                _AgenteBO = form.seleccionarAgentes();
+                // A cancelled picker returns null, and the previously chosen client object is kept
+                // together with the text boxes.
+                AgenteBO agente = form.seleccionarAgentes();
+                if (agente != null)
+                    _AgenteBO = agente;
 
-                if (_AgenteBO != null)
+                if (agente != null)
                 {                                       
                     // The quote's client id comes from the selected agent's Generadorid and must
                     // be set together with the displayed fields.
