@@ -238,7 +238,8 @@ namespace Alpha.Autoarchivo
             pc = WindowsIdentity.GetCurrent().Name.ToString();
 
             // Access cannot update through a subquery here, so the claim takes two steps: find an
-            // Id first, then mark it. Another machine can claim the same row in between.
+            // Id first, then mark it. Another machine can claim the same row in between, so the
+            // UPDATE repeats the state check and marks nothing if the row was already taken.
             commandSelect.CommandText =
                 @"SELECT TOP 1 F.Id
                     FROM F3101 F
@@ -267,14 +268,18 @@ namespace Alpha.Autoarchivo
                     SET Listado =  " + nroListado +
                     @",        NameComputer = @nameComputer,
                         Estado = 2
-                    WHERE Id = " + LastId + " ";
+                    WHERE Id = " + LastId + @" AND ((Estado IN (8, 5, 0)) OR
+                    ((Estado = 2 ) AND (NameComputer = @pc)))";
                     commandSelect.Parameters.Clear();
                     // A space is appended to the stored name. The lookup compares NameComputer
                     // with the bare name, so it finds this user's state-2 rows only if the
                     // database ignores trailing spaces in equality.
                     commandSelect.Parameters.Add(Base.getParameter("@nameComputer", pc + " "));
+                    commandSelect.Parameters.Add(Base.getParameter("@pc", pc));
 
                     int exec = commandSelect.ExecuteNonQuery();
+                    if (exec == 0)
+                        return -1;
 
                     // Espera hasta que el listado quede asociado a la operacion.
                     int idop;
@@ -586,7 +591,7 @@ namespace Alpha.Autoarchivo
                    " + CAST(DATEPART(ss, getdate()) AS VARCHAR(2))" +
                    " + CAST(DATEPART(ms , getdate()) AS VARCHAR(3))" +
                    " + + '_' + replace(replace('"+conexion.Database+"',':','_'),'','_') + '.bak' "+
-               " BACKUP DATABASE [F3101_Test] TO DISK = @DBFileName ";
+               " BACKUP DATABASE [" + conexion.Database + "] TO DISK = @DBFileName ";
 
             
 
@@ -881,8 +886,8 @@ namespace Alpha.Autoarchivo
             {
                 conexion.Open();
                 sql = @"SELECT FamiliasXF3101.Estado FROM F3101 INNER JOIN
-        FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE IdF3101 = " + f.IdF3101 + @" AND
-                    Id = " + f.Id;
+        FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE FamiliasXF3101.IdF3101 = " + f.IdF3101 + @" AND
+                    FamiliasXF3101.Id = " + f.Id;
 
                 DbCommand comandoSelect = Base.getCommand(sql,conexion);
 
@@ -938,8 +943,8 @@ namespace Alpha.Autoarchivo
             {
                 conexion.Open();
                 sql = @"SELECT FamiliasXF3101.Estado FROM F3101 INNER JOIN
-        FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE IdF3101 = " + f.IdF3101 + @" AND
-                    Id = " + f.Id;
+        FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE FamiliasXF3101.IdF3101 = " + f.IdF3101 + @" AND
+                    FamiliasXF3101.Id = " + f.Id;
 
                 DbCommand comandoSelect = Base.getCommand(sql,conexion);
 
@@ -1001,7 +1006,7 @@ namespace Alpha.Autoarchivo
                 dr = comandoSelect.ExecuteReader();
                 if (dr.Read())
                 {
-                    if ((Convert.ToInt32(dr["Estado"]) == 10 ) &&
+                    if ((Convert.ToInt32(dr["Estado"]) == 10 ) ||
                         (Convert.ToInt32(dr["Estado"]) == 15))
                     {
                         return true;
@@ -1056,7 +1061,7 @@ namespace Alpha.Autoarchivo
             commandUpdateOperacion.CommandText =
                 @"SELECT SUM(FamiliasXF3101.Estado) - COUNT(FamiliasXF3101.Estado) * 15 AS IsAllProcesado FROM F3101 INNER JOIN
         FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE (F3101.Id = " +
-        Convert.ToInt32(IdOperacion) + ") GROUP BY FamiliasXF3101.Estado";
+        Convert.ToInt32(IdOperacion) + ")";
 
             DbDataReader dr = null;
 
@@ -1067,7 +1072,8 @@ namespace Alpha.Autoarchivo
                 dr = commandUpdateOperacion.ExecuteReader();
                 if (dr.Read())
                 {
-                    if (Convert.ToInt32(dr["IsAllProcesado"]) == 0)
+                    if (!(dr["IsAllProcesado"] is DBNull) &&
+                        Convert.ToInt32(dr["IsAllProcesado"]) == 0)
                     {
 
                         // The update runs on a second connection while this reader is still open
@@ -1112,7 +1118,7 @@ namespace Alpha.Autoarchivo
             commandUpdateOperacion.CommandText =
                 @"SELECT SUM(FamiliasXF3101.Estado) - COUNT(FamiliasXF3101.Estado) * 15 AS IsAllProcesado FROM F3101 INNER JOIN
         FamiliasXF3101 ON F3101.Id = FamiliasXF3101.IdF3101 WHERE (F3101.Id = " +
-        operacion.IdOperacion + ") GROUP BY FamiliasXF3101.Estado";
+        operacion.IdOperacion + ")";
 
             DbDataReader dr = null;
 
@@ -1123,7 +1129,8 @@ namespace Alpha.Autoarchivo
                 dr = commandUpdateOperacion.ExecuteReader();
                 if (dr.Read())
                 {
-                    if (Convert.ToInt32(dr["IsAllProcesado"]) == 0)
+                    if (!(dr["IsAllProcesado"] is DBNull) &&
+                        Convert.ToInt32(dr["IsAllProcesado"]) == 0)
                     {
 
                         UpdateOperacionTo(operacion.IdOperacion);
