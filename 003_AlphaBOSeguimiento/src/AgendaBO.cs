@@ -27,8 +27,11 @@ namespace Alpha.BO.Seguimiento
 
         public int CompareTo(object obj)
         {
-            // Only SeguimientoTareas is accepted, not another AgendaBO, so sorting a list of
-            // AgendaBO through this method throws ArgumentException.
+            // Accepts another AgendaBO or a SeguimientoTareas, compared by Id.
+            if (obj is AgendaBO)
+            {
+                return this._agenda.Id.CompareTo(((AgendaBO)obj)._agenda.Id);
+            }
             if (obj is SeguimientoTareas)
             {
                 SeguimientoTareas temp = (SeguimientoTareas)obj;
@@ -324,11 +327,10 @@ namespace Alpha.BO.Seguimiento
              
         public string getVenceEn() {     
             string venceEn="";
-            if (_agenda.ConVencimiento == 1)
+            if (_agenda.ConVencimiento == 1 && _agenda.FechaFin.HasValue)
             {
                 int sust;
-                // Needs FechaFin whenever ConVencimiento is 1. A null value throws
-                // InvalidOperationException here, unlike DiasAlVencimiento.
+                // Without FechaFin the task is treated as having no due date, like DiasAlVencimiento.
                 TimeSpan restante = _agenda.FechaFin.Value - System.DateTime.Now;
                 // TimeSpan components share the sign of the whole span. -1 day -3 hours gives "1
                 // días atrasados", and -3 hours gives "3 horas atrasadas". A future due date
