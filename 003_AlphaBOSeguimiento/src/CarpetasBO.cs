@@ -133,9 +133,9 @@ namespace Alpha.BO.Seguimiento
                         // The returned object replaces the one created above, so every field comes
                         // from the DA call.
                         nroCarpetaDetalle = CarpetaDA.getNroInternoXMesXAnioXEmpresaXServicio(Factory.getUsuarios().Usuarioid, System.DateTime.Now.Year, 1, codigoEstablecimiento, 1);
-                        // Example: Anio 2024, prefix "I", IdCarpeta 57 gives "24-I000057". Here
-                        // operacion must not be null.
-                        nroCarpetaDetalle1 = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" + operacion.Prefijo + nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
+                        // Example: Anio 2024, prefix "I", IdCarpeta 57 gives "24-I000057". A null
+                        // operacion adds no prefix.
+                        nroCarpetaDetalle1 = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" + (operacion != null ? operacion.Prefijo : null) + nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
                         nroCarpetaDetalle.NroCapeta = nroCarpetaDetalle1;
                     break;
                 case 1287:
