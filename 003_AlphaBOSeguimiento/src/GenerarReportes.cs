@@ -493,6 +493,8 @@ namespace Alpha.BO.Seguimiento
                 // Type 16 gets no header and no data cell here; only types that advance col below
                 // get a column. A type with a header but no data branch would shift later cells to
                 // the left.
+                if (columna.IdTipoColumna == 16)
+                    continue;
                 if (columna.IdTipoColumna == 11)
                 {
                     Tareas tarea = SqlFactoryDA.getTareasDA().selectById(columna.IdColumna);
