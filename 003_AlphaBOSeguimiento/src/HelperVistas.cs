@@ -425,10 +425,14 @@ namespace Alpha.BO.Seguimiento
             {
                 switch (c.GetType().ToString())
                 {
-                    // The TabControl itself is enabled but its pages are not walked, unlike
-                    // DisableAll, which recurses into tabs and pages.
+                    // The TabControl itself is enabled and its pages are walked, as DisableAll
+                    // recurses into tabs and pages.
                     case "System.Windows.Forms.TabControl":
                         c.Enabled = true;
+                        EnableAll(c.Controls);
+                        break;
+                    case "System.Windows.Forms.TabPage":
+                        EnableAll(c.Controls);
                         break;
                     case "System.Windows.Forms.GroupBox":
                         EnableAll(c.Controls);
