@@ -2980,9 +2980,9 @@ namespace Alpha.BO.Seguimiento
 
             if (presupuesto.IdDivisasSeguro != null)
             {
-                // The cost currency is looked up with the insurance currency id. Both fields
-                // therefore show the same currency.
-                Divisas divCostos = SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasSeguro);
+                // The cost currency is looked up with the costs currency id, and only when an
+                // insurance currency is set.
+                Divisas divCostos = SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasCostos);
                 if (divCostos != null)
                 {
                     if (divCostos.SimboloMoneda != null)
@@ -3374,9 +3374,8 @@ namespace Alpha.BO.Seguimiento
                             smptp.EnableSsl = Alpha.Generica.Dao.Factory.getUsuarios().SmtpEnableSsl == 1 ? true : false;
                             if (smptp.EnableSsl)
                             {
-                                // In this branch the SSL flag comes from the user, but the port
-                                // comes from the global parameters.
-                                smptp.Port = ParametrosDA.Parametro.SmtpPuerto;
+                                // In this branch both the SSL flag and the port come from the user.
+                                smptp.Port = Alpha.Generica.Dao.Factory.getUsuarios().SmtpPuerto;
                             }
                             smptp.Credentials = new System.Net.NetworkCredential(
                                 Alpha.Generica.Dao.Factory.getUsuarios().UsuarioSmtp,
