@@ -503,7 +503,7 @@ GO
 CREATE PROCEDURE BO_GetDespachosOficializadosPendientesAsociar
 AS
 BEGIN
-    SELECT o.Id AS IdSeguimiento, o.Carpeta, c.DESPACHO AS Despacho, o.VuestraReferencia, c.CUIT_DESPACHANTE, c.TIPO_IMPO_EXPO,
+    SELECT o.Id AS IdSeguimiento, o.Carpeta, c.DESPACHO AS Despacho, o.VuestraReferencia, c.CUIT_DESPACHANTE, c.CUIT_IMPO_EXPO, c.TIPO_IMPO_EXPO,
         c.FECHA_OFICIALIZACION, o.CarpetaBase
     FROM ProcesoXml.dbo.CARATULA_CARATULA c
         INNER JOIN SeguimientoOperaciones o ON (o.Carpeta = c.IDENTIFICADOR_PROPIO OR o.CarpetaBase = c.IDENTIFICADOR_PROPIO)

@@ -64,9 +64,8 @@ namespace Alpha.BO.Seguimiento.SetOficializacion
                             oficializaciones.NumeroDespacho = reader["Despacho"].ToString();
                             oficializaciones.VuestraReferencia = reader["VuestraReferencia"].ToString();
                             oficializaciones.CuitDespachante = reader["CUIT_DESPACHANTE"].ToString();
-                            // CuitImpoExpo is filled from the TIPO_IMPO_EXPO column, the same
-                            // column as TipoImpoExpo below.
-                            oficializaciones.CuitImpoExpo = reader["TIPO_IMPO_EXPO"].ToString();
+                            // CuitImpoExpo is filled from the CUIT_IMPO_EXPO column.
+                            oficializaciones.CuitImpoExpo = reader["CUIT_IMPO_EXPO"].ToString();
                             // Convert.ToDateTime throws on DBNull, so a row without a registration
                             // date fails the whole read rather than leaving FechaOficializacion
                             // null.
