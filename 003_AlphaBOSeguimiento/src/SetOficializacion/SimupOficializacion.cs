@@ -97,10 +97,9 @@ namespace Alpha.BO.Seguimiento.SetOficializacion
                         // lookup failed.
                         if (idSeguimiento > 0)
                         {
-                            // The update result is ignored, so true is returned even if the write
-                            // failed.
-                            UpdateDespacho(despacho, car.FechaOficializacion, idSeguimiento, car.Destinacion);
-                            return true;
+                            // The update result decides the outcome, so false is returned if the
+                            // write failed.
+                            return UpdateDespacho(despacho, car.FechaOficializacion, idSeguimiento, car.Destinacion) >= 0;
                         }
                     }
 
@@ -154,9 +153,8 @@ namespace Alpha.BO.Seguimiento.SetOficializacion
 
                         command.CommandTimeout = 90;
                         command.Parameters.AddWithValue("@NumeroOficializacion", despacho);
-                        // A null date is passed as a null .NET value, which AddWithValue does not
-                        // turn into DBNull.
-                        command.Parameters.AddWithValue("@FechaOficializacion", fechaOficializacion);
+                        // A null date is passed as DBNull, so the column is stored as NULL.
+                        command.Parameters.AddWithValue("@FechaOficializacion", (object)fechaOficializacion ?? DBNull.Value);
                         command.Parameters.AddWithValue("@IdSeguimiento", idSeguimiento);
 
                         command.ExecuteNonQuery();
@@ -201,7 +199,7 @@ namespace Alpha.BO.Seguimiento.SetOficializacion
                                                 ";
                         command.CommandTimeout = 90;
                         command.Parameters.AddWithValue("@NumeroOficializacion", despacho);
-                        command.Parameters.AddWithValue("@FechaOficializacion", fechaOficializacion);
+                        command.Parameters.AddWithValue("@FechaOficializacion", (object)fechaOficializacion ?? DBNull.Value);
                         command.Parameters.AddWithValue("@IdSeguimiento", idSeguimiento);
 
                         command.ExecuteNonQuery();
