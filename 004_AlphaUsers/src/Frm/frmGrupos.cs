@@ -411,10 +411,9 @@ namespace Alpha.Users.Frm
                     }
                     break;
                 case CRUD.Delete:
-                    // frmDelete clears the parent's cancel flag, then frmClose sets it back to
-                    // true before closing.
+                    // frmDelete clears the parent's cancel flag before the form closes.
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 case CRUD.Select:
                     // Select mode also goes through insert. The parent's flag is cleared after
@@ -683,7 +682,7 @@ namespace Alpha.Users.Frm
             {
                 MyLog.getLog().Error("frmGrupos->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmGrupos->frmUpdate()");
-				return 1;
+				return -1;
             }
             finally
             {
