@@ -86,6 +86,7 @@ namespace Alpha.Users.Frm
                 {
                     // Clears every other selection so only the row under the right-click stays
                     // selected.
+                    dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex > -1 ? e.ColumnIndex : 0];
                     foreach (DataGridViewRow selectedRow in dgv.SelectedRows) selectedRow.Selected = false;
 
                     dgv.Rows[e.RowIndex].Selected = true;
@@ -94,7 +95,8 @@ namespace Alpha.Users.Frm
                 }
             }
             // Any click, left or right, stores the Tag of the clicked row as the current ID.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);     // Obtenemos ID del registro padre
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);     // Obtenemos ID del registro padre
         }
         private Int32 getTagFromSelectedRow()
         {
