@@ -31,9 +31,9 @@ namespace Alpha.Users.Frm
                         rowHeight += dgv.Rows[i].Height;
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
-            // This runs for every click, including header clicks, where RowIndex is -1 and the row
-            // lookup throws.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            // Header clicks have RowIndex -1 and no row to read.
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace Alpha.Users.Frm
 
         private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 && _modo != CRUD.List)
             {
                 frmSelect();
             }
