@@ -7,8 +7,7 @@ namespace Alpha.Users.Frm
     public partial class frmNivelUsuario : Form,Alpha.Util.Crud.ICRUD
     {
         /// <summary>
-        /// Returns 1 on success and on failure alike, so frmEnter always closes after an update,
-        /// even one that failed.
+        /// Returns 1 on success, or -1 after logging and showing an exception.
         /// </summary>
         public int frmUpdate( )
         {
@@ -32,7 +31,7 @@ namespace Alpha.Users.Frm
             {
 				Alpha.Util.Log.MyLog.getLog().Error("frmNivelUsuario->frmUpdate() error:" + ex.Message);
                 MessageBox.Show( ex.Message, "frmNivelUsuario->frmUpdate()" );
-                return 1;
+                return -1;
             }
             finally
             {
