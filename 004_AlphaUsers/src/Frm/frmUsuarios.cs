@@ -1356,7 +1356,7 @@ namespace Alpha.Users.Frm
             {
                 MyLog.getLog().Error("frmUsuarios->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmUsuarios->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
@@ -1450,6 +1450,7 @@ namespace Alpha.Users.Frm
 
         public void frmDelete()
         {
+            bool borrado = false;
             try
             {
                     foreach (var item in _dicAccesosPerfiles)
@@ -1457,6 +1458,7 @@ namespace Alpha.Users.Frm
                         AccesosPerfilesDA.AccesosPerfilesDeleteById(item.Value.Generadorid);
                     }
                 UsuariosDA.UsuariosDeleteById((decimal)_id);
+                borrado = true;
             }
             catch (Exception ex)
             {
@@ -1466,7 +1468,7 @@ namespace Alpha.Users.Frm
             finally
             {
                 if (_formParent != null)
-                    _formParent.setCancel(false);
+                    _formParent.setCancel(!borrado);
             }
         }
 
