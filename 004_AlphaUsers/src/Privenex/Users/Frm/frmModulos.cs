@@ -312,11 +312,13 @@ namespace Alpha.Users.Frm
                     e.Handled = true;
                     this.frmClose();
                     break;
-                // Insert, Delete and F11 all run the action for the current mode, whatever the key
-                // itself names.
+                // Insert and F11 run the action for the current mode, whatever the key itself
+                // names; Delete does so only in Delete mode.
                 case Keys.Insert:
                 case Keys.Delete:
                 case Keys.F11:
+                    if (e.KeyCode == Keys.Delete && _modo != CRUD.Delete)
+                        break;
                     e.Handled = true;
                     frmEnter();
                     break;
@@ -349,11 +351,10 @@ namespace Alpha.Users.Frm
                         this.Close();
                     }
                     break;
-                // Delete closes through frmClose, which sets the parent's cancel flag to true
-                // after frmDelete has set it to false.
+                // Delete closes directly, keeping the cancel flag that frmDelete set to false.
                 case CRUD.Delete:
                     this.frmDelete();
-                    this.frmClose();
+                    this.Close();
                     break;
                 // Select mode runs an insert; the cancel flag is set after Close here, unlike the
                 // Insert and Update cases.
@@ -686,12 +687,12 @@ namespace Alpha.Users.Frm
                 // throws and ends in the catch below.
                 if (this.txtCreadopor.Text!= "")
                    _Modulos.Creadopor = Convert.ToDecimal(this.txtCreadopor.Text);
-                // The picker's display text is parsed back to a date, so the result follows the
-                // picker's format and the current culture.
-                _Modulos.Creadoel = Convert.ToDateTime(this.dtpCreadoel.Text);
+                // The picker's Value is saved as is, time of day included, whatever the display
+                // format or culture.
+                _Modulos.Creadoel = this.dtpCreadoel.Value;
                 if (this.txtModificadopor.Text!= "")
                    _Modulos.Modificadopor = Convert.ToDecimal(this.txtModificadopor.Text);
-                _Modulos.Modificadoel = Convert.ToDateTime(this.dtpModificadoel.Text);
+                _Modulos.Modificadoel = this.dtpModificadoel.Value;
                 // The id always comes from the parent, never from the form, so an update can't
                 // move the record to another id.
                 _Modulos.Id_Modulo = _id;
@@ -727,10 +728,10 @@ namespace Alpha.Users.Frm
                 Users.DTO.Modulos _Modulos = new Users.DTO.Modulos();
                 if (this.txtCreadopor.Text!= "")
                    _Modulos.Creadopor = Convert.ToDecimal(this.txtCreadopor.Text);
-                _Modulos.Creadoel = Convert.ToDateTime(this.dtpCreadoel.Text);
+                _Modulos.Creadoel = this.dtpCreadoel.Value;
                 if (this.txtModificadopor.Text!= "")
                    _Modulos.Modificadopor = Convert.ToDecimal(this.txtModificadopor.Text);
-                _Modulos.Modificadoel = Convert.ToDateTime(this.dtpModificadoel.Text);
+                _Modulos.Modificadoel = this.dtpModificadoel.Value;
                 _Modulos.Modulo = this.txtModulo.Text;
 
                 // The data layer's return value is passed straight back; frmEnter closes the form
