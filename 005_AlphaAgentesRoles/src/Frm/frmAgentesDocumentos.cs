@@ -404,7 +404,7 @@ namespace Alpha.AgentesRoles.Frm
                 case CRUD.UPDATE:
                     // frmUpdate returns 0 on success and 1 on failure, so the form stays open
                     // after an error.
-                    if (frmUpdate() >= 0)
+                    if (frmUpdate() == 0)
                     {
                         Close();
                     }
