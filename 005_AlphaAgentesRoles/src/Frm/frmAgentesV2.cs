@@ -168,8 +168,7 @@ namespace Alpha.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// Escape, Insert, Delete and F11 all land here, so in LOAD mode Escape also saves, and in
-        /// DELETE mode Escape also deletes.
+        /// Insert and F11 land here; the Delete key lands here only in DELETE mode.
         /// </summary>
         public void frmEnter()
         {
@@ -181,13 +180,18 @@ namespace Alpha.AgentesRoles.Frm
                 case CRUD.LOAD:
                     // frmClose closes the form only when a parent is set, so without one the form
                     // stays open after a successful save.
-                    if (frmAgentesUpdate()) frmClose();
+                    if (frmAgentesUpdate())
+                    {
+                        frmClose();
+                        if (_parent != null) _parent.cancel(false);
+                    }
                     break;
                 case CRUD.DELETE:
                     // Delete always closes the form, even when frmDelete showed the "has
                     // accounting movements" message or failed.
                     frmAgentesDelete();
                     frmClose();
+                    if (_parent != null) _parent.cancel(false);
                     break;
                 case CRUD.UPDATE:
                     // frmInsert returns the new Generadorid or -1, so success here means the id is
@@ -255,8 +259,17 @@ namespace Alpha.AgentesRoles.Frm
             switch (e.KeyCode)
             {
                 case Keys.Escape:
-                case Keys.Insert:
+                    frmClose();
+                    e.Handled = true;
+                    break;
                 case Keys.Delete:
+                    if (_paramMode == CRUD.DELETE)
+                    {
+                        frmEnter();
+                        e.Handled = true;
+                    }
+                    break;
+                case Keys.Insert:
                 case Keys.F11:
                     frmEnter();
                     e.Handled = true;
@@ -354,6 +367,7 @@ namespace Alpha.AgentesRoles.Frm
             {
                 // Needs _Agentes to be loaded. On a new record that has not been saved yet,
                 // _Agentes is null here.
+                if (_Agentes == null) return 0;
                 List<AgentesDocumentos> l = SqlGenericaFactoryDA.getAgentesDocumentosDA().selectByIdAgente(_Agentes.Generadorid);
                 llenarGrilla(l);
             }
@@ -390,7 +404,7 @@ namespace Alpha.AgentesRoles.Frm
             frm.setParent(this, CRUD.INSERT);
             frm.ShowDialog();
 
-            if (!isCancel())
+            if (!isCancel() && _Agentes != null)
             {
                 List<AgentesDocumentos> l = SqlGenericaFactoryDA.getAgentesDocumentosDA().selectByIdAgente(_Agentes.Generadorid);
                 llenarGrilla(l);
@@ -544,8 +558,7 @@ namespace Alpha.AgentesRoles.Frm
 
         /// <summary>
         /// The additional-data row is upserted: it is updated if one exists for the agent,
-        /// otherwise it is inserted. frmUpdate returns 1 even when it fails, so this branch always
-        /// runs once validation passes.
+        /// otherwise it is inserted. This branch runs only when frmUpdate reports success.
         /// </summary>
         public bool frmAgentesUpdate()
         {
@@ -661,9 +674,8 @@ namespace Alpha.AgentesRoles.Frm
             {
                 MyLog.getLog().Error("frmAgentes->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmAgentes->frmUpdate()");
-                // Returns 1 on failure too, so callers cannot tell a failed save from a successful
-                // one through this value.
-                return 1;
+                // Returns -1 on failure, so callers can tell a failed save from a successful one.
+                return -1;
             }
             finally
             {
@@ -916,10 +928,13 @@ namespace Alpha.AgentesRoles.Frm
         }
 
         //borrar Agente
+        private bool _agenteBorrado = false;
+
         public void frmAgentesDelete()
         {
+            _agenteBorrado = false;
             frmDelete();
-            frmDeleteAgenteDatosAdicionales();
+            if (_agenteBorrado) frmDeleteAgenteDatosAdicionales();
         }
 
         public void frmDeleteAgenteDatosAdicionales()
@@ -955,6 +970,10 @@ namespace Alpha.AgentesRoles.Frm
                 if (AgentesDA.DeleteByGeneradorId(_Agentes.Generadorid) > 0)
                 {
                     MessageBox.Show("No se puede borrar el cliente seleccionado porque tiene movimientos en el sistema contable. \nBorre los movimientos y luego pruebe borrarlo nuevamente.", "Borrando Agente", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                }
+                else
+                {
+                    _agenteBorrado = true;
                 }
             }
             catch (Exception ex)
