@@ -96,12 +96,12 @@ namespace Alpha.AgentesRoles.Frm
                             alto += dgv.Rows[row].Height;
                         }
                     }
-                    _index = System.Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+                    _index = System.Convert.ToInt32(((Operativos)dgv.Rows[e.RowIndex].Tag).Id);
                 }
             }
             // Runs for every mouse click, left or right, and overwrites the value set above; a
-            // click with RowIndex -1, such as a header click, indexes Rows[-1].
-            _index = System.Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            // click with RowIndex -1, such as a header click, is skipped.
+            if (e.RowIndex > -1) _index = System.Convert.ToInt32(((Operativos)dgv.Rows[e.RowIndex].Tag).Id);
 
         }
 
@@ -112,7 +112,7 @@ namespace Alpha.AgentesRoles.Frm
             {
                 DataGridViewCell cell = (DataGridViewCell)dgv.CurrentCell;
                 // Tags hold whole Operativos objects set by llenarGrilla, so the id is read from
-                // the object's Id, unlike CellMouseClick, which converts the Tag itself.
+                // the object's Id, as CellMouseClick does.
                 tag = System.Convert.ToInt32(((Operativos)dgv.Rows[cell.RowIndex].Tag).Id);
                 {
                     return tag;
