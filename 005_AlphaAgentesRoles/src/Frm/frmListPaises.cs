@@ -112,10 +112,13 @@ namespace Alpha.AgentesRoles.Frm
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
 
-            // Runs for every click and every button, so a header click (RowIndex -1) also lands
-            // here. Whatever row was clicked, _index becomes that row's Tag, which holds the
+            // Runs for every click and every button; a header click (RowIndex -1) leaves _index
+            // as it was. Whatever row was clicked, _index becomes that row's Tag, which holds the
             // Generadorid.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1)
+            {
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            }
         }
 
         private int getTagFromSelectedRow()
@@ -241,9 +244,9 @@ namespace Alpha.AgentesRoles.Frm
             llenarGrilla(this._listPaises);
             doResize();
 
-            // In SELECT mode the toolbar's select button is removed. Items["strBtnSelect"] finds
+            // In LIST mode the toolbar's select button is removed. Items["strBtnSelect"] finds
             // it by its Name property, so renaming the button breaks this lookup.
-            if (_modo == CRUD.SELECT)
+            if (_modo == CRUD.LIST)
             {
                 this.toolStripMenu.Items.Remove(this.toolStripMenu.Items["strBtnSelect"]);
             }
@@ -401,15 +404,15 @@ namespace Alpha.AgentesRoles.Frm
                     e.Handled = true;
                     break;
                 case Keys.Return:
-                    // Enter opens the update form in SELECT mode and picks the row in every other
-                    // mode, which matches the select button being removed in SELECT mode.
+                    // Enter picks the row in SELECT mode and opens the update form in LIST mode,
+                    // which matches the select button being kept only in SELECT mode.
                     switch (_modo)
                     {
                         case CRUD.SELECT:
-                            frmUpdate();
+                            frmSelect();
                             break;
                         case CRUD.LIST:
-                            frmSelect();
+                            frmUpdate();
                             break;
                         default:
                             frmSelect();
