@@ -109,7 +109,8 @@ namespace Alpha.AgentesRoles.Frm
                 dgv.Rows[e.RowIndex].Selected = true;              
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);                
             }            
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);      
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);      
         }
 
         /// <summary>
