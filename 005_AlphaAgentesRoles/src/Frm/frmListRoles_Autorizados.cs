@@ -100,7 +100,8 @@ namespace Alpha.AgentesRoles.Frm
                 return;
             }
 
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
 
         }
 
@@ -375,6 +376,11 @@ namespace Alpha.AgentesRoles.Frm
             // Double-clicking the header row gives RowIndex -1 and is ignored.
             if (e.RowIndex < 0)
             {
+                return;
+            }
+            if (_modo == CRUD.LIST)
+            {
+                frmUpdate();
                 return;
             }
             frmSelect();
