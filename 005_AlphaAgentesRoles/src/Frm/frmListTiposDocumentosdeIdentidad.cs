@@ -103,7 +103,7 @@ namespace Alpha.AgentesRoles.Frm
                 // record id used by the edit, delete and select actions.
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1) _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         private int getTagFromSelectedRow()
