@@ -139,6 +139,7 @@ namespace Alpha.AgentesRoles.Frm
 			}
 			catch (Exception e)
 			{
+				_modo = CRUD.CREATE;
 				MyLog.getLog().Error("frmPaises->frmLoad() error:" + e.Message);
 				MessageBox.Show(e.Message, "frmPaises->frmLoad()");
 			}
