@@ -340,7 +340,7 @@ namespace Alpha.AgentesRoles.Frm
 		}
 		/// <summary>
 		/// Runs the action for the current mode. A result below 0 keeps the form open so the user
-		/// can correct the input. READ mode inserts a new record.
+		/// can correct the input. READ mode closes without saving.
 		/// </summary>
 		public void frmEnter()
 		{
@@ -365,11 +365,7 @@ namespace Alpha.AgentesRoles.Frm
 					frmClose();
 					break;
 				case Alpha.Util.Crud.CRUD.READ:
-					if (frmInsert() >= 0)
-					{
-						Close();
-						_formParent.setCancel(false);
-					}
+					frmClose();
 					break;
 			}
 		}
