@@ -244,8 +244,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
 
         }
 
@@ -262,8 +262,8 @@ namespace Alpha.AgentesRoles.Frm
         }
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
         private void btnLoad_Click(object sender, EventArgs e)
         {
@@ -271,8 +271,8 @@ namespace Alpha.AgentesRoles.Frm
         }
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -327,7 +327,7 @@ namespace Alpha.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        this.Close();
                     }
                     break;
                 case Keys.F11:
@@ -354,7 +354,7 @@ namespace Alpha.AgentesRoles.Frm
         public void frmEnter()
         {
             // Insert and Update close the form only when the save returns >= 0. Delete always
-            // closes through frmClose.
+            // closes the form after the delete attempt.
             switch (_modo)
             {
                 case CRUD.Insert:
@@ -374,7 +374,7 @@ namespace Alpha.AgentesRoles.Frm
                     break;
                 case CRUD.Delete:
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
                 case CRUD.Select:
                     // Select saves as a new row through frmInsert. Here the form is closed before
@@ -403,26 +403,25 @@ namespace Alpha.AgentesRoles.Frm
                    // Non-numeric text makes Convert.ToDecimal throw, which lands in the catch
                    // block. Parsing uses the current culture.
                    if (txtCreadopor.Text != "") _Provincias.Creadopor = Convert.ToDecimal(txtCreadopor.Text);
-                   // Parses the picker's displayed text, so any time part the display does not
-                   // show is lost, and the value is read back with the current culture.
-                   _Provincias.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+                   // Takes the picker's value, so a time part the display does not show is kept.
+                   _Provincias.Creadoel = dtpCreadoel.Value;
                    if (txtModificadopor.Text != "") _Provincias.Modificadopor = Convert.ToDecimal(txtModificadopor.Text);
-                   _Provincias.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+                   _Provincias.Modificadoel = dtpModificadoel.Value;
             			   _Provincias.Provincia = txtProvincia.Text;
   
                    ProvinciasDA.ProvinciasUpDate(_Provincias);            
 
                 _formParent.setCancel(false);
  
-                // Returns 1 on both the success path and the catch path. frmEnter tests for >= 0,
-                // so it closes the form after an Update even when the save threw.
+                // Returns 1 on success and -1 when the save threw. frmEnter tests for >= 0,
+                // so it closes the form only after a successful Update.
                 return 1;
             }
             catch (Exception e)
             {
                 MyLog.getLog().Error("frmProvincias->frmUpdate() error:" + e.Message);
                 MessageBox.Show(e.Message, "frmProvincias->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
@@ -493,8 +492,7 @@ namespace Alpha.AgentesRoles.Frm
             finally
             {
                 // This clears the parent's cancel flag after any delete attempt. Both Delete-key
-                // paths and frmEnter then call frmClose, which sets the flag back to true. So a
-                // delete made from the keyboard is reported to the parent as cancelled.
+                // paths and frmEnter then close the form directly, so the flag stays false.
                 if (_formParent != null)
                 {
                     _formParent.setCancel(false);
