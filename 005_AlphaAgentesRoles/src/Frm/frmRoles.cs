@@ -520,7 +520,7 @@ namespace Alpha.AgentesRoles.Frm
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert(); this.Close();
+            if (frmInsert() >= 0) { this.Close(); }
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -535,7 +535,7 @@ namespace Alpha.AgentesRoles.Frm
 
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert(); this.Close();
+            if (frmInsert() >= 0) { this.Close(); }
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
@@ -545,8 +545,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+            { this.Close(); }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
