@@ -242,8 +242,8 @@ namespace Alpha.AgentesRoles.Frm
 
 		private void strBtnInsert_Click(object sender, System.EventArgs e)
 		{
-			frmInsert();
-			Close();
+			if (frmInsert() >= 0)
+				Close();
 		}
 
 		private void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -260,8 +260,8 @@ namespace Alpha.AgentesRoles.Frm
 
 		private void btnInsert_Click(object sender, System.EventArgs e)
 		{
-			frmInsert();
-			Close();
+			if (frmInsert() >= 0)
+				Close();
 		}
 
 		private void btnLoad_Click(object sender, System.EventArgs e)
@@ -271,8 +271,8 @@ namespace Alpha.AgentesRoles.Frm
 
 		private void btnUpdate_Click(object sender, System.EventArgs e)
 		{
-			frmUpdate();
-			Close();
+			if (frmUpdate() >= 0)
+				Close();
 		}
 
 		private void btnDelete_Click(object sender, System.EventArgs e)
@@ -321,7 +321,7 @@ namespace Alpha.AgentesRoles.Frm
 					{
 						frmDelete();
 						e.Handled = true;
-						this.frmClose();
+						this.Close();
 					}
 					break;
 				case Keys.F11:
@@ -369,7 +369,7 @@ namespace Alpha.AgentesRoles.Frm
 					break;
 				case CRUD.eDelete:
 					frmDelete();
-					frmClose();
+					this.Close();
 					break;
 				case CRUD.eModified:
 					if (frmInsert() >= 0)
