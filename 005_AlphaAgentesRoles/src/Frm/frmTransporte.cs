@@ -245,8 +245,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnInsert_Click(Object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(Object sender, EventArgs e)
@@ -332,9 +332,8 @@ namespace Alpha.AgentesRoles.Frm
                         {
                             frmDelete();
                             e.Handled = true;
-                            // frmClose sets cancel back to true after frmDelete set it to false,
-                            // so the parent sees this path as cancelled.
-                            frmClose();
+                            // Close keeps the cancel value set by frmDelete.
+                            this.Close();
                         }
                         break;
                     }
@@ -344,12 +343,15 @@ namespace Alpha.AgentesRoles.Frm
                         e.Handled = true;
                         break;
                     }
-                // Enter saves the current fields as an update in every mode, including Insert, and
+                // Enter saves the current fields as an update in every mode except Insert, and
                 // leaves the form open.
                 case Keys.Enter:
                     {
-                        e.Handled = true;
-                        frmUpdate();
+                        if (_modo != CRUD.Insert)
+                        {
+                            e.Handled = true;
+                            frmUpdate();
+                        }
                         break;
                     }
             }
@@ -362,8 +364,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
@@ -400,7 +402,7 @@ namespace Alpha.AgentesRoles.Frm
                 case CRUD.Delete:
                     {
                         frmDelete();
-                        frmClose();
+                        this.Close();
                         break;
                     }
                 // Load mode saves the fields as a new record, not as an update.
@@ -424,6 +426,7 @@ namespace Alpha.AgentesRoles.Frm
 
         public int frmUpdate()
         {
+            bool ok = false;
             // Returns 1 on success and -1 on any exception, after logging it and showing the
             // message.
             try
@@ -436,6 +439,7 @@ namespace Alpha.AgentesRoles.Frm
                 _Transporte.Nombre = txtNombre.Text;
                 TransporteDA.TransporteUpDate(_Transporte);
                 _formParent.setCancel(false);
+                ok = true;
                 return 1;
             }
             catch (Exception ex)
@@ -447,7 +451,7 @@ namespace Alpha.AgentesRoles.Frm
             finally
             {
                 if (_formParent != null)
-                    _formParent.setCancel(false);
+                    _formParent.setCancel(!ok);
             }
         }
 
