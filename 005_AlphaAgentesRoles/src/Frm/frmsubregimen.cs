@@ -302,8 +302,10 @@ namespace Alpha.AgentesRoles.Frm
 					e.Handled = true;
 					break;
 				case Keys.Return:
-					e.Handled = true;
-					this.frmUpdate();
+					if (this._modo == CRUD.UPDATE) {
+						e.Handled = true;
+						this.frmUpdate();
+					}
 					break;
 			}
 		}
