@@ -395,7 +395,7 @@ namespace Privenex.Seguimiento.Test
                     {
                         if (this.frmUpdate() >= 0)
                         {
-                            this.frmClose();
+                            this.Close();
                         }
                         break;
                     }
@@ -404,7 +404,7 @@ namespace Privenex.Seguimiento.Test
                 case CRUD.DELETE:
                     {
                         frmDelete();
-                        this.frmClose();
+                        this.Close();
                         break;
                     }
                 // INSERTFROM saves the same way as INSERT. After a successful save, the parent's
