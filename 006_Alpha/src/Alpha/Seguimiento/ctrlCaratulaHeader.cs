@@ -296,9 +296,12 @@ namespace Alpha.Seguimiento
                                 lblFechaOficializacion.Visible = true;
                                 dtpFechaOficializacion.Visible = true;
 
-                                // FechaOficializacion is nullable here; .Value throws if a record
-                                // with a DJAI number has no date, which ends in the catch.
-                                dtpFechaOficializacion.Value = se.FechaOficializacion.Value;
+                                // FechaOficializacion is nullable here; when a record with a DJAI
+                                // number has no date, the picker keeps its current value.
+                                if (se.FechaOficializacion.HasValue)
+                                {
+                                    dtpFechaOficializacion.Value = se.FechaOficializacion.Value;
+                                }
                             }
                             else
                             {
