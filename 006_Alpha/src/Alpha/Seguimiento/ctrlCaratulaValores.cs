@@ -312,7 +312,7 @@ namespace Alpha.Seguimiento
         /// <summary>
         /// Each amount validator also runs its currency and dollar-conversion validators, so those
         /// run twice here. The order does not matter, because each validator fully sets or clears
-        /// its own error. Exchange rate, sale condition and the bases are not checked here. Their
+        /// its own error. Exchange rate and sale condition are not checked here. Their
         /// errors come only from their own Validating events, or from the conversion below.
         /// </summary>
         private void frmValidate()
@@ -332,6 +332,11 @@ namespace Alpha.Seguimiento
             txtFlete_Validating(null, null);
             txtDivisasFleteID_Validating(null, null);
             txtPaseDolarFlete_Validating(null, null);
+
+            txtBaseImponible_Validating(null, null);
+            txtBaseIva_Validating(null, null);
+            txtAjusteIncluir_Validating(null, null);
+            txtAjusteDeducir_Validating(null, null);
 
         }
         /// <summary>
@@ -597,6 +602,7 @@ namespace Alpha.Seguimiento
             }
             else
             {
+                errorProvider1.SetError(this.txtCondicionVentaCodigo, "");
                 lblCondicionVentaDescripcion.Text = "";
             }
         }
@@ -666,6 +672,7 @@ namespace Alpha.Seguimiento
             }
             else
             {
+                errorProvider1.SetError(this.txtDivisasCostosID, "");
                 lblDivisasCostosDescripcion.Text = "";
             }
         }
