@@ -353,10 +353,11 @@ namespace Alpha.Seguimiento
 					e.Handled = true;
 					break;
 				}
-				// Delete runs without confirmation and closes the form, in every mode. It is
-				// handled at form level because KeyPreview is on.
+				// In Delete mode, Delete runs and closes the form; other modes leave the key to
+				// the focused control. It is handled at form level because KeyPreview is on.
 				case Keys.Delete:
 				{
+					if (_paramMode != CRUD.Delete) { break; }
 					frmDelete();
 					Close();
 					e.Handled = true;
@@ -788,9 +789,9 @@ namespace Alpha.Seguimiento
 			{
 				MyLog.getLog().Error("frmCanal->frmUpdate() error:" + ex.Message);
 				MessageBox.Show(ex.Message, "frmCanal->frmUpdate()");
-				// This returns 1 on the error path as well as on success. frmEnter only checks for
-				// >= 0, so the window closes after a failed update too.
-				return 1;
+				// This returns -1 on the error path. frmEnter only checks for >= 0, so the window
+				// stays open after a failed update.
+				return -1;
 			}
 			finally
 			{
