@@ -381,10 +381,10 @@ namespace Alpha.Seguimiento
                     }
                     break;
                 case CRUD.DELETE:
-                    // frmDelete clears the parent's cancel flag in its finally block, and frmClose
-                    // then sets it back to true before closing.
+                    // frmDelete clears the parent's cancel flag in its finally block before the
+                    // form closes.
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
                 case CRUD.SELECTONLY:
                     if (frmInsert() >= 0)
@@ -430,7 +430,7 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmCompaniaAseguradora->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmCompaniaAseguradora->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
