@@ -340,6 +340,7 @@ namespace Alpha.Seguimiento
 
             try
             {
+                SOP = pendientes;
                 if (pendientes.Procesado == (int)SeguimientoOperPendientesDA.Estado.Procesado)
                 {
                     int id = pendientes.IntencionPadre;
@@ -1430,9 +1431,8 @@ namespace Alpha.Seguimiento
                         nuevaCarpetaOficializada(idNuevaSeguimiento, nuevacarpeta,txtNumeroOficializacion.Text);
                     }
                     
-                    // UPDATE mode comes from a pending-operation record. SOP is never assigned in
-                    // the shown code, so this branch needs SOP to be set from outside before it
-                    // can run without a null dereference.
+                    // UPDATE mode comes from a pending-operation record. SOP is the record passed
+                    // to frmLoadDataFromPendientes.
                     if (_paramMode == CRUD.UPDATE )
                     {
 
@@ -1839,8 +1839,8 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// When the form was not closed through frmClose, the user is asked a question but the
-        /// answer is not used, and closing continues either way.
+        /// When the form was not closed through frmClose, the user is asked a question. Yes keeps
+        /// the form open and attempts the creation, and No lets closing continue.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -1851,12 +1851,22 @@ namespace Alpha.Seguimiento
                     DialogResult resp;
                     resp = MessageBox.Show("Esta por salir de Apertura de Carpetas.\n Desea Guardar el Carpeta Presione  \"Si\" para descartar Presione \"No\""
                             , "Nuevo Carpeta.", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    if (resp == DialogResult.Yes)
+                    {
+                        e.Cancel = true;
+                        BeginInvoke(new MethodInvoker(frmOpenFolder));
+                    }
                 }
                 if (_paramMode == CRUD.UPDATE)
                 {
                     DialogResult resp;
                     resp = MessageBox.Show("Esta por salir de Apertura de Carpeta.\n Desea Guardar los cambios Presione \"Si\" para descartar Presione \"No\""
                             , "Nuevo Carpeta.", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    if (resp == DialogResult.Yes)
+                    {
+                        e.Cancel = true;
+                        BeginInvoke(new MethodInvoker(frmOpenFolder));
+                    }
                 }
                 base.OnClosing(e);
             }
