@@ -285,10 +285,12 @@ namespace Alpha.Seguimiento
         // inserción> Grabar los datos ingresados,
         private void btnInsert_Click(object sender, System.EventArgs e)
         {
-            frmInsert();
-            // The form closes whatever frmInsert returned, including after a validation failure or
-            // an error.
-            frmClose();
+            // The form stays open after a validation failure so the highlighted fields can be
+            // corrected; otherwise it closes, including after an error.
+            if (frmInsert() != -2)
+            {
+                frmClose();
+            }
         }
 
         // búsqueda > Buscar los datos a modificar,
