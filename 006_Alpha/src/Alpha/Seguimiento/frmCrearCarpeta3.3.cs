@@ -489,9 +489,9 @@ namespace Alpha.Seguimiento
             {
                 if (subregimen != null)
                 {
-                    if (!esTipoIC(subregimen))
+                    if (!esTipoEC(subregimen))
                     {
-                        MessageBox.Show("El subregimen seleccionado " + subregimen + " no representa una importarción.", "Seguimiento Alta De Carpetas",
+                        MessageBox.Show("El subregimen seleccionado " + subregimen + " no representa una exportación.", "Seguimiento Alta De Carpetas",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation,
                         MessageBoxDefaultButton.Button1);
@@ -592,8 +592,8 @@ namespace Alpha.Seguimiento
                     
                     if (ParametrosDA.Parametro.NroCliente == 759) {
                         // For this client, every service except ID 2 needs the reference field
-                        // filled in. s is used here before it has been checked for null.
-                        if (s.ID != 2) {
+                        // filled in.
+                        if (s != null && s.ID != 2) {
                             if (!(txtVuestraReferencia.Text.Trim().Length > 0)) {
                                 MessageBox.Show("<No ingreso el campo vuestra referencia para la operacion definitiva.", "Seguimiento Alta De Carpetas",
                                     MessageBoxButtons.OK,
@@ -622,7 +622,7 @@ namespace Alpha.Seguimiento
 
                     // codigoSubproducto is set only on this path. Other paths keep whatever value
                     // the field already had.
-                    if (ParametrosDA.Parametro.NroCliente == 4464 && UtilSeguimiento.isSIMI(cboServicios2.SelectedItem.ToString())) {
+                    if (ParametrosDA.Parametro.NroCliente == 4464 && cboServicios2.SelectedItem != null && UtilSeguimiento.isSIMI(cboServicios2.SelectedItem.ToString())) {
 
 
                         if (cboCodigoSubProducto.SelectedItem != null)
