@@ -45,10 +45,12 @@ namespace Alpha.Seguimiento
                         txtCuit.Text = _AgenteBO.Documento_Numero;
                         txtTelefono.Text = _AgenteBO.Telefonos;
                         txtContacto.Text = _AgenteBO.Otros_Datos;
+                        enableEventChange();
                         return true;
                     }
                     else
                     {
+                        enableEventChange();
                         return false;
                     }
                 }
@@ -76,8 +78,11 @@ namespace Alpha.Seguimiento
                 if (!this.isCancel())
                 {
                     OrigenDestino SelectedObject = (OrigenDestino)frmChild.getSelectedObject();
-                    this.txtOrigenDestinoID.Text = SelectedObject.ID;
-                    this.lblOrigenDestinoDescripcion.Text = SelectedObject.Descripcion;
+                    if (SelectedObject != null)
+                    {
+                        this.txtOrigenDestinoID.Text = SelectedObject.ID;
+                        this.lblOrigenDestinoDescripcion.Text = SelectedObject.Descripcion;
+                    }
                 }
             }
             enableEventChange();
