@@ -280,8 +280,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            this.frmUpdate();
-            this.Close();
+            if (frmUpdate() != -1)
+                this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
