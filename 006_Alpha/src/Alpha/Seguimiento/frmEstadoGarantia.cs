@@ -273,14 +273,18 @@ namespace Alpha.Seguimiento
 					break;
 
 				case Keys.Insert:
-					frmInsert();
-					e.Handled=true;
+					if (_paramMode == CRUD.eCreado){
+						frmInsert();
+						e.Handled=true;
+					}
 					break;
-				// The record is deleted and the form closes, whatever mode the form was opened in.
+				// In delete mode the record is deleted and the form closes.
 				case Keys.Delete:
-					frmDelete();
-					this.Close();
-					e.Handled=true;
+					if (_paramMode == CRUD.eBorrado){
+						frmDelete();
+						this.Close();
+						e.Handled=true;
+					}
 					break;
 
 				case Keys.F11:
@@ -321,16 +325,19 @@ namespace Alpha.Seguimiento
 				case CRUD.eCreado:
 					if (frmInsert() >= 0){
 						frmClose();
+						if (_parent != null) _parent.cancel(false);
 					}
 					break;
 				case CRUD.eUpdate:
 					if (frmUpdate() >= 0){
 						frmClose();
+						if (_parent != null) _parent.cancel(false);
 					}
 					break;
 				case CRUD.eBorrado:
 					frmDelete();
 					frmClose();
+					if (_parent != null) _parent.cancel(false);
 					break;
 				case CRUD.ePidiendoDatos:
 					// cancel(false) runs after Close, so the parent sees the result as accepted.
