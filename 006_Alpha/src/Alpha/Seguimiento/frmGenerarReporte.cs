@@ -90,6 +90,10 @@ namespace Alpha.Seguimiento
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
             this.Close();
         }
 
