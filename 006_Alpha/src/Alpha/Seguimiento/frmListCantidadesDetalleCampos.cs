@@ -55,12 +55,12 @@ namespace Alpha.Seguimiento {
 
         public static Form newForm() {
             if (_me == null)
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesDetalleCampos();
             else {
                 // Closing the previous instance before creating a new one keeps at most one copy
                 // of the list open through newForm.
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesDetalleCampos();
             }
             return _me;
         }
@@ -431,7 +431,7 @@ namespace Alpha.Seguimiento {
                     CodigoEstablecimiento = cantOficial.CodigoEstablecimiento;
                 }
                 if (_param.exists("Cuit")) {
-                    cuit = cantOficial.Cuit;
+                    cuit = (string)param.getString("Cuit");
                 }
 
                 // Null values are passed on unchanged for any filter that was not supplied.
