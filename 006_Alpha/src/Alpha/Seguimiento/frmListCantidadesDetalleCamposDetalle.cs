@@ -47,18 +47,18 @@ namespace Alpha.Seguimiento
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgControl;
 
         /// <summary>
-        /// Metodo para obtener una instancia de la ventana frmListaReintegros
+        /// Metodo para obtener una instancia de la ventana frmListCantidadesDetalleCamposDetalle
         /// </summary>
         public static Form newForm()
         {
             if (_me == null)
             {
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesDetalleCamposDetalle();
             }
             else
             {
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesDetalleCamposDetalle();
             }
             return _me;
         }
@@ -199,9 +199,9 @@ namespace Alpha.Seguimiento
 
         private void doResize()
         {
-            gridControl1.Top = 60;
+            gridControl1.Top = 143;
             gridControl1.Left = 1;
-            gridControl1.Height = this.Height - 130;
+            gridControl1.Height = this.Height - 213;
             gridControl1.Width = this.Width - 20;
             lblShort.Top = this.Height - 60;
             lblShort.Left = this.Width / 2 - lblShort.Width / 2;
@@ -454,7 +454,7 @@ namespace Alpha.Seguimiento
                 }
                 if (_param.exists("Cuit"))
                 {
-                    cuit = selectedObject.Cuit;
+                    cuit = param.getString("Cuit");
                 }
                 DataTable dtReporteCantidadDetalle = SqlFactoryDA.getCantidadCarpetasAbiertasOficializadasDA().getReporteCantidadetalles(codigoEstablecimiento, cuit, desde, hasta, columnaDetalle);
                 if (dtReporteCantidadDetalle != null)
