@@ -38,12 +38,12 @@ namespace Alpha.Seguimiento
             // new one is made.
             if (_me == null)
             {
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesProcesoRetDetalle();
             }
             else
             {
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmListCantidadesProcesoRetDetalle();
             }
 
             return _me;
@@ -436,7 +436,7 @@ namespace Alpha.Seguimiento
                 // Fills the detail table from the broker and client CUITs of the selected summary
                 // row, the optional date range and the column that was drilled into. Dates stay
                 // null when "Desde" or "Hasta" was not passed.
-                DataTable dtCarpetasEnProcesoImportador = SeguimientoProcesoRet.CantidadCarpetasOficializadasDA.getDetalle(despachosOficializados.CuitDespachante, despachosOficializados.CuitCliente, startDate, endDate, detailColumn);
+                DataTable dtCarpetasEnProcesoImportador = despachosOficializados == null ? null : SeguimientoProcesoRet.CantidadCarpetasOficializadasDA.getDetalle(despachosOficializados.CuitDespachante, despachosOficializados.CuitCliente, startDate, endDate, detailColumn);
 
                 if (dtCarpetasEnProcesoImportador != null)
                 {
