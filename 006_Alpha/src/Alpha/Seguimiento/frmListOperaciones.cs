@@ -431,7 +431,8 @@ namespace Alpha.Seguimiento
 
                 // Reads the group from DESP_ACTUAL. When LIST_DJAI_PARENT is passed without
                 // DESP_ACTUAL, _despActual is still null at this point.
-                _listCaratula = SeguimientoEstado1DA.SelectAllPadres(_despActual.GrupoId, "SEDI", "SIMI", "SIRA", txtSearch.Text, fechaIni, fechaFin);
+                if (_despActual != null)
+                    _listCaratula = SeguimientoEstado1DA.SelectAllPadres(_despActual.GrupoId, "SEDI", "SIMI", "SIRA", txtSearch.Text, fechaIni, fechaFin);
                 llenarGrilla(_listCaratula);
             }
             btnActualizar.Enabled = true;
@@ -455,7 +456,8 @@ namespace Alpha.Seguimiento
                 {
                     _despActual = (SeguimientoEstado1)parameters.getObject("DESP_ACTUAL");
                 }
-                _listCaratula = SeguimientoEstado1DA.SelectAllPadres(_despActual.GrupoId, null, "SEDI", "SIMI", "SIRA");
+                if (_despActual != null)
+                    _listCaratula = SeguimientoEstado1DA.SelectAllPadres(_despActual.GrupoId, null, "SEDI", "SIMI", "SIRA");
             }
 
             // This runs even without LIST_DJAI_PARENT. In that case _listCaratula stays null and
