@@ -696,6 +696,7 @@ namespace Alpha.Seguimiento
         private void bbiEliminar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             frmDelete();
+            this.llenarGrilla(_listReportes);
             // After deleting, the grid and the report list are refreshed so the removed report can
             // no longer be chosen.
             configureGridView();
