@@ -67,9 +67,9 @@ namespace Alpha.Seguimiento {
 					if (dgv.Rows[i].Displayed)
 						Height += dgv.Rows[i].Height;
 				}
-				_index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+				_index = ((SeguimientoGarantias)dgv.Rows[e.RowIndex].Tag).Id;
 			}
-			_index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+			if (e.RowIndex > -1) _index = ((SeguimientoGarantias)dgv.Rows[e.RowIndex].Tag).Id;
 		}
 
 		/// <summary>
