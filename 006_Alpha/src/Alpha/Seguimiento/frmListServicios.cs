@@ -73,6 +73,7 @@ namespace Alpha.Seguimiento
                 foreach (DataGridViewRow row in dgv.SelectedRows) { 
                     row.Selected = false; 
                 } 
+                dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[Math.Max(e.ColumnIndex, 0)];
                 dgv.Rows[e.RowIndex].Selected = true;
                 for (int col = 0; col < e.ColumnIndex; col++)
                 {
