@@ -307,10 +307,13 @@ namespace Alpha.Seguimiento
 			LoadCombos();
 			// Setting the index raises SelectedIndexChanged, which already loads and fills the
 			// grid. The load below then fills it a second time.
-			cboServicios.SelectedIndex = 0;
+			if (cboServicios.Items.Count > 0)
+			{
+				cboServicios.SelectedIndex = 0;
 
-			_listSolapasNombres = SqlFactoryDA.getSolapasNombresDA().selectByIdServicio((cboServicios.SelectedItem as Servicios).ID);
-			_listSolapasNombres.Sort();
+				_listSolapasNombres = SqlFactoryDA.getSolapasNombresDA().selectByIdServicio((cboServicios.SelectedItem as Servicios).ID);
+				_listSolapasNombres.Sort();
+			}
 			llenarGrilla(this._listSolapasNombres);
 			doResize();
 
@@ -390,7 +393,9 @@ namespace Alpha.Seguimiento
 		{
 			// _index stays set to the chosen tab's Id. It is exposed through getID, so the dialog
 			// opened below can read it back from its parent.
-			_index = getTagFromSelectedRow().Id;
+			SolapasNombres _solapaSeleccionada = getTagFromSelectedRow();
+			if (_solapaSeleccionada == null) return;
+			_index = _solapaSeleccionada.Id;
 
 			if(_index > 0)
 			{
