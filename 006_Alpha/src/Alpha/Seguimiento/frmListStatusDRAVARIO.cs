@@ -39,11 +39,11 @@ namespace Alpha.Seguimiento
         public static Form newForm()
         {
             if (_me == null)
-                _me = new frmListReintegros();
+                _me = new frmListStatusDRAVARIO();
             else
             {
                 _me.Close(); // Force closing the other instance
-                _me = new frmListReintegros();
+                _me = new frmListStatusDRAVARIO();
             }
             return _me;
         }
@@ -128,9 +128,9 @@ namespace Alpha.Seguimiento
             // DataSource it had before.
             if (ParametrosDA.Parametro.NroCliente == 9343)
             {
-                // The dates are read through .Value, so an empty Desde or Hasta box leaves a null
-                // in Search and throws InvalidOperationException here, before any query runs.
-                gridControl1.DataSource = d.selectStatusIXRATIA(s.tipoDespacho, s.tipoFechaId, new DateTime?(s.fechaCreacionInicio.Value), new DateTime?(s.fechaCreacionFin.Value), s.oficializada, s.cliente, s.ReporteGenerar);
+                // The dates are passed as nullable values, so an empty Desde or Hasta box reaches
+                // the query as null.
+                gridControl1.DataSource = d.selectStatusIXRATIA(s.tipoDespacho, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente, s.ReporteGenerar);
                 if (gridControl1.DataSource != null)
                 { 
                     gridView1.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -145,7 +145,7 @@ namespace Alpha.Seguimiento
             }
             if (ParametrosDA.Parametro.NroCliente == 7786)
             {
-                gridControl1.DataSource = d.selectStatusTaltenor(s.tipoDespacho, s.tipoFechaId, new DateTime?(s.fechaCreacionInicio.Value), new DateTime?(s.fechaCreacionFin.Value), s.oficializada, s.cliente, s.ReporteGenerar);
+                gridControl1.DataSource = d.selectStatusTaltenor(s.tipoDespacho, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente, s.ReporteGenerar);
                 if (gridControl1.DataSource != null)
                 {
                     gridView1.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -163,7 +163,7 @@ namespace Alpha.Seguimiento
             // summary line throws.
             if (ParametrosDA.Parametro.NroCliente == 4464)
             {
-                gridControl1.DataSource = d.selectStatusDravario_2(s.tipoDespacho, s.tipoFechaId, new DateTime?(s.fechaCreacionInicio.Value), new DateTime?(s.fechaCreacionFin.Value), s.oficializada, s.cliente, s.ReporteGenerar);
+                gridControl1.DataSource = d.selectStatusDravario_2(s.tipoDespacho, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente, s.ReporteGenerar);
                 if (gridControl1.DataSource != null)
                 {
                     gridView1.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -183,7 +183,7 @@ namespace Alpha.Seguimiento
             {
                 // Unlike the other three variants, this query takes no ReporteGenerar argument, so
                 // the report selector has no effect for installation 800.
-                gridControl1.DataSource = d.selectStatusZalbevik(s.tipoDespacho, s.tipoFechaId, new DateTime?(s.fechaCreacionInicio.Value), new DateTime?(s.fechaCreacionFin.Value), s.oficializada, s.cliente);
+                gridControl1.DataSource = d.selectStatusZalbevik(s.tipoDespacho, s.tipoFechaId, s.fechaCreacionInicio, s.fechaCreacionFin, s.oficializada, s.cliente);
                 if (gridControl1.DataSource != null)
                 { 
                     gridView1.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -553,10 +553,12 @@ namespace Alpha.Seguimiento
         private void sbActualizar_Click(object sender, EventArgs e)
         {
             // The button stays disabled during the synchronous query so a second click cannot
-            // queue another search. Nothing here restores it if the query throws.
+            // queue another search. It is restored even if the query throws.
             sbActualizar.Enabled = false;
             Cursor cursor = this.Cursor;
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            try
+            {
             // The filters are saved before the query runs, so they persist even if the search then
             // fails.
             SettingsBO.setSetting(this.Name, dteDesde.Name, dteDesde.Text);
@@ -564,8 +566,12 @@ namespace Alpha.Seguimiento
             SettingsBO.setSetting(this.Name, txtCliente.Name, txtCliente.Text);
             saveLayout();
             doFillGrid();
+            }
+            finally
+            {
             sbActualizar.Enabled = true;
             this.Cursor = cursor;
+            }
 
         }
         private void gridControl1_DoubleClick(object sender, EventArgs e)
