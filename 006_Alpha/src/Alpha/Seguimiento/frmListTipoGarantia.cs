@@ -70,6 +70,7 @@ namespace Alpha.Seguimiento
             if (e.Button == MouseButtons.Right && e.RowIndex > -1)
             {
                 // A right click replaces any multi-row selection with the single clicked row.
+                dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[Math.Max(e.ColumnIndex, 0)];
                 foreach (DataGridViewRow dgvr in dgv.SelectedRows)
                 {
                     dgvr.Selected = false;
@@ -102,7 +103,7 @@ namespace Alpha.Seguimiento
         private TipoGarantia getTagFromSelectedRow()
         {
             // This assumes CurrentCell is set whenever rows exist. It reads the row holding the
-            // current cell, which may differ from a row highlighted by right click.
+            // current cell, which a right click also moves to the clicked row.
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell dgvc = dgv.CurrentCell;
