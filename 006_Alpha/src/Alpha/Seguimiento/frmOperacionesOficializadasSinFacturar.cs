@@ -75,11 +75,11 @@ namespace Alpha.Seguimiento
         public static Form newForm()
         {
             if (_me == null)
-                _me = new frmListReintegros();
+                _me = new frmOperacionesOficializadasSinFacturar();
             else
             {
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmOperacionesOficializadasSinFacturar();
             }
             return _me;
         }
@@ -225,15 +225,15 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Fixed offsets: the grid starts below the ribbon and filter row at y=95. The height
-        /// leaves 150 px and the width 20 px for borders and the bottom area. For example, a form
-        /// 600 high gets a grid 450 high.
+        /// Fixed offsets: the grid starts below the ribbon and filter row at y=145. The height
+        /// leaves 200 px and the width 20 px for borders and the bottom area. For example, a form
+        /// 600 high gets a grid 400 high.
         /// </summary>
         private void doResize()
         {
-            gridControl1.Top = 95;
+            gridControl1.Top = 145;
             gridControl1.Left = 1;
-            gridControl1.Height = Height - 150;
+            gridControl1.Height = Height - 200;
             gridControl1.Width = Width - 20;
         }
 
