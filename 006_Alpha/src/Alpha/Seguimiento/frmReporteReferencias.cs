@@ -43,11 +43,11 @@ namespace Alpha.Seguimiento
         public static Form newForm()
         {
             if (_me == null)
-                _me = new frmListReintegros();
+                _me = new frmReporteReferencias();
             else
             {
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmReporteReferencias();
             }
             return _me;
         }
