@@ -296,8 +296,8 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// KeyPreview is on, so these keys act anywhere on the form. Enter saves as an update, and
-        /// Delete deletes the report.
+        /// KeyPreview is on, so these keys act anywhere on the form. Enter saves as an update in
+        /// update mode, and Delete deletes the report in delete mode.
         /// </summary>
         private void frmReportes_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -305,9 +305,9 @@ namespace Alpha.Seguimiento
             {
                 case Keys.Escape: e.Handled = true; frmClose(); break;
                 case Keys.Insert: frmInsert(); e.Handled = true; break;
-                case Keys.Delete: frmDelete(); e.Handled = true; break;
+                case Keys.Delete: if (_modo == CRUD.DELETE) { frmDelete(); e.Handled = true; } break;
                 case Keys.F11: e.Handled = true; frmEnter(); break;
-                case Keys.Enter: e.Handled = true; frmUpdate(); break;
+                case Keys.Enter: e.Handled = true; if (_modo == CRUD.UPDATE) frmUpdate(); break;
                 default: break;
             }
         }
@@ -1754,9 +1754,9 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmReportes->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmReportes->frmUpdate()");
-                // The catch branch also returns 1, so frmEnter treats a failed update as a
-                // success.
-                return 1;
+                // The catch branch returns -1, so frmEnter treats a failed update as a
+                // failure.
+                return -1;
             }
             finally
             {
@@ -1834,6 +1834,10 @@ namespace Alpha.Seguimiento
             if (_Reportes != null)
             {
                 _dicReporteColumnas = getReportesColumnas(_Reportes.Id);
+            }
+            else
+            {
+                _dicReporteColumnas = new Dictionary<int, ReporteColumnas>();
             }
             _servicios = this.cboServicios.SelectedItem as Servicios;
             if (_servicios != null)
@@ -2256,6 +2260,7 @@ namespace Alpha.Seguimiento
                 foreach (KeyValuePair<int, ReporteSistemasColumna> kp in _list)
                 {
                     ReporteSistemasColumna rsc = kp.Value;
+                    rsc.Selected = false;
                     if ((rsc.IdSistema == idFilter || idFilter == -1) && rsc.Nombre.ToLower().Contains(txtFiltro.ToLower()))
                     {
                         dgv.Rows.Add();
@@ -2316,6 +2321,7 @@ namespace Alpha.Seguimiento
                 foreach (KeyValuePair<int, ReporteSistemasColumna> kp in _listTareas)
                 {
                     ReporteSistemasColumna rsc = kp.Value;
+                    rsc.Selected = false;
                     // A filter of -1 shows every type; any other value must equal the column type
                     // itself.
                     if ((filter == -1 || filter == rsc.IdTipoColumna) && (txtFiltro == "" || rsc.Nombre.ToLower().Contains(txtFiltro.ToLower())))
