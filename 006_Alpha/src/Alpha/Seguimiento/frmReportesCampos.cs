@@ -203,6 +203,7 @@ namespace Alpha.Seguimiento
                     // name, 2 system. Every row starts unchecked, so any earlier check marks are
                     // lost on each refresh.
                     dgv[j++, i].Value = false;
+                    r.Selected = false;
                     dgv[j++, i].Value = r.Nombre;
                     // Only IdSistema 2 to 5 get a label. Any other value leaves the system cell
                     // blank.
