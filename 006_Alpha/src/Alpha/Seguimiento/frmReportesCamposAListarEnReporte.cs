@@ -141,7 +141,7 @@ namespace Alpha.Seguimiento
             // here.
             List<string> list = ReporteSistemasColumnaDA.SelectCamposDisponiblesTabla(idSistema, rt.Tabla);
             Dictionary<string, ReporteSistemasColumna> dic = new Dictionary<string, ReporteSistemasColumna>();
-            if (dic != null)
+            if (list != null)
             {
                 foreach (String nombreCampo in list)
                 {
@@ -229,6 +229,7 @@ namespace Alpha.Seguimiento
                     // c walks the columns: 0 is the checkbox, 1 is the name and 2 is the system.
                     // Checkboxes always start unticked.
                     dgv[c++, i].Value = false;
+                    _item.Selected = false;
                     dgv[c++, i].Value = _item.Nombre;
                     // At most one of these matches, so c never goes past column 2. Any IdSistema
                     // outside 2 to 5 leaves the system cell empty.
@@ -277,6 +278,7 @@ namespace Alpha.Seguimiento
                     dgv.Rows[i].Tag = _item;
                     Int32 c = 0;
                     dgv[c++, i].Value = false;
+                    _item.Selected = false;
                     dgv[c++, i].Value = _item.NombreCampo;
                     if (_item.IdSistema == 2) dgv[c++, i].Value = "Seguimiento";
                     if (_item.IdSistema == 3) dgv[c++, i].Value = "Consulta Operaciones";
@@ -310,7 +312,7 @@ namespace Alpha.Seguimiento
                     _rsc.IdSistema = rsc.IdSistema;
                     _rsc.IdTabla = rsc.IdTabla;
                     _rsc.IdTipoColumna = rsc.IdTipoColumna;
-                    _rsc.Visible = 0;
+                    _rsc.Visible = 1;
                     // The Id returned by the insert becomes the key in camposVisibles. Each
                     // selected field makes its own database call before the grids are refreshed,
                     // so an exception partway leaves the earlier inserts stored.
@@ -526,7 +528,7 @@ namespace Alpha.Seguimiento
                 _rsc.IdSistema = rsc.IdSistema;
                 _rsc.IdTabla = rsc.IdTabla;
                 _rsc.IdTipoColumna = rsc.IdTipoColumna;
-                _rsc.Visible = 0;
+                _rsc.Visible = 1;
                 _rsc.Id = ReporteSistemasColumnaDA.ReporteSistemasColumnaInsert(_rsc);
                 if (camposVisibles == null)
                     camposVisibles = new Dictionary<int, ReporteSistemasColumna>();
