@@ -238,6 +238,8 @@ namespace Alpha.Seguimiento
         /// </summary>
         public void frmRefresh()
         {
+            if (_SeguimientoEstado1 == null)
+                return;
             llenarTodasGrillas();
         }
 
