@@ -640,9 +640,11 @@ namespace Alpha.Seguimiento
 
         public void frmRefresh()
         {
-            llenarGrillaF3101();
+            if (ParametrosDA.Parametro.AutoArchivoEnable == 1)
+                llenarGrillaF3101();
 
-            llenarGrillaDocumentos();
+            if (ParametrosDA.Parametro.DocumentosEnable == 1)
+                llenarGrillaDocumentos();
         }
 
         private void button1_Click(object sender, EventArgs e)
