@@ -318,6 +318,7 @@ namespace Alpha.Seguimiento
                     _formParent.setCancel(false);
                     break;
                 case Keys.Delete:
+                    if (_modo != CRUD.Delete) break;
                     frmDelete();
                     e.Handled = true;
                     break;
@@ -489,8 +490,8 @@ namespace Alpha.Seguimiento
 
                 
                 SeguimientoDocumentosDA.SeguimientoDocumentosUpDate(_SeguimientoDocumentos);
-                // Success returns 1. The catch also returns 1, so callers that test >= 0 close the
-                // dialog even when the update failed.
+                // Success returns 1. The catch returns -1, so callers that test >= 0 keep the
+                // dialog open when the update failed.
                 _formParent.setCancel(false);
                 return 1;
             }
@@ -498,7 +499,7 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmSeguimientoDocumentos->frmUpdate() error:" + ex.Message);
                 System.Windows.Forms.MessageBox.Show(ex.Message, "frmSeguimientoDocumentos->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
@@ -707,7 +708,7 @@ namespace Alpha.Seguimiento
                     // The combo holds TiposDocumentos objects shown through ToString, so the match
                     // is on that text. If nothing matches, FindStringExact returns -1, which
                     // clears the selection.
-                    cboIdTipoDocumento.SelectedIndex = cboIdTipoDocumento.FindStringExact(tipo.ToString());
+                    cboIdTipoDocumento.SelectedIndex = tipo != null ? cboIdTipoDocumento.FindStringExact(tipo.ToString()) : -1;
 
                     // _FilePath is kept as the full stored path while the text box shows only the
                     // file name. Nombre on update is therefore just the name, for example
