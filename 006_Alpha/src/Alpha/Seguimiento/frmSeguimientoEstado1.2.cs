@@ -893,9 +893,10 @@ namespace Alpha.Seguimiento
             {
                 tipoTransporte = (cboServicios.SelectedItem as Servicios).ID;
             }
-            // Only the sub-regime list is cleared here; operations are added to cboIdOperacion
-            // without clearing it, so changing the service adds to the items already there.
+            // Both the sub-regime and operation lists are cleared here, so changing the service
+            // replaces the operations already there.
             cboSubRegimen.Items.Clear();
+            cboIdOperacion.Items.Clear();
             List<Operaciones> listTiposOperacionesGenerales = SqlFactoryDA.getOperacionesDA().selectBy(0, idServicio);
             if (listTiposOperacionesGenerales != null)
             {
