@@ -129,6 +129,11 @@ namespace Alpha.Seguimiento
 
                     // The file number, establishment code and reference go in as separate
                     // arguments as well as inside the header.
+                    if (establecimiento == null)
+                    {
+                        MessageBox.Show("Debe seleccionar un establecimiento.");
+                        return;
+                    }
                     Alpha.BO.Seguimiento.UtilSeguimiento.crearInternoSintia(this._SeguimientoEstado1.Carpeta, establecimiento.Codigo, this.txtVuestraReferencia.Text, c);
                     MessageBox.Show("Se creo correctamente el interno en el sistema Sintia.");
                 }
