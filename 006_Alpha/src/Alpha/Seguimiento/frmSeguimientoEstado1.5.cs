@@ -792,7 +792,7 @@ namespace Alpha.Seguimiento
                 {
                     _SeguimientoEstado1.IdCondicionVenta = -1;
                 }
-                // Costs, insurance, freight and arrival date are converted without emptiness
+                // Costs, insurance and freight are converted without emptiness
                 // checks. Empty text raises an exception, and the catch returns -1 with nothing
                 // inserted.
                 _SeguimientoEstado1.Costos = Convert.ToDecimal(this.txtCostos.Text);
@@ -811,7 +811,14 @@ namespace Alpha.Seguimiento
                     _SeguimientoEstado1.MedioTransporte = ((MedioTransporte)cboMedioTransporte.SelectedItem).Descripcion;
                 }
 
-                _SeguimientoEstado1.FechaArribo = Convert.ToDateTime(this.dtpFechaArribo.Text);
+                if (dtpFechaArribo.Text != "")
+                {
+                    _SeguimientoEstado1.FechaArribo = this.dtpFechaArribo.DateTime;
+                }
+                else
+                {
+                    _SeguimientoEstado1.FechaArribo = null;
+                }
                 _SeguimientoEstado1.Giro = txtGiro.Text;
                 _SeguimientoEstado1.NroDocTransporte = txtNroDocTransporte.Text;
                 _SeguimientoEstado1.NombreTransporte = txtNombreTransporte.Text;
@@ -882,8 +889,8 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// The report type comes from the record's service and stays 0 when the record or service
-        /// is not found.
+        /// The report type comes from the record's service and stays 0 when the service is not
+        /// found. Nothing is printed when the record is not found.
         /// </summary>
         public void frmImprimir()
         {
@@ -897,7 +904,10 @@ namespace Alpha.Seguimiento
                     TipoReporte = servicio.TipoReporte;
                 }
             }
-            // se is dereferenced here even when the lookup above returned null.
+            if (se == null)
+            {
+                return;
+            }
             ReportClass reporte = FactoryReporteCaratula.getReporteCaratula(_id, ParametrosDA.Parametro.NroCliente, TipoReporte, se.CodigoEstablecimiento);
             frmCaratulaPrinter f = new frmCaratulaPrinter();
             f.MyReporte.ReportSource = reporte;
