@@ -1350,7 +1350,7 @@ namespace Alpha.Seguimiento
                 // The presented date comes from this stage's own saved value first. Only when that
                 // is null does the code fall back to the declaration's date, and only if a
                 // declaration was found for an official dispatch number.
-                if (this._SeguimientoEstado10.FechaPresentado!=null)
+                if (this._SeguimientoEstado10 != null && this._SeguimientoEstado10.FechaPresentado!=null)
                 {
                     this.dtpFechaEstadoPres.DateTime = (DateTime)this._SeguimientoEstado10.FechaPresentado;
                 }
@@ -1385,7 +1385,7 @@ namespace Alpha.Seguimiento
                 // As with the presented date, the field is reset before the stage value or the
                 // declaration's FechaEstadoAUTO is applied.
                 this.dtpFechaEstadoAuto.Text = "";
-                if (_SeguimientoEstado10.FechaAutorizado!=null)
+                if (_SeguimientoEstado10 != null && _SeguimientoEstado10.FechaAutorizado!=null)
                 {
                     this.dtpFechaEstadoAuto.DateTime = (DateTime)this._SeguimientoEstado10.FechaAutorizado;
                 }
@@ -1417,7 +1417,7 @@ namespace Alpha.Seguimiento
                 // FechaEstadoCANC as the fallback.
                 this.dtpFechaEstadoCancelado.Text = "";
 
-                if (_SeguimientoEstado10.FechaCancelado!=null)
+                if (_SeguimientoEstado10 != null && _SeguimientoEstado10.FechaCancelado!=null)
                 {
                     this.dtpFechaEstadoCancelado.DateTime = (DateTime)this._SeguimientoEstado10.FechaCancelado;
                 }
