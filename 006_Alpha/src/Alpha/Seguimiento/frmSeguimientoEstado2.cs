@@ -261,8 +261,13 @@ namespace Alpha.Seguimiento
                 }
                 else
                 {                    
-                    // With no stored record, only _modo changes. Button visibility was fixed in
-                    // Load, before this ran, and stays as it was.
+                    // With no stored record, the form switches to insert. In update mode the
+                    // Update button is replaced by the Insert button.
+                    if (_modo == CRUD.UPDATE)
+                    {
+                        btnUpdate.Visible = false;
+                        btnInsert.Visible = true;
+                    }
                     _modo = CRUD.INSERT;
                 }
             }
