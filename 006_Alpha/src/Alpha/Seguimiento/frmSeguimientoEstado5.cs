@@ -1120,9 +1120,9 @@ namespace Alpha.Seguimiento
                     }
 
                     OperativosDABO operativoBD = new OperativosDABO();
-                    // Operativos is looked up by the stage record's Id. When found, its name
-                    // replaces the text stored on the record.
-                    operativos = operativoBD.selectById(_SeguimientoEstado5.Id);
+                    // Operativos is looked up by the stage record's stored operativos id. When found,
+                    // its name replaces the text stored on the record.
+                    operativos = operativoBD.selectById(_SeguimientoEstado5.IdOperativos);
                     if (operativos != null)
                     {
                         txtOperativos.Text = operativos.Nombre;
