@@ -1029,6 +1029,7 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmSeguimientoEstado6->frmLoad() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoEstado6->frmLoad()");
+                setPermisos();
             } finally
             {
                 // The parent's cancel flag is cleared whether the load succeeds or fails.
@@ -1118,6 +1119,7 @@ namespace Alpha.Seguimiento
                     // match the order in which the columns were added above.
                     dgv[j++, i].Value = seguimientoCertificaciones.Nombre;
                     dgv[j++, i].Value = seguimientoCertificaciones.Descripcion;
+                    j += 2;
                     dgv[j++, i].Value = seguimientoCertificaciones.FechaInicio;
                     dgv[j++, i].Value = seguimientoCertificaciones.FechaFin;
                     dgv[j++, i].Value = seguimientoCertificaciones.Finalizado;
