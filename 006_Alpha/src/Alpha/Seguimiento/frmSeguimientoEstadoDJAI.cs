@@ -1994,6 +1994,10 @@ namespace Alpha.Seguimiento
 
 
                 Alpha.DAO.Seguimiento.Entities.Declaracion dec = SqlFactoryDA.getDeclaracionDA().SelectByNroDespacho(txtDjai.Text);
+                this.txtFechaVencimientoSIMI.Text = "";
+                this.txtFechaVencimientoLNA.Text = "";
+                this.txtFechaVencimientoLA.Text = "";
+                this.txtFechaVencimientoCritica.Text = "";
 
                 // A far-future date stands for a missing SIMI expiry, so it loses every
                 // earliest-date comparison below.
@@ -2040,6 +2044,7 @@ namespace Alpha.Seguimiento
 
                 txtVuestraReferencia.Text = t1.VuestraReferencia;
 
+                cboEstadoDJAI.SelectedIndex = -1;
                 EstadosDjai estadoDjai = SqlFactoryDA.getEstadosDjaiDA().selectById(_SeguimientoEstadoDjai.EstadoDjai);
                 if (estadoDjai != null)
                     {
@@ -2234,15 +2239,17 @@ namespace Alpha.Seguimiento
 
 
                         string djai = _SeguimientoEstadoDjai.DJAI;
-                        // Reads the selected state without a null check, unlike the guarded
-                        // assignment above.
-                        string estado = (cboEstadoDJAI.SelectedItem as EstadosDjai).Equivalencia;
-                        // The timestamp is the approval day plus the current time, for example
-                        // 20240315 with 142530 giving "20240315142530". It reads
-                        // FechaAprobacion.Value, which is null when the approval date box is
-                        // empty.
-                        string fechaTmp = (_SeguimientoEstadoDjai.FechaAprobacion.Value.ToString("yyyyMMdd") + DateTime.Now.ToString("HHmmss"));
-                        SeguimientoProcesoRet.MovimientoEstadosDJAIDA.Insert(djai, estado, fechaTmp, "0");
+                        if (cboEstadoDJAI.SelectedItem != null)
+                            {
+                            // The movement is recorded only when a state is selected.
+                            string estado = (cboEstadoDJAI.SelectedItem as EstadosDjai).Equivalencia;
+                            // The timestamp is the approval day plus the current time, for example
+                            // 20240315 with 142530 giving "20240315142530". It reads
+                            // FechaAprobacion.Value, which is null when the approval date box is
+                            // empty.
+                            string fechaTmp = (_SeguimientoEstadoDjai.FechaAprobacion.Value.ToString("yyyyMMdd") + DateTime.Now.ToString("HHmmss"));
+                            SeguimientoProcesoRet.MovimientoEstadosDJAIDA.Insert(djai, estado, fechaTmp, "0");
+                            }
                         }
 
                     SqlFactoryDA.getSeguimientoEstadoDjaiDA().update(_SeguimientoEstadoDjai);
