@@ -124,7 +124,15 @@ namespace Alpha.Seguimiento
         /// </summary>
         private void dgvSeguimientoIntervenciones_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            ModificarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
+            if (Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
+            {
+                ModificarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
+            }
+            else
+            {
+                MessageBox.Show("No posee permisos de modificación en el módulo seleccionado.", "Seguimiento",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            }
         }
 
         private void BtnTareaNuevo_Click(object sender, EventArgs e)
