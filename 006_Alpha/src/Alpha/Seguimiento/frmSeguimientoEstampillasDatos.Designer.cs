@@ -511,7 +511,7 @@ namespace Alpha.Seguimiento
 		{
 			try
 			{
-				int id = (this._parent.getSelectedObject() as SeguimientoGarantiasDatos).Id;
+				int id = this._SeguimientoEstampillasDA.selectByDespacho((this._parent.getSelectedObject() as SeguimientoEstampillas).DESPACHO).Id;
 				this._SeguimientoEstampillasDA.deleteById(id);
 			}
 			catch (Exception ex)
