@@ -536,9 +536,8 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmSeguimientoGarantiasDatos->frmUpdate() error:" + exception.Message);
                 MessageBox.Show(exception.Message, "frmSeguimientoGarantiasDatos->frmUpdate()");
-                // The catch also returns 1, so frmEnter treats a failed update as success and
-                // closes the form after the error message.
-                return 1;
+                // The catch returns -1, so frmEnter keeps the form open after the error message.
+                return -1;
             }
             finally
             {
@@ -569,16 +568,19 @@ namespace Alpha.Seguimiento
                 _data.DeclaracionExpo = chkDeclaracionExpo.Checked ? 1 : 0;
                 _data.Muestra = chkMuestra.Checked ? 1 : 0;
                 _data.Parcial2 = chkParcial2.Checked ? 1 : 0;
-                // Unlike frmUpdate, the dates here are parsed from the editor text, so an empty
-                // editor throws, the catch returns -1, and frmEnter keeps the form open.
-                _data.FechaMemoAfip = Convert.ToDateTime(this.dtpFechaMemoAfip.Text);
-                _data.FechaPresentacionDescargo = Convert.ToDateTime(this.dtpFechaPresentacionDescargo.Text);
+                // As in frmUpdate, an empty date editor is stored as null.
+                if (this.dtpFechaMemoAfip.Text.Length > 0) _data.FechaMemoAfip = this.dtpFechaMemoAfip.DateTime; else _data.FechaMemoAfip = null;
+                if (this.dtpFechaPresentacionDescargo.Text.Length > 0) _data.FechaPresentacionDescargo = this.dtpFechaPresentacionDescargo.DateTime; else _data.FechaPresentacionDescargo = null;
                 if (cboIdTipoGarantia.SelectedItem != null)
                     _data.IdTipoGarantia = (cboIdTipoGarantia.SelectedItem as TipoGarantia).ID;
                 if (cboIdEstadoGarantia.SelectedItem != null)
                     _data.IdEstadoGarantia = (cboIdEstadoGarantia.SelectedItem as EstadoGarantia).ID;
-                _data.FechaDeEntrega = Convert.ToDateTime(this.dtpFechaDeEntrega.Text);
-                _data.FechaDeCumplido = Convert.ToDateTime(this.dtpFechaDeCumplido.Text);
+                if (this.dtpFechaDeEntrega.Text.Length > 0) _data.FechaDeEntrega = this.dtpFechaDeEntrega.DateTime; else _data.FechaDeEntrega = null;
+                if (this.dtpFechaDeCumplido.Text.Length > 0) _data.FechaDeCumplido = this.dtpFechaDeCumplido.DateTime; else _data.FechaDeCumplido = null;
+                if (this.dtpFechaCopiaParcial.Text.Length > 0) _data.FechaCopiaParcial = this.dtpFechaCopiaParcial.DateTime; else _data.FechaCopiaParcial = null;
+                if (this.dtpVencimientoPresentacionCO.Text.Length > 0) _data.VencimientoPresentacionCO = this.dtpVencimientoPresentacionCO.DateTime; else _data.VencimientoPresentacionCO = null;
+                if (this.dtpFechaPostLibramiento.Text.Length > 0) _data.FechaPostLibramiento = this.dtpFechaPostLibramiento.DateTime; else _data.FechaPostLibramiento = null;
+                if (this.dtpFechaRatificacion.Text.Length > 0) _data.FechaRatificacion = this.dtpFechaRatificacion.DateTime; else _data.FechaRatificacion = null;
                 // The value returned by the data access insert becomes the result; frmEnter closes
                 // the form only when it is zero or more.
                 return _SeguimientoGarantiasDA.insert(_data);
@@ -602,10 +604,9 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                // The selected object is cast to SeguimientoGarantiasDatos, whereas frmLoad and
-                // frmUpdate cast it to SeguimientoGarantias; if the cast fails, the resulting null
-                // is reported through the catch.
-                _SeguimientoGarantiasDA.deleteById((this._parent.getSelectedObject() as SeguimientoGarantiasDatos).Id);
+                // The selected object is cast to SeguimientoGarantias, as in frmLoad and
+                // frmUpdate; if the cast fails, the resulting null is reported through the catch.
+                _SeguimientoGarantiasDA.deleteById((this._parent.getSelectedObject() as SeguimientoGarantias).Id);
             }
             catch (Exception error)
             {
