@@ -191,15 +191,23 @@ namespace Alpha.Seguimiento
                         entity.EstadoLna = ((Int32)((EstadosLna)this.cboEstadoLna.SelectedItem).Id);
                         entity.FechaEstado = DateTime.Now;
                     }
-                    // An empty date editor leaves the stored date unchanged. Clearing a date with
-                    // its eraser button does not remove a date that is already saved.
+                    // An empty date editor clears the stored date, so the eraser buttons remove a
+                    // date that is already saved.
                     if (this.deFechaAprobacion.Text != "")
                     {
                         entity.FechaAprobacion = deFechaAprobacion.DateTime;
                     }
+                    else
+                    {
+                        entity.FechaAprobacion = null;
+                    }
                     if (this.deFechaPresentacion.Text != "")
                     {
                         entity.FechaPresentacion = deFechaPresentacion.DateTime;
+                    }
+                    else
+                    {
+                        entity.FechaPresentacion = null;
                     }
                     entity.FechaModificacion = DateTime.Now;
                     entity.Descripcion = txtDescripcion.Text;
