@@ -450,7 +450,10 @@ namespace Alpha.Seguimiento
                 _SeguimientoEstado1 = DAO.Seguimiento.SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
                 string numeroOficializacion = null;
                 DateTime? FechaOficializacion = null;
-                if (BO.Seguimiento.UtilSeguimiento.IsNotSIMI(_SeguimientoEstado1.IdSubRegimen))
+                if (_SeguimientoEstado1 == null)
+                {
+                }
+                else if (BO.Seguimiento.UtilSeguimiento.IsNotSIMI(_SeguimientoEstado1.IdSubRegimen))
                 {
                     DAO.Seguimiento.SeguimientoEstado4 data = DAO.Seguimiento.SeguimientoEstado4DA.SeguimientoEstado4SelectById(_id);
                     if (data.EstadoOficializacion != 0)
@@ -614,6 +617,7 @@ namespace Alpha.Seguimiento
                     int j = 0;
                     dgv[j++, i].Value = o.Nombre;
                     dgv[j++, i].Value = o.Descripcion;
+                    j += 2;
 
                     dgv[j++, i].Value = o.FechaInicio;
                     dgv[j++, i].Value = o.FechaFin;
