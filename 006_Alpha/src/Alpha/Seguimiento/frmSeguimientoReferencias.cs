@@ -114,8 +114,8 @@ namespace Alpha.Seguimiento
             btnDelete.Visible = false;
             btnUpdate.Visible = false;
 
-            // The reference text is never editable; it comes from the catalog or the stored
-            // record.
+            // The reference text is editable only when adding one that is not in the catalog;
+            // otherwise it comes from the catalog or the stored record.
             txtReferencia.Enabled = false;
             switch (_modo)
             {
@@ -147,6 +147,10 @@ namespace Alpha.Seguimiento
                         lblTitulo.Text = "Borrando la Referencia Seleccionada.";
                         frmLoad();
                     break;
+            }
+            if (_modo == CRUD.ADD)
+            {
+                txtReferencia.Enabled = _Referencias == null;
             }
             txtDescripcion.Focus();
         }
