@@ -368,7 +368,7 @@ namespace Alpha.Seguimiento
                     this.Close();
                     break;
                 case CRUD.Access:
-                    if (this.frmInsert() >= 0)
+                    if (this.frmUpdate() >= 0)
                     {
                         salir = true;
                         this.Close();
@@ -478,8 +478,7 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// When salir is false the user is asked first. A Yes answer marks the form as cancelled,
-        /// while No leaves the flag as it was. In both cases e.Cancel is never set, so the form
-        /// still closes.
+        /// while No clears the flag and sets e.Cancel, so the form stays open.
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
@@ -492,6 +491,11 @@ namespace Alpha.Seguimiento
                 if (result == DialogResult.Yes)
                 {
                     this.cancel(true);
+                }
+                else
+                {
+                    this.cancel(false);
+                    e.Cancel = true;
                 }
 
                 base.OnClosing(e);
