@@ -112,7 +112,7 @@ namespace Alpha.Seguimiento
 
         private void btnAgregarSeguimientoIntervenciones_Click(object sender, EventArgs e)
         {
-            AgregarSeguimientoTareas(TIPOS_TAREAS.CERTIFICACION);
+            AgregarSeguimientoTareas(TIPOS_TAREAS.INTERVENCION);
         }
 
         private void btnModificarSeguimientoIntervenciones_Click(object sender, EventArgs e)
@@ -474,6 +474,7 @@ namespace Alpha.Seguimiento
                     int j = 0;
                     dgv[j++, i].Value = o.Nombre;
                     dgv[j++, i].Value = o.Descripcion;
+                    j += 2;
                     dgv[j++, i].Value = o.FechaInicio;
                     dgv[j++, i].Value = o.FechaFin;
                     dgv[j++, i].Value = o.Finalizado;
@@ -857,6 +858,9 @@ namespace Alpha.Seguimiento
                 {
                     _SeguimientoServicio1.Id = _id;
                     txtCarpeta.Text = _SeguimientoServicio1.Carpeta;
+                    txtNumeroOficializacion.Text = _SeguimientoServicio1.NumeroOficializacion;
+                    if (_SeguimientoServicio1.FechaOficializacion.HasValue)
+                        dtpFechaOficializacion.Value = _SeguimientoServicio1.FechaOficializacion.Value;
                     loadGrids();
                     _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
                     if (_SeguimientoEstado1 != null)
