@@ -1046,6 +1046,9 @@ namespace Alpha.Seguimiento
                 {
                     this._SeguimientoEstado6.Id = this._id;
                     this.txtCarpeta.Text = _SeguimientoEstado6.Carpeta;
+                    this.txtNumeroOficializacion.Text = _SeguimientoEstado6.NumeroOficializacion;
+                    if (_SeguimientoEstado6.FechaOficializacion.HasValue)
+                        this.dtpFechaOficializacion.Value = _SeguimientoEstado6.FechaOficializacion.Value;
                     loadGrids();
 
                     this._SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(this._id);
@@ -1163,6 +1166,7 @@ namespace Alpha.Seguimiento
                     int i = 0;
                     dgv[i++, index].Value = _seguimientoTareas.Nombre;
                     dgv[i++, index].Value = _seguimientoTareas.Descripcion;                    
+                    i += 2;
                     dgv[i++, index].Value = _seguimientoTareas.FechaInicio;
                     dgv[i++, index].Value = _seguimientoTareas.FechaFin;
                     dgv[i++, index].Value = _seguimientoTareas.Finalizado;
