@@ -299,12 +299,15 @@ namespace Alpha.Seguimiento
                 case Keys.Insert:
                     e.Handled = true;
                     frmInsert();
-                    // Dereferences _formParent without a null check, unlike frmClose; with no
-                    // parent set this throws.
-                    _formParent.setCancel(false);
+                    // Tells the parent, when one is set, that the action was not cancelled.
+                    if (_formParent != null)
+                    {
+                        _formParent.setCancel(false);
+                    }
                     break;
 
                 case Keys.Delete:
+                    if (txtComentario.ContainsFocus) break;
                     frmDelete();
                     e.Handled = true;
                     break;
