@@ -335,19 +335,19 @@ namespace Alpha.Seguimiento
 
                     // A result of 0 or more counts as success, and the form then closes through
                     // the parent.
-                    if (frmInsert() >= 0) { frmClose(); }
+                    if (frmInsert() >= 0 && _parent != null) { _parent.cancel(false); Close(); }
                     break;
 
                 case CRUD.U:
 
-                    if (frmUpdate() >= 0) { frmClose(); }
+                    if (frmUpdate() >= 0 && _parent != null) { _parent.cancel(false); Close(); }
                     break;
 
                 case CRUD.D:
 
                     // Delete mode closes whatever frmDelete returns.
-                    frmDelete();
-                    frmClose();
+                    if (frmDelete() >= 0 && _parent != null) { _parent.cancel(false); Close(); }
+                    else { frmClose(); }
                     break;
 
                 case CRUD.P:
