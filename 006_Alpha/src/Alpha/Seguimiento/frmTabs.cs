@@ -629,6 +629,8 @@ namespace Alpha.Seguimiento
             string tabPageName = "";
 
             tabControl.TabPages.Clear();
+            TabPagesOrdenadas.Clear();
+            listForm.Clear();
             List<SolapasNombres> solapasNombresList = SqlFactoryDA.getSolapasNombresDA().selectBy( idServicio );
 
 
@@ -669,8 +671,8 @@ namespace Alpha.Seguimiento
                             }
                             
                             // SortedDictionary.Add throws on a duplicate key. Keys are unique only
-                            // because cantTab rises after each add. Calling load a second time on
-                            // the same window keeps the earlier entries, so the same keys repeat.
+                            // because cantTab rises after each add. load clears the earlier
+                            // entries first, so a second call on the same window starts afresh.
                             TabPagesOrdenadas.Add(cantTab, tab);
 
                             cantTab = cantTab + 1;                           
@@ -970,11 +972,13 @@ namespace Alpha.Seguimiento
         /// <summary>
         /// Tells the current stage to cancel, which for most stages saves and closes, then sets
         /// _Salir and closes. Because _Salir is set, OnClosing does not release the stage locks on
-        /// this path.
+        /// this path, so they are released here first.
         /// </summary>
         public void frmClose()
         {
             doClickButton(tabIndexNewTag, "cancel");
+            unBlock(tabIndexNewTag);
+            unBlock(tabIndexActualTag);
             _Salir = true;
             Close();
         }
@@ -2388,8 +2392,10 @@ namespace Alpha.Seguimiento
                     int tabPos = Convert.ToInt32(tabControl.TabPages[SelectIndex].Tag);
                     doClickButton(tabPos, "actualizar");
 
-                    // _Salir is set before Close, so this exit keeps the locks that OnClosing
-                    // would otherwise release.
+                    // _Salir is set before Close, so OnClosing skips the locks; they are
+                    // released here instead.
+                    unBlock(tabIndexNewTag);
+                    unBlock(tabIndexActualTag);
                     _Salir = true;
                     Close();
                     break;
@@ -2515,8 +2521,8 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// Releases both stage locks only when the window closes by some route other than the exit
-        /// paths that set _Salir. frmClose and guardarActualizarSalir set _Salir before Close, so
-        /// on those paths the locks are left as they are here.
+        /// paths that set _Salir. frmClose and guardarActualizarSalir set _Salir before Close and
+        /// release the locks themselves first.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -2675,8 +2681,8 @@ namespace Alpha.Seguimiento
 
                 // On the first call from load, tabIndexNew still holds the index read before the
                 // pages were rebuilt, so both "actual" and "new" can point at the same page. That
-                // page is then saved, refreshed and blocked, and the later unBlock of the same tag
-                // releases the lock just taken.
+                // page is then saved, refreshed and blocked, and the later unBlock is skipped for
+                // the same tag so the lock just taken is kept.
                 tabIndexActual = tabIndexNew;
                 tabIndexActualName = tabControl.TabPages[tabIndexActual].Name;
                 tabIndexActualTag = Convert.ToInt32(tabControl.TabPages[tabIndexActual].Tag);
@@ -2694,7 +2700,8 @@ namespace Alpha.Seguimiento
                 // The stage lock is keyed by operation id, user id and the stage tag. The same tag
                 // must reach unBlock later, or the lock stays held.
                 Block(tabIndexNewTag);
-                unBlock(tabIndexActualTag);
+                if (tabIndexActualTag != tabIndexNewTag)
+                    unBlock(tabIndexActualTag);
             }
         }
 
@@ -2752,8 +2759,8 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Reloads the operation and rebuilds the tabs. load does not clear TabPagesOrdenadas or
-        /// listForm.
+        /// Reloads the operation and rebuilds the tabs. load clears TabPagesOrdenadas and
+        /// listForm before rebuilding.
         /// </summary>
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
