@@ -374,13 +374,15 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Every row is stored with action type 3, not with idTipoAccion. Each row must already
-        /// have a status, since its Id is read unconditionally.
+        /// Every row is stored with action type 3, not with idTipoAccion. Rows that have no
+        /// status yet are skipped.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
             foreach(TareaAccionEx ta in _listAccionesEx)
             {
+                if (ta._estados == null)
+                    continue;
                 if (ta._tareaAccion == null)
                 {                   
                     TareasAcciones ta2 = new TareasAcciones();
@@ -426,7 +428,7 @@ namespace Alpha.Seguimiento
                     // once a triggered task under it gets a status.
                     ta.IdSubRegimen = sTag;
                     ta.IdTarea = selTarea.Id;                                        
-                    ta.IdTipoAccion = 3;
+                    ta.IdTipoAccion = idTipoAccion;
                     listTareasAcciones.Add(ta);
                     llenarGrilla(this.dgvTareas, listTareasAcciones);
                     
