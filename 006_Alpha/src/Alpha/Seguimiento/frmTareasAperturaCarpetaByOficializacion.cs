@@ -283,6 +283,11 @@ namespace Alpha.Seguimiento
             _listAccionesEx = new List<TareaAccionEx>();
 
             List<Entities.TareasAcciones>  _list = null;
+            if (selectedSubRegimen == null)
+            {
+                llenarGrillaTareasAccionesEx(this.dgvTareasAccionesEx, _listAccionesEx);
+                return;
+            }
             if (selectedSubRegimen.id == "TODOS")
             {
                 _list = SqlFactoryDA.getTareasAccionesDA().selectAccion(this.idTipoAccion, null);
@@ -474,8 +479,8 @@ namespace Alpha.Seguimiento
                     TareaAccionEx tareaEx = new TareaAccionEx();
 
                     // _selectedTareasOrigen stays null until btnAddTareaAccion_Click stores an
-                    // origin row. Before that, new rows carry no stored entity.
-                    tareaEx._tareaAccion = _selectedTareasOrigen;
+                    // origin row. New rows carry no stored entity until they are saved.
+                    tareaEx._tareaAccion = null;
                     tareaEx._tarea = tarea;
                     // _nuevo marks a row that exists only in memory until a status is chosen for
                     // it.
@@ -492,15 +497,16 @@ namespace Alpha.Seguimiento
         {
             foreach (TareaAccionEx tareaEx in _listAccionesEx)
             {
+                if (tareaEx._estados == null) continue;
                 if (tareaEx._tareaAccion == null)
                 {
                     Entities.TareasAcciones ta = new Entities.TareasAcciones();
                     // Rows without a stored entity are inserted, and the rest only get their
                     // status updated.
-                    ta.IdTarea = _selectedTareasOrigen.IdTarea;
+                    ta.IdTarea = _selectedTareasOrigen != null ? _selectedTareasOrigen.IdTarea : null;
                     ta.IdTipoAccion = idTipoAccion;
                     ta.IdAccion = tareaEx._tarea.Id;
-                    if (_selectedSubRegimen.id == "TODAS")
+                    if (_selectedSubRegimen.id == "TODOS")
                     {
                         ta.IdSubRegimen = null;
                     }
