@@ -319,11 +319,11 @@ namespace Alpha.Seguimiento
         private void doLoadTareasAccionesEx(TareasAcciones tareaOrigen)
         {
             _listAccionesEx = new List<TareaAccionEx>();
-            if (tareaOrigen != null)
+            if (tareaOrigen != null && tareaOrigen.IdTarea.HasValue)
             {
                 // The follow-ups are the rows that share the origin's task, action type and
-                // sub-regime. IdTarea.Value throws for a "Tarea Global" origin, whose IdTarea has
-                // no value.
+                // sub-regime. A "Tarea Global" origin, whose IdTarea has no value, gets no
+                // follow-ups here.
                 List<TareasAcciones> _lista = SqlFactoryDA.getTareasAccionesDA().selectAccion(tareaOrigen.IdTarea.Value, tareaOrigen.IdTipoAccion, tareaOrigen.IdSubRegimen);
                 foreach (TareasAcciones tareaAccion in _lista)
                 {
@@ -460,6 +460,7 @@ namespace Alpha.Seguimiento
                         _selectedTareaAccionEx._tareaAccion.IdEstado = _selectedTareaAccionEx._estados.Id;
                         if (_selectedSubRegimen.id == "TODOS") { _selectedTareaAccionEx._tareaAccion.IdSubRegimen = null; } else { _selectedTareaAccionEx._tareaAccion.IdSubRegimen = _selectedSubRegimen.id; }
                         SqlFactoryDA.getTareasAccionesDA().update(_selectedTareaAccionEx._tareaAccion);
+                        _selectedTareaAccionEx._nuevo = false;
                     }
 
                 }
@@ -484,7 +485,7 @@ namespace Alpha.Seguimiento
                 _selectedTareaAccionEx = (TareaAccionEx)getTagFromSelectedRow(dgvTareasAccionesEx);
                 if (_selectedTareaAccionEx != null)
                 {
-                    if (_selectedTareaAccionEx._tareaAccion != null)
+                    if (_selectedTareaAccionEx._tareaAccion != null && !_selectedTareaAccionEx._nuevo)
                     {
                         // When this is the last follow-up, the row is kept and only its action and
                         // state are set to 0. That keeps the origin task listed for this
@@ -541,13 +542,14 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// Saves every entry in the list: entries with no row are inserted and the rest have their
-        /// state updated. Each entry needs a state here, since _estados.Id is read.
+        /// state updated. Entries with no state yet are skipped, since _estados.Id is read.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
             // Actualizo estados de las tareas acciones
             foreach(TareaAccionEx tae in _listAccionesEx)
             {
+                if (tae._estados == null) continue;
                 if(tae._tareaAccion == null)
                 {
                     TareasAcciones _nuevo = new TareasAcciones();
@@ -633,9 +635,9 @@ namespace Alpha.Seguimiento
 
                     // The new row becomes the current origin, so the follow-up grid reloads for it
                     // even though the origin grid's current cell is reset by the refill.
+                    doLoadTareasOrigenes(_selectedSubRegimen);
                     _selectedTareasOrigen = _nuevo;
 
-                    doLoadTareasOrigenes(_selectedSubRegimen);
                     doClickTareasOrigen(_selectedTareasOrigen);
                     doLoadTareasAccionesEx(_selectedTareasOrigen);
                     _selectedTareaAccionEx = (TareaAccionEx)getTagFromSelectedRow(dgvTareasAccionesEx);
@@ -648,7 +650,7 @@ namespace Alpha.Seguimiento
         /// <summary>
         /// Adds a sub-regime that is chosen in a picker. It is only added to the on-screen list and
         /// is saved once actions are created under it. On cancel the last existing row gets
-        /// selected, but _selectedSubRegimen stays null, so the origin grid keeps its old content.
+        /// selected and becomes _selectedSubRegimen.
         /// </summary>
         private void btnTemplateAdd_Click(object sender, EventArgs e)
         {
@@ -663,6 +665,7 @@ namespace Alpha.Seguimiento
             // Moves the current cell to the last row, which is the one just added, so later reads
             // through getTagFromSelectedRow see it. This throws if the list is empty.
             dgvSubregimen.CurrentCell = dgvSubregimen.Rows[dgvSubregimen.Rows.Count-1].Cells[0];
+            _selectedSubRegimen = (subregimen)getTagFromSelectedRow(dgvSubregimen);
 
             doLoadTareasOrigenes(_selectedSubRegimen);
             _selectedTareasOrigen = (TareasAcciones)getTagFromSelectedRow(dgvTareasOrigen);
