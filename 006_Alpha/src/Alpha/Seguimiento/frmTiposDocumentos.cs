@@ -361,8 +361,11 @@ namespace Alpha.Seguimiento
 					break;
 
 				case System.Windows.Forms.Keys.Delete:
-					this.frmDelete();
-					e.Handled = true;
+					if (_modo == Alpha.Util.Crud.CRUD.BORRAR)
+					{
+						this.frmDelete();
+						e.Handled = true;
+					}
 					break;
 
 				case System.Windows.Forms.Keys.F11:
@@ -370,11 +373,14 @@ namespace Alpha.Seguimiento
 					this.frmEnter();
 					break;
 
-				// Return saves through frmUpdate but leaves the form open, unlike F11, which also
-				// closes it.
+				// In edit mode, Return saves through frmUpdate but leaves the form open, unlike F11,
+				// which also closes it.
 				case System.Windows.Forms.Keys.Return:
-					e.Handled = true;
-					this.frmUpdate();
+					if (_modo == Alpha.Util.Crud.CRUD.MODIFICAR)
+					{
+						e.Handled = true;
+						this.frmUpdate();
+					}
 					break;
 			}
 		}
@@ -707,7 +713,7 @@ namespace Alpha.Seguimiento
 			{
 				Alpha.Util.Log.MyLog.getLog().Error("frmTiposDocumentos->frmUpdate() error:" + e.Message);
 				System.Windows.Forms.MessageBox.Show(e.Message, "frmTiposDocumentos->frmUpdate()");
-				return 1;
+				return -1;
 			}
 			finally
 			{
