@@ -26,9 +26,9 @@ namespace Privenex.Seguimiento
         {
             DataGridViewRow DataGridViewRow1 = (DataGridViewRow)x;
             DataGridViewRow DataGridViewRow2 = (DataGridViewRow)y;
-            // Sorts by the integer value of the fifth cell; a null value or non-numeric text
+            // Sorts by the integer value of the fifth cell; a null value counts as zero, non-numeric text
             // throws, and values far apart can overflow the subtraction.
-            int CompareResult = System.Convert.ToInt32(DataGridViewRow1.Cells[4].Value.ToString()) - System.Convert.ToInt32(DataGridViewRow2.Cells[4].Value.ToString());
+            int CompareResult = System.Convert.ToInt32(DataGridViewRow1.Cells[4].Value?.ToString()) - System.Convert.ToInt32(DataGridViewRow2.Cells[4].Value?.ToString());
             return CompareResult * sortOrderModifier;
         }
     }
