@@ -2438,8 +2438,12 @@ namespace Alpha.Seguimiento
                     List<MedioTransporte> medios = MedioTransporteDA.SelectByCodigoMaria(caratulaRet.Via);
                     if (medios.Count > 0)
                     {
-                        cboVia.SelectedIndex = cboVia.FindStringExact(medios[0].Descripcion);
-                        cboVia.SelectedIndex = cboVia.FindStringExact(caratulaRet.Via);
+                        Vias via = ViasDA.ViasSelectById(medios[0].IdVia);
+                        if (via != null)
+                        {
+                            cboVia.SelectedIndex = cboVia.FindStringExact(via.ToString());
+                        }
+                        cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(medios[0].Descripcion);
                     }
                 }
             }
