@@ -1686,8 +1686,8 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// A close not started by frmClose asks about saving. In INSERT mode only a Yes answer
-        /// saves, and a negative result keeps the form open. In UPDATE mode the answer is ignored
-        /// and the save runs regardless. base.OnClosing is skipped when salir is set.
+        /// saves, and a negative result keeps the form open. UPDATE mode behaves the same way.
+        /// base.OnClosing is skipped when salir is set.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -1715,9 +1715,12 @@ namespace Alpha.Seguimiento
                                                     MessageBoxButtons.YesNo,
                                                          MessageBoxIcon.Asterisk,
                                                          MessageBoxDefaultButton.Button1);
-                    if (frmUpdate() < 0)
+                    if (op == DialogResult.Yes)
                     {
-                        e.Cancel = true;
+                        if (frmUpdate() < 0)
+                        {
+                            e.Cancel = true;
+                        }
                     }
                 }
                 base.OnClosing(e);
