@@ -12,10 +12,10 @@ namespace Alpha.Seguimiento {
     public partial class frmFiltroReportes : Form {
         private AgenteBO _AgenteBO = null;
         /// <summary>
-        /// Callers read this through getCancel after the form closes. It starts false, so a close
-        /// that sets nothing reads as accepted.
+        /// Callers read this through getCancel after the form closes. It starts true, so a close
+        /// that sets nothing reads as cancelled.
         /// </summary>
-        private bool _Cancel = false;
+        private bool _Cancel = true;
 
         public frmFiltroReportes() {
             InitializeComponent();
