@@ -121,10 +121,10 @@ namespace DevExpress.XtraGrid
             get { return viewCollection; }
         }
 
-        // True while the rows (or the find box) have the keyboard focus.
+        // True while the rows have the keyboard focus (not the find box).
         public new bool Focused
         {
-            get { return ContainsFocus; }
+            get { return base.Focused || grid.Focused; }
         }
 
         public void BeginInit()

@@ -317,6 +317,9 @@ namespace Alpha.Seguimiento
                     break;
 
                 case Keys.Delete:
+                    // A focused child of the grid (the find panel box) keeps the key for editing.
+                    if (gridControl1.ContainsFocus && !gridControl1.Focused)
+                        break;
                     frmDelete();
                     e.Handled = true;
                     break;
