@@ -438,7 +438,7 @@ C_IdTipoPersona.Width = 100;
                 case Keys.Enter:
                     {
                         e.Handled = true;
-                        frmUpdate();
+                        if (_modo == CRUD.SELECCIONAR) { frmSelect(); } else { frmUpdate(); }
                         break;
                     }
                 case Keys.Escape:
