@@ -482,9 +482,8 @@ namespace Alpha.Seguimiento
 
                 MyLog.getLog().Error("frmReintegros->frmUpdate() error:" + e.Message);
                 MessageBox.Show(e.Message, "frmReintegros->frmUpdate()");
-                // A failure returns 1. frmEnter only tests for >= 0, so it closes after a failed
-                // update too.
-                return 1;
+                // A failure returns -1, so frmEnter keeps the form open after a failed update.
+                return -1;
             }
             finally
             {
@@ -752,10 +751,12 @@ namespace Alpha.Seguimiento
 
         private void btiGuardar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The ribbon save always calls frmUpdate, whatever the mode, and closes even if the
-            // save failed.
-            frmUpdate();
-            this.Close();
+            // The ribbon save inserts in Insert mode and otherwise calls frmUpdate, and closes
+            // only if the save succeeded.
+            if ((this._paramMode == CRUD.Insert ? frmInsert() : frmUpdate()) >= 0)
+            {
+                this.Close();
+            }
         }
 
         private void briCerrar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
