@@ -158,9 +158,9 @@ namespace Alpha.Seguimiento
         private void doResize()
         {
             //SETEO DE TAMANIOS PARA GRILLA. 
-            gridControl1.Top = 95;
+            gridControl1.Top = 145;
             gridControl1.Left = 1;
-            gridControl1.Height = this.Height - 150;
+            gridControl1.Height = this.Height - 200;
             gridControl1.Width = this.Width - 20;
         }
 
