@@ -294,6 +294,7 @@ namespace Alpha.Seguimiento
 
             if(operacion != null)
             {
+                _SeguimientoOperacion = operacion;
                 SeguimientoEstado1 segEst = SeguimientoEstado1DA.SeguimientoEstado1SelectById(operacion.Id);
 
                 ctrlCaratulaHeader1.SeguimientoEstado1 = segEst;
@@ -318,9 +319,8 @@ namespace Alpha.Seguimiento
             SeguimientoOperPendientesDA seguimientoOperPendientesDA = SqlFactoryDA.getSeguimientoOperPendientesDA();
             seguimientoOperPendientesDA.update(SOP);
 
-            // The association target is _SeguimientoOperacion, which is only set during Load.
-            // gridControl1_Click changes the displayed cover but not this field, so clicking
-            // another row does not change which folder gets linked.
+            // The association target is _SeguimientoOperacion, set during Load and updated by
+            // gridControl1_Click together with the displayed cover, so the clicked row is linked.
             SeguimientoEstado1 segEst = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_SeguimientoOperacion.Id);
             // Linking means reparenting the folder's state record under the pending item's
             // IntencionPadre.
