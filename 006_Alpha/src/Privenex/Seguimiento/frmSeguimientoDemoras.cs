@@ -358,11 +358,8 @@ namespace Alpha.Seguimiento
 				base.Close();
 				break;
 			case CRUD.VIEW:
-				if (this.frmInsert() >= 0)
-				{
-					this.salir = true;
-					base.Close();
-				}
+				this.salir = true;
+				base.Close();
 				break;
 			}
 		}
@@ -409,8 +406,11 @@ namespace Alpha.Seguimiento
                     e.Handled = true;
                     break;
                 case Keys.Insert:
-                    frmDelete();
-                    e.Handled = true;
+                    if (this._paramMode == CRUD.DELETE)
+                    {
+                        frmDelete();
+                        e.Handled = true;
+                    }
                     break;
                 case Keys.Delete:
                     if (this._paramMode == CRUD.DELETE)
@@ -458,6 +458,10 @@ namespace Alpha.Seguimiento
 				if (dialogResult == DialogResult.Yes)
 				{
 					this.cancel(true);
+				}
+				else
+				{
+					e.Cancel = true;
 				}
 				base.OnClosing(e);
 			}
