@@ -1009,7 +1009,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado3 _SeguimientoEstado3 = new SeguimientoEstado3();
+                SeguimientoEstado12 _SeguimientoEstado3 = new SeguimientoEstado12();
                 _SeguimientoEstado3.Id = this._id;
                 _SeguimientoEstado3.Carpeta = txtCarpeta.Text;
                 _SeguimientoEstado3.Descripcion = txtDescripcion.Text;
@@ -1019,7 +1019,7 @@ namespace Alpha.Seguimiento
                 _SeguimientoEstado3.FechaCreacion = DateTime.Now;
                 _SeguimientoEstado3.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
                 _SeguimientoEstado3.FechaModificacion = DateTime.Now;
-                return SeguimientoEstado3DA.SeguimientoEstado3Insert(_SeguimientoEstado3);
+                return SeguimientoEstado12DA.SeguimientoEstado12Insert(_SeguimientoEstado3);
             }
             catch (Exception ex)
             {
@@ -1041,7 +1041,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado3DA.SeguimientoEstado3DeleteById(this._id);
+                SeguimientoEstado12DA.SeguimientoEstado12DeleteById(this._id);
 
             }
             catch (Exception ex)
