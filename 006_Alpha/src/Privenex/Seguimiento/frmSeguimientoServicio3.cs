@@ -986,6 +986,9 @@ namespace Alpha.Seguimiento
                 {
                     _SeguimientoServicio3.Id = _id;
                     txtCarpeta.Text = _SeguimientoServicio3.Carpeta;
+                    txtNumeroOficializacion.Text = _SeguimientoServicio3.NumeroOficializacion;
+                    if (_SeguimientoServicio3.FechaOficializacion.HasValue)
+                        dtpFechaOficializacion.Value = _SeguimientoServicio3.FechaOficializacion.Value;
                     loadGrids();
                     // The second lookup repeats the query already made above with the same _id.
                     _SeguimientoEstado1 = SeguimientoEstado1DA.SeguimientoEstado1SelectById(_id);
@@ -1092,11 +1095,12 @@ namespace Alpha.Seguimiento
                     // identify the selected entry.
                     dgv.Rows[index].Tag = seg.Id;
                     // Values are placed by position, and only five are written for seven columns.
-                    // Nombre and Descripcion land in columns 0 and 1, while FechaInicio, FechaFin
-                    // and Finalizado fill the NombreCampo, Valor and FechaInicio columns.
+                    // Nombre and Descripcion land in columns 0 and 1; the NombreCampo and Valor
+                    // columns are skipped, so FechaInicio, FechaFin and Finalizado fill their own columns.
                     int cont = 0;
                     dgv[cont++, index].Value = seg.Nombre;
                     dgv[cont++, index].Value = seg.Descripcion;
+                    cont += 2;
                     dgv[cont++, index].Value = seg.FechaInicio;
                     dgv[cont++, index].Value = seg.FechaFin;
                     dgv[cont++, index].Value = seg.Finalizado;
