@@ -1146,6 +1146,7 @@ namespace Alpha.Seguimiento
                     // which the columns were added above.
                     dgv[j++, i].Value = value.Nombre;
                     dgv[j++, i].Value = value.Descripcion;
+                    j += 2;
                     dgv[j++, i].Value = value.FechaInicio;
                     dgv[j++, i].Value = value.FechaFin;
                     dgv[j++, i].Value = value.Finalizado;
