@@ -242,10 +242,11 @@ namespace Alpha.Seguimiento
                     // service.
                     tarea.IdServicio = _Tareas.IdServicio;
 
-                    // The edited name is compared with the loaded one ignoring case; if only the
-                    // case or other fields changed, the record is saved without the duplicate
-                    // check, since the existing row would otherwise match itself in existBy.
-                    if (_Tareas.Nombre.ToLower() == tarea.Nombre.ToLower())
+                    // The edited name is compared with the loaded one ignoring case, and the type
+                    // with the loaded type; if neither changed beyond the case of the name, the
+                    // record is saved without the duplicate check, since the existing row would
+                    // otherwise match itself in existBy.
+                    if (_Tareas.Nombre.ToLower() == tarea.Nombre.ToLower() && _Tareas.IdTipoTarea == tarea.IdTipoTarea)
                     {
                         _parent.cancel(false);
                         _Tareas.Nombre = tarea.Nombre;
@@ -253,7 +254,7 @@ namespace Alpha.Seguimiento
                         _Tareas.AlertaVencimientoXEmail = tarea.AlertaVencimientoXEmail; _Tareas.Booleana = tarea.Booleana;
                         return SqlFactoryDA.getTareasDA().update(_Tareas);
                     }
-                    // When the name changes, existBy looks for another task with this name, type
+                    // When the name or type changes, existBy looks for another task with this name, type
                     // and service; a match aborts the save with -2 and leaves the parent marked as
                     // cancelled.
                     if (!SqlFactoryDA.getTareasDA().existBy(tarea.Nombre, tarea.IdTipoTarea, 0, null, tarea.IdServicio))
