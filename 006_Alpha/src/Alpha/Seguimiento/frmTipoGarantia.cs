@@ -252,8 +252,10 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+            {
+                this.Close();
+            }
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -319,11 +321,14 @@ namespace Alpha.Seguimiento
                     frmInsert();
                     e.Handled = true;
                     break;
-                // Delete runs a delete and closes in every mode, not just DELETE mode.
+                // Delete runs a delete and closes only in DELETE mode.
                 case Keys.Delete: // Delete + Borrar y Salir
-                    frmDelete();
-                    this.Close();
-                    e.Handled = true;
+                    if (this._paramMode == CRUD.DELETE)
+                    {
+                        frmDelete();
+                        this.Close();
+                        e.Handled = true;
+                    }
                     break;
                 case Keys.F11:// Guarda y Salir  .-Para insert o update
                     this.frmEnter();
@@ -670,9 +675,8 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmTipoGarantia->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmTipoGarantia->frmUpdate()");
-                // Returns 1 on failure as well, so frmEnter closes the form even when the update
-                // failed.
-                return 1;
+                // -1 signals failure to frmEnter so the form stays open for correction.
+                return -1;
             }
             finally
             {
