@@ -3209,8 +3209,8 @@ namespace Alpha.BO.Seguimiento
 
             if (presupuesto.IdDivisasSeguro != null)
             {
-                // As in the previous layout, MonedaCosto comes from the insurance currency.
-                Divisas divCostos = SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasSeguro);
+                // As in the previous layout, MonedaCosto comes from the costs currency.
+                Divisas divCostos = SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasCostos);
                 if (divCostos != null)
                 {
                     if (divCostos.SimboloMoneda != null)
