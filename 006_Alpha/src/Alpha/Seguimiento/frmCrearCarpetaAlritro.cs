@@ -2075,8 +2075,8 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// Opens the client selector only after the form has loaded. A selection fills all client
-        /// boxes and the header's client id. A cancelled selection leaves the boxes unchanged but
-        /// clears _AgenteBO.
+        /// boxes and the header's client id. A cancelled selection leaves the boxes and _AgenteBO
+        /// unchanged.
         /// </summary>
         private void doFindAgente()
         {
@@ -2085,9 +2085,10 @@ namespace Alpha.Seguimiento
             {
 
                 CRUDAgentes cn = new CRUDAgentes();
-                _AgenteBO = cn.seleccionarAgentes();
-                if (_AgenteBO != null)
+                AgenteBO agente = cn.seleccionarAgentes();
+                if (agente != null)
                 {
+                    _AgenteBO = agente;
                     _HeaderCarpeta.IdCliente = (int)_AgenteBO.Generadorid;
                     txtCliente.Text = _AgenteBO.Nombre;
                     txteMail.Text = _AgenteBO.Mails;
