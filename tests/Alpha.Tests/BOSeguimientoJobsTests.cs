@@ -149,6 +149,28 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void AResultColumnTakesNoSpreadsheetColumnSoTheNextDataSitsUnderItsHeader()
+        {
+            decimal grupo = 815000 + serie++ + DateTime.Now.Millisecond;
+            int tarea = nuevaTarea(unico("T"));
+            string carpeta;
+            carpetaConTarea(grupo, tarea, out carpeta);
+            int reporte = DbMap.Insert("INSERT INTO Reportes (IdServicio, Nombre) VALUES (1, @N)", "@N", unico("Rep"));
+            int cliente = DbMap.Insert("INSERT INTO ReporteSistemasColumna (IdSistema, Nombre, BaseDatos, NombreTabla, NombreCampo) " +
+                "VALUES (2, 'Cliente', 'AlphaSeguimiento', 'SeguimientoEstado1', 'Cliente')");
+            string columna = "INSERT INTO ReporteColumnas (IdReporte, IdTipoColumna, IdColumna, [Orden]) VALUES (@R, @Tipo, @Col, @Orden)";
+            DbMap.Execute(columna, "@R", reporte, "@Tipo", 16, "@Col", tarea, "@Orden", 1);
+            DbMap.Execute(columna, "@R", reporte, "@Tipo", 2, "@Col", cliente, "@Orden", 2);
+            string archivo = Path.Combine(Path.GetTempPath(), unico("reporte") + ".xls");
+            new GenerarReportes { IdReporte = reporte, FullPath = archivo, ListSeguimiento = SeguimientoEstado1DA.FilterBy(null, null, grupo, -1, -1, null) }.xls();
+
+            DataTable hoja = new Excel2DataSet(archivo).getDataSet().Tables[0];
+            File.Delete(archivo);
+            Assert.Equal("Cliente", hoja.Rows[0][1]);
+            Assert.Equal("Cliente " + carpeta, hoja.Rows[1][1]);
+        }
+
+        [Fact]
         public void WorkingDaysCountTheSameWhicheverDateComesFirst()
         {
             // Friday 6 to Monday 9 March 2026: two working days, both ends counted.
@@ -210,6 +232,21 @@ namespace Alpha.Tests
             Assert.DoesNotContain(OficializacionesProcesoRetBO.GetDespachosOficializadosPendientesAsociar(), p => p.NumeroDespacho == despacho);
             Assert.False(SimupOficializacion.DispararSimupSetOficializacionV2(carpeta, despacho));
             Assert.Equal(0, SimupOficializacion.CantidadCarpetas(unico("Nada"), "IC04"));
+        }
+
+        [Fact]
+        public void ASimupDeclarationWithoutDateIsSetOnItsFolder()
+        {
+            string carpeta = unico("S");
+            string despacho = unico("DS");
+            nuevaCaratula(despacho, carpeta, "IC04", "I", "; UPDATE CARATULA_CARATULA SET FECHA_OFICIALIZACION = NULL WHERE DESPACHO = @D");
+            int id = nuevaCarpeta(carpeta, "IC04", 1, 7, null);
+
+            Assert.True(SimupOficializacion.DispararSimupSetOficializacionV2(carpeta, despacho));
+
+            SeguimientoEstado4 estado4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(id);
+            Assert.Equal(despacho, estado4.NumeroOficializacion);
+            Assert.Null(estado4.FechaOficializacion);
         }
 
         [Fact]

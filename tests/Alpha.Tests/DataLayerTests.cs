@@ -170,6 +170,24 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void EnableAllEnablesTheEditorsInsideTabPagesAgain()
+        {
+            var form = new Form();
+            var tabs = new TabControl();
+            var pagina = new TabPage();
+            var texto = new TextBox();
+            pagina.Controls.Add(texto);
+            tabs.TabPages.Add(pagina);
+            form.Controls.Add(tabs);
+
+            HelperVistas.DisableAll(form.Controls);
+            Assert.False(texto.Enabled);
+            HelperVistas.EnableAll(form.Controls);
+            Assert.True(texto.Enabled);
+            form.Dispose();
+        }
+
+        [Fact]
         public void ATemplateListsItsLiveTasksInOrder()
         {
             int idTemplate = DbMap.Insert("INSERT INTO Templates (Nombre) VALUES (@Nombre)", "@Nombre", "Importacion " + Marca);

@@ -139,6 +139,25 @@ namespace Alpha.Tests
             finally { cerrar(form); }
         }
 
+        /// <summary>Reopening the client picker and cancelling it keeps the budget's client, so its mail still goes to the preview.</summary>
+        [Fact]
+        public void ACancelledClientPickerKeepsTheBudgetsClient()
+        {
+            var agente = new Agentes { Nombre = "Cliente Picker " + Marca, Documento_Numero = "30-" + Marca, Mails = "cliente@example.com" };
+            AgentesDA.AgentesInsert(agente, 0);
+            SeguimientoPresupuesto presupuesto = nuevo(agente.Nombre);
+            presupuesto.IdCliente = (int)agente.Generadorid;
+            SeguimientoPresupuestoDA.SeguimientoPresupuestoUpDate(presupuesto);
+            frmPresupuesto form = abrir(presupuesto.Id, CRUD.Selected);
+            try
+            {
+                ListDriver.WithDialog<Alpha.AgentesRoles.Frm.frmListAgentes>(() => ((Button)ListDriver.Control(form, "btnClienteCuit")).PerformClick(), pick => pick.Close());
+                Assert.Equal(agente.Nombre, ListDriver.Control(form, "txtCliente").Text);
+                ListDriver.WithDialog<frmPreviewPresupuesto>(() => form.frmSendMail(), vista => vista.Close());
+            }
+            finally { cerrar(form); }
+        }
+
         /// <summary>A reopened budget shows its own sub-regime, the second one (IT01) its operation (IMPO) offers.</summary>
         [Fact]
         public void AReopenedBudgetShowsItsSubRegime()
