@@ -364,11 +364,13 @@ namespace Alpha.Users.Frm
                     e.Handled = true;
                     frmClose();
                     break;
-                // Insert, Delete and F11 all lead to frmEnter, and the action taken depends on
-                // _modo, not on the key. For example, Delete in insert mode inserts.
+                // Insert and F11 lead to frmEnter, and the action taken depends on _modo, not on
+                // the key; Delete does so only in delete mode.
                 case Keys.Insert:
                 case Keys.Delete:
                 case Keys.F11:
+                    if (e.KeyCode == Keys.Delete && _modo != CRUD.Delete)
+                        break;
                     e.Handled = true;
                     frmEnter();
                     break;
