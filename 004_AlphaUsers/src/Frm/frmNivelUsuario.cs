@@ -337,11 +337,13 @@ namespace Alpha.Users.Frm
                     e.Handled = true;
                     frmClose();
                     break;
-                // F11, Insert and Delete all lead to the same action for the current mode; the key
-                // pressed does not pick the operation.
+                // F11 and Insert lead to the same action for the current mode; the key pressed
+                // does not pick the operation. Delete does so only in Delete mode.
                 case Keys.F11:
                 case Keys.Insert:
                 case Keys.Delete:
+                    if (e.KeyCode == Keys.Delete && _modo != Alpha.Util.Crud.CRUD.Delete)
+                        break;
                     e.Handled = true;
                     frmEnter();
                     break;
@@ -384,10 +386,9 @@ namespace Alpha.Users.Frm
                     }
                     break;
                 case Alpha.Util.Crud.CRUD.Delete:
-                    // Delete closes through frmClose, which sets cancel back to true after
-                    // frmDelete cleared it, so the parent sees a delete as cancelled.
+                    // Delete closes directly, keeping the cancel flag that frmDelete cleared.
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 case Alpha.Util.Crud.CRUD.Select:
                     // Select mode saves by inserting, the same as Insert mode.
