@@ -253,8 +253,9 @@ namespace Alpha.Users.Frm
         }
         private void frmAccesosPerfiles_KeyDown(object sender, KeyEventArgs e)
         {
-            // Works from any focused control because KeyPreview is on. Insert, Delete and F11 all
-            // call frmEnter, which acts by the current mode, not by which key was pressed.
+            // Works from any focused control because KeyPreview is on. Insert and F11 call
+            // frmEnter, which acts by the current mode, not by which key was pressed; Delete does
+            // so only in Delete mode.
             switch (e.KeyCode)
             {
                 case Keys.Escape:
@@ -264,6 +265,8 @@ namespace Alpha.Users.Frm
                 case Keys.Insert:
                 case Keys.Delete:
                 case Keys.F11:
+                    if (e.KeyCode == Keys.Delete && _modo != CRUD.Delete)
+                        break;
                     e.Handled = true;
                     frmEnter();
                     break;
@@ -301,11 +304,10 @@ namespace Alpha.Users.Frm
                     }
                     break;
                 case CRUD.Delete:
-                    // Delete always closes via frmClose, which sets the parent's cancel flag to
-                    // true after frmDelete's finally cleared it. The caller therefore sees a
-                    // cancel even after a successful delete.
+                    // Delete closes directly, keeping the cancel flag that frmDelete's finally
+                    // cleared.
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
                 case CRUD.Select:
                     // Select mode keeps the record in _AccesosPerfiles, as strBtnSelect does.
@@ -679,9 +681,7 @@ namespace Alpha.Users.Frm
             {
                 MyLog.getLog().Error("frmAccesosPerfiles->frmUpdate() error:" + e.Message);
                 MessageBox.Show(e.Message, "frmAccesosPerfiles->frmUpdate()");
-                // Errors also return 1, so frmEnter's ">= 0" test closes the dialog even after a
-                // failed update.
-                return 1;
+                return -1;
             }
             finally
             {
