@@ -372,8 +372,9 @@ dgv[col++,index].Value = modulo.Modulo;
         /// </summary>
         private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // A double-click on the column header gives RowIndex -1 and is ignored.
-            if (e.RowIndex >= 0)
+            // A double-click on the column header gives RowIndex -1 and is ignored, and List mode
+            // selects nothing.
+            if (e.RowIndex >= 0 && _modo != CRUD.List)
             {
                 frmSelect();
             }
