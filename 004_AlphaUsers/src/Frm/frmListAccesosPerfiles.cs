@@ -395,8 +395,8 @@ namespace Alpha.Users.Frm
 
         private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Double-clicking a header (RowIndex -1) does nothing.
-            if (e.RowIndex >= 0)
+            // Double-clicking a header (RowIndex -1) does nothing, nor does List mode select.
+            if (e.RowIndex >= 0 && _modo != CRUD.List)
             {
                 frmSelect();
             }
