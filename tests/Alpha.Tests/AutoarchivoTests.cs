@@ -77,5 +77,18 @@ namespace Alpha.Tests
             Assert.Equal("Ticket no disponible", leida.DescError);
             Assert.Null(DA.getF3101ById(-1));
         }
+
+        [Fact]
+        public void ATicketedFamilyReadsAsProcessed()
+        {
+            string nro = "19001IC07" + DateTime.Now.Ticks.ToString().Substring(8);
+            int idFamilia = seedOperacion(nro, 15, "FACTURA")[0];
+            F3101 familia = DA.getF3101ById(idFamilia);
+            var operacion = new Operacion { IdOperacion = familia.IdF3101 };
+
+            Assert.True(DA.isProccess15(familia));
+            Assert.False(DA.isProccess10(familia));
+            Assert.True(DA.isProccess(new ItemFamilia { Id = idFamilia, parent = operacion }));
+        }
     }
 }
