@@ -147,6 +147,33 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void UserScreenStaysOpenWhenTheSaveFails()
+        {
+            AssertFormValidationReturns();
+            SignInAsAdmin();
+            Usuarios usuario = NewUser("puerto " + Suffix());
+            frmListUsuarios list = new frmListUsuarios();
+            list.setIndex((int)usuario.Usuarioid);
+            frmUsuarios form = new frmUsuarios();
+            form.setFormParent(list, CRUD.Update);
+            form.Show();
+            try
+            {
+                Ui.Text(form, "txtUsuarioSmtp", "smtp");
+                Ui.Text(form, "txtPasswordSmtp", "smtp");
+                Ui.Text(form, "txtSmtpPuerto", "25a");
+
+                Assert.Single(Ui.Messages(() => form.frmEnter()));
+                Assert.True(form.Visible);
+            }
+            finally
+            {
+                form.Close();
+                DeleteUser(usuario);
+            }
+        }
+
+        [Fact]
         public void UserListWithoutAddAndDeleteRightsOffersNeither()
         {
             Usuarios usuario = NewUser("solo consulta");
@@ -318,6 +345,30 @@ namespace Alpha.Tests
             finally
             {
                 list.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteKeyInTheModuleScreenDoesNotSave()
+        {
+            SignInAsAdmin();
+            string nombre = "Modulo " + Suffix();
+            frmListModulos list = new frmListModulos();
+            list.setFormParent(new CRUDModulos(), CRUD.List);
+            frmModulos form = new frmModulos();
+            form.setFormParent(list, CRUD.Insert);
+            form.Show();
+            try
+            {
+                Ui.Text(form, "txtModulo", nombre);
+                Ui.Handler(form, "frmModulos_KeyDown", new KeyEventArgs(Keys.Delete));
+
+                Assert.True(form.Visible);
+                Assert.DoesNotContain(ModulosDA.SelectAll(), m => m.Modulo == nombre);
+            }
+            finally
+            {
+                form.Close();
             }
         }
 
