@@ -234,8 +234,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -252,8 +252,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
@@ -263,8 +263,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
