@@ -219,8 +219,9 @@ namespace Alpha.AgentesRoles.Frm
 		
 		void strBtnInsert_Click(object sender, System.EventArgs e)
 		{
-			this.frmInsert();
-			this.Close();
+			if(this.frmInsert()>=0){
+				this.Close();
+			}
 		}
 		
 		void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -317,8 +318,9 @@ namespace Alpha.AgentesRoles.Frm
 		
 		void strBtnUpdate_Click(object sender, System.EventArgs e)
 		{
-			this.frmUpdate();
-			this.Close();
+			if(this.frmUpdate()>=0){
+				this.Close();
+			}
 		}
 		
 		/// <summary>
