@@ -31,12 +31,12 @@ namespace Alpha.AgentesRoles.Frm
 				{
 					_Paises.Creadopor = Convert.ToDecimal(txtCreadopor.Text);
 				}
-				_Paises.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+				_Paises.Creadoel = dtpCreadoel.Value;
 				if (txtModificadopor.Text != "")
 				{
 					_Paises.Modificadopor = Convert.ToDecimal(txtModificadopor.Text);
 				}
-				_Paises.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+				_Paises.Modificadoel = dtpModificadoel.Value;
 				_Paises.Pais = txtPais.Text;
 				PaisesDA.PaisesUpDate(_Paises);
 				_formParent.setCancel(false);
