@@ -662,9 +662,9 @@ namespace Alpha.AgentesRoles.Frm
                 // nothing, so any field frmLoad read and this form shows no control for goes back
                 // unchanged.
                 if (txtCreadopor.Text != "") { _Roles.Creadopor = Convert.ToDecimal(txtCreadopor.Text); }
-                _Roles.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+                _Roles.Creadoel = dtpCreadoel.Value;
                 if (txtModificadopor.Text != "") { _Roles.Modificadopor = Convert.ToDecimal(txtModificadopor.Text); }
-                _Roles.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+                _Roles.Modificadoel = dtpModificadoel.Value;
                 _Roles.Rol = txtRol.Text;
                 RolesDA.RolesUpDate(_Roles);
                 // Unlike the finally, this line has no null check; with no parent it throws, the
