@@ -730,13 +730,12 @@ namespace Alpha.AgentesRoles.Frm
 				{
 					_Roles_Autorizados.Creadopor = Convert.ToDecimal(txtCreadopor.Text);
 				}
-				// An unparsable date throws here and ends in the -1 path.
-				_Roles_Autorizados.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+				_Roles_Autorizados.Creadoel = dtpCreadoel.Value;
 				if (txtModificadopor.Text != "")
 				{
 					_Roles_Autorizados.Modificadopor = Convert.ToDecimal(txtModificadopor.Text);
 				}
-				_Roles_Autorizados.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+				_Roles_Autorizados.Modificadoel = dtpModificadoel.Value;
 				if (txtId_Agente.Text != "")
 				{
 					_Roles_Autorizados.Id_Agente = Convert.ToDecimal(txtId_Agente.Text);
