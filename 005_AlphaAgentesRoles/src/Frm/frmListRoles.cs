@@ -203,9 +203,9 @@ namespace Alpha.AgentesRoles.Frm
             _listRoles = RolesDA.SelectBy(_formParent);
             llenarGrilla(_listRoles);
             doResize();
-            // In SELECT mode the Select toolbar button is removed by name. The name must match the
+            // In LIST mode the Select toolbar button is removed by name. The name must match the
             // one set in the designer.
-            if (_modo == CRUD.SELECT)
+            if (_modo == CRUD.LIST)
             {
                 toolStripMenu.Items.Remove(toolStripMenu.Items["strBtnSelect"]);
             }
@@ -351,7 +351,7 @@ namespace Alpha.AgentesRoles.Frm
                 case Keys.Return:
                 switch (_modo)
                 {
-                    case CRUD.SELECT: 
+                    case CRUD.LIST: 
                         frmUpdate(); 
                         break;
                     default:
