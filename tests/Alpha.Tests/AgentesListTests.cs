@@ -88,6 +88,30 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void EscapeOnTheAgentsScreenLeavesWithoutSaving()
+        {
+            Agentes agente = new Agentes { Nombre = unique("Sin cambios"), Documento_Numero = cuit(),
+                Id_Provincia = 1, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1 };
+            AgentesDA.AgentesInsert(agente, 0);
+            frmListAgentes list = openList();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, agente.Nombre));
+                ListDriver.WithDialog<frmAgentesV2>(() => list.frmUpdate(), screen =>
+                {
+                    ListDriver.SetText(screen, "txtNombre", unique("Cambiado"));
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(screen, new object[] { new KeyEventArgs(Keys.Escape) });
+                });
+            }
+            finally
+            {
+                list.Close();
+            }
+            Assert.Equal(agente.Nombre, AgentesDA.AgentesSelectById(agente.Generadorid).Nombre);
+        }
+
+        [Fact]
         public void AgentsDocumentsTabCopiesEditsAndDeletesADocument()
         {
             Agentes agente = new Agentes { Nombre = unique("Con documentos"), Documento_Numero = "30-" + cuit() + "-1",
