@@ -54,6 +54,33 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void ProvinceChangedOnItsScreenKeepsTheTimeOfItsDates()
+        {
+            DateTime creado = new DateTime(2020, 3, 4, 10, 30, 0);
+            string nombre = unique("Provincia");
+            ProvinciasDA.ProvinciasInsert(new Provincias { Creadopor = 1, Creadoel = creado, Modificadopor = 1, Modificadoel = creado, Provincia = nombre });
+            frmListProvincias list = new frmListProvincias();
+            list.setFormParent(new Opener(), CRUD.LIST);
+            list.Show();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmProvincias>(() => list.frmUpdate(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtProvincia", nombre + "1");
+                    dialog.frmEnter();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+            }
+            Provincias saved = ProvinciasDA.SelectBy(null).Single(p => p.Provincia == nombre + "1");
+            Assert.Equal(creado, saved.Creadoel);
+            Assert.Equal(creado, saved.Modificadoel);
+        }
+
+        [Fact]
         public void RolesList()
         {
             addChangeDeletePick<frmRoles>(new frmListRoles(), CRUD.LIST, "txtRol");
