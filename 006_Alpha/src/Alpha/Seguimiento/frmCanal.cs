@@ -345,10 +345,11 @@ namespace Alpha.Seguimiento
 					frmClose();
 					break;
 				}
-				// The Insert key saves a new record but leaves the window open, unlike Enter in
-				// Insert mode.
+				// In Insert mode the Insert key saves a new record but leaves the window open,
+				// unlike Enter.
 				case Keys.Insert:
 				{
+					if (_paramMode != CRUD.Insert) { break; }
 					frmInsert();
 					e.Handled = true;
 					break;
