@@ -344,8 +344,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
 
         /// <summary>
