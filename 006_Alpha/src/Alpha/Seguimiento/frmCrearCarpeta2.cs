@@ -1661,9 +1661,9 @@ namespace Alpha.Seguimiento
             {
                 if (subregimen != null)
                 {
-                    if (!esTipoIC(subregimen))
+                    if (!esTipoEC(subregimen))
                     {
-                        MessageBox.Show("El subregimen seleccionado " + subregimen + " no representa una importarción."
+                        MessageBox.Show("El subregimen seleccionado " + subregimen + " no representa una exportación."
                             , "Seguimiento Alta De Carpetas"
                             , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         return false;
