@@ -1987,8 +1987,11 @@ namespace Alpha.Seguimiento
                 {
                     
                     OrigenDestino o = (OrigenDestino)f.getSelectedObject();
-                    txtOrigenDestinoID.Text = o.ID;
-                    lblOrigenDestinoDescripcion.Text = o.Descripcion;
+                    if (o != null)
+                    {
+                        txtOrigenDestinoID.Text = o.ID;
+                        lblOrigenDestinoDescripcion.Text = o.Descripcion;
+                    }
                 }
             }
             enableEventChange();
