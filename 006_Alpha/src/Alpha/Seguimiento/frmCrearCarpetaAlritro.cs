@@ -1994,8 +1994,11 @@ namespace Alpha.Seguimiento
                 if (!this.isCancel())
                 {
                     OrigenDestino od = (OrigenDestino)z.getSelectedObject();
-                    txtOrigenDestinoID.Text = od.ID;
-                    lblOrigenDestinoDescripcion.Text = od.Descripcion;
+                    if (od != null)
+                    {
+                        txtOrigenDestinoID.Text = od.ID;
+                        lblOrigenDestinoDescripcion.Text = od.Descripcion;
+                    }
                 }
             }
             enableEventChange();
