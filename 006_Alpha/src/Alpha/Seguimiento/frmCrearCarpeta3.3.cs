@@ -779,8 +779,8 @@ namespace Alpha.Seguimiento
         protected override void OnClosing(CancelEventArgs e)
         {
             // The base closing runs only while salir is false. When salir is true the override
-            // returns without calling it. The answers to these prompts do not change what happens
-            // next.
+            // returns without calling it. Yes keeps the form open and attempts the creation; No
+            // lets closing continue.
             if (!salir)
             {
 
@@ -792,6 +792,8 @@ namespace Alpha.Seguimiento
                         MessageBoxDefaultButton.Button1);
                     if (dr == DialogResult.Yes)
                     {
+                        e.Cancel = true;
+                        BeginInvoke(new MethodInvoker(frmOpenFolder));
                     }
                 }
 
@@ -801,6 +803,11 @@ namespace Alpha.Seguimiento
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Information,
                         MessageBoxDefaultButton.Button1);
+                    if (dr == DialogResult.Yes)
+                    {
+                        e.Cancel = true;
+                        BeginInvoke(new MethodInvoker(frmOpenFolder));
+                    }
                 }
                 base.OnClosing(e);
             }
