@@ -1937,7 +1937,7 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// On the successful path the handlers are not reattached before returning.
+        /// The handlers are reattached on every path before returning.
         /// </summary>
         bool doFindAgenteByCuit(string Cuit)
         {
@@ -1957,10 +1957,12 @@ namespace Alpha.Seguimiento
                     txtCuit.Text = _AgenteBO.Documento_Numero;
                     txtTelefono.Text = _AgenteBO.Telefonos;
                     txtContacto.Text = _AgenteBO.Otros_Datos;
+                    enableEventChange();
                     return true;
                 }
                 else
                 {
+                    enableEventChange();
                     return false;
                 }
             }
