@@ -167,13 +167,13 @@ namespace Alpha.Seguimiento {
 
         /// <summary>
         /// Positions are tied to the form size. For example, with a height of 555 the grid starts
-        /// 60 px down and is 555 - 130 = 425 px tall, and both labels sit 60 px above the bottom
-        /// edge.
+        /// 143 px down, below the title, and is 555 - 213 = 342 px tall, and both labels sit 60 px
+        /// above the bottom edge.
         /// </summary>
         private void doResize() {
-            gridControl1.Top = 60;
+            gridControl1.Top = 143;
             gridControl1.Left = 1;
-            gridControl1.Height = this.Height - 130;
+            gridControl1.Height = this.Height - 213;
             gridControl1.Width = this.Width - 20;
 
 
