@@ -149,10 +149,10 @@ namespace Alpha.Seguimiento
         private void doResize()
         {
 
-            gridControl1.Top = 60; gridControl1.Left = 1;
-            // The grid sits below the ribbon and leaves 130 px at the bottom. With a height of
-            // 600, the grid is 470 px tall and the total label sits at 540.
-            gridControl1.Height = this.Height - 130;
+            gridControl1.Top = 134; gridControl1.Left = 1;
+            // The grid sits below the title and leaves 70 px at the bottom. With a height of
+            // 600, the grid is 396 px tall and the total label sits at 540.
+            gridControl1.Height = this.Height - 204;
 
             gridControl1.Width = this.Width - 20;
 
