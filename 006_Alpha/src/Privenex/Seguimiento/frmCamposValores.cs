@@ -507,11 +507,11 @@ namespace Alpha.Seguimiento
                 // KeyPreview is true, so these keys reach the form before the focused control.
                 // Return in a text box therefore saves instead of moving on.
                 case Keys.Escape: e.Handled = true ; frmClose(); break;
-                case Keys.Insert: frmInsert(); e.Handled = true; break;
-                // Delete runs frmDelete in every mode, including INSERT and UPDATE, and then
-                // closes. Without a parent, frmDelete fails inside its own catch and the form
-                // still closes.
-                case Keys.Delete: frmDelete(); this.Close(); e.Handled = true; break;
+                case Keys.Insert: if (_paramMode != CRUD.INSERT) break; frmInsert(); e.Handled = true; break;
+                // Delete runs frmDelete only in DELETE mode, and then closes; other modes leave the
+                // key to the focused control. Without a parent, frmDelete fails inside its own
+                // catch and the form still closes.
+                case Keys.Delete: if (_paramMode != CRUD.DELETE) break; frmDelete(); this.Close(); e.Handled = true; break;
                 case Keys.F11: frmEnter(); e.Handled = true; break;
                 case Keys.Return: frmEnter(); e.Handled = true; break;
             }
