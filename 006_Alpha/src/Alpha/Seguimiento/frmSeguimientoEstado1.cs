@@ -764,8 +764,11 @@ namespace Alpha.Seguimiento
                 if (!isCancel())
                 {
                     OrigenDestino origenDestinoSeleccionado = (OrigenDestino)frmOrigenDestino.getSelectedObject();
-                    txtOrigenDestinoID.Text = origenDestinoSeleccionado.ID;
-                    lblOrigenDestinoDescripcion.Text = origenDestinoSeleccionado.Descripcion;
+                    if (origenDestinoSeleccionado != null)
+                    {
+                        txtOrigenDestinoID.Text = origenDestinoSeleccionado.ID;
+                        lblOrigenDestinoDescripcion.Text = origenDestinoSeleccionado.Descripcion;
+                    }
                 }
             }
             enableEventChange();
