@@ -130,5 +130,39 @@ namespace Alpha.Tests
                 list.Dispose();
             }
         }
+
+        [Fact]
+        public void ChannelKeepsItsRecordWhenDeleteIsPressedInAFieldWhileEditing()
+        {
+            // KeyPreview hands the edit window the Delete key typed in a field; in update mode it
+            // erases text there and deletes no channel.
+            string codigo = unique("C"), descripcion = unique("Canal");
+            Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getCanalDA().insert(new Canal { Codigo = codigo, Descripcion = descripcion });
+            frmListCanal list = new frmListCanal();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            GridView view = (GridView)list.GetType().GetField("gridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            try
+            {
+                for (int i = 0; view.GetRow(i) != null; i++)
+                    if (((Canal)view.GetRow(i)).Codigo == codigo)
+                        view.FocusedRowHandle = i;
+                ListDriver.WithDialog<frmCanal>(() => list.frmUpdate(), dialog =>
+                {
+                    Assert.Equal(codigo, ListDriver.Control(dialog, "txtCodigo").Text);
+                    ListDriver.Control(dialog, "txtDescripcion").Focus();
+                    typeof(frmCanal).GetMethod("frmCanal_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Delete) });
+                    Assert.True(dialog.Visible, "the Delete key closed the window");
+                    dialog.frmEnter();
+                });
+                Assert.Equal(1, rowsIn("Canal", "Codigo", codigo));
+            }
+            finally
+            {
+                DbMap.Execute("DELETE FROM Canal WHERE Codigo = @c", "@c", codigo);
+                list.Dispose();
+            }
+        }
     }
 }
