@@ -376,6 +376,30 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// The NewCarpeta screen's origin list closed by its window's close box, with no row
+        /// chosen, leaves the origin empty.
+        /// </summary>
+        [Fact]
+        public void WithNewCarpetaSetAnOriginListClosedWithoutARowLeavesTheOriginEmpty()
+        {
+            Factory.getLoginByUsuario("admin", "admin");
+            frmCrearCarpeta3 frm = pantallaNewCarpeta();
+            frm.setParent(new ParamOpener(), CRUD._SELECT);
+            try
+            {
+                answeringMessages(() => frm.Show());
+                ListDriver.WithDialog<frmListOrigenDestino>(() => typeof(frmCrearCarpeta3).GetMethod("doFindOrigenDestino", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, null), lista => lista.Close());
+                Assert.Equal("", ListDriver.Control(frm, "txtOrigenDestinoID").Text);
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    answeringMessages(() => frm.Close());
+            }
+        }
+
+        /// <summary>
         /// For client 8633 the folder list (new folder from scratch, CRUD._SELECT) opens
         /// frmCrearCarpetaAlritro, which opens the folder from its toolbar's Abrir Carpeta.
         /// </summary>
