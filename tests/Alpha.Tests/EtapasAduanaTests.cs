@@ -140,5 +140,68 @@ namespace Alpha.Tests
                 Assert.True(mensajes.Count == 0, tab.Name + ": " + string.Join(" | ", mensajes));
             }
         }
+
+        /// <summary>
+        /// tpDJAI: a tax base that is not a number stops the save of the cover values with the
+        /// pending-errors message, and none of them is changed.
+        /// </summary>
+        [Fact]
+        public void DjaiTabKeepsTheCoverValuesWhenATaxBaseIsNotANumber()
+        {
+            int id = nuevaCarpeta();
+            List<string> mensajes = djaiTab(id, f =>
+            {
+                ListDriver.SetText(f, "txtFlete", "123");
+                ListDriver.SetText(f, "txtPaseDolarFlete", "1");
+                ListDriver.SetText(f, "txtBaseImponible", "abc");
+                f.frmUpdate();
+            });
+            Assert.Contains("Hay errores pendientes, complete el formulario.", mensajes);
+            Assert.Equal(0m, SeguimientoEstado1DA.SeguimientoEstado1SelectById(id).Flete);
+        }
+
+        /// <summary>
+        /// tpDJAI: an unknown currency code of the cover values, once cleared, no longer blocks
+        /// their save.
+        /// </summary>
+        [Fact]
+        public void DjaiTabSavesTheCoverValuesOnceAnUnknownCurrencyIsCleared()
+        {
+            int id = nuevaCarpeta();
+            djaiTab(id, f =>
+            {
+                ListDriver.SetText(f, "txtDivisasCostosID", "ZZZ");
+                f.frmUpdate();
+                ListDriver.SetText(f, "txtDivisasCostosID", "");
+                ListDriver.SetText(f, "txtFlete", "123");
+                ListDriver.SetText(f, "txtPaseDolarFlete", "1");
+                f.frmUpdate();
+            });
+            Assert.Equal(123m, SeguimientoEstado1DA.SeguimientoEstado1SelectById(id).Flete);
+        }
+
+        /// <summary>
+        /// Opens the folder's DJAI tab, loads it, runs edit and closes it; gives the messages shown.
+        /// </summary>
+        private static List<string> djaiTab(int id, Action<frmSeguimientoEstadoDJAI> edit)
+        {
+            frmSeguimientoEstadoDJAI f = new frmSeguimientoEstadoDJAI();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                return ListDriver.ClosingMessages(() =>
+                {
+                    f.frmLoad();
+                    edit(f);
+                });
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
     }
 }
