@@ -164,5 +164,34 @@ namespace Alpha.Tests
                 ParametrosDA.Parametro.NroCliente = nroCliente;
             }
         }
+
+        /// <summary>
+        /// The status report with the Hasta box emptied: no end to the range, the client's folder
+        /// is counted.
+        /// </summary>
+        [Fact]
+        public void StatusWithAnEmptyToDateCountsTheFolders()
+        {
+            int nroCliente = ParametrosDA.Parametro.NroCliente;
+            ParametrosDA.Parametro.NroCliente = 7786;
+            string cliente = TestDb.unique("Hasta");
+            carpeta(cliente);
+            frmListStatusDRAVARIO f = new frmListStatusDRAVARIO();
+            try
+            {
+                f.Show();
+                field<Control>(f, "txtCliente").Text = cliente;
+                field<Control>(f, "dteHasta").Text = "";
+                f.GetType().GetMethod("sbActualizar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                List<CantidadCarpetasAbiertasOficializadas> rows = (List<CantidadCarpetasAbiertasOficializadas>)field<GridControl>(f, "gridControl1").DataSource;
+                Assert.Single(rows);
+                Assert.Equal(1, rows[0].TotalAbiertas);
+            }
+            finally
+            {
+                f.Close();
+                ParametrosDA.Parametro.NroCliente = nroCliente;
+            }
+        }
     }
 }
