@@ -234,6 +234,30 @@ namespace Alpha.Tests
             }
         }
 
+        [Fact]
+        public void TheDeleteKeyInAReportOpenedForEditingLeavesTheReportStored()
+        {
+            // frmReportes reads its keys first (KeyPreview): Delete pressed while editing the name
+            // is the text box's, the report stays.
+            Reportes reporte = new Reportes { Nombre = TestDb.unique("Tecla"), Descripcion = "", CacheSql = "", IdServicio = 1 };
+            Assert.True(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getReportesDA().insert(reporte) > 0);
+            frmListReportes list = new frmListReportes();
+            list.setIndex(reporte.Id);
+            frmReportes form = new frmReportes();
+            form.setFormParent(list, CRUD.UPDATE);
+            form.Show();
+            try
+            {
+                invoke(form, "frmReportes_KeyDown", form, new KeyEventArgs(Keys.Delete));
+                Assert.NotNull(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getReportesDA().selectById(reporte.Id));
+            }
+            finally
+            {
+                form.Close();
+                list.Dispose();
+            }
+        }
+
         private static void choose(Form form, string combo, Func<object, bool> which)
         {
             ComboBox box = (ComboBox)ListDriver.Control(form, combo);
