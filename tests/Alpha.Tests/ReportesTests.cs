@@ -294,6 +294,28 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void AFieldAddedForReportsIsListedWhenTheTableIsReadAgain()
+        {
+            // An added field is stored as shown for reports, so choosing the table again lists it
+            // among the table's fields for reports.
+            frmReportesCamposAListarEnReporte form = new frmReportesCamposAListarEnReporte();
+            form.Show();
+            try
+            {
+                choose(form, "cboSistema", c => ((CamposTareas)c).Id == 5);
+                choose(form, "cboTablas", t => ((ReportesTablas)t).Tabla == "Factura_Carpeta");
+                rowOf(form, "dgvCamposNoVisisbles", "N_Comprobante").Selected = true;
+                invoke(form, "btnAdd_Click", null, EventArgs.Empty);
+                invoke(form, "cboTablas_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.NotNull(rowOf(form, "dgvCamposVisibles", "N_Comprobante"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void AStoredFieldIsHiddenFromReportDefinitions()
         {
             // MenuAccess.ReportesCampos_Click: the seeded ProcesoXml date column moves to the hidden
