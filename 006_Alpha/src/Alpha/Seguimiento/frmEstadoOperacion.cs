@@ -345,14 +345,16 @@ namespace Alpha.Seguimiento
                     break;
 
                 case Keys.Insert:
+                    if (this._paramMode != CRUD.Insert) break;
                     this.frmInsert();
                     e.Handled = true;
                     break;
 
-                // The KeyDown handler runs for every control because KeyPreview is on. Pressing
-                // Delete inside a text box therefore deletes the record and closes the form,
-                // whatever the mode.
+                // The KeyDown handler runs for every control because KeyPreview is on. In delete
+                // mode Delete deletes the record and closes the form; in other modes the key goes
+                // on to the focused control.
                 case Keys.Delete:
+                    if (this._paramMode != CRUD.Deletes) break;
                     this.frmDelete();
                     this.Close();
                     e.Handled = true;
@@ -374,8 +376,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            this.frmInsert();
-            this.Close();
+            if (this.frmInsert() >= 0)
+                this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -432,8 +434,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            this.frmUpdate();
-            this.Close();
+            if (this.frmUpdate() >= 0)
+                this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
