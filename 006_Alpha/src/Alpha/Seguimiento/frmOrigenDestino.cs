@@ -229,8 +229,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0) this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -297,11 +296,13 @@ namespace Alpha.Seguimiento
                     break;
 
                 case Keys.Insert:
+                    if (_paramMode != CRUD.DATA_ADD) break;
                     this.frmInsert();
                     e.Handled = true;
                     break;
 
                 case Keys.Delete:
+                    if (_paramMode != CRUD.DATA_DELETE) break;
                     this.frmDelete();
                     e.Handled = true;
                     break;
@@ -327,8 +328,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            this.frmUpdate();
-            this.Close();
+            if (this.frmUpdate() >= 0) this.Close();
         }
 
         /// <summary>
