@@ -329,9 +329,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
 
             return;
         }
@@ -414,8 +413,8 @@ namespace Alpha.Seguimiento
                 // KeyPreview is true, so these keys reach the form before the focused control.
                 // Handled stops the control from also processing them.
                 case Keys.Escape: e.Handled = true; frmClose(); break;
-                case Keys.Insert: frmInsert(); e.Handled = true; break;
-                case Keys.Delete: frmDelete(); e.Handled = true; break;
+                case Keys.Insert: if (_modo == CRUD.Inserting) { frmInsert(); e.Handled = true; } break;
+                case Keys.Delete: if (_modo == CRUD.Eliminar) { frmDelete(); e.Handled = true; } break;
                 case Keys.F11: e.Handled = true; frmEnter(); break;
                 // Enter saves as an update in every mode and leaves the form open.
                 case Keys.Enter: e.Handled = true; frmUpdate(); break;
@@ -434,8 +433,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
 
 
             return;
