@@ -316,8 +316,8 @@ namespace Alpha.Seguimiento
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
         private void strBtnDelete_Click(object sender, EventArgs e)
         {
@@ -376,8 +376,11 @@ namespace Alpha.Seguimiento
 
                 case (Keys.Insert):
                     {
-                        frmInsert();
-                        e.Handled = true;
+                        if (_modo == CRUD.AGREGAR)
+                        {
+                            frmInsert();
+                            e.Handled = true;
+                        }
                         break;
                     }
 
@@ -412,8 +415,8 @@ namespace Alpha.Seguimiento
         }
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-           frmUpdate();
-           Close();
+           if (frmUpdate() >= 0)
+               Close();
         }
         private void strBtnSelect_Click(object sender, EventArgs e)
         {
@@ -840,7 +843,7 @@ namespace Alpha.Seguimiento
             {
                 Alpha.Util.Log.MyLog.getLog().Error("frmSeguimientoGarantias->frmUpdate() error:" + e.Message);
                 MessageBox.Show(e.Message, "frmSeguimientoGarantias->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
