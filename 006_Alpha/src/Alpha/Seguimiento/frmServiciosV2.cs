@@ -383,8 +383,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -483,8 +483,8 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
