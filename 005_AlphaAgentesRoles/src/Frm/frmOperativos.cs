@@ -198,8 +198,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -295,8 +295,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace Alpha.AgentesRoles.Frm
             {
                 MyLog.getLog().Error("frmOperativos->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmOperativos->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
