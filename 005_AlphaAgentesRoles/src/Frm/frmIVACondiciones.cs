@@ -274,10 +274,10 @@ namespace Alpha.AgentesRoles.Frm
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            // The toolbar and button handlers close the form whatever frmInsert, frmUpdate or
-            // frmDelete returned, unlike the keyboard paths, which check the result.
-            this.Close();
+            // The toolbar's insert closes the form only when frmInsert returned 0 or more, like the
+            // keyboard paths; the other button handlers close it whatever was returned.
+            if (frmInsert() >= 0)
+                this.Close();
         }
         private void strBtnDelete_Click(object sender, EventArgs e)
         {
@@ -872,12 +872,9 @@ namespace Alpha.AgentesRoles.Frm
                 // type's default in a new object. Non-numeric text makes Convert.ToDecimal throw,
                 // and the catch turns that into -1.
                 if (txtCreadopor.Text != "") { _IVACondiciones.Creadopor = Convert.ToDecimal(txtCreadopor.Text); }
-                // The pickers' Text is parsed back through the current culture rather than read
-                // from Value. A format the parser rejects throws, and the catch turns that into
-                // -1.
-                _IVACondiciones.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+                _IVACondiciones.Creadoel = dtpCreadoel.Value;
                 if (txtModificadopor.Text != "") { _IVACondiciones.Modificadopor = Convert.ToDecimal(txtModificadopor.Text); }
-                _IVACondiciones.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+                _IVACondiciones.Modificadoel = dtpModificadoel.Value;
                 if (txtCodigoId.Text != "") { _IVACondiciones.CodigoId = Convert.ToDecimal(txtCodigoId.Text); }
                 _IVACondiciones.Condicion = txtCondicion.Text;
                 _IVACondiciones.Comprobante_Prov = txtComprobante_Prov.Text;
