@@ -169,8 +169,8 @@ namespace Alpha.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -701,11 +701,9 @@ namespace Alpha.AgentesRoles.Frm
 
                 _TiposDocumentosdeIdentidad.Generadorid = _id;
                 _TiposDocumentosdeIdentidad.Creadopor = txtCreadopor.Text;
-                // The picker's displayed text is parsed back with the current culture. The typed
-                // Value property is not used here.
-                _TiposDocumentosdeIdentidad.Creadoel = Convert.ToDateTime(dtpCreadoel.Text);
+                _TiposDocumentosdeIdentidad.Creadoel = dtpCreadoel.Value;
                 _TiposDocumentosdeIdentidad.Modificadopor = txtModificadopor.Text;
-                _TiposDocumentosdeIdentidad.Modificadoel = Convert.ToDateTime(dtpModificadoel.Text);
+                _TiposDocumentosdeIdentidad.Modificadoel = dtpModificadoel.Value;
                 // An empty box leaves the property at whatever the object already holds, which is
                 // the value from frmLoad or the type's default. Non-numeric text throws and is
                 // reported by the catch below.
