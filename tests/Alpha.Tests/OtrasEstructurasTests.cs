@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
 using Alpha.Seguimiento;
@@ -85,6 +86,39 @@ namespace Alpha.Tests
             {
                 list.Dispose();
                 File.Delete(archivo);
+            }
+        }
+
+        [Fact]
+        public void TheDeleteKeyInAnImageOpenedForEditingLeavesTheImageStored()
+        {
+            // frmImagenes reads its keys first (KeyPreview): Delete pressed while editing the name
+            // is the text box's, the image stays.
+            byte[] jpeg;
+            using (Bitmap bitmap = new Bitmap(8, 8))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Tecla", Nombre = unique("Tecla"), Descripcion = "", Imagen = jpeg });
+            Assert.True(id > 0);
+            frmListImagenes list = new frmListImagenes();
+            list.setIndex(id);
+            frmImagenes form = new frmImagenes();
+            form.setFormParent(list, CRUD.UPDATE);
+            form.Show();
+            try
+            {
+                typeof(frmImagenes).GetMethod("frmImagenes_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Delete) });
+                Assert.NotNull(ImagenesDA.ImagenesSelectById(id));
+            }
+            finally
+            {
+                form.Close();
+                list.Dispose();
+                ImagenesDA.ImagenesDeleteById(id);
             }
         }
 
