@@ -115,6 +115,32 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void Servicio1KeepsTheStoredOfficializationWhenSaved()
+        {
+            signIn();
+            SeguimientoEstado1 carpeta = nuevaCarpeta();
+            Assert.Equal(1, SqlFactoryDA.getSeguimientoServicio1DA().insert(new SeguimientoServicio1
+            {
+                Id = carpeta.Id, Carpeta = carpeta.Carpeta, GrupoId = 1, NumeroOficializacion = "26001IC04000555D", FechaOficializacion = new DateTime(2026, 2, 3)
+            }));
+            frmSeguimientoServicio1 form = docked(new frmSeguimientoServicio1(), new Opener { Id = carpeta.Id });
+            List<string> mensajes;
+            try
+            {
+                mensajes = ListDriver.ClosingMessages(() => form.frmLoad());
+                mensajes.AddRange(ListDriver.ClosingMessages(() => form.frmUpdate()));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Empty(mensajes);
+            SeguimientoServicio1 saved = SqlFactoryDA.getSeguimientoServicio1DA().selectById(carpeta.Id);
+            Assert.Equal("26001IC04000555D", saved.NumeroOficializacion);
+            Assert.Equal(new DateTime(2026, 2, 3), saved.FechaOficializacion.Value.Date);
+        }
+
+        [Fact]
         public void Estado7SavesTheFollowUpDescription()
         {
             signIn();
