@@ -117,5 +117,32 @@ namespace Alpha.Tests
                 tab.Dispose();
             }
         }
+
+        /// <summary>
+        /// frmTabs: the user holds the lock of the stage shown, the first one too, and leaving
+        /// through save-and-exit releases it.
+        /// </summary>
+        [Fact]
+        public void TabsWindowLocksTheShownStageAndSaveAndExitReleasesIt()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            const string bloqueos = "SELECT COUNT(*) FROM SeguimientoBloqueos WHERE IdSeguimiento = @Id";
+            frmTabs tabs = new frmTabs();
+            tabs.setFormParent(new Lista { Id = s.Id }, CRUD.modificacion);
+            ListDriver.ClosingMessages(() => tabs.Show());
+            try
+            {
+                Assert.Equal(1, Convert.ToInt32(DbMap.Scalar(bloqueos, "@Id", s.Id)));
+                TabControl pages = find<TabControl>(tabs, "tabControl");
+                ListDriver.ClosingMessages(() => pages.SelectedIndex = 1);
+                Assert.Equal(1, Convert.ToInt32(DbMap.Scalar(bloqueos, "@Id", s.Id)));
+                ListDriver.ClosingMessages(() => tabs.frmEnter(eToolBar.guardarActualizarSalir));
+                Assert.Equal(0, Convert.ToInt32(DbMap.Scalar(bloqueos, "@Id", s.Id)));
+            }
+            finally
+            {
+                tabs.Dispose();
+            }
+        }
     }
 }
