@@ -195,6 +195,38 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void DeleteKeyWhileChangingADocumentKindKeepsTheKind()
+        {
+            Opener menu = new Opener();
+            menu.setIndex(-1);
+            frmListTiposDocumentos list = new frmListTiposDocumentos();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            string nombre = unique("Factura");
+            try
+            {
+                ListDriver.WithDialog<frmTiposDocumentos>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtDocumento", nombre);
+                    dialog.frmEnter();
+                });
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                System.Reflection.MethodInfo keyDown = typeof(frmTiposDocumentos).GetMethod("frmTiposDocumentos_KeyDown",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                ListDriver.WithDialog<frmTiposDocumentos>(() => list.frmUpdate(), dialog =>
+                {
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Delete) });
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+            }
+            Assert.NotEmpty(TiposDocumentosDA.SelectByDocumento(nombre));
+        }
+
+        [Fact]
         public void OriginsPickedByTheFolderScreenAndKeptUp()
         {
             // frmSeguimientoEstado1.doFindOrigenDestino: search, then pick with Enter.
