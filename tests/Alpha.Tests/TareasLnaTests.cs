@@ -81,5 +81,19 @@ namespace Alpha.Tests
             open(tab, CRUD.BAJA, dialog => dialog.frmEnter());
             Assert.Empty(SqlFactoryDA.getSeguimientoEstadoLnaDA().selectEstadoLnaByIdSeguimiento(djai.Id));
         }
+
+        [Fact]
+        public void TheEraserClearsASavedSubmissionDate()
+        {
+            SeguimientoEstadoDjai djai = new SeguimientoEstadoDjai { Id = 700000 + new Random().Next(100000), Carpeta = TestDb.unique("LNA"), DJAI = "16001DJAI000124X" };
+            SeguimientoEstadoLna lna = new SeguimientoEstadoLna { IdSeguimiento = djai.Id, Carpeta = djai.Carpeta, NroTramite = "T-2", FechaPresentacion = new DateTime(2026, 1, 5), FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now };
+            Assert.True(SqlFactoryDA.getSeguimientoEstadoLnaDA().insert(lna) > 0);
+            open(new Tab { Selected = lna }, CRUD.MODIFICAR, dialog =>
+            {
+                ((Button)ListDriver.Control(dialog, "sbVaciarCarpeta")).PerformClick();
+                dialog.frmEnter();
+            });
+            Assert.Null(SqlFactoryDA.getSeguimientoEstadoLnaDA().selectEstadoLnaByIdSeguimiento(djai.Id)[0].FechaPresentacion);
+        }
     }
 }
