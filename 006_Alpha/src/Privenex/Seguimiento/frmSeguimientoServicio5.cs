@@ -985,6 +985,9 @@ namespace Alpha.Seguimiento
                     _SeguimientoServicio5.Id = _id;
 
                     txtCarpeta.Text = _SeguimientoServicio5.Carpeta;
+                    txtNumeroOficializacion.Text = _SeguimientoServicio5.NumeroOficializacion;
+                    if (_SeguimientoServicio5.FechaOficializacion.HasValue)
+                        dtpFechaOficializacion.Value = _SeguimientoServicio5.FechaOficializacion.Value;
                     loadGrids();
 
                     // The stage-1 record is read a second time here. Its IdOperacion points to the
