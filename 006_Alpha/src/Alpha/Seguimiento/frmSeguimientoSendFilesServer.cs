@@ -942,6 +942,8 @@ namespace Alpha.Seguimiento
                     _SeguimientoServicio1.Id = _id;
                    
                     this.txtCarpeta.Text = _SeguimientoServicio1.Carpeta;
+                    if (_SeguimientoServicio1.FechaOficializacion.HasValue)
+                        this.dtpFechaOficializacion.Value = _SeguimientoServicio1.FechaOficializacion.Value;
                     _SeguimientoEstado1 = DAO.Seguimiento.SeguimientoEstado1DA.SeguimientoEstado1SelectById(this._id);
 
                     if (_SeguimientoEstado1 != null)
