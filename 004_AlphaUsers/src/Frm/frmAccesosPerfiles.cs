@@ -281,8 +281,7 @@ namespace Alpha.Users.Frm
         
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() != -1) this.Close();
         }
 
         public void frmEnter()
