@@ -298,12 +298,12 @@ namespace Alpha.Users.Frm
         }
 
         /// <summary>
-        /// The toolbar buttons close the form whatever the result of the action.
+        /// Insert and Update close the form only after a successful save; the other toolbar
+        /// buttons close it whatever the result of the action.
         /// </summary>
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() != -1) Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -385,8 +385,7 @@ namespace Alpha.Users.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() != -1) Close();
         }
 
         /// <summary>
