@@ -280,8 +280,7 @@ namespace Alpha.Users.Frm
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() != -1) Close();
 
         }
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -359,8 +358,7 @@ namespace Alpha.Users.Frm
         }
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() != -1) Close();
         }
 
         /// <summary>
