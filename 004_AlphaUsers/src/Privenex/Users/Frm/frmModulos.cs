@@ -251,9 +251,7 @@ namespace Alpha.Users.Frm
         }
 
         private void strBtnInsert_Click (object sender, EventArgs e)
-        {   frmInsert();
-            // The form closes even when the insert fails, after the error message has been shown.
-            this.Close();
+        {   if (frmInsert() != -1) this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -332,8 +330,7 @@ namespace Alpha.Users.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            this.frmUpdate();
-            this.Close();
+            if (this.frmUpdate() != -1) this.Close();
         }
 
         public void frmEnter()
