@@ -209,8 +209,8 @@ namespace Alpha.Seguimiento
 
 		private void strBtnInsert_Click(object sender, EventArgs e)
 		{
-			frmInsert();
-			this.Close();
+			if (frmInsert() >= 0)
+				this.Close();
 		}
 
 		private void strBtnDelete_Click(object sender, EventArgs e)
