@@ -244,8 +244,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, System.EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() != -1) this.Close();
         }
 
         private void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -319,8 +318,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, System.EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() != -1) this.Close();
         }
 
         private void strBtnSelect_Click(object sender, System.EventArgs e)
