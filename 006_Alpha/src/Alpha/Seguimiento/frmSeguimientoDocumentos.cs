@@ -378,8 +378,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() != -1) Close();
         }
 
 
