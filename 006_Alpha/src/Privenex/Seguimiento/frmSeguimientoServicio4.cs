@@ -1020,6 +1020,9 @@ namespace Alpha.Seguimiento
 
                     _SeguimientoServicio4.Id = _id;
                     this.txtCarpeta.Text = _SeguimientoServicio4.Carpeta;
+                    this.txtNumeroOficializacion.Text = _SeguimientoServicio4.NumeroOficializacion;
+                    if (_SeguimientoServicio4.FechaOficializacion.HasValue)
+                        this.dtpFechaOficializacion.Value = _SeguimientoServicio4.FechaOficializacion.Value;
 
                     loadGrids();
 
