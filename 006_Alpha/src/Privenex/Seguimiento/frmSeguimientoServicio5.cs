@@ -1107,6 +1107,7 @@ namespace Alpha.Seguimiento
                     int j = 0;
                     dgv[j++, i].Value = b.Nombre;
                     dgv[j++, i].Value = b.Descripcion;
+                    j += 2;
                     dgv[j++, i].Value = b.FechaInicio;
                     dgv[j++, i].Value = b.FechaFin;
                     dgv[j++, i].Value = b.Finalizado;
