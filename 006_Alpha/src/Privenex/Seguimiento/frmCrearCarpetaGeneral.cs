@@ -2471,10 +2471,12 @@ namespace Alpha.Seguimiento
                     List<MedioTransporte> listMedioTransporte = MedioTransporteDA.SelectByCodigoMaria(caratulaRet.Via);
                     if (listMedioTransporte.Count>0)
                     {
-                        // The second assignment overwrites the first. The via is finally matched
-                        // by the declaration's via code text.
-                        cboVia.SelectedIndex = cboVia.FindStringExact(listMedioTransporte[0].Descripcion);
-                        cboVia.SelectedIndex = cboVia.FindStringExact(caratulaRet.Via);
+                        Vias via = ViasDA.ViasSelectById(listMedioTransporte[0].IdVia);
+                        if (via != null)
+                        {
+                            cboVia.SelectedIndex = cboVia.FindStringExact(via.ToString());
+                        }
+                        cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(listMedioTransporte[0].Descripcion);
                     }                    
                 }
             }
