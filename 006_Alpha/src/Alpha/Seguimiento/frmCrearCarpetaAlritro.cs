@@ -2664,13 +2664,14 @@ namespace Alpha.Seguimiento
                 if (caratulaRet.Via != null)
                 {
                     List<MedioTransporte> mt = MedioTransporteDA.SelectByCodigoMaria(caratulaRet.Via);
-                    // The route is set from the transport-means description and then from the
-                    // declaration's route code. The second lookup replaces the first, and no match
-                    // leaves the index at -1.
                     if (mt.Count > 0)
                     {
-                        cboVia.SelectedIndex = cboVia.FindStringExact(mt[0].Descripcion);
-                        cboVia.SelectedIndex = cboVia.FindStringExact(caratulaRet.Via);
+                        Vias via = ViasDA.ViasSelectById(mt[0].IdVia);
+                        if (via != null)
+                        {
+                            cboVia.SelectedIndex = cboVia.FindStringExact(via.ToString());
+                        }
+                        cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(mt[0].Descripcion);
                     }
                 }
             }
