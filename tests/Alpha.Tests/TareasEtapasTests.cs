@@ -163,6 +163,67 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpEstado12: delete and insert work on the folder's stage 12 row; its stage 3 row stays.
+        /// </summary>
+        [Fact]
+        public void Estado12TabDeletesAndAddsItsOwnStageRow()
+        {
+            int id = nuevaCarpeta();
+            Form tabs = new Form();
+            frmSeguimientoEstado12 f = new frmSeguimientoEstado12();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                f.frmDelete();
+                Assert.Null(SeguimientoEstado12DA.SeguimientoEstado12SelectById(id));
+                Assert.NotNull(SeguimientoEstado3DA.SeguimientoEstado3SelectById(id));
+                Assert.True(f.frmInsert() >= 0);
+                Assert.NotNull(SeguimientoEstado12DA.SeguimientoEstado12SelectById(id));
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
+        /// tpServicios3: saving the tab keeps the official number and date stored for the service.
+        /// </summary>
+        [Fact]
+        public void Servicio3TabSaveKeepsTheStoredOfficialNumberAndDate()
+        {
+            int id = nuevaCarpeta();
+            string numero = TestDb.unique("26001IC04");
+            DateTime fecha = new DateTime(2026, 3, 2);
+            DbMap.Execute("UPDATE SeguimientoServicio3 SET NumeroOficializacion = @N, FechaOficializacion = @F WHERE Id = @Id", "@N", numero, "@F", fecha, "@Id", id);
+
+            Form tabs = new Form();
+            frmSeguimientoServicio3 f = new frmSeguimientoServicio3();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                f.frmUpdate();
+                SeguimientoServicio3 guardado = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio3DA().selectById(id);
+                Assert.Equal(numero, guardado.NumeroOficializacion);
+                Assert.Equal(fecha, guardado.FechaOficializacion.Value.Date);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: the DJAI folders under the folder are listed, and a licence added to the first
         /// one through the licence dialog shows in its licence grid.
         /// </summary>
