@@ -135,6 +135,38 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// Delete pressed while editing a guarantee type is left to the text box: the row stays.
+        /// </summary>
+        [Fact]
+        public void GuaranteeTypeDeleteKeyWhileEditingKeepsTheRow()
+        {
+            string nombre = unique("Tipo");
+            frmListTipoGarantia list = new frmListTipoGarantia();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmTipoGarantia>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    dialog.frmEnter();
+                });
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                MethodInfo keyDown = typeof(frmTipoGarantia).GetMethod("frmTipoGarantia_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                ListDriver.WithDialog<frmTipoGarantia>(() => list.frmUpdate(), dialog =>
+                {
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Delete) });
+                    dialog.frmClose();
+                });
+                Assert.Equal(1, rowsIn("TipoGarantia", "Nombre", nombre));
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
         [Fact]
         public void GuaranteeStatesFromTheMenu()
         {
