@@ -114,6 +114,30 @@ namespace Alpha.Tests
             }
         }
         [Fact]
+        public void RefundIsAddedThroughTheRibbonSaveOfANewOne()
+        {
+            string despacho = TestDb.unique("I");
+            frmListReintegros list = new frmListReintegros();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                System.Reflection.MethodInfo guardar = typeof(frmReintegros).GetMethod("btiGuardar_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                ListDriver.WithDialog<frmReintegros>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtCarpeta", "C8");
+                    ListDriver.SetText(dialog, "txtNumeroOficializacion", despacho);
+                    guardar.Invoke(dialog, new object[] { null, null });
+                });
+                Assert.True(ListDriver.RowWith(list, despacho) >= 0, despacho + " not in the grid after adding it");
+            }
+            finally
+            {
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
+            }
+        }
+        [Fact]
         public void StampReleaseDateGivesTheFinishDateThirtyWorkingDaysLater()
         {
             string despacho = TestDb.unique("E");
