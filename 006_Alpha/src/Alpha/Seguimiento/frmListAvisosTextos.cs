@@ -297,6 +297,9 @@ namespace Alpha.Seguimiento {
                     e.Handled = true;
                     break;
                 case Keys.Delete:
+                    // A focused child of the grid (the find panel box) keeps the key for editing.
+                    if (gridControl1.ContainsFocus && !gridControl1.Focused)
+                        break;
                     frmDelete();
                     e.Handled = true;
                     break;
