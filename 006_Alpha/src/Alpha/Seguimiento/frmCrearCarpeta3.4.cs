@@ -175,7 +175,7 @@ namespace Alpha.Seguimiento
         /// Opens the client selector and copies the chosen client into the header and contact
         /// boxes. Events stay off while the boxes are written, so their TextChanged handlers do not
         /// reopen the selector. When the pick is cancelled, the previous client stays in _AgenteBO
-        /// is replaced by null and the boxes keep their old text.
+        /// and the boxes keep their old text.
         /// </summary>
         private void doFindAgente()
         {
@@ -184,10 +184,11 @@ namespace Alpha.Seguimiento
             {
                 CRUDAgentes dlg = new CRUDAgentes();
 
-                _AgenteBO = dlg.seleccionarAgentes();
+                AgenteBO agente = dlg.seleccionarAgentes();
                 {
-                    if (_AgenteBO != null)
+                    if (agente != null)
                     {
+                        _AgenteBO = agente;
                         _HeaderCarpeta.IdCliente = (int)_AgenteBO.Generadorid;
                         txtCliente.Text = _AgenteBO.Nombre;
                         txteMail.Text = _AgenteBO.Mails;
