@@ -2097,9 +2097,10 @@ namespace Alpha.Seguimiento
             {
 
                     CRUDAgentes c = new CRUDAgentes();
-                    _AgenteBO = c.seleccionarAgentes();
-                    if (_AgenteBO != null)
+                    AgenteBO agente = c.seleccionarAgentes();
+                    if (agente != null)
                     {
+                        _AgenteBO = agente;
                         _HeaderCarpeta.IdCliente = (int)_AgenteBO.Generadorid;
                         txtCliente.Text = _AgenteBO.Nombre;
                         txteMail.Text = _AgenteBO.Mails;
