@@ -1870,7 +1870,7 @@ namespace Alpha.Seguimiento
 
         /// <summary>
         /// Choosing a client also sets IdCliente on the header. Closing the picker with no choice
-        /// leaves _AgenteBO null.
+        /// keeps the previous client.
         /// </summary>
         private void doFindAgente()
         {
@@ -1878,10 +1878,11 @@ namespace Alpha.Seguimiento
             if (loaded)
             {
                 CRUDAgentes crud = new CRUDAgentes();
-                _AgenteBO = crud.seleccionarAgentes();
+                AgenteBO agente = crud.seleccionarAgentes();
 
-                if (_AgenteBO != null)
+                if (agente != null)
                 {
+                    _AgenteBO = agente;
                     _HeaderCarpeta.IdCliente = (int)_AgenteBO.Generadorid;
                     txtCliente.Text = _AgenteBO.Nombre;
                     txteMail.Text = _AgenteBO.Mails;
