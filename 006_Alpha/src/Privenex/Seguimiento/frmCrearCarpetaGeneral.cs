@@ -1912,8 +1912,8 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Replaces the client only when one is picked. Cancelling the picker leaves _AgenteBO null
-        /// and keeps the old text.
+        /// Replaces the client only when one is picked. Cancelling the picker keeps _AgenteBO and
+        /// the old text.
         /// </summary>
         private void doFindAgente()
         {
@@ -1921,9 +1921,10 @@ namespace Alpha.Seguimiento
             if (loaded)
             {
                 CRUDAgentes crudAgen = new CRUDAgentes();
-                _AgenteBO = crudAgen.seleccionarAgentes();
-                if (_AgenteBO != null)
+                AgenteBO agente = crudAgen.seleccionarAgentes();
+                if (agente != null)
                 {
+                    _AgenteBO = agente;
                     _HeaderCarpeta.IdCliente = (int)_AgenteBO.Generadorid;
                     txtCliente.Text = _AgenteBO.Nombre;
                     txteMail.Text = _AgenteBO.Mails;
