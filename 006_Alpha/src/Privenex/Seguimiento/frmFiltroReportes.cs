@@ -256,10 +256,10 @@ namespace Alpha.Seguimiento {
         private void doFindAgente() {
             disableEventChange();
             CRUDAgentes instance = new CRUDAgentes();
-            _AgenteBO = instance.seleccionarAgentes();
-            // If the picker returns null, the previous text stays. _AgenteBO becomes null, so
-            // AgenteId falls back to -1.
-            if (_AgenteBO != null) {
+            AgenteBO agente = instance.seleccionarAgentes();
+            // If the picker returns null, the previous text and client stay.
+            if (agente != null) {
+                _AgenteBO = agente;
                 txtCliente.Text = _AgenteBO.Nombre;
             }
             enableEventChange();
