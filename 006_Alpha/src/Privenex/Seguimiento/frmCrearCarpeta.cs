@@ -1792,8 +1792,11 @@ namespace Alpha.Seguimiento
                 if (!isCancel())
                 {
                     OrigenDestino origenDestino = (OrigenDestino)offs.getSelectedObject();
-                    txtOrigenDestinoID.Text = origenDestino.ID;
-                    lblOrigenDestinoDescripcion.Text = origenDestino.Descripcion;
+                    if (origenDestino != null)
+                    {
+                        txtOrigenDestinoID.Text = origenDestino.ID;
+                        lblOrigenDestinoDescripcion.Text = origenDestino.Descripcion;
+                    }
                 }
             }
             enableEventChange();
