@@ -1833,8 +1833,11 @@ namespace Alpha.Seguimiento
                 if (!isCancel())
                 {
                     OrigenDestino odest = (OrigenDestino)f.getSelectedObject();
-                    txtOrigenDestinoID.Text = odest.ID;
-                    lblOrigenDestinoDescripcion.Text = odest.Descripcion;
+                    if (odest != null)
+                    {
+                        txtOrigenDestinoID.Text = odest.ID;
+                        lblOrigenDestinoDescripcion.Text = odest.Descripcion;
+                    }
                 }
             }
             enableEventChange();
