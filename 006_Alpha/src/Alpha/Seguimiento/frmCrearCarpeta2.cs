@@ -2675,11 +2675,12 @@ namespace Alpha.Seguimiento
                     List<MedioTransporte> med = MedioTransporteDA.SelectByCodigoMaria(caratulaRet.Via);
                     if (med.Count > 0)
                     {
-                        // The first assignment is overwritten straight away by the lookup using
-                        // the raw via code.
-                        cboVia.SelectedIndex = cboVia.FindStringExact(med[0].Descripcion);
-
-                        cboVia.SelectedIndex = cboVia.FindStringExact(caratulaRet.Via);
+                        Vias via = ViasDA.ViasSelectById(med[0].IdVia);
+                        if (via != null)
+                        {
+                            cboVia.SelectedIndex = cboVia.FindStringExact(via.ToString());
+                        }
+                        cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(med[0].Descripcion);
                     }
                 }
             }
