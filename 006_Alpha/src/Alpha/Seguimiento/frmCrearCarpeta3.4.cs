@@ -765,8 +765,9 @@ namespace Alpha.Seguimiento
                 lblAduanasDescripcion.Text = aduana.Descripcion;
             }
 
-            // The route combo is touched only when the declaration carries both a means of
-            // transport and a route, and at least one local means of transport matches that route.
+            // The route and transport means combos are touched only when the declaration carries
+            // both a means of transport and a route, and a local means of transport matches that
+            // route code.
             if (caratulaRet.MedioTransporte != null)
             {
                 if (caratulaRet.Via != null)
@@ -774,8 +775,12 @@ namespace Alpha.Seguimiento
                     List<MedioTransporte> lMediosTransportes = MedioTransporteDA.SelectByCodigoMaria(caratulaRet.Via);
                     if (lMediosTransportes.Count>0)
                     {
-                        agre.SelectedIndex = agre.FindStringExact(lMediosTransportes[0].Descripcion);
-                        agre.SelectedIndex = agre.FindStringExact(caratulaRet.Via);
+                        Vias via = ViasDA.ViasSelectById(lMediosTransportes[0].IdVia);
+                        if (via != null)
+                        {
+                            agre.SelectedIndex = agre.FindStringExact(via.ToString());
+                        }
+                        cboMedioTransporte.SelectedIndex = cboMedioTransporte.FindStringExact(lMediosTransportes[0].Descripcion);
                     }
                 }
             }
