@@ -400,6 +400,29 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// The same on the classic new-folder screen (frmCrearCarpeta, NewCarpeta not set).
+        /// </summary>
+        [Fact]
+        public void AnOriginListClosedWithoutARowLeavesTheOriginEmpty()
+        {
+            Factory.getLoginByUsuario("admin", "admin");
+            frmCrearCarpeta frm = Assert.IsType<frmCrearCarpeta>(Carpeta.getNewFrmCrearCarpeta());
+            frm.setParent(new ParamOpener(), CRUD._SELECT);
+            try
+            {
+                answeringMessages(() => frm.Show());
+                ListDriver.WithDialog<frmListOrigenDestino>(() => typeof(frmCrearCarpeta).GetMethod("doFindOrigenDestino", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, null), lista => lista.Close());
+                Assert.Equal("", ListDriver.Control(frm, "txtOrigenDestinoID").Text);
+            }
+            finally
+            {
+                if (!frm.IsDisposed)
+                    answeringMessages(() => frm.Close());
+            }
+        }
+
+        /// <summary>
         /// For client 8633 the folder list (new folder from scratch, CRUD._SELECT) opens
         /// frmCrearCarpetaAlritro, which opens the folder from its toolbar's Abrir Carpeta.
         /// </summary>
