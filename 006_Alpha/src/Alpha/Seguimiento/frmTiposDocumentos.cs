@@ -296,8 +296,7 @@ namespace Alpha.Seguimiento
 
 		private void strBtnInsert_Click(object sender, System.EventArgs e)
 		{
-			this.frmInsert();
-			Close();
+			if (this.frmInsert() != -1) Close();
 		}
 
 		private void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -392,8 +391,7 @@ namespace Alpha.Seguimiento
 
 		private void strBtnUpdate_Click(object sender, System.EventArgs e)
 		{
-			this.frmUpdate();
-			this.Close();
+			if (this.frmUpdate() != -1) this.Close();
 		}
 
 		private void strBtnSelect_Click(object sender, System.EventArgs e)
