@@ -355,6 +355,7 @@ namespace Alpha.Seguimiento
 					break;
 
 				case System.Windows.Forms.Keys.Insert:
+					if (_modo != Alpha.Util.Crud.CRUD.AGREGAR) break;
 					this.frmInsert();
 					e.Handled = true;
 					break;
