@@ -348,8 +348,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() != -1) this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
