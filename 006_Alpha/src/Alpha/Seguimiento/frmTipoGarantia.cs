@@ -318,6 +318,7 @@ namespace Alpha.Seguimiento
                     frmClose();
                     break;
                 case Keys.Insert: // Insert +Guardar
+                    if (this._paramMode != CRUD.INSERT) { break; }
                     frmInsert();
                     e.Handled = true;
                     break;
