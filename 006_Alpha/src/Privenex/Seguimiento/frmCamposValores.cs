@@ -446,8 +446,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() != -1) this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -524,8 +523,7 @@ namespace Alpha.Seguimiento
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() != -1) this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
