@@ -474,7 +474,7 @@ namespace Alpha.Seguimiento
 			{
 				MyLog.getLog().Error("frmSeguimientoGarantiasDatos->frmUpdate() error:" + ex.Message);
 				System.Windows.Forms.MessageBox.Show(ex.Message, "frmSeguimientoGarantiasDatos->frmUpdate()");
-				return 1;
+				return -1;
 			}
 			finally
 			{

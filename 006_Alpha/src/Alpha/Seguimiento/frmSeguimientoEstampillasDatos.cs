@@ -443,8 +443,8 @@ namespace Alpha.Seguimiento
 					}
 					break;
 				case CRUD.UPDATE:
-					// frmUpdate returns 1 both on success and after a caught error, so the form
-					// closes even when the save failed and its message was shown.
+					// frmUpdate returns -1 after a caught error, so the form stays open with the
+					// user's edits once its message was shown.
 					if (frmUpdate() >= 0)
 					{
 						frmClose();
