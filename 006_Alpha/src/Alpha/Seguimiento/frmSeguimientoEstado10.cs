@@ -1488,6 +1488,7 @@ namespace Alpha.Seguimiento
             {
                 MyLog.getLog().Error("frmSeguimientoEstado3->frmLoad() error:" + ex2.Message);
                 MessageBox.Show(ex2.Message, "frmSeguimientoEstado3->frmLoad()");
+                this.setPermisos();
             }
             finally
             {
