@@ -69,6 +69,28 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>tpEstado10: a folder whose stage-10 row is missing loads without an error.</summary>
+        [Fact]
+        public void Stage10LoadsAFolderWithoutItsRecord()
+        {
+            int id = nuevaCarpeta();
+            DbMap.Execute("DELETE FROM SeguimientoEstado10 WHERE Id = @Id", "@Id", id);
+            frmSeguimientoEstado10 f = new frmSeguimientoEstado10();
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                List<string> mensajes = ListDriver.ClosingMessages(() => f.frmLoad());
+                Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
         /// <summary>tpDemora: the folder's delays are listed and one is deleted through its dialog.</summary>
         [Fact]
         public void DelayTabListsAndDeletesADelay()
