@@ -203,6 +203,31 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpDJAI: moving from a declaration with expiry dates to one with no declaration record
+        /// leaves the expiry boxes empty.
+        /// </summary>
+        [Fact]
+        public void DjaiTabClearsTheExpiryDatesOfADeclarationWithoutThem()
+        {
+            int raiz = nuevaCarpeta();
+            int primera = nuevaCarpeta();
+            int segunda = nuevaCarpeta();
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id IN (@A, @B)", "@Raiz", raiz, "@A", primera, "@B", segunda);
+            DbMap.Execute("UPDATE SeguimientoEstadoDjai SET DJAI = @Djai WHERE Id = @Id", "@Djai", "26001SIMI" + primera, "@Id", primera);
+            DbMap.Execute("UPDATE SeguimientoEstadoDjai SET DJAI = @Djai WHERE Id = @Id", "@Djai", "26001SIMI" + segunda, "@Id", segunda);
+            DbMap.Execute("INSERT INTO Declaracion (NroDespacho, FechaVencimiento) VALUES (@Djai, @Fecha)", "@Djai", "26001SIMI" + primera, "@Fecha", new DateTime(2026, 6, 30));
+            List<string> mensajes = djaiTab(primera, f =>
+            {
+                Assert.Equal("30/06/2026", ListDriver.Control(f, "txtFechaVencimientoSIMI").Text);
+                typeof(frmSeguimientoEstadoDJAI).GetMethod("dgvDJAIs_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(0, 1) });
+                Assert.Equal("", ListDriver.Control(f, "txtFechaVencimientoSIMI").Text);
+                Assert.Equal("", ListDriver.Control(f, "txtFechaVencimientoCritica").Text);
+            });
+            Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+        }
+
+        /// <summary>
         /// Opens the folder's DJAI tab, loads it, runs edit and closes it; gives the messages shown.
         /// </summary>
         private static List<string> djaiTab(int id, Action<frmSeguimientoEstadoDJAI> edit)
