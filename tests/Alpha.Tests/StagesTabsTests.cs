@@ -92,6 +92,28 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void Estado5ShowsTheOperatorStoredForTheRelease()
+        {
+            signIn();
+            SeguimientoEstado1 carpeta = nuevaCarpeta();
+            Alpha.Generica.Dao.Operativos operativo = new Alpha.Generica.Dao.Operativos { Nombre = "Operativo " + carpeta.Carpeta };
+            int idOperativo = Alpha.Generica.Dao.OperativosDA.OperativosInsert(operativo);
+            if (idOperativo == carpeta.Id)
+                idOperativo = Alpha.Generica.Dao.OperativosDA.OperativosInsert(operativo = new Alpha.Generica.Dao.Operativos { Nombre = "Otro " + carpeta.Carpeta });
+            Assert.Equal(1, SeguimientoEstado5DA.SeguimientoEstado5Insert(new SeguimientoEstado5 { Id = carpeta.Id, Carpeta = carpeta.Carpeta, GrupoId = 1, IdOperativos = idOperativo }));
+            frmSeguimientoEstado5 form = docked(new frmSeguimientoEstado5(), new Opener { Id = carpeta.Id });
+            try
+            {
+                Assert.Empty(ListDriver.ClosingMessages(() => form.frmLoad()));
+                Assert.Equal(operativo.Nombre, find<TextBox>(form, "txtOperativos").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Estado6ShowsTheOfficializationOfStage4()
         {
             signIn();
