@@ -69,7 +69,7 @@ namespace Alpha.Seguimiento
             this.tabTareas.Controls.Add(this.tpCertificaciones);
             this.tabTareas.Controls.Add(this.tpIntervenciones);
             this.tabTareas.Controls.Add(this.tpTareas);
-            this.tabTareas.Location = new System.Drawing.Point(1126, 544);
+            this.tabTareas.Location = new System.Drawing.Point(51, 392);
             this.tabTareas.Name = "tabTareas";
             this.tabTareas.SelectedIndex = 0;
             this.tabTareas.Size = new System.Drawing.Size(884, 302);
