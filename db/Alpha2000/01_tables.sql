@@ -1,5 +1,5 @@
 -- Sintia: the database of the SINTIA customs system, read and written by the tracking system
--- through Alpha.Sintia (006_Alpha/src/Alpha/Sintia).
+-- through Alpha.Sintia (src/Alpha/Sintia).
 
 -- The folders. SINTIA stores no NULL text or amounts: unset values are '' and 0.
 CREATE TABLE caratula (

@@ -1,5 +1,5 @@
 -- AlphaContable: the accounting of the folders, read by the billing tabs through
--- Alpha.DAO.Contable (006_Alpha/src/Alpha/DAO/Contable).
+-- Alpha.DAO.Contable (src/Alpha/DAO/Contable).
 
 CREATE TABLE Factura_Carpeta (
     Id INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

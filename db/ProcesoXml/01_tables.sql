@@ -1,5 +1,5 @@
 -- ProcesoXml: the customs declarations registered by the RET process, read by the tracking
--- system through SeguimientoProcesoRet (006_Alpha/src/SeguimientoProcesoRet).
+-- system through SeguimientoProcesoRet (src/SeguimientoProcesoRet).
 
 -- One row per declaration. IDENTIFICADOR_PROPIO is the broker's folder number (interno),
 -- DESTINACION the subregime, SEGUIMIENTO_PROCESADA 1 once the tracking system has linked it.
