@@ -431,7 +431,7 @@ namespace Alpha.Seguimiento {
                     CodigoEstablecimiento = cantOficial.CodigoEstablecimiento;
                 }
                 if (_param.exists("Cuit")) {
-                    cuit = (string)param.getString("Cuit");
+                    cuit = param.getString("Cuit");
                 }
 
                 // Null values are passed on unchanged for any filter that was not supplied.

@@ -452,6 +452,7 @@ namespace Alpha.Seguimiento
                 DateTime? FechaOficializacion = null;
                 if (_SeguimientoEstado1 == null)
                 {
+                    // No stage-1 record: there is no officialization to show.
                 }
                 else if (BO.Seguimiento.UtilSeguimiento.IsNotSIMI(_SeguimientoEstado1.IdSubRegimen))
                 {
