@@ -1009,17 +1009,17 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado12 _SeguimientoEstado3 = new SeguimientoEstado12();
-                _SeguimientoEstado3.Id = this._id;
-                _SeguimientoEstado3.Carpeta = txtCarpeta.Text;
-                _SeguimientoEstado3.Descripcion = txtDescripcion.Text;
+                SeguimientoEstado12 _nuevo = new SeguimientoEstado12();
+                _nuevo.Id = this._id;
+                _nuevo.Carpeta = txtCarpeta.Text;
+                _nuevo.Descripcion = txtDescripcion.Text;
                 // Creation and modification are stamped with the same user. A new row therefore
                 // starts with matching audit fields.
-                _SeguimientoEstado3.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
-                _SeguimientoEstado3.FechaCreacion = DateTime.Now;
-                _SeguimientoEstado3.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
-                _SeguimientoEstado3.FechaModificacion = DateTime.Now;
-                return SeguimientoEstado12DA.SeguimientoEstado12Insert(_SeguimientoEstado3);
+                _nuevo.UsuarioIdCreacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                _nuevo.FechaCreacion = DateTime.Now;
+                _nuevo.UsuarioIdModificacion = Alpha.Generica.Dao.Factory.getUsuarios().Usuarioid;
+                _nuevo.FechaModificacion = DateTime.Now;
+                return SeguimientoEstado12DA.SeguimientoEstado12Insert(_nuevo);
             }
             catch (Exception ex)
             {
