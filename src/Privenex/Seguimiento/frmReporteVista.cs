@@ -50,12 +50,12 @@ namespace Alpha.Seguimiento
         {
             if (_me == null)
             {
-                _me = new frmListReintegros();
+                _me = new frmReporteVista();
             }
             else
             {
                 _me.Close();
-                _me = new frmListReintegros();
+                _me = new frmReporteVista();
             }
             return _me;
         }
