@@ -408,6 +408,35 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void AccessProfileListIgnoresAClickOnAColumnHeader()
+        {
+            SignInAsAdmin();
+            Usuarios usuario = NewUser("encabezado");
+            AccesosPerfiles acceso = Grant(usuario, 116, "1", "1", "0", "0", "0");
+            frmListAccesosPerfiles list = new frmListAccesosPerfiles();
+            list.setFormParent(new CRUDUsuarios(), CRUD.List);
+            list.Show();
+            try
+            {
+                DataGridView dgv = Ui.Grid(list);
+                int fila = dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDecimal(r.Tag) == acceso.Generadorid).Index;
+                Ui.Handler(list, "dgv_CellMouseClick", new DataGridViewCellMouseEventArgs(0, fila, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)), dgv);
+                Assert.Equal((int)acceso.Generadorid, list.getID());
+
+                Ui.Handler(list, "dgv_CellMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)), dgv);
+                Ui.Handler(list, "dgv_CellMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)), dgv);
+
+                Assert.True(list.Visible);
+                Assert.Equal((int)acceso.Generadorid, list.getID());
+            }
+            finally
+            {
+                list.Close();
+                DeleteUser(usuario);
+            }
+        }
+
+        [Fact]
         public void UserLevelListAddsEditsAndDeletesALevel()
         {
             SignInAsAdmin();

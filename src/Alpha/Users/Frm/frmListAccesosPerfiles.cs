@@ -83,9 +83,10 @@ namespace Alpha.Users.Frm
 
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
 			}
-            // Runs for every mouse button. A click on a column header gives RowIndex -1, so
-            // Rows[-1] throws here unless the caller filters header clicks.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            // Runs for every mouse button. A click on a column header gives RowIndex -1 and
+            // leaves _index as it was.
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         //Si esta seleccionado algun renglon
