@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Alpha.AgentesRoles;
 using Alpha.AgentesRoles.BO;
@@ -84,6 +85,25 @@ namespace Alpha.Tests
         public void RolesList()
         {
             addChangeDeletePick<frmRoles>(new frmListRoles(), CRUD.LIST, "txtRol");
+        }
+
+        [Fact]
+        public void RolesListTakesAClickOnAColumnHeader()
+        {
+            frmListRoles list = new frmListRoles();
+            list.setFormParent(new Opener(), CRUD.LIST);
+            list.Show();
+            try
+            {
+                // The grid reports a click on a column header with row index -1. The designer does
+                // not wire dgv_CellMouseClick, so the event is handed to it as the grid would.
+                typeof(frmListRoles).GetMethod("dgv_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list,
+                    new object[] { ListDriver.Grid(list), new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            }
+            finally
+            {
+                list.Dispose();
+            }
         }
 
         [Fact]

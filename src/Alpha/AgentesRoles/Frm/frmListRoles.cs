@@ -77,7 +77,7 @@ namespace Alpha.AgentesRoles.Frm
                 }
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1) _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
 
         }
 
