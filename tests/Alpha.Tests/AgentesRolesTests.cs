@@ -284,6 +284,44 @@ namespace Alpha.Tests
             Assert.Equal(OperativosDA.SelectBy(null)[0].Nombre, picked.Nombre);
         }
 
+        /// <summary>
+        /// The operatives dialog opened to change a row offers the Update button, and opened to
+        /// delete one offers the Delete button; each does what it shows.
+        /// </summary>
+        [Fact]
+        public void OperativeDialogOffersTheButtonOfItsMode()
+        {
+            string nombre = unique("Operativo");
+            OperativosDA.OperativosInsert(new Operativos { Nombre = nombre });
+            new CRUDOperativos().operativosABM();
+            frmListOperativos list = opened<frmListOperativos>();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmOperativos>(() => list.frmUpdate(), dialog =>
+                {
+                    ToolStrip bar = (ToolStrip)ListDriver.Control(dialog, "toolStripMenu");
+                    Assert.Null(bar.Items["strBtnDelete"]);
+                    ListDriver.SetText(dialog, "txtNombre", nombre + "1");
+                    bar.Items["strBtnUpdate"].PerformClick();
+                });
+                Assert.True(ListDriver.RowWith(list, nombre + "1") >= 0, "the changed operative is not in the grid");
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre + "1"));
+                ListDriver.WithDialog<frmOperativos>(() => list.frmDelete(), dialog =>
+                {
+                    ToolStrip bar = (ToolStrip)ListDriver.Control(dialog, "toolStripMenu");
+                    Assert.Null(bar.Items["strBtnUpdate"]);
+                    bar.Items["strBtnDelete"].PerformClick();
+                });
+                Assert.Equal(-1, ListDriver.RowWith(list, nombre + "1"));
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
         [Fact]
         public void SubRegimesListThroughItsEntryClass()
         {

@@ -122,10 +122,10 @@ namespace Alpha.AgentesRoles.Frm
                     RemoveItemToolBar(~(eToolBar.Insert | eToolBar.Close));
                     break;
                 case CRUD.DELETE:
-                    RemoveItemToolBar(~(eToolBar.Update | eToolBar.Close));
+                    RemoveItemToolBar(~(eToolBar.Delete | eToolBar.Close));
                     break;
                 case CRUD.UPDATE:
-                    RemoveItemToolBar(~(eToolBar.Delete | eToolBar.Close));
+                    RemoveItemToolBar(~(eToolBar.Update | eToolBar.Close));
                     break;
                 default:
                     break;
