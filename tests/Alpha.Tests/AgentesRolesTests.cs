@@ -322,6 +322,37 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// Enter pressed in the dialog that adds an operative (as after typing its name) leaves
+        /// the operative the list last opened as it was.
+        /// </summary>
+        [Fact]
+        public void EnterWhileAddingAnOperativeLeavesTheOthersAlone()
+        {
+            string nombre = unique("Operativo");
+            OperativosDA.OperativosInsert(new Operativos { Nombre = nombre });
+            new CRUDOperativos().operativosABM();
+            frmListOperativos list = opened<frmListOperativos>();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmOperativos>(() => list.frmUpdate(), dialog => dialog.frmClose());
+                ListDriver.WithDialog<frmOperativos>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre + "N");
+                    typeof(frmOperativos).GetMethod("frmOperativos_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog,
+                        new object[] { dialog, new KeyEventArgs(Keys.Return) });
+                    dialog.frmEnter();
+                });
+                Assert.True(ListDriver.RowWith(list, nombre) >= 0, nombre + " was renamed");
+                Assert.True(ListDriver.RowWith(list, nombre + "N") >= 0, "the new operative is not in the grid");
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
         [Fact]
         public void SubRegimesListThroughItsEntryClass()
         {

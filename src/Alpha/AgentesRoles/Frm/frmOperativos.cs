@@ -281,9 +281,11 @@ namespace Alpha.AgentesRoles.Frm
                     break;
                 case Keys.Return:
                     e.Handled = true;
-                    // Return runs frmUpdate in every mode. Because of KeyPreview, this form sees
-                    // the key before the focused control does.
-                    this.frmUpdate();
+                    // Return runs frmUpdate in every mode except INSERT, where there is no record
+                    // of this dialog to update. Because of KeyPreview, this form sees the key
+                    // before the focused control does.
+                    if (_modo != CRUD.INSERT)
+                        this.frmUpdate();
                     break;
             }
         }
