@@ -118,6 +118,47 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An operation state changed, then deleted, with F11 tells the list it was saved, not
+        /// cancelled.
+        /// </summary>
+        [Fact]
+        public void OperationStateSavedWithF11IsNotReportedCancelled()
+        {
+            string nombre = unique("Estado"), cambiado = unique("Estado2");
+            frmListEstadoOperacion list = new frmListEstadoOperacion();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            MethodInfo keyDown = typeof(frmEstadoOperacion).GetMethod("frmEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtEstado", "79");
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    dialog.frmEnter();
+                });
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmUpdate(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", cambiado);
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                });
+                Assert.Equal(1, rowsIn("EstadoOperacion", "Nombre", cambiado));
+                Assert.False(list.isCancel(), "a change saved with F11 was reported cancelled");
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, cambiado));
+                ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmDelete(),
+                    dialog => keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) }));
+                Assert.Equal(0, rowsIn("EstadoOperacion", "Nombre", cambiado));
+                Assert.False(list.isCancel(), "a delete done with F11 was reported cancelled");
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
         [Fact]
         public void GuaranteeTypesFromTheMenu()
         {

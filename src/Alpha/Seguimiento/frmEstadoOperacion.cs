@@ -459,7 +459,7 @@ namespace Alpha.Seguimiento
                 case CRUD.Edit:
                     if (this.frmUpdate() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
 
@@ -467,7 +467,7 @@ namespace Alpha.Seguimiento
                 // nothing, and its errors are shown only in the message box.
                 case CRUD.Deletes:
                     this.frmDelete();
-                    this.frmClose();
+                    this.Close();
                     break;
 
                 // Select mode runs an insert here, not an update. On success the form closes
