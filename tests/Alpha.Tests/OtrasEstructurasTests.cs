@@ -122,6 +122,51 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An image changed, then deleted, with F11 tells the list it was saved, not cancelled.
+        /// </summary>
+        [Fact]
+        public void AnImageSavedWithF11IsNotReportedCancelled()
+        {
+            byte[] jpeg;
+            using (Bitmap bitmap = new Bitmap(8, 8))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            string nombre = unique("Guardada"), cambiado = unique("Cambiada");
+            int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "F11", Nombre = nombre, Descripcion = "", Imagen = jpeg });
+            Assert.True(id > 0);
+            // MenuAccess.btnImagenes_Click, shown without waiting.
+            Opener menu = new Opener();
+            frmListImagenes list = new frmListImagenes();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            MethodInfo keyDown = typeof(frmImagenes).GetMethod("frmImagenes_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmImagenes>(() => list.frmUpdate(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", cambiado);
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                });
+                Assert.Equal(cambiado, ImagenesDA.ImagenesSelectById(id).Nombre);
+                Assert.False(list.getCancel(), "a change saved with F11 was reported cancelled");
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, cambiado));
+                ListDriver.WithDialog<frmImagenes>(() => list.frmDelete(),
+                    dialog => keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) }));
+                Assert.Null(ImagenesDA.ImagenesSelectById(id));
+                Assert.False(list.getCancel(), "a delete done with F11 was reported cancelled");
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
         [Fact]
         public void MeansOfTransportFromTheMenu()
         {

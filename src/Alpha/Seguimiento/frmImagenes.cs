@@ -460,7 +460,7 @@ namespace Alpha.Seguimiento
 
                 case CRUD.Modificar:
                     if (frmUpdate() >= 0)
-                        this.frmClose();
+                        this.Close();
 
                     break;
 
@@ -468,7 +468,7 @@ namespace Alpha.Seguimiento
 
                     // A delete has no result code, so the form closes whether it succeeded or not.
                     frmDelete();
-                    this.frmClose();
+                    this.Close();
 
                     break;
 
