@@ -271,6 +271,41 @@ namespace Alpha.Tests
             Assert.NotEmpty(TiposDocumentosDA.SelectByDocumento(nombre));
         }
 
+        /// <summary>
+        /// An origin changed, then deleted, with F11 tells the list it was saved, not cancelled.
+        /// </summary>
+        [Fact]
+        public void AnOriginSavedWithF11IsNotReportedCancelled()
+        {
+            string id = DateTime.Now.Ticks.ToString().Substring(12), cambiado = unique("Atlantida");
+            OrigenDestinoDA.OrigenDestinoInsert(new OrigenDestino { ID = id, Descripcion = unique("Lemuria") });
+            frmListOrigenDestino list = new frmListOrigenDestino();
+            list.setParent(new ParamOpener(), CRUD.ABM);
+            list.Show();
+            MethodInfo keyDown = typeof(frmOrigenDestino).GetMethod("frmOrigenDestino_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, id));
+                ListDriver.WithDialog<frmOrigenDestino>(() => list.frmUpdate(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtDescripcion", cambiado);
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                });
+                Assert.Equal(cambiado, OrigenDestinoDA.OrigenDestinoSelectById(id).Descripcion);
+                Assert.False(list.isCancel(), "a change saved with F11 was reported cancelled");
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, id));
+                ListDriver.WithDialog<frmOrigenDestino>(() => list.frmDelete(),
+                    dialog => keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) }));
+                Assert.Null(OrigenDestinoDA.OrigenDestinoSelectById(id));
+                Assert.False(list.isCancel(), "a delete done with F11 was reported cancelled");
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
         [Fact]
         public void OriginsPickedByTheFolderScreenAndKeptUp()
         {

@@ -345,12 +345,12 @@ namespace Alpha.Seguimiento
                     break;
 
                 case CRUD.DATA_UPDATE:
-                    if (frmUpdate() >= 0) frmClose();
+                    if (frmUpdate() >= 0) Close();
                     break;
 
                 case CRUD.DATA_DELETE:
                     this.frmDelete();
-                    this.frmClose();
+                    this.Close();
                     break;
 
                 case CRUD.DATA_VIEW:
