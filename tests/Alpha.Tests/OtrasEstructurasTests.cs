@@ -167,6 +167,48 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// Enter pressed while typing a new image, after another image was opened from the list,
+        /// leaves that other image as it was.
+        /// </summary>
+        [Fact]
+        public void EnterWhileAddingAnImageLeavesTheImageOpenedBefore()
+        {
+            byte[] jpeg;
+            using (Bitmap bitmap = new Bitmap(8, 8))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            string nombre = unique("Existente");
+            int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Previa", Nombre = nombre, Descripcion = "", Imagen = jpeg });
+            Assert.True(id > 0);
+            Opener menu = new Opener();
+            frmListImagenes list = new frmListImagenes();
+            list.setFormParent(menu, CRUD.ABM);
+            list.Show();
+            MethodInfo keyDown = typeof(frmImagenes).GetMethod("frmImagenes_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                ListDriver.WithDialog<frmImagenes>(() => list.frmUpdate(), dialog => dialog.frmClose());
+                ListDriver.WithDialog<frmImagenes>(() => list.frmInsert(), dialog =>
+                {
+                    ((PictureBox)ListDriver.Control(dialog, "pctImagen")).Image = new Bitmap(8, 8);
+                    ListDriver.SetText(dialog, "txtNombre", unique("Nueva"));
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Enter) });
+                    dialog.frmClose();
+                });
+                Assert.Equal(nombre, ImagenesDA.ImagenesSelectById(id).Nombre);
+            }
+            finally
+            {
+                list.Dispose();
+                ImagenesDA.ImagenesDeleteById(id);
+            }
+        }
+
         [Fact]
         public void MeansOfTransportFromTheMenu()
         {

@@ -416,8 +416,8 @@ namespace Alpha.Seguimiento
                 case Keys.Insert: if (_modo == CRUD.Inserting) { frmInsert(); e.Handled = true; } break;
                 case Keys.Delete: if (_modo == CRUD.Eliminar) { frmDelete(); e.Handled = true; } break;
                 case Keys.F11: e.Handled = true; frmEnter(); break;
-                // Enter saves as an update in every mode and leaves the form open.
-                case Keys.Enter: e.Handled = true; frmUpdate(); break;
+                // Enter saves as an update only in Modificar and leaves the form open.
+                case Keys.Enter: if (_modo == CRUD.Modificar) { e.Handled = true; frmUpdate(); } break;
 
             };
 
