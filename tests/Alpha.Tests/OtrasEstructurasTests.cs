@@ -348,6 +348,37 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// Enter pressed while adding an origin whose code is already stored leaves the stored
+        /// description as it was.
+        /// </summary>
+        [Fact]
+        public void EnterWhileAddingAnOriginLeavesTheStoredOne()
+        {
+            string id = DateTime.Now.Ticks.ToString().Substring(12), descripcion = unique("Lemuria");
+            OrigenDestinoDA.OrigenDestinoInsert(new OrigenDestino { ID = id, Descripcion = descripcion });
+            frmListOrigenDestino list = new frmListOrigenDestino();
+            list.setParent(new ParamOpener(), CRUD.ABM);
+            list.Show();
+            MethodInfo keyDown = typeof(frmOrigenDestino).GetMethod("frmOrigenDestino_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ListDriver.WithDialog<frmOrigenDestino>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtID", id);
+                    ListDriver.SetText(dialog, "txtDescripcion", unique("Atlantida"));
+                    keyDown.Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Return) });
+                    dialog.frmClose();
+                });
+                Assert.Equal(descripcion, OrigenDestinoDA.OrigenDestinoSelectById(id).Descripcion);
+            }
+            finally
+            {
+                list.Dispose();
+                OrigenDestinoDA.OrigenDestinoDeleteById(id);
+            }
+        }
+
         [Fact]
         public void OriginsPickedByTheFolderScreenAndKeptUp()
         {

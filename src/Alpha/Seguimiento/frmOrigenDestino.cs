@@ -313,8 +313,9 @@ namespace Alpha.Seguimiento
                     break;
                         
                 case Keys.Return:
+                    if (_paramMode != CRUD.DATA_UPDATE) break;
                     e.Handled = true;
-                    // Return runs an update in every mode and leaves the form open.
+                    // Return runs an update only in update mode and leaves the form open.
                     frmUpdate();
                     break;
             }
