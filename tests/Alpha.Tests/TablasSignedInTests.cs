@@ -83,6 +83,48 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void BranchKeepsWhoCreatedItAndWhenAfterAnEdit()
+        {
+            // MenuAccess.establecimiento_Click; the branch was created by another user long ago.
+            int codigo = 10000 + new Random().Next(1000, 9000);
+            string added = unique("Sucursal"), changed = unique("Editada");
+            DateTime creadoel = new DateTime(2020, 1, 2, 3, 4, 5);
+            frmListEstablecimientos list = new frmListEstablecimientos();
+            list.setFormParent(new Opener(), CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmEstablecimientos>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtCodigo", codigo.ToString());
+                    ListDriver.SetText(dialog, "txtRazon_Social", added);
+                    dialog.frmEnter();
+                });
+                DbMap.Execute("UPDATE Establecimientos SET Creadopor = @p, Creadoel = @e WHERE Codigo = @c",
+                    "@p", 987654m, "@e", creadoel, "@c", codigo);
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, added));
+                ListDriver.WithDialog<frmEstablecimientos>(() => list.frmUpdate(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtRazon_Social", changed);
+                    dialog.frmEnter();
+                });
+                Establecimientos saved = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectById(codigo);
+                Assert.Equal(changed, saved.Razon_Social);
+                Assert.Equal(987654m, saved.Creadopor);
+                Assert.Equal(creadoel, saved.Creadoel);
+                Assert.Equal(Factory.getUsuarios().Usuarioid, saved.Modificadopor);
+
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, changed));
+                ListDriver.WithDialog<frmEstablecimientos>(() => list.frmDelete(), dialog => dialog.frmEnter());
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
+
+        [Fact]
         public void CustomsChannelsFromTheMenu()
         {
             // MenuAccess.seguimientoCanal_Click.

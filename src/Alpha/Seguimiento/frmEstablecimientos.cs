@@ -315,11 +315,8 @@ namespace Alpha.Seguimiento
                          _Establecimientos.Codigo = cod;
 
                          decimal usuarioid = Factory.getUsuarios().Usuarioid;
-                         // Update overwrites Creadoel and Creadopor as well as the Modificado
-                         // fields, so after an edit the creation stamp shows the editor and the
-                         // time of the edit.
-                         _Establecimientos.Creadoel = System.DateTime.Now;
-                         _Establecimientos.Creadopor = usuarioid;
+                         // Only the Modificado fields take the editor and the time of the edit;
+                         // Creadoel and Creadopor keep the values read in frmLoad.
                          _Establecimientos.Modificadoel = System.DateTime.Now;
                          _Establecimientos.Modificadopor = usuarioid;
                          _Establecimientos.Razon_Social = txtRazon_Social.Text;
