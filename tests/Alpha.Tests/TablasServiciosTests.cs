@@ -105,5 +105,34 @@ namespace Alpha.Tests
                 list.Dispose();
             }
         }
+
+        [Fact]
+        public void ServiceTabsHeaderClickedLeavesTheLinksAlone()
+        {
+            // MenuAccess.seguimientoServicios_Click, then a seeded service opened for a change.
+            frmListServicios list = new frmListServicios();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, "Importaciones"));
+                Servicios servicio = (Servicios)ListDriver.Grid(list).Rows[ListDriver.RowWith(list, "Importaciones")].Tag;
+                ListDriver.WithDialog<frmServiciosV2>(() => list.frmUpdate(), dialog =>
+                {
+                    DataGridView tabs = (DataGridView)ListDriver.Control(dialog, "dgvSolapas");
+                    Assert.True(tabs.RowCount > 0, "no tabs to link");
+                    SolapasNombresV2 tab = (SolapasNombresV2)tabs.Rows[0].Tag;
+                    bool linked = SqlFactoryDA.getSolapasServiciosDA().selectById(tab.SolapaSeguimiento, servicio.ID) != null;
+                    // The header of the check box column, the first row current: the grid gives row -1.
+                    call(dialog, "dgvSolapas_CellClick", tabs, new DataGridViewCellEventArgs(4, -1));
+                    Assert.Equal(linked, SqlFactoryDA.getSolapasServiciosDA().selectById(tab.SolapaSeguimiento, servicio.ID) != null);
+                    dialog.frmClose();
+                });
+            }
+            finally
+            {
+                list.Dispose();
+            }
+        }
     }
 }

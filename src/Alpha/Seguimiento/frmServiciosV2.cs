@@ -553,7 +553,8 @@ namespace Alpha.Seguimiento
             SolapasNombresV2 obj = getTagFromSelectedRow(this.dgvSolapas);
             if (obj != null)
             {
-                if (e.ColumnIndex == 4)
+                // A header click gives row -1, which is no tab.
+                if (e.ColumnIndex == 4 && e.RowIndex >= 0)
                 {
                     // The cell value is flipped first, and then the new value decides whether to
                     // insert or delete the link record.
