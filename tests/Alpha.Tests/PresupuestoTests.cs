@@ -254,6 +254,39 @@ namespace Alpha.Tests
             finally { if (vista != null) vista.Dispose(); frm.Dispose(); Factory.getLoginByUsuario("admin", "admin"); }
         }
 
+        /// <summary>
+        /// Client numbers 709, 404 and 3872 have no renderer of their own: with a logo stored for the
+        /// branch, the preview still shows the budget, built from the generic template, with the logo.
+        /// </summary>
+        [Fact]
+        public void ThePreviewOfAClientWithNoRendererOfItsOwnShowsTheBudgetWithItsLogo()
+        {
+            SeguimientoPresupuesto presupuesto = nuevo("Logo " + Marca);
+            presupuesto.CodigoEstablecimiento = 71;
+            SeguimientoPresupuestoDA.SeguimientoPresupuestoUpDate(presupuesto);
+            int imagen = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Logo71", Nombre = "logo" + Marca, Imagen = new byte[] { 1, 2, 3 } });
+            Assert.True(imagen > 0);
+            int nroCliente = ParametrosDA.Parametro.NroCliente;
+            try
+            {
+                foreach (int cliente in new[] { 709, 404, 3872 })
+                {
+                    ParametrosDA.Parametro.NroCliente = cliente;
+                    frmPresupuesto frm = new frmPresupuesto();
+                    frmPreviewPresupuesto vista = null;
+                    try
+                    {
+                        sinMensajes(() => { frm.LoadSeguimientoPresupuesto(presupuesto.Id); vista = frm.getFormPresupuesto(); });
+                        Assert.NotNull(vista);
+                        Assert.Contains("Logo " + Marca, vista.HtmlString);
+                        Assert.Contains(Path.Combine(Path.GetTempPath(), "logo" + Marca + ".jpg"), vista.HtmlString);
+                    }
+                    finally { if (vista != null) vista.Dispose(); frm.Dispose(); }
+                }
+            }
+            finally { ParametrosDA.Parametro.NroCliente = nroCliente; ImagenesDA.ImagenesDeleteById(imagen); }
+        }
+
         [Fact]
         public void ThePrintShowsTheBudgetReportWhichExportsToPdf()
         {

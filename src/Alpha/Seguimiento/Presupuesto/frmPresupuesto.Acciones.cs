@@ -280,7 +280,7 @@ namespace Alpha.Seguimiento.Presupuesto
             }            
 
             // The template renderer is chosen by ParametrosDA.Parametro.NroCliente. Several client
-            // numbers share one renderer. Cases that only break leave html null.
+            // numbers share one renderer.
             switch (ParametrosDA.Parametro.NroCliente)
             {
                 case 1287:
@@ -292,15 +292,14 @@ namespace Alpha.Seguimiento.Presupuesto
                 case 8633:
                     html = MailPresupuestoAdapter.getHtml8633_Alritro(_SeguimientoPresupuesto, this._presupuestoconceptos, this._presupuestoliquidacion, this._presupuestoreferencias, pathTemplate);
                     break;                
-                // For these client numbers html stays null. If a logo image is then found,
-                // html.Replace throws a NullReferenceException. Callers catch it and show the
-                // exception text instead of a preview.
+                // These client numbers have no renderer of their own and use the default's
+                // generic template.
                 case 709:
-                    break;
+                    goto default;
                 case 404:
-                    break;
+                    goto default;
                 case 3872:
-                    break;
+                    goto default;
                 case 4799:
                     html = MailPresupuestoAdapter.getHtmlMailFenrinex(_SeguimientoPresupuesto, _presupuestoconceptos, this._presupuestoliquidacion, this._presupuestoreferencias, pathTemplate);
                     break;
