@@ -123,8 +123,8 @@ namespace Alpha.Seguimiento.Presupuesto
 
 
             dgv[c++, f].Value = "Sub Total Pesos:";
-            // The peso subtotal uses both exchange rates of the quote, since each concept row
-            // carries its own rate type (A or B).
+            // The peso subtotal adds only the peso part of the concepts; no exchange rate is
+            // used.
             dgv[c++, f].Value = PresupuestoBO.GetSubTotalPesos(_presupuestoconceptos).ToString();
             f++;
 
@@ -138,8 +138,8 @@ namespace Alpha.Seguimiento.Presupuesto
             c = 0;
             dgv.Rows.Add();
             dgv[c++, f].Value = "Total Pesos:";
-            // This row is labelled "Total Pesos" and is filled from GetSubTotalPesos, which uses
-            // the concepts only.
+            // The peso total uses both exchange rates of the quote, since each concept row
+            // carries its own rate type (A or B), and adds the settlement lines.
             dgv[c++, f].Value = PresupuestoBO.GetTotalPesos(_presupuestoconceptos, _presupuestoliquidacion,_SeguimientoPresupuesto.TipoDeCambio,_SeguimientoPresupuesto.TipoDeCambio2).ToString();
             f++;
 
