@@ -261,5 +261,66 @@ namespace Alpha.Tests
                 tabs.Close();
             }
         }
+
+        /// <summary>
+        /// Opens the LNA tab of folder raiz, whose DJAI folder djai has a licence, and loads it.
+        /// </summary>
+        private static frmSeguimientoEstadoLNA solapaLna(int raiz, int djai, Form tabs)
+        {
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id = @Id", "@Raiz", raiz, "@Id", djai);
+            DbMap.Execute("UPDATE SeguimientoEstadoDjai SET DJAI = @Djai WHERE Id = @Id", "@Djai", "16001DJAI" + djai, "@Id", djai);
+            SeguimientoEstadoLna lna = new SeguimientoEstadoLna { IdSeguimiento = djai, Carpeta = SeguimientoEstado1DA.SeguimientoEstado1SelectById(djai).Carpeta, NroTramite = "T-5", FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now };
+            Assert.True(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoLnaDA().insert(lna) > 0);
+
+            frmSeguimientoEstadoLNA f = new frmSeguimientoEstadoLNA();
+            f.setFormParent(new Lista { Id = raiz }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            f.frmLoad();
+            return f;
+        }
+
+        /// <summary>
+        /// tpLNA: a task of the DJAI folder is changed and then deleted with the buttons of the
+        /// Tareas page, each through the agenda dialog.
+        /// </summary>
+        [Fact]
+        public void LnaTabChangesAndDeletesATaskOfTheDjai()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            string nombre = TestDb.unique("Pedir licencia ");
+            SeguimientoTareas tarea = new SeguimientoTareas { IdSeguimiento = djai, IdEstado = 15, IDTipoTarea = 3, Nombre = nombre, Carpeta = SeguimientoEstado1DA.SeguimientoEstado1SelectById(djai).Carpeta, GrupoId = 1 };
+            Assert.True(SeguimientoTareasDA.SeguimientoTareasInsert(tarea) > 0);
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = solapaLna(raiz, djai, tabs);
+            try
+            {
+                ((TabControl)ListDriver.Control(f, "tabTareas")).SelectedIndex = 2;
+                DataGridView grid = f.getGridTipoTarea(TIPOS_TAREAS.TAREA);
+                Assert.Equal(1, grid.RowCount);
+
+                grid.CurrentCell = grid[0, 0];
+                ListDriver.WithDialog<frmAgenda>(() => ((Button)ListDriver.Control(f, "btnTareaModificar")).PerformClick(), agenda =>
+                {
+                    ListDriver.SetText(agenda, "txtNombre", nombre + " hecha");
+                    agenda.frmEnter();
+                });
+                Assert.Equal(nombre + " hecha", ((ITareas)grid.Rows[0].Tag).Nombre);
+
+                grid.CurrentCell = grid[0, 0];
+                ListDriver.WithDialog<frmAgenda>(() => ((Button)ListDriver.Control(f, "btnTareaBorrar")).PerformClick(), agenda => agenda.frmEnter());
+                Assert.Empty(SeguimientoTareasDA.SelectBy(djai, 15, 3, 1m));
+                Assert.Equal(0, grid.RowCount);
+                Assert.Equal("Tareas (0)", f.getPage(TIPOS_TAREAS.TAREA).Text);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
     }
 }

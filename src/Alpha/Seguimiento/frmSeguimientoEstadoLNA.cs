@@ -1880,7 +1880,7 @@ namespace Alpha.Seguimiento
                 frmTareas.setFormParent(this, CRUD.BAJA);
                 frmTareas.ShowDialog();
 
-                _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedLNA.Id,
+                _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedDjai.Id,
                     getNivel(),
                     Factory.getUsuarios().Grupoid,
                     0);
@@ -1909,7 +1909,7 @@ namespace Alpha.Seguimiento
                 frmTareas.setFormParent(this, CRUD.MODIFICAR);
                 frmTareas.ShowDialog();
 
-                _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedLNA.Id,
+                _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedDjai.Id,
                     getNivel(),
                     Factory.getUsuarios().Grupoid,
                     0);
@@ -1923,9 +1923,9 @@ namespace Alpha.Seguimiento
             }
         }
         /// <summary>
-        /// Returns the selected row's Tag as an int, or -1 when there is no grid, no rows or no
-        /// current cell. Callers test for a value above 0, so a Tag of 0 also counts as nothing
-        /// selected.
+        /// Returns the Id of the task in the selected row's Tag, or -1 when there is no grid, no
+        /// rows or no current cell. Callers test for a value above 0, so a row with no task also
+        /// counts as nothing selected.
         /// </summary>
         private int getTagFromSelectedRow(TIPOS_TAREAS tipoTarea)
         {
@@ -1940,8 +1940,9 @@ namespace Alpha.Seguimiento
                     DataGridViewCell cell = dgv.CurrentCell;
                     if (cell != null)
                     {
-                        // A null Tag converts to 0 here.
-                        int index = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
+                        // HelperVistas.llenarGrilla keeps the row's task in Tag; a row without one gives 0.
+                        ITareas tarea = dgv.Rows[cell.RowIndex].Tag as ITareas;
+                        int index = tarea == null ? 0 : tarea.Id;
                         return index;
                     }
 
