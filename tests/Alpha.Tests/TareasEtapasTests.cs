@@ -282,6 +282,31 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpLNA: saving the tab keeps the licence's folder number, which its header shows.
+        /// </summary>
+        [Fact]
+        public void LnaTabSaveKeepsTheLicenceFolderNumber()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            string carpeta = SeguimientoEstado1DA.SeguimientoEstado1SelectById(djai).Carpeta;
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = solapaLna(raiz, djai, tabs);
+            try
+            {
+                Assert.Equal(carpeta, ListDriver.Control(f, "txtCarpeta").Text);
+                f.frmUpdate();
+                Assert.Equal(carpeta, Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoLnaDA().selectEstadoLnaByIdSeguimiento(djai)[0].Carpeta);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: a task of the DJAI folder is changed and then deleted with the buttons of the
         /// Tareas page, each through the agenda dialog.
         /// </summary>

@@ -1400,7 +1400,7 @@ namespace Alpha.Seguimiento
             if (_SeguimientoEstadoLna != null)
             {
 
-                txtCarpeta.Text = _SeguimientoEstadoLna.Id.ToString();
+                txtCarpeta.Text = _SeguimientoEstadoLna.Carpeta;
                 
                 txtNroDeTramite.Text = _SeguimientoEstadoLna.NroTramite;
                 txtNroLicencia.Text = _SeguimientoEstadoLna.NroLicencia;
