@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Alpha.DAO.Seguimiento;
@@ -215,6 +216,44 @@ namespace Alpha.Tests
                 SeguimientoServicio3 guardado = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio3DA().selectById(id);
                 Assert.Equal(numero, guardado.NumeroOficializacion);
                 Assert.Equal(fecha, guardado.FechaOficializacion.Value.Date);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
+        /// tpServicios3 and tpServicios5: a folder without the service's row loads in insert mode,
+        /// and the insert adds that row; its stage 6 row stays as it was.
+        /// </summary>
+        [Theory]
+        [InlineData("tpServicios3", "SeguimientoServicio3")]
+        [InlineData("tpServicios5", "SeguimientoServicio5")]
+        public void ServiceTabInsertAddsItsOwnServiceRow(string nombre, string tabla)
+        {
+            int id = nuevaCarpeta();
+            DbMap.Execute("DELETE FROM " + tabla + " WHERE Id = @Id", "@Id", id);
+            string numero = TestDb.unique("26001IC04");
+            DbMap.Execute("UPDATE SeguimientoEstado6 SET NumeroOficializacion = @N WHERE Id = @Id", "@N", numero, "@Id", id);
+
+            Form tabs = new Form();
+            frmAbstractTareas f = solapa(nombre);
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            ((IFormTab)f).setDockInTabs(true);
+            ((IFormTab)f).FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                List<string> mensajes = ListDriver.ClosingMessages(() =>
+                {
+                    ListDriver.Call(f, "frmLoad");
+                    Assert.True((int)ListDriver.Call(f, "frmInsert") >= 0);
+                });
+                Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+                Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM " + tabla + " WHERE Id = @Id", "@Id", id)));
+                Assert.Equal(numero, SeguimientoEstado6DA.SeguimientoEstado6SelectById(id).NumeroOficializacion);
             }
             finally
             {

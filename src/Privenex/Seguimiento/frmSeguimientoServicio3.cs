@@ -919,12 +919,12 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6 _SeguimientoEstado6 = new SeguimientoEstado6();
-                _SeguimientoEstado6.Id = _id;
-                _SeguimientoEstado6.Carpeta = txtCarpeta.Text;
-                _SeguimientoEstado6.NumeroOficializacion = txtNumeroOficializacion.Text;
-                _SeguimientoEstado6.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
-                return SeguimientoEstado6DA.SeguimientoEstado6Insert(_SeguimientoEstado6);
+                SeguimientoServicio3 _nuevo = new SeguimientoServicio3();
+                _nuevo.Id = _id;
+                _nuevo.Carpeta = txtCarpeta.Text;
+                _nuevo.NumeroOficializacion = txtNumeroOficializacion.Text;
+                _nuevo.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
+                return SqlFactoryDA.getSeguimientoServicio3DA().insert(_nuevo);
             }
             catch (Exception ex)
             {

@@ -903,13 +903,13 @@ namespace Alpha.Seguimiento
             int retorno = 0;
             try
             {
-                Alpha.DAO.Seguimiento.SeguimientoEstado6 e = new Alpha.DAO.Seguimiento.SeguimientoEstado6();
+                Alpha.DAO.Seguimiento.Entities.SeguimientoServicio5 e = new Alpha.DAO.Seguimiento.Entities.SeguimientoServicio5();
                 e.Id = _id;
                 e.Carpeta = txtCarpeta.Text;
                 e.NumeroOficializacion = txtNumeroOficializacion.Text;
                 e.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
 
-                retorno = Alpha.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6Insert(e);
+                retorno = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().insert(e);
             }
             catch (Exception ex)
             {
