@@ -263,6 +263,40 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpServicios3 and tpServicios5: delete removes the folder's service row; its stage 6 row
+        /// stays.
+        /// </summary>
+        [Theory]
+        [InlineData("tpServicios3", "SeguimientoServicio3")]
+        [InlineData("tpServicios5", "SeguimientoServicio5")]
+        public void ServiceTabDeletesItsOwnServiceRow(string nombre, string tabla)
+        {
+            int id = nuevaCarpeta();
+            Form tabs = new Form();
+            frmAbstractTareas f = solapa(nombre);
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            ((IFormTab)f).setDockInTabs(true);
+            ((IFormTab)f).FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                List<string> mensajes = ListDriver.ClosingMessages(() =>
+                {
+                    ListDriver.Call(f, "frmLoad");
+                    ListDriver.Call(f, "frmDelete");
+                });
+                Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+                Assert.Equal(0, Convert.ToInt32(DbMap.Scalar("SELECT COUNT(*) FROM " + tabla + " WHERE Id = @Id", "@Id", id)));
+                Assert.NotNull(SeguimientoEstado6DA.SeguimientoEstado6SelectById(id));
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: the DJAI folders under the folder are listed, and a licence added to the first
         /// one through the licence dialog shows in its licence grid.
         /// </summary>

@@ -949,7 +949,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6DA.SeguimientoEstado6DeleteById(_id);
+                SqlFactoryDA.getSeguimientoServicio3DA().deleteById(_id);
             }
             catch (Exception ex)
             {

@@ -933,7 +933,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                Alpha.DAO.Seguimiento.SeguimientoEstado6DA.SeguimientoEstado6DeleteById(_id);
+                Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio5DA().deleteById(_id);
             }
             catch (Exception ex)
             {
