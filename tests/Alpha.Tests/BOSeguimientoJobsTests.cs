@@ -149,6 +149,29 @@ namespace Alpha.Tests
         }
 
         [Fact]
+        public void TheSpreadsheetCountsCalendarAndWorkingDaysAsTheQueryDoes()
+        {
+            // Column 101 ("Dias corridos entre fechas") counts calendar days and column 100 ("Dias
+            // habiles entre fechas") working days, in the spreadsheet as in getSql: 7 and 6.
+            decimal grupo = 812000 + serie++ + DateTime.Now.Millisecond;
+            int tarea = nuevaTarea(unico("T"));
+            string carpeta;
+            int id = carpetaConTarea(grupo, tarea, out carpeta);
+            // The spreadsheet takes a due date into a formula only from a task that asks for it.
+            DbMap.Execute("UPDATE SeguimientoTareas SET IngresarFechaFinalizado = 1 WHERE IdSeguimiento = @S", "@S", id);
+            string archivo = Path.Combine(Path.GetTempPath(), unico("reporte") + ".xls");
+            new GenerarReportes { IdReporte = nuevoReporte(tarea), FullPath = archivo,
+                ListSeguimiento = SeguimientoEstado1DA.FilterBy(null, null, grupo, -1, -1, null) }.xls();
+
+            DataTable hoja = new Excel2DataSet(archivo).getDataSet().Tables[0];
+            File.Delete(archivo);
+            Assert.Equal("Dias", hoja.Rows[0][3]);
+            Assert.Equal(7, Convert.ToInt32(hoja.Rows[1][3]));
+            Assert.Equal("Habiles", hoja.Rows[0][4]);
+            Assert.Equal(6, Convert.ToInt32(hoja.Rows[1][4]));
+        }
+
+        [Fact]
         public void AResultColumnTakesNoSpreadsheetColumnSoTheNextDataSitsUnderItsHeader()
         {
             decimal grupo = 815000 + serie++ + DateTime.Now.Millisecond;

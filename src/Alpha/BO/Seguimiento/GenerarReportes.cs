@@ -526,8 +526,7 @@ namespace Alpha.BO.Seguimiento
                     ReporteSistemasColumna columnaSistema = ReporteSistemasColumnaDA.ReporteSistemasColumnaSelectById(columna.IdColumna);
                     xls[0, col].Value = columnaSistema.Nombre;
                 }
-                // Column 100 is built here with calendar days and column 101 with working days,
-                // while in getSql 100 uses the working-day function and 101 uses DATEDIFF.
+                // As in getSql, column 100 counts working days and column 101 calendar days.
                 if (columna.IdTipoColumna == 100)
                 {
                     ReportesFormulas columnaFormula = ReportesFormulasDA.ReportesFormulasSelectById(columna.IdColumna);
@@ -707,7 +706,7 @@ namespace Alpha.BO.Seguimiento
                         col++;
                     }
 
-                    if (columna.IdTipoColumna == 100)
+                    if (columna.IdTipoColumna == 101)
                     {
                         ReportesFormulas reportForm = ReportesFormulasDA.ReportesFormulasSelectById(columna.IdColumna);
                         DateTime? fecha1 = null;
@@ -820,7 +819,7 @@ namespace Alpha.BO.Seguimiento
                         }
                         col++;
                     }
-                    if (columna.IdTipoColumna == 101)
+                    if (columna.IdTipoColumna == 100)
                     {
                         ReportesFormulas reportForm = ReportesFormulasDA.ReportesFormulasSelectById(columna.IdColumna);
                         DateTime? fecha1 = null;
