@@ -10,8 +10,9 @@ using Xunit;
 namespace Alpha.Tests
 {
     /// <summary>
-    /// The folder's cover sheet (frmSeguimientoEstado1) and its references tab, opened as frmTabs
-    /// opens its tab forms (setFormParent with the folder list as parent, then "refresh" = frmLoad).
+    /// The folder's cover sheet (frmSeguimientoEstado1) and its references and billing tabs, opened as
+    /// frmTabs opens its tab forms (setFormParent with the folder list as parent, then "refresh" =
+    /// frmLoad).
     /// </summary>
     [Collection("db")]
     public partial class FolderTests
@@ -79,6 +80,36 @@ namespace Alpha.Tests
             {
                 tab.Close();
                 tab.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Billing tab: the selected row of a filled grid gives back the record its Tag holds.
+        /// </summary>
+        [Fact]
+        public void BillingTabGivesTheRecordOfTheSelectedInvoice()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            TestDb.exec(Configuracion.ConnectionStringContable, "INSERT INTO Factura_Carpeta (Carpeta, ComprobanteNombre, N_Comprobante_Letra, N_Comprobante_Sucursal, N_Comprobante,"
+                + " F_Comprobante, Total) VALUES (@C, 'Factura', 'A', 1, 1234, @F, 12100)", "@C", s.Carpeta, "@F", new DateTime(2021, 3, 5));
+            frmFacturacion tab = new frmFacturacion();
+            tab.setFormParent(new Lista { Id = s.Id }, CRUD.modificacion);
+            tab.Show();
+            try
+            {
+                tab.frmLoad();
+                DataGridView grilla = find<DataGridView>(tab, "dgvFactura_Carpeta");
+                Assert.Equal(1, grilla.Rows.Count);
+                grilla.CurrentCell = grilla.Rows[0].Cells[0];
+                object tag = typeof(frmFacturacion).GetMethod("getTagFromSelectedRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(tab, new object[] { grilla });
+                Assert.Equal(1234, Assert.IsType<Alpha.DAO.Contable.Factura_Carpeta>(tag).N_Comprobante);
+            }
+            finally
+            {
+                tab.Close();
+                tab.Dispose();
+                TestDb.exec(Configuracion.ConnectionStringContable, "DELETE FROM Factura_Carpeta WHERE Carpeta = @C", "@C", s.Carpeta);
             }
         }
     }

@@ -951,21 +951,24 @@ namespace Alpha.Seguimiento
             }
         }
 
-        private int getTagFromSelectedRow(DataGridView dgv)
+        /// <summary>
+        /// The record llenarGrilla keeps in the Tag of the current row, or null when there is none.
+        /// </summary>
+        private Object getTagFromSelectedRow(DataGridView dgv)
         {
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell c = dgv.CurrentCell;
                 if (c != null)
                 {
-                    int tag = Convert.ToInt32(dgv.Rows[c.RowIndex].Tag);
+                    Object tag = dgv.Rows[c.RowIndex].Tag;
                     return tag;
                 }
-                else { return -1; }
+                else { return null; }
             }
             else
             {
-                return -1;
+                return null;
             }
         }
     }
