@@ -756,8 +756,8 @@ namespace Alpha.Seguimiento
         {
             if (Alpha.Generica.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Alta == "1")
             {
-                // Only the day, three-day and week views insert through the calendar, and Listado
-                // inserts through the grid. Other views do nothing and return 0.
+                // The calendar views insert through the calendar, and Listado inserts through the
+                // grid. Other views do nothing and return 0.
                 switch (_vistas)
                 {
                     case VistaAgenda.SiguienteDia:
