@@ -434,10 +434,10 @@ namespace Alpha.Seguimiento
                 Estados estado = SqlFactoryDA.getEstadosDA().selectById(solapa.Estado);
                 _selectedTareaAccionEx._estados = estado;
 
-                // A new entry at first shares the origin's row as _tareaAccion. If no trigger row
-                // exists yet for that task, action type and sub-regime, a separate row is inserted
-                // and linked to the entry. Otherwise the shared row is updated to point at the
-                // chosen task and state.
+                // A new entry at first shares the origin's row as _tareaAccion. Once the origin
+                // fires tasks (existeTareaDisparo finds no row of it with IdAccion 0), a separate
+                // row is inserted and linked to the entry, and the follow-ups stay as they are.
+                // While the origin's row fires nothing yet, it takes the chosen task and state.
                 if (_selectedTareaAccionEx._nuevo)
                 {
                     if(!SqlFactoryDA.getTareasAccionesDA().existeTareaDisparo(_selectedTareaAccionEx._tareaAccion.IdTarea.Value, _selectedTareaAccionEx._tareaAccion.IdTipoAccion, _selectedTareaAccionEx._tareaAccion.IdSubRegimen))
