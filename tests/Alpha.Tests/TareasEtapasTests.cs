@@ -109,6 +109,8 @@ namespace Alpha.Tests
             {
                 case "tpEstado11": return new frmSeguimientoEstado11();
                 case "tpEstado12": return new frmSeguimientoEstado12();
+                case "tpServicios1": return new frmSeguimientoServicio1();
+                case "tpServicios2": return new frmSeguimientoServicio2();
                 case "tpServicios3": return new frmSeguimientoServicio3();
                 case "tpServicios4": return new frmSeguimientoServicio4();
                 case "tpCertificados": return new frmSeguimientoEstadoDespachos();
@@ -225,11 +227,14 @@ namespace Alpha.Tests
         }
 
         /// <summary>
-        /// tpServicios3 and tpServicios5: a folder without the service's row loads in insert mode,
+        /// tpServicios1 to 5: a folder without the service's row loads in insert mode,
         /// and the insert adds that row; its stage 6 row stays as it was.
         /// </summary>
         [Theory]
+        [InlineData("tpServicios1", "SeguimientoServicio1")]
+        [InlineData("tpServicios2", "SeguimientoServicio2")]
         [InlineData("tpServicios3", "SeguimientoServicio3")]
+        [InlineData("tpServicios4", "SeguimientoServicio4")]
         [InlineData("tpServicios5", "SeguimientoServicio5")]
         public void ServiceTabInsertAddsItsOwnServiceRow(string nombre, string tabla)
         {
@@ -263,11 +268,13 @@ namespace Alpha.Tests
         }
 
         /// <summary>
-        /// tpServicios3 and tpServicios5: delete removes the folder's service row; its stage 6 row
+        /// tpServicios2 to 5 (Servicio1's delete is empty): delete removes the folder's service row; its stage 6 row
         /// stays.
         /// </summary>
         [Theory]
+        [InlineData("tpServicios2", "SeguimientoServicio2")]
         [InlineData("tpServicios3", "SeguimientoServicio3")]
+        [InlineData("tpServicios4", "SeguimientoServicio4")]
         [InlineData("tpServicios5", "SeguimientoServicio5")]
         public void ServiceTabDeletesItsOwnServiceRow(string nombre, string tabla)
         {

@@ -798,12 +798,12 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6 _SeguimientoEstado6 = new SeguimientoEstado6();
+                SeguimientoServicio1 _SeguimientoEstado6 = new SeguimientoServicio1();
                 _SeguimientoEstado6.Id = _id;
                 _SeguimientoEstado6.Carpeta = txtCarpeta.Text;
                 _SeguimientoEstado6.NumeroOficializacion = txtNumeroOficializacion.Text;
                 _SeguimientoEstado6.FechaOficializacion = Convert.ToDateTime(dtpFechaOficializacion.Text);
-                return SeguimientoEstado6DA.SeguimientoEstado6Insert(_SeguimientoEstado6);
+                return Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio1DA().insert(_SeguimientoEstado6);
             }
             catch (Exception e)
             {

@@ -975,21 +975,21 @@ namespace Alpha.Seguimiento
         }
 
         /// <summary>
-        /// Returns the value from SeguimientoEstado6Insert. On any exception it shows the message
+        /// Returns the value from the SeguimientoServicio2 insert. On any exception it shows the message
         /// and returns -1.
         /// </summary>
         public int frmInsert()
         {
             try
             {
-                SeguimientoEstado6 _seguimientoEstado6 = new SeguimientoEstado6();
+                SeguimientoServicio2 _seguimientoEstado6 = new SeguimientoServicio2();
 
                 _seguimientoEstado6.Id = this._id;
                 _seguimientoEstado6.Carpeta = this.txtCarpeta.Text;
                 _seguimientoEstado6.NumeroOficializacion = this.txtNumeroOficializacion.Text;
                 _seguimientoEstado6.FechaOficializacion = Convert.ToDateTime(this.dtpFechaOficializacion.Text);
 
-                return SeguimientoEstado6DA.SeguimientoEstado6Insert(_seguimientoEstado6);
+                return Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio2DA().insert(_seguimientoEstado6);
             }
             catch (Exception excepcion)
             {
@@ -1012,7 +1012,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6DA.SeguimientoEstado6DeleteById(this._id);
+                Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio2DA().deleteById(this._id);
             }
             catch (Exception excepcion)
             {

@@ -956,7 +956,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6 seguimientoEstado6 = new SeguimientoEstado6();
+                SeguimientoServicio4 seguimientoEstado6 = new SeguimientoServicio4();
                 seguimientoEstado6.Id = _id;
                 seguimientoEstado6.Carpeta = this.txtCarpeta.Text;
                 seguimientoEstado6.NumeroOficializacion = this.txtNumeroOficializacion.Text;
@@ -964,7 +964,7 @@ namespace Alpha.Seguimiento
 
                 // The result of the insert is returned to the caller. On any exception the caller
                 // gets -1 after the error has been logged and shown.
-                return SeguimientoEstado6DA.SeguimientoEstado6Insert(seguimientoEstado6);
+                return Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().insert(seguimientoEstado6);
             }
             catch (Exception e)
             {
@@ -986,7 +986,7 @@ namespace Alpha.Seguimiento
         {
             try
             {
-                SeguimientoEstado6DA.SeguimientoEstado6DeleteById(_id);
+                Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoServicio4DA().deleteById(_id);
             }
             catch (Exception e)
             {

@@ -24,5 +24,13 @@ namespace Alpha.DAO.Seguimiento.DA
         {
             return DbMap.UpdateAll("SeguimientoServicio2", servicio);
         }
+
+        /// <summary>
+        /// Removes the row of the folder; gives the rows removed, -1 on error.
+        /// </summary>
+        public int deleteById(int id)
+        {
+            return DbMap.Execute("DELETE FROM SeguimientoServicio2 WHERE Id = @Id", "@Id", id);
+        }
     }
 }
