@@ -23,6 +23,16 @@ namespace Alpha.Tests
             return text + " " + DateTime.Now.Ticks.ToString().Substring(10);
         }
 
+        private static byte[] blankJpeg()
+        {
+            using (Bitmap bitmap = new Bitmap(8, 8))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                return stream.ToArray();
+            }
+        }
+
         [Fact]
         public void ImagesFromTheMenuKeepThePictureAsJpeg()
         {
@@ -94,13 +104,7 @@ namespace Alpha.Tests
         {
             // frmImagenes reads its keys first (KeyPreview): Delete pressed while editing the name
             // is the text box's, the image stays.
-            byte[] jpeg;
-            using (Bitmap bitmap = new Bitmap(8, 8))
-            using (MemoryStream stream = new MemoryStream())
-            {
-                bitmap.Save(stream, ImageFormat.Jpeg);
-                jpeg = stream.ToArray();
-            }
+            byte[] jpeg = blankJpeg();
             int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Tecla", Nombre = unique("Tecla"), Descripcion = "", Imagen = jpeg });
             Assert.True(id > 0);
             frmListImagenes list = new frmListImagenes();
@@ -128,13 +132,7 @@ namespace Alpha.Tests
         [Fact]
         public void AnImageSavedWithF11IsNotReportedCancelled()
         {
-            byte[] jpeg;
-            using (Bitmap bitmap = new Bitmap(8, 8))
-            using (MemoryStream stream = new MemoryStream())
-            {
-                bitmap.Save(stream, ImageFormat.Jpeg);
-                jpeg = stream.ToArray();
-            }
+            byte[] jpeg = blankJpeg();
             string nombre = unique("Guardada"), cambiado = unique("Cambiada");
             int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "F11", Nombre = nombre, Descripcion = "", Imagen = jpeg });
             Assert.True(id > 0);
@@ -174,13 +172,7 @@ namespace Alpha.Tests
         [Fact]
         public void EnterWhileAddingAnImageLeavesTheImageOpenedBefore()
         {
-            byte[] jpeg;
-            using (Bitmap bitmap = new Bitmap(8, 8))
-            using (MemoryStream stream = new MemoryStream())
-            {
-                bitmap.Save(stream, ImageFormat.Jpeg);
-                jpeg = stream.ToArray();
-            }
+            byte[] jpeg = blankJpeg();
             string nombre = unique("Existente");
             int id = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Previa", Nombre = nombre, Descripcion = "", Imagen = jpeg });
             Assert.True(id > 0);

@@ -119,6 +119,19 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// The tab form of the page, shown docked in tabs for folder id as frmTabs shows it.
+        /// </summary>
+        private static frmAbstractTareas abrirSolapa(string nombre, int id, Form tabs)
+        {
+            frmAbstractTareas f = solapa(nombre);
+            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
+            ((IFormTab)f).setDockInTabs(true);
+            ((IFormTab)f).FrmTabs = tabs;
+            f.Show();
+            return f;
+        }
+
+        /// <summary>
         /// The other task tabs: each loads the folder and adds a catalogue task to the folder in
         /// its own stage, counted in the caption of its tasks page.
         /// </summary>
@@ -136,11 +149,7 @@ namespace Alpha.Tests
             nuevaTareaCatalogo(tarea);
 
             Form tabs = new Form();
-            frmAbstractTareas f = solapa(nombre);
-            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
-            ((IFormTab)f).setDockInTabs(true);
-            ((IFormTab)f).FrmTabs = tabs;
-            f.Show();
+            frmAbstractTareas f = abrirSolapa(nombre, id, tabs);
             try
             {
                 ListDriver.Call(f, "frmLoad");
@@ -244,11 +253,7 @@ namespace Alpha.Tests
             DbMap.Execute("UPDATE SeguimientoEstado6 SET NumeroOficializacion = @N WHERE Id = @Id", "@N", numero, "@Id", id);
 
             Form tabs = new Form();
-            frmAbstractTareas f = solapa(nombre);
-            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
-            ((IFormTab)f).setDockInTabs(true);
-            ((IFormTab)f).FrmTabs = tabs;
-            f.Show();
+            frmAbstractTareas f = abrirSolapa(nombre, id, tabs);
             try
             {
                 List<string> mensajes = ListDriver.ClosingMessages(() =>
@@ -280,11 +285,7 @@ namespace Alpha.Tests
         {
             int id = nuevaCarpeta();
             Form tabs = new Form();
-            frmAbstractTareas f = solapa(nombre);
-            f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
-            ((IFormTab)f).setDockInTabs(true);
-            ((IFormTab)f).FrmTabs = tabs;
-            f.Show();
+            frmAbstractTareas f = abrirSolapa(nombre, id, tabs);
             try
             {
                 List<string> mensajes = ListDriver.ClosingMessages(() =>
