@@ -17,10 +17,14 @@ server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 1 60); do (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.5; done
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
-timeout 1200 xvfb-run -a mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow 9>&- | tee "$data/tests.log"
+# On a hang, timeout sends SIGQUIT first, on which Mono prints every thread's stack, and kills 10 s later;
+# the log keeps each test's start and end (-verbose), and the last test started is printed.
+xvfb-run -a timeout -s QUIT -k 10 1200 mono "$runner" tests/Alpha.Tests/bin/Debug/net48/Alpha.Tests.dll -noshadow -verbose 9>&- \
+  | tee "$data/tests.log" | grep -av '\[STARTING\]\|\[FINISHED\]'
 rc=${PIPESTATUS[0]}
+grep -q 'Finished:' "$data/tests.log" || grep -a '\[STARTING\]' "$data/tests.log" | tail -1
 total=$(grep -aoP 'Total: \K[0-9]+' "$data/tests.log" | tail -1)
-failed=$(( $(grep -aoP 'Failed: \K[0-9]+' "$data/tests.log" | tail -1) + $(grep -aoP 'Errors: \K[0-9]+' "$data/tests.log" | tail -1) ))
+failed=$(( $(grep -aoP 'Failed: \K[0-9]+' "$data/tests.log" | tail -1 || echo 0) + $(grep -aoP 'Errors: \K[0-9]+' "$data/tests.log" | tail -1 || echo 0) ))
 skipped=$(grep -aoP 'Skipped: \K[0-9]+' "$data/tests.log" | tail -1)
 echo "$(( ${total:-0} - failed - ${skipped:-0} + ${vpassed:-0} )) passed, $(( failed + ${vfailed:-0} )) failed, $(( ${skipped:-0} + ${vskipped:-0} )) skipped"
 [ "${total:-0}" -gt 0 ] && [ "${vpassed:-0}" -gt 0 ] || exit 1

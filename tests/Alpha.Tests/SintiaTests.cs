@@ -203,7 +203,9 @@ namespace Alpha.Tests
             {
                 caratula elegida = null;
                 int filas = -1;
-                System.Threading.Thread t = new System.Threading.Thread(() =>
+                // The picker is answered on the tests' own thread, as the program shows it: under Mono, WinForms
+                // posts a background worker's end to the thread that first made a control, which must not be a
+                // thread that ends (the report test's progress window then never closes).
                 {
                     System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                     timer.Interval = 200;
@@ -229,10 +231,8 @@ namespace Alpha.Tests
                     };
                     timer.Start();
                     elegida = new Alpha.Sintia.Forms.CRUDcaratula().selectcaratula();
-                });
-                t.SetApartmentState(System.Threading.ApartmentState.STA);
-                t.Start();
-                Assert.True(t.Join(30000));
+                    timer.Dispose();
+                }
 
                 Assert.Equal(1, filas);
                 Assert.NotNull(elegida);

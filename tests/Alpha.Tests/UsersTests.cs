@@ -479,11 +479,14 @@ namespace Alpha.Tests
         /// </summary>
         private static void AssertFormValidationReturns()
         {
+            // The controls are made on the tests' own thread: under Mono, WinForms posts a background
+            // worker's end to the thread that first made a control, which must not be the probe.
+            Panel panel = new Panel();
+            panel.Controls.Add(new TextBox());
+            ErrorProvider errores = new ErrorProvider();
             System.Threading.Thread probe = new System.Threading.Thread(delegate ()
             {
-                Panel panel = new Panel();
-                panel.Controls.Add(new TextBox());
-                Alpha.Util.Validation.isValidForm(panel.Controls, new ErrorProvider());
+                Alpha.Util.Validation.isValidForm(panel.Controls, errores);
             });
             probe.IsBackground = true;
             probe.Start();
