@@ -84,7 +84,7 @@ namespace Alpha.Tests
                 foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
                 {
                     var ep = abierto.GetType().GetField("errorProvider1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    if (ep != null) foreach (Control c in todos(abierto)) { string e = ((ErrorProvider)ep.GetValue(abierto)).GetError(c); if (e != "") mensaje += " [" + c.Name + ": " + e + "]"; }
+                    if (ep != null) foreach (Control c in todos(abierto).ToList()) { string e = ((ErrorProvider)ep.GetValue(abierto)).GetError(c); if (e != "") mensaje += " [" + c.Name + ": " + e + "]"; }
                 }
             Assert.True(mensaje == null, mensaje);
         }
