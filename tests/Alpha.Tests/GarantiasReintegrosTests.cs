@@ -67,9 +67,11 @@ namespace Alpha.Tests
                 ListDriver.SelectRow(list, row.Index);
                 ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmUpdate(), dialog => elegir(dialog, segunda));
                 Assert.Equal(idSegunda, SqlFactoryDA.getSeguimientoGarantiasDA().selectById(id).IdCompania);
+                Assert.False(list.getCancel(), "a change saved with F11 was reported cancelled");
                 ListDriver.SelectRow(list, ListDriver.Grid(list).Rows.Cast<DataGridViewRow>().Single(r => ((SeguimientoGarantias)r.Tag).Id == id).Index);
                 ListDriver.WithDialog<frmSeguimientoGarantias>(() => list.frmDelete(), dialog => dialog.frmEnter());
                 Assert.Null(SqlFactoryDA.getSeguimientoGarantiasDA().selectById(id));
+                Assert.False(list.getCancel(), "a delete done with F11 was reported cancelled");
             }
             finally
             {

@@ -442,14 +442,14 @@ namespace Alpha.Seguimiento
                     {
                         if (frmUpdate() >= 0)
                         {
-                            frmClose();
+                            this.Close();
                         }
                         break;
                     }
                 case CRUD.BORRAR:
                     {
                         frmDelete();
-                        frmClose();
+                        this.Close();
                         break;
                     }
                 case CRUD.CONSULTAR:
