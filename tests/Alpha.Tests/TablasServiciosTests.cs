@@ -76,6 +76,7 @@ namespace Alpha.Tests
                 });
                 row = ListDriver.RowWith(list, changed);
                 Assert.True(row >= 0, changed + " not in the grid after changing it");
+                Assert.False(list.isCancel(), "a change saved with F11 was reported cancelled");
                 Assert.Equal(0, rowsIn(added));
                 Assert.Equal(1, rowsIn(changed));
 
@@ -104,6 +105,26 @@ namespace Alpha.Tests
             {
                 list.Dispose();
             }
+        }
+
+        /// <summary>
+        /// A service deleted with F11 from frmServiciosV2 opened in delete mode tells its caller
+        /// it was done, not cancelled.
+        /// </summary>
+        [Fact]
+        public void ServiceDeletedWithF11IsNotReportedCancelled()
+        {
+            string nombre = unique("Borrado");
+            int id = SqlFactoryDA.getServiciosDA().insert(new Servicios { Nombre = nombre, TipoReporte = 1, PrefijoCodigo = "Z", SufijoCodigo = "" });
+            ParamOpener caller = new ParamOpener { Selected = SqlFactoryDA.getServiciosDA().selectById(id) };
+            ListDriver.WithDialog<frmServiciosV2>(() =>
+            {
+                frmServiciosV2 win = new frmServiciosV2();
+                win.setParent(caller, CRUD.DELETE);
+                win.ShowDialog();
+            }, dialog => dialog.frmEnter());
+            Assert.Equal(0, rowsIn(nombre));
+            Assert.False(caller.Cancelled, "a delete done with F11 was reported cancelled");
         }
 
         [Fact]

@@ -509,12 +509,12 @@ namespace Alpha.Seguimiento
                 case CRUD.UPDATE:
                     if (frmUpdate() >= 0)
                     {
-                        frmClose();
+                        Close();
                     }
                     break;
                 case CRUD.DELETE:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 // FIND commits as an insert. The cancel flag is cleared after Close, so the parent
                 // sees the dialog as accepted.
