@@ -104,6 +104,7 @@ namespace Alpha.Tests
                     ListDriver.SetText(dialog, "txtObservacionReintegro", "presentado en aduana");
                     dialog.frmEnter();
                 });
+                Assert.False(list.isCancel(), "a change saved with F11 was reported cancelled");
                 row = ListDriver.RowWith(list, despacho);
                 Assert.Equal("Presentado", ListDriver.Grid(list)[6, row].Value);
                 Assert.Equal("presentado en aduana", ListDriver.Grid(list)[7, row].Value);
@@ -111,6 +112,37 @@ namespace Alpha.Tests
             finally
             {
                 list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoReintegroDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
+            }
+        }
+        /// <summary>
+        /// A refund opened for a change in Update mode (as the process detail list opens it) and
+        /// saved with F11 gets the remark, and no new refund is added.
+        /// </summary>
+        [Fact]
+        public void RefundSavedWithF11InUpdateModeIsChangedNotAdded()
+        {
+            string despacho = TestDb.unique("U");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO Reintegros (Carpeta, Cliente, FechaOficializacion, NumeroOficializacion, MONTO, IdEstadoReintegro)"
+                + " VALUES ('C6', 'Cliente U', @F, @D, '5', 1)", "@F", new DateTime(2026, 3, 3), "@D", despacho);
+            int reintegros = SqlFactoryDA.getReintegrosDA().selectAll().Count;
+            ParamOpener caller = new ParamOpener { Selected = SqlFactoryDA.getReintegrosDA().selectAll().Single(r => r.NumeroOficializacion == despacho) };
+            frmReintegros dialog = new frmReintegros();
+            dialog.setParent(caller, CRUD.UPDATE);
+            try
+            {
+                // Update mode loads through frmLoadFrom, which only shows a message.
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ListDriver.SetText(dialog, "txtObservacionReintegro", "cambiada");
+                dialog.frmEnter();
+                Assert.Equal(reintegros, SqlFactoryDA.getReintegrosDA().selectAll().Count);
+                Assert.Equal("cambiada", DbMap.Scalar("SELECT ObservacionReintegro FROM SeguimientoReintegroDatos WHERE Despacho = @D", "@D", despacho));
+                Assert.False(caller.Cancelled);
+            }
+            finally
+            {
+                dialog.Dispose();
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoReintegroDatos WHERE Despacho = @D", "@D", despacho);
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM Reintegros WHERE NumeroOficializacion = @D", "@D", despacho);
             }

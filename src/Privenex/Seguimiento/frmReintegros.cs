@@ -384,28 +384,28 @@ namespace Alpha.Seguimiento
             switch (this._paramMode)
             {
                 case CRUD.Insert:
-                    // F11 follows the mode: Insert inserts, Load updates the tracking data, and
-                    // Delete deletes and always closes.
+                    // F11 follows the mode: Insert inserts, Load and Update update the tracking
+                    // data, and Delete deletes and always closes.
                     if (this.frmInsert() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
                 case CRUD.Load:
                     if (this.frmUpdate() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
                 case CRUD.Delete:
                     this.frmDelete();
 
-                    this.frmClose();
+                    this.Close();
                     break;
                 case CRUD.Update:
-                    // In Update mode F11 inserts a new record, closes the form, and only then
-                    // marks the parent as not cancelled.
-                    if (this.frmInsert() >= 0)
+                    // In Update mode F11 updates the tracking data of the selected record, closes
+                    // the form, and only then marks the parent as not cancelled.
+                    if (this.frmUpdate() >= 0)
                     {
                         this.Close();
                         this._parent.cancel(false);
