@@ -242,6 +242,7 @@ namespace Alpha.Tests
                     ((DevExpress.XtraEditors.DateEdit)ListDriver.Control(dialog, "dtpFechaDeEntrega")).DateTime = new DateTime(2031, 5, 6);
                     dialog.frmEnter();
                 });
+                Assert.False(list.isCancel(), "a follow-up saved with F11 was reported cancelled");
                 int row = ListDriver.RowWith(list, despacho);
                 Assert.Equal("06/05/2031", ListDriver.Grid(list)[6, row].Value);
                 ListDriver.SelectRow(list, row);
@@ -254,6 +255,37 @@ namespace Alpha.Tests
             finally
             {
                 list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantiasDatos WHERE Despacho = @D", "@D", despacho);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IDN_DESPACHO = @D", "@D", despacho);
+            }
+        }
+        /// <summary>
+        /// A guarantee line's follow-up opened in query mode, titled as a change, and saved with
+        /// F11 is saved for that line, and no new line is added.
+        /// </summary>
+        [Fact]
+        public void GuaranteeFollowUpSavedWithF11InQueryModeIsChangedNotAdded()
+        {
+            string despacho = TestDb.unique("GQ");
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C5', '3', 'G-3', '10', @D)", "@D", despacho);
+            int lineas = SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Count;
+            ParamOpener caller = new ParamOpener { Selected = SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Single(g => g.IDN_DESPACHO == despacho) };
+            frmSeguimientoGarantiasDatos dialog = new frmSeguimientoGarantiasDatos();
+            dialog.setParent(caller, CRUD.CRUD_QUERY);
+            try
+            {
+                // Query mode loads through frmLoadFrom, which only shows a message.
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ((CheckBox)ListDriver.Control(dialog, "chkInstBancaria")).Checked = true;
+                dialog.frmEnter();
+                Assert.Equal(lineas, SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Count);
+                Assert.Equal(1, Convert.ToInt32(DbMap.Scalar("SELECT InstBancaria FROM SeguimientoGarantiasDatos WHERE Despacho = @D", "@D", despacho)));
+                Assert.False(caller.Cancelled);
+            }
+            finally
+            {
+                dialog.Dispose();
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantiasDatos WHERE Despacho = @D", "@D", despacho);
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IDN_DESPACHO = @D", "@D", despacho);
             }

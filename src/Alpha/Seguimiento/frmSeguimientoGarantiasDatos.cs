@@ -274,21 +274,21 @@ namespace Alpha.Seguimiento
             switch (_paramMode)
             {
                 case CRUD.CRUD_INSERT:
-                    if (frmInsert() >= 0) frmClose();
+                    if (frmInsert() >= 0) Close();
                     break;
                 case CRUD.CRUD_UPDATE:
-                    if (frmUpdate() >= 0) frmClose();
+                    if (frmUpdate() >= 0) Close();
                     break;
                 case CRUD.CRUD_REMOVE:
                     // The form closes after a delete even if the delete failed, since frmDelete
                     // returns nothing.
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 case CRUD.CRUD_QUERY:
-                    // Query mode runs an insert and, on success, clears the parent's cancel flag
-                    // after closing.
-                    if (frmInsert() >= 0)
+                    // Query mode saves the changes to the selected line, as update mode does, and,
+                    // on success, clears the parent's cancel flag after closing.
+                    if (frmUpdate() >= 0)
                     {
                         Close();
                         _parent.cancel(false);
