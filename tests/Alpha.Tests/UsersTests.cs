@@ -146,6 +146,56 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// A module right changed with F11 in its dialog while a user is being added is saved with
+        /// the user.
+        /// </summary>
+        [Fact]
+        public void RightChangedWithF11WhileAddingAUserIsSaved()
+        {
+            AssertFormValidationReturns();
+            SignInAsAdmin();
+            string login = "u" + Suffix();
+            frmListUsuarios list = new frmListUsuarios();
+            list.setFormParent(new CRUDUsuarios(), CRUD.List);
+            list.Show();
+            Usuarios nuevo = null;
+            try
+            {
+                Ui.Dialogs(() => list.frmInsert(),
+                    Ui.Step<frmUsuarios>(f =>
+                    {
+                        Ui.Text(f, "txtUsuarioNombre", "Usuario " + login);
+                        Ui.Text(f, "txtEmail", login + "@alpha.local");
+                        Ui.Text(f, "txtUsuarioSmartID", login);
+                        Ui.Text(f, "txtUsuarioPassord", "clave1");
+                        Ui.Pick(f, "cboNivelId", "Operador");
+                        Ui.Pick(f, "cboGrupoid", "Administracion");
+                        Ui.Text(f, "txtUsuarioSmtp", login);
+                        Ui.Text(f, "txtPasswordSmtp", "smtp");
+                        DataGridView permisos = (DataGridView)f.Controls.Find("dgvAccesosPerfiles", true)[0];
+                        permisos.CurrentCell = permisos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == "Clientes").Cells[0];
+                        Ui.Handler(f, "btnModificarAccesosPerfiles_Click", EventArgs.Empty);
+                        f.frmEnter();
+                    }),
+                    Ui.Step<frmAccesosPerfiles>(f =>
+                    {
+                        Assert.Equal("Clientes", Ui.Get(f, "cboModuloID"));
+                        ((CheckBox)f.Controls.Find("chkBaja", true)[0]).Checked = false;
+                        Ui.Handler(f, "frmAccesosPerfiles_KeyDown", new KeyEventArgs(Keys.F11));
+                    }));
+                nuevo = UsuariosDA.SelectByUsuarioSmartID(login);
+                Assert.Equal("0", AccesosPerfilesDA.SelectByUsuarioidModulo(nuevo.Usuarioid, 116).Baja);
+            }
+            finally
+            {
+                list.Close();
+                SignInAsAdmin();
+                if (nuevo != null)
+                    DeleteUser(nuevo);
+            }
+        }
+
         [Fact]
         public void UserScreenStaysOpenWhenTheSaveFails()
         {

@@ -289,7 +289,8 @@ namespace Alpha.Users.Frm
             switch (_modo)
             {
                 case CRUD.Insert:
-                    if (this.frmInsert() != null)
+                    // Insert keeps the record in _AccesosPerfiles, as strBtnInsert does.
+                    if ((_AccesosPerfiles = this.frmInsert()) != null)
                     {
                         _formParent.setCancel(false);
                         this.Close();
@@ -696,8 +697,8 @@ namespace Alpha.Users.Frm
             try
             {
                 // This local shadows the field, so building a record here never changes the one
-                // held by the form. strBtnInsert and strBtnSelect store the returned value through
-                // their own assignment.
+                // held by the form. strBtnInsert, strBtnSelect and frmEnter store the returned
+                // value through their own assignment.
                 AccesosPerfiles _AccesosPerfiles = new AccesosPerfiles();
                 if (cboModuloID.SelectedItem != null)
                 {
