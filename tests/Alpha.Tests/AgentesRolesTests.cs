@@ -353,6 +353,50 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An operative or a role deleted with F11 or the Delete key tells the list it was
+        /// deleted, not cancelled.
+        /// </summary>
+        [Theory]
+        [InlineData(false, Keys.F11)]
+        [InlineData(false, Keys.Delete)]
+        [InlineData(true, Keys.F11)]
+        [InlineData(true, Keys.Delete)]
+        public void ARowDeletedWithAKeyIsNotReportedCancelled(bool rol, Keys key)
+        {
+            string nombre = unique(rol ? "Rol" : "Operativo");
+            Form list;
+            if (rol)
+            {
+                RolesDA.RolesInsert(new Roles { Creadoel = DateTime.Now, Modificadoel = DateTime.Now, Rol = nombre });
+                list = new frmListRoles();
+                ((frmListRoles)list).setFormParent(new Opener(), CRUD.LIST);
+                list.Show();
+            }
+            else
+            {
+                OperativosDA.OperativosInsert(new Operativos { Nombre = nombre });
+                new CRUDOperativos().operativosABM();
+                list = opened<frmListOperativos>();
+            }
+            Action<Form> pressKey = dialog => dialog.GetType().GetMethod(dialog.GetType().Name + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+            try
+            {
+                ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));
+                if (rol)
+                    ListDriver.WithDialog<frmRoles>(() => ListDriver.Call(list, "frmDelete"), pressKey);
+                else
+                    ListDriver.WithDialog<frmOperativos>(() => ListDriver.Call(list, "frmDelete"), pressKey);
+                Assert.Equal(-1, ListDriver.RowWith(list, nombre));
+                Assert.False(((ICRUD)list).getCancel(), "a delete done with " + key + " was reported cancelled");
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
         [Fact]
         public void SubRegimesListThroughItsEntryClass()
         {

@@ -269,9 +269,9 @@ namespace Alpha.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        // frmDelete's finally sets cancel to false, then frmClose sets it back to
-                        // true. The parent therefore sees a delete as cancelled.
-                        frmClose();
+                        // Close keeps the cancel flag that frmDelete's finally cleared, so the
+                        // parent sees the delete as done.
+                        this.Close();
                     }
                     break;
                 case Keys.F11:
@@ -307,7 +307,7 @@ namespace Alpha.AgentesRoles.Frm
 
         /// <summary>
         /// This is the mode-dependent commit. INSERT and UPDATE close only when the call returns 0
-        /// or more, and DELETE always closes through frmClose.
+        /// or more, and DELETE always closes, keeping the cancel flag frmDelete cleared.
         /// </summary>
         public void frmEnter()
         {
@@ -331,7 +331,7 @@ namespace Alpha.AgentesRoles.Frm
 
                 case CRUD.DELETE:
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
 
                 case CRUD.VIEW:

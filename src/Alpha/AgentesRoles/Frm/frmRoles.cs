@@ -585,9 +585,8 @@ namespace Alpha.AgentesRoles.Frm
                     if (_modo == CRUD.DELETE)
                     {
                         // frmDelete catches its own errors, so the dialog closes even when the
-                        // delete failed. frmClose then sets Cancel true, overriding the false set
-                        // in frmDelete's finally.
-                        this.frmDelete(); e.Handled = true; this.frmClose();
+                        // delete failed. Close keeps the Cancel false set in frmDelete's finally.
+                        this.frmDelete(); e.Handled = true; this.Close();
                     }
                     break;
                 case Keys.F11:
@@ -626,9 +625,9 @@ namespace Alpha.AgentesRoles.Frm
                     break;
                 case CRUD.DELETE:
                     {
-                        // Same pattern as the Delete key: the parent ends with Cancel true after a
-                        // delete, even a successful one, because frmClose runs last.
-                        this.frmDelete(); this.frmClose();
+                        // Same pattern as the Delete key: the parent ends with Cancel false after
+                        // a delete, as frmDelete's finally left it.
+                        this.frmDelete(); this.Close();
                     }
                     break;
                 case CRUD.SEARCH:
