@@ -372,7 +372,7 @@ namespace Alpha.Seguimiento
                 ff.setFormParent(this, CRUD.EDIT);
                 ff.ShowDialog();
 
-                _seguimientoCertificaciones = Alpha.DAO.Seguimiento.SeguimientoTareasDA.SelectBy(_id, getNivel(), Generica.Dao.Factory.getUsuarios().Grupoid, 0);
+                _seguimientoCertificaciones = Alpha.DAO.Seguimiento.SeguimientoTareasDA.SelectBy(_id, getNivel(), Generica.Dao.Factory.getUsuarios().Grupoid, 2);
 
                 Alpha.BO.Seguimiento.HelperVistas.llenarGrilla(getGridTipoTarea(tipoTarea), getTareas(tipoTarea));
                 getPage(tipoTarea).Text = getPageDescripcion(tipoTarea, getTareas(tipoTarea).Count);
@@ -403,7 +403,7 @@ namespace Alpha.Seguimiento
                 ff.ShowDialog();
 
 
-                _seguimientoCertificaciones = Alpha.DAO.Seguimiento.SeguimientoTareasDA.SelectBy(_id, getNivel(), Generica.Dao.Factory.getUsuarios().Grupoid, 0);
+                _seguimientoCertificaciones = Alpha.DAO.Seguimiento.SeguimientoTareasDA.SelectBy(_id, getNivel(), Generica.Dao.Factory.getUsuarios().Grupoid, 2);
                 Alpha.BO.Seguimiento.HelperVistas.llenarGrilla(getGridTipoTarea(tipoTarea), getTareas(tipoTarea));
                 getPage(tipoTarea).Text = getPageDescripcion(tipoTarea, getTareas(tipoTarea).Count);
                 updateSeguimientoUsuario();

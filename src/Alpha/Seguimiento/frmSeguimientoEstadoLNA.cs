@@ -1883,7 +1883,7 @@ namespace Alpha.Seguimiento
                 _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedDjai.Id,
                     getNivel(),
                     Factory.getUsuarios().Grupoid,
-                    0);
+                    (int)TIPOS_TAREAS.CERTIFICACION);
                 HelperVistas.llenarGrilla(getGridTipoTarea(tipoTarea), getTareas(tipoTarea));
                 getPage(tipoTarea).Text = getPageDescripcion(tipoTarea, getTareas(tipoTarea).Count);
                 updateSeguimientoUsuario();
@@ -1912,7 +1912,7 @@ namespace Alpha.Seguimiento
                 _seguimientoCertificaciones = SeguimientoTareasDA.SelectBy(_selectedDjai.Id,
                     getNivel(),
                     Factory.getUsuarios().Grupoid,
-                    0);
+                    (int)TIPOS_TAREAS.CERTIFICACION);
                 HelperVistas.llenarGrilla(getGridTipoTarea(tipoTarea), getTareas(tipoTarea));
                 getPage(tipoTarea).Text = getPageDescripcion(tipoTarea, getTareas(tipoTarea).Count);
                 updateSeguimientoUsuario();
