@@ -388,6 +388,37 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpLNA: after a licence with a submission date, a click on one without dates empties the
+        /// date box, so saving the tab gives it no date.
+        /// </summary>
+        [Fact]
+        public void LnaTabClickOnALicenceWithoutDatesSavesNoDate()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            SeguimientoEstadoLna conFecha = new SeguimientoEstadoLna { IdSeguimiento = djai, NroTramite = "T-4", FechaPresentacion = new DateTime(2026, 2, 3), FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now };
+            Assert.True(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoLnaDA().insert(conFecha) > 0);
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = solapaLna(raiz, djai, tabs);
+            try
+            {
+                Assert.Equal("T-4", ListDriver.Control(f, "txtNroDeTramite").Text);
+                typeof(frmSeguimientoEstadoLNA).GetMethod("dgvLnas_CellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.Equal("T-5", ListDriver.Control(f, "txtNroDeTramite").Text);
+                Assert.Equal("", ListDriver.Control(f, "deFechaPresentacion").Text);
+                f.frmUpdate();
+                Assert.Null(Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoLnaDA().selectEstadoLnaByIdSeguimiento(djai)[1].FechaPresentacion);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: a task of the DJAI folder is changed and then deleted with the buttons of the
         /// Tareas page, each through the agenda dialog.
         /// </summary>

@@ -1416,16 +1416,24 @@ namespace Alpha.Seguimiento
                 }
 
                 // The dates are read from _selectedLNA, not from the parameter. Every caller
-                // assigns _selectedLNA to the same object first. A null date leaves whatever the
-                // date box already shows.
+                // assigns _selectedLNA to the same object first. A null date empties its date box,
+                // so a date of the LNA shown before is not kept and saved into this one.
                 if (_selectedLNA.FechaPresentacion != null)
                 {
                     deFechaPresentacion.DateTime = _selectedLNA.FechaPresentacion.Value;
+                }
+                else
+                {
+                    deFechaPresentacion.Text = "";
                 }
 
                 if (_selectedLNA.FechaAprobacion != null)
                 {
                     deFechaAprobacion.DateTime = _selectedLNA.FechaAprobacion.Value;
+                }
+                else
+                {
+                    deFechaAprobacion.Text = "";
                 }
 
                 if (_SeguimientoEstado1 != null)
