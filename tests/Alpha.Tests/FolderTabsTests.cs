@@ -56,6 +56,51 @@ namespace Alpha.Tests
         }
     
         /// <summary>
+        /// Cover sheet tab > import from SINTIA: the customs agent that the external cover sheet
+        /// names, known here, is saved on the operation and shown (each question answered Yes).
+        /// </summary>
+        [Fact]
+        public void CoverSheetImportFromSintiaKeepsTheCustomsAgent()
+        {
+            SeguimientoEstado1 s = nuevaCarpeta();
+            string cuit = TestDb.unique("20"), nombre = TestDb.unique("Despachante Sintia ");
+            DespaduDA.DespaduInsert(new Despadu { Cuit = cuit, Nombre = nombre });
+            TestDb.exec(Configuracion.ConnectionStringSintia, "INSERT INTO caratula (interno, cuit_cliente, cuit_despachante) VALUES (@I, @C, @D)",
+                "@I", s.Carpeta, "@C", s.Cuit, "@D", cuit);
+            frmSeguimientoEstado1 frm = new frmSeguimientoEstado1();
+            frm.setFormParent(new Lista { Id = s.Id }, CRUD.modificacion);
+            frm.Show();
+            Timer respuesta = new Timer { Interval = 50 };
+            respuesta.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms)
+                    if (box.Visible && box.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (Control b in box.Controls)
+                            if (b is Button && b.Text.Replace("&", "") == "Yes") { ((Button)b).PerformClick(); return; }
+                        box.Close();
+                        return;
+                    }
+            };
+            try
+            {
+                frm.frmLoad();
+                respuesta.Start();
+                typeof(frmSeguimientoEstado1).GetMethod("btnImportarDatosSintia_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(nombre, SeguimientoEstado1DA.SeguimientoEstado1SelectById(s.Id).Despachante);
+                Assert.Equal(nombre, find<TextBox>(frm, "txtDespachante").Text);
+            }
+            finally
+            {
+                respuesta.Dispose();
+                frm.Close();
+                frm.Dispose();
+                TestDb.exec(Configuracion.ConnectionStringSintia, "DELETE FROM caratula WHERE interno = @I", "@I", s.Carpeta);
+            }
+        }
+
+        /// <summary>
         /// Budget tab: the budgets of the operation are listed and the selected one opens read-only.
         /// </summary>
         [Fact]

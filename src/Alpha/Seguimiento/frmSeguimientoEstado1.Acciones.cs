@@ -418,6 +418,7 @@ namespace Alpha.Seguimiento
                         if (agenteDespachante != null)
                         {
                             txtDespachante.Text = agenteDespachante.Nombre;
+                            _SeguimientoEstado1.Despachante = agenteDespachante.Nombre;
                         }
                         else
                         {
