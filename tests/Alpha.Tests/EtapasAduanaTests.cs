@@ -126,6 +126,9 @@ namespace Alpha.Tests
         public void DjaiTabSavesItsRemarkAndTheDispatchTabsLoad()
         {
             int id = nuevaCarpeta();
+            // The declaration was created by another user long ago.
+            DateTime creada = new DateTime(2020, 1, 2, 3, 4, 5);
+            DbMap.Execute("UPDATE SeguimientoEstadoDjai SET UsuarioIdCreacion = 987654, FechaCreacion = @F WHERE Id = @Id", "@F", creada, "@Id", id);
             frmSeguimientoEstadoDJAI f = new frmSeguimientoEstadoDJAI();
             f.setFormParent(new Lista { Id = id }, CRUD.modificacion);
             f.setDockInTabs(true);
@@ -140,7 +143,11 @@ namespace Alpha.Tests
                     f.frmUpdate();
                 });
                 Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
-                Assert.Equal("SIMI presentada", SqlFactoryDA.getSeguimientoEstadoDjaiDA().selectById(id).Descripcion);
+                SeguimientoEstadoDjai guardada = SqlFactoryDA.getSeguimientoEstadoDjaiDA().selectById(id);
+                Assert.Equal("SIMI presentada", guardada.Descripcion);
+                Assert.Equal(987654m, guardada.UsuarioIdCreacion);
+                Assert.Equal(creada, guardada.FechaCreacion);
+                Assert.Equal(Factory.getUsuarios().Usuarioid, guardada.UsuarioIdModificacion);
             }
             finally
             {

@@ -2200,10 +2200,8 @@ namespace Alpha.Seguimiento
                         _SeguimientoEstadoDjai.EstadoDjai = (cboEstadoDJAI.SelectedItem as EstadosDjai).Id;
                         }
 
-                    // Creation user and date are overwritten on every update, together with the
-                    // modification fields.
-                    _SeguimientoEstadoDjai.UsuarioIdCreacion = Factory.getUsuarios().Usuarioid;
-                    _SeguimientoEstadoDjai.FechaCreacion = DateTime.Now;
+                    // Only the modification fields take the editor and the time; the creation
+                    // user and date keep the values read with the declaration.
                     _SeguimientoEstadoDjai.UsuarioIdModificacion = Factory.getUsuarios().Usuarioid;
                     _SeguimientoEstadoDjai.FechaModificacion = DateTime.Now;
 
