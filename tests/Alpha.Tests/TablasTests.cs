@@ -159,6 +159,39 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An operation state opened in Select mode, titled as modifying it, is changed by F11,
+        /// not stored again as a new row.
+        /// </summary>
+        [Fact]
+        public void OperationStateSavedWithF11InSelectModeIsChangedNotAdded()
+        {
+            string nombre = unique("Elegido"), cambiado = unique("Elegido2");
+            var da = Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getEstadoOperacionDA();
+            da.insert(new Alpha.DAO.Seguimiento.Entities.EstadoOperacion { Estado = 80, Nombre = nombre, Enable = 1 });
+            frmListEstadoOperacion list = new frmListEstadoOperacion();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            frmEstadoOperacion dialog = new frmEstadoOperacion();
+            try
+            {
+                list.setSelectedObject(ListDriver.Grid(list).Rows[ListDriver.RowWith(list, nombre)].Tag);
+                dialog.setParent(list, CRUD.Select);
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ListDriver.SetText(dialog, "txtNombre", cambiado);
+                typeof(frmEstadoOperacion).GetMethod("frmEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Assert.Equal(0, rowsIn("EstadoOperacion", "Nombre", nombre));
+                Assert.Equal(1, rowsIn("EstadoOperacion", "Nombre", cambiado));
+            }
+            finally
+            {
+                dialog.Dispose();
+                list.Dispose();
+                DbMap.Execute("DELETE FROM EstadoOperacion WHERE Nombre IN (@v, @w)", "@v", nombre, "@w", cambiado);
+            }
+        }
+
         [Fact]
         public void GuaranteeTypesFromTheMenu()
         {

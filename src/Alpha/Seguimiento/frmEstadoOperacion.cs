@@ -470,10 +470,11 @@ namespace Alpha.Seguimiento
                     this.Close();
                     break;
 
-                // Select mode runs an insert here, not an update. On success the form closes
-                // first, then tells the parent the action was not cancelled.
+                // Select mode is titled as modifying the selected record, so it saves an update.
+                // On success the form closes first, then tells the parent the action was not
+                // cancelled.
                 case CRUD.Select:
-                    if (this.frmInsert() >= 0)
+                    if (this.frmUpdate() >= 0)
                     {
                         this.Close();
 
