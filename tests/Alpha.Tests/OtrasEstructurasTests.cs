@@ -306,6 +306,53 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// A document kind opened in view mode, which is titled as modifying the shown record,
+        /// is changed by F11, not stored again as a new row.
+        /// </summary>
+        [Fact]
+        public void F11InViewModeChangesTheShownRecordInsteadOfAddingOne()
+        {
+            string nombre = unique("Recibo"), cambiado = unique("Vale");
+            int kindId = TiposDocumentosDA.TiposDocumentosInsert(new TiposDocumentos { Documento = nombre });
+            frmListTiposDocumentos kinds = new frmListTiposDocumentos();
+            try
+            {
+                kinds.setIndex(kindId);
+                frmTiposDocumentos kind = new frmTiposDocumentos();
+                kind.setFormParent(kinds, CRUD.CONSULTA);
+                viewThenF11(kind, () => ListDriver.SetText(kind, "txtDocumento", cambiado));
+                Assert.Empty(TiposDocumentosDA.SelectByDocumento(nombre));
+                Assert.Single(TiposDocumentosDA.SelectByDocumento(cambiado));
+            }
+            finally
+            {
+                kinds.Dispose();
+                TiposDocumentosDA.TiposDocumentosDeleteById(kindId);
+            }
+        }
+
+        /// <summary>
+        /// Shows form (closing its view mode's notice), lets fill type in it, then presses F11.
+        /// </summary>
+        private static void viewThenF11(Form form, Action fill)
+        {
+            try
+            {
+                ListDriver.ClosingMessages(() =>
+                {
+                    form.Show();
+                    fill();
+                    form.GetType().GetMethod(form.GetType().Name + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.F11) });
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
         /// An origin changed, then deleted, with F11 tells the list it was saved, not cancelled.
         /// </summary>
         [Fact]

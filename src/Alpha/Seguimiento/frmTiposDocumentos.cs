@@ -441,7 +441,8 @@ namespace Alpha.Seguimiento
 
 				case Alpha.Util.Crud.CRUD.CONSULTA:
 
-					if (this.frmInsert() >= 0)
+					// Titled as modifying the selected record, so F11 saves it as in edit mode.
+					if (this.frmUpdate() >= 0)
 					{
 						this._formParent.setCancel(false);
 						this.Close();
