@@ -306,15 +306,18 @@ namespace Alpha.Tests
         }
 
         /// <summary>
-        /// A document kind opened in view mode, which is titled as modifying the shown record,
-        /// is changed by F11, not stored again as a new row.
+        /// A document kind, an image and an origin opened in view mode, which is titled as
+        /// modifying the shown record, are changed by F11, not stored again as new rows.
         /// </summary>
         [Fact]
         public void F11InViewModeChangesTheShownRecordInsteadOfAddingOne()
         {
-            string nombre = unique("Recibo"), cambiado = unique("Vale");
+            string nombre = unique("Recibo"), cambiado = unique("Vale"), codigo = DateTime.Now.Ticks.ToString().Substring(12);
             int kindId = TiposDocumentosDA.TiposDocumentosInsert(new TiposDocumentos { Documento = nombre });
+            int imageId = ImagenesDA.ImagenesInsert(new Imagenes { Tag = "Ver", Nombre = nombre, Descripcion = "", Imagen = blankJpeg() });
+            OrigenDestinoDA.OrigenDestinoInsert(new OrigenDestino { ID = codigo, Descripcion = nombre });
             frmListTiposDocumentos kinds = new frmListTiposDocumentos();
+            frmListImagenes images = new frmListImagenes();
             try
             {
                 kinds.setIndex(kindId);
@@ -323,11 +326,33 @@ namespace Alpha.Tests
                 viewThenF11(kind, () => ListDriver.SetText(kind, "txtDocumento", cambiado));
                 Assert.Empty(TiposDocumentosDA.SelectByDocumento(nombre));
                 Assert.Single(TiposDocumentosDA.SelectByDocumento(cambiado));
+
+                images.setIndex(imageId);
+                frmImagenes image = new frmImagenes();
+                image.setFormParent(images, CRUD.Consultar);
+                viewThenF11(image, () =>
+                {
+                    ((PictureBox)ListDriver.Control(image, "pctImagen")).Image = new Bitmap(8, 8);
+                    ListDriver.SetText(image, "txtNombre", cambiado);
+                });
+                Assert.Equal(cambiado, ImagenesDA.ImagenesSelectById(imageId).Nombre);
+
+                frmOrigenDestino origin = new frmOrigenDestino();
+                origin.setParent(new ParamOpener { Selected = OrigenDestinoDA.OrigenDestinoSelectById(codigo) }, CRUD.DATA_VIEW);
+                viewThenF11(origin, () =>
+                {
+                    ListDriver.SetText(origin, "txtID", codigo);
+                    ListDriver.SetText(origin, "txtDescripcion", cambiado);
+                });
+                Assert.Equal(cambiado, OrigenDestinoDA.OrigenDestinoSelectById(codigo).Descripcion);
             }
             finally
             {
                 kinds.Dispose();
+                images.Dispose();
                 TiposDocumentosDA.TiposDocumentosDeleteById(kindId);
+                ImagenesDA.ImagenesDeleteById(imageId);
+                OrigenDestinoDA.OrigenDestinoDeleteById(codigo);
             }
         }
 

@@ -474,9 +474,9 @@ namespace Alpha.Seguimiento
 
 
                 case CRUD.Consultar:
-                    // In Consultar, F11 inserts a new record. The parent is told "not cancelled"
-                    // after the form has closed.
-                    int i = frmInsert();
+                    // Consultar is titled as modifying the selected record, so F11 updates it. The
+                    // parent is told "not cancelled" after the form has closed.
+                    int i = frmUpdate();
                     if (i >= 0)
                     {
                         this.Close();

@@ -355,7 +355,7 @@ namespace Alpha.Seguimiento
                     break;
 
                 case CRUD.DATA_VIEW:
-                    if (frmInsert() >= 0) { this.Close(); _parent.cancel(false);}
+                    if (frmUpdate() >= 0) { this.Close(); _parent.cancel(false);}
                     break; 
             }
         }
