@@ -80,6 +80,42 @@ namespace Alpha.Tests
                 TestDb.exec(Configuracion.ConnectionString, "DELETE FROM CompaniaAseguradora WHERE Id IN (@A, @B)", "@A", idPrimera, "@B", idSegunda);
             }
         }
+        /// <summary>
+        /// A guarantee opened in view mode, titled as modifying it, and saved with F11 gets the
+        /// chosen insurer, and no new guarantee is added.
+        /// </summary>
+        [Fact]
+        public void GuaranteeSavedWithF11InViewModeIsChangedNotAdded()
+        {
+            string despacho = TestDb.unique("GV"), compania = TestDb.unique("Aseguradora");
+            int idCompania = CompaniaAseguradoraDA.CompaniaAseguradoraInsert(new CompaniaAseguradora { Compania = compania });
+            TestDb.exec(Configuracion.ConnectionString, "INSERT INTO SeguimientoGarantias (Carpeta, NRO_LINEA, NRO_GARANTIA, MONTO_AFECTADO, IDN_DESPACHO)"
+                + " VALUES ('C4', '4', 'G-4', '10', @D)", "@D", despacho);
+            int lineas = SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Count;
+            int id = SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Single(g => g.IDN_DESPACHO == despacho).Id;
+            frmListSeguimientoGarantias list = new frmListSeguimientoGarantias();
+            list.setIndex(id);
+            frmSeguimientoGarantias dialog = new frmSeguimientoGarantias();
+            dialog.setFormParent(list, CRUD.CONSULTAR);
+            try
+            {
+                // View mode loads through frmLoadFrom, which only shows a message.
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ComboBox combo = (ComboBox)ListDriver.Control(dialog, "cboIdCompania");
+                combo.SelectedIndex = combo.FindStringExact(compania);
+                dialog.frmEnter();
+                Assert.Equal(lineas, SqlFactoryDA.getSeguimientoGarantiasDA().selectAll().Count);
+                Assert.Equal(idCompania, SqlFactoryDA.getSeguimientoGarantiasDA().selectById(id).IdCompania);
+                Assert.False(list.getCancel());
+            }
+            finally
+            {
+                dialog.Dispose();
+                list.Dispose();
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM SeguimientoGarantias WHERE IDN_DESPACHO = @D OR IdCompania = @A", "@D", despacho, "@A", idCompania);
+                TestDb.exec(Configuracion.ConnectionString, "DELETE FROM CompaniaAseguradora WHERE Id = @A", "@A", idCompania);
+            }
+        }
         [Fact]
         public void RefundStateIsSetFromTheRefundsList()
         {

@@ -452,9 +452,10 @@ namespace Alpha.Seguimiento
                         this.Close();
                         break;
                     }
+                // Titled as modifying the selected record, so F11 saves it as in edit mode.
                 case CRUD.CONSULTAR:
                     {
-                        if (frmInsert() >= 0)
+                        if (frmUpdate() >= 0)
                         {
                             this.Close();
                             _formParent.setCancel(false);
