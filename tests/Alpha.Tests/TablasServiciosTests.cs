@@ -127,6 +127,36 @@ namespace Alpha.Tests
             Assert.False(caller.Cancelled, "a delete done with F11 was reported cancelled");
         }
 
+        /// <summary>
+        /// A service opened in find mode, titled as modifying it, and saved with F11 is changed,
+        /// not stored again as a new row.
+        /// </summary>
+        [Fact]
+        public void ServiceSavedWithF11InFindModeIsChangedNotAdded()
+        {
+            string nombre = unique("Buscado"), cambiado = unique("Buscado2");
+            int id = SqlFactoryDA.getServiciosDA().insert(new Servicios { Nombre = nombre, TipoReporte = 1, PrefijoCodigo = "Z", SufijoCodigo = "" });
+            ParamOpener caller = new ParamOpener { Selected = SqlFactoryDA.getServiciosDA().selectById(id) };
+            frmServiciosV2 dialog = new frmServiciosV2();
+            dialog.setParent(caller, CRUD.FIND);
+            try
+            {
+                // Find mode loads through frmLoadFrom, which only shows a message.
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ListDriver.SetText(dialog, "txtNombre", cambiado);
+                ListDriver.SetText(dialog, "txtTipo", "1");
+                dialog.frmEnter();
+                Assert.Equal(0, rowsIn(nombre));
+                Assert.Equal(1, rowsIn(cambiado));
+                Assert.False(caller.Cancelled);
+            }
+            finally
+            {
+                dialog.Dispose();
+                DbMap.Execute("DELETE FROM Servicios WHERE Nombre IN (@v, @w)", "@v", nombre, "@w", cambiado);
+            }
+        }
+
         [Fact]
         public void ServiceTabsHeaderClickedLeavesTheLinksAlone()
         {

@@ -516,10 +516,10 @@ namespace Alpha.Seguimiento
                     frmDelete();
                     Close();
                     break;
-                // FIND commits as an insert. The cancel flag is cleared after Close, so the parent
-                // sees the dialog as accepted.
+                // FIND is titled as modifying the selected record, so it commits as an update. The
+                // cancel flag is cleared after Close, so the parent sees the dialog as accepted.
                 case CRUD.FIND:
-                    if (frmInsert() >= 0)
+                    if (frmUpdate() >= 0)
                     {
                         this.Close();
                         _parent.cancel(false);
