@@ -87,6 +87,37 @@ namespace Alpha.Tests
             addChangeDeletePick<frmRoles>(new frmListRoles(), CRUD.LIST, "txtRol");
         }
 
+        /// <summary>
+        /// A role opened in search mode, titled as modifying the selected one, is changed by F11,
+        /// not stored again as a new row.
+        /// </summary>
+        [Fact]
+        public void RoleSavedWithF11InSearchModeIsChangedNotAdded()
+        {
+            string nombre = unique("Rol"), cambiado = unique("Rol2");
+            Roles rol = new Roles { Creadoel = DateTime.Now, Modificadoel = DateTime.Now, Rol = nombre };
+            RolesDA.RolesInsert(rol);
+            frmListRoles list = new frmListRoles();
+            list.setIndex((int)rol.Generadorid);
+            frmRoles dialog = new frmRoles();
+            try
+            {
+                dialog.setFormParent(list, CRUD.SEARCH);
+                dialog.Show();
+                ListDriver.SetText(dialog, "txtRol", cambiado);
+                typeof(frmRoles).GetMethod("frmRoles_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Assert.DoesNotContain(RolesDA.SelectBy(null), r => r.Rol == nombre);
+                Assert.Single(RolesDA.SelectBy(null), r => r.Rol == cambiado);
+            }
+            finally
+            {
+                dialog.Dispose();
+                list.Dispose();
+                RolesDA.RolesDeleteById(rol.Generadorid);
+            }
+        }
+
         [Fact]
         public void RolesListTakesAClickOnAColumnHeader()
         {

@@ -631,9 +631,9 @@ namespace Alpha.AgentesRoles.Frm
                     }
                     break;
                 case CRUD.SEARCH:
-                    // SEARCH mode inserts a new record on F11 while the title says the selection
-                    // is being modified.
-                    if (this.frmInsert() >= 0) { this.Close(); this._formParent.setCancel(false); }
+                    // SEARCH mode is titled as modifying the selection, so F11 saves it as an
+                    // update.
+                    if (this.frmUpdate() >= 0) { this.Close(); this._formParent.setCancel(false); }
                     break;
                 default:
                     break;
