@@ -168,6 +168,40 @@ namespace Alpha.Tests
         }
     
 
+        /// <summary>
+        /// A field value opened in select mode, whose hint offers to save the changes, is changed
+        /// by F11 and by Enter, not stored again as a new row.
+        /// </summary>
+        [Theory]
+        [InlineData(Keys.F11)]
+        [InlineData(Keys.Return)]
+        public void AFieldValueSavedInSelectModeIsChangedNotAdded(Keys key)
+        {
+            CamposValoresDA da = SqlFactoryDA.getCamposValoresDA();
+            string codigo = key + Marca;
+            CamposValores valor = new CamposValores { IdCampo = 2, Codigo = codigo, Descripcion = "Elegido " + Marca };
+            da.insert(valor);
+            Carpeta header = new Carpeta(0);
+            header.setSelectedObject(valor);
+            frmCamposValores dialog = new frmCamposValores();
+            dialog.setParent(header, CRUD.SELECT);
+            try
+            {
+                ListDriver.ClosingMessages(() => dialog.Show());
+                ListDriver.SetText(dialog, "txtCodigo", codigo);
+                ListDriver.SetText(dialog, "txtDescripcion", "Cambiado " + Marca);
+                typeof(frmCamposValores).GetMethod("frmCamposValores_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+                Assert.DoesNotContain(da.selectByIdCampo(0), v => v.Codigo == codigo);
+                Assert.Equal("Cambiado " + Marca, da.selectByIdCampo(2).Single(v => v.Codigo == codigo).Descripcion);
+            }
+            finally
+            {
+                dialog.Dispose();
+                da.deleteById(valor.Id);
+            }
+        }
+
         [Fact]
         public void ASheetImportWritesTheConfigurableFieldsOfTheFoldersWithItsReferences()
         {

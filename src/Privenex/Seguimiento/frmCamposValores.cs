@@ -539,9 +539,10 @@ namespace Alpha.Seguimiento
                 case CRUD.INSERT: if (frmInsert() >= 0 ) { guardado(); } break;
                 case CRUD.UPDATE: if (frmUpdate() >= 0) { guardado(); } break;
                 case CRUD.DELETE: frmDelete(); guardado(); break;
-                // In SELECT mode the parent's flag is set only after Close, so the parent reads
-                // "not cancelled" once the form is gone.
-                case CRUD.SELECT: if (frmInsert() >= 0) { this.Close(); _parent.cancel(false); }  break;
+                // SELECT mode saves the changes to the selected value, as its hint says. The
+                // parent's flag is set only after Close, so the parent reads "not cancelled" once
+                // the form is gone.
+                case CRUD.SELECT: if (frmUpdate() >= 0) { this.Close(); _parent.cancel(false); }  break;
 
             }
         }
