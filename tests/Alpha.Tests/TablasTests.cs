@@ -192,6 +192,35 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An operation state added with the Insert key closes the dialog, as F11 does, so a second
+        /// press cannot add it again, and the list shows it once.
+        /// </summary>
+        [Fact]
+        public void OperationStateAddedWithTheInsertKeyClosesTheDialog()
+        {
+            string nombre = unique("Insertado");
+            frmListEstadoOperacion list = new frmListEstadoOperacion();
+            list.setParent(null, CRUD.ABM);
+            list.Show();
+            try
+            {
+                ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmInsert(), dialog =>
+                {
+                    ListDriver.SetText(dialog, "txtNombre", nombre);
+                    typeof(frmEstadoOperacion).GetMethod("frmEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Insert) });
+                });
+                Assert.Equal(1, rowsIn("EstadoOperacion", "Nombre", nombre));
+                Assert.True(ListDriver.RowWith(list, nombre) >= 0, nombre + " not in the grid after adding it");
+            }
+            finally
+            {
+                list.Dispose();
+                DbMap.Execute("DELETE FROM EstadoOperacion WHERE Nombre = @v", "@v", nombre);
+            }
+        }
+
         [Fact]
         public void GuaranteeTypesFromTheMenu()
         {

@@ -346,7 +346,7 @@ namespace Alpha.Seguimiento
 
                 case Keys.Insert:
                     if (this._paramMode != CRUD.Insert) break;
-                    this.frmInsert();
+                    if (this.frmInsert() >= 0) this.Close();
                     e.Handled = true;
                     break;
 
