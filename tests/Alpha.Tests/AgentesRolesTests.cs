@@ -158,6 +158,39 @@ namespace Alpha.Tests
             }
         }
 
+        /// <summary>
+        /// An agent-role link opened in modified mode, titled as modifying the selected one, is
+        /// changed by F11, not stored again as a new row.
+        /// </summary>
+        [Fact]
+        public void AgentRoleSavedWithF11InModifiedModeIsChangedNotAdded()
+        {
+            decimal agente = decimal.Parse("7" + DateTime.Now.Ticks.ToString().Substring(10));
+            Roles_Autorizados fila = new Roles_Autorizados { Id_Agente = 1, Id_Rol = 2 };
+            Roles_AutorizadosDA.Roles_AutorizadosInsert(fila);
+            frmListRoles_Autorizados list = new frmListRoles_Autorizados();
+            list.setIndex((int)fila.Generadorid);
+            frmRoles_Autorizados dialog = new frmRoles_Autorizados();
+            try
+            {
+                dialog.setFormParent(list, CRUD.eModified);
+                dialog.Show();
+                ListDriver.SetText(dialog, "txtId_Agente", agente.ToString());
+                ListDriver.SetText(dialog, "txtId_Rol", "3");
+                typeof(frmRoles_Autorizados).GetMethod("frmRoles_Autorizados_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Roles_Autorizados saved = Assert.Single(Roles_AutorizadosDA.SelectBy(null), r => r.Id_Agente == agente);
+                Assert.Equal(fila.Generadorid, saved.Generadorid);
+                Assert.Equal(3, saved.Id_Rol);
+            }
+            finally
+            {
+                dialog.Dispose();
+                list.Dispose();
+                Roles_AutorizadosDA.Roles_AutorizadosDeleteById(fila.Generadorid);
+            }
+        }
+
         [Fact]
         public void IdentityDocumentTypesList()
         {

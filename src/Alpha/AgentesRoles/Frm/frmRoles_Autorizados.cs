@@ -346,8 +346,8 @@ namespace Alpha.AgentesRoles.Frm
 		#region Evento de cada Modo
 
 		/// <summary>
-		/// F11 runs the action for the current mode. eModified goes through frmInsert, not
-		/// frmUpdate.
+		/// F11 runs the action for the current mode. eModified is titled as modifying the
+		/// selected link, so it goes through frmUpdate.
 		/// </summary>
 		public void frmEnter()
 		{
@@ -372,7 +372,7 @@ namespace Alpha.AgentesRoles.Frm
 					this.Close();
 					break;
 				case CRUD.eModified:
-					if (frmInsert() >= 0)
+					if (frmUpdate() >= 0)
 					{
 						this.Close();
 						this._formParent.setCancel(false);
