@@ -418,6 +418,40 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// F11 in the operatives dialog opened in view mode, titled as modifying the shown
+        /// operative, changes it instead of adding a new one; Enter in delete mode leaves it as it
+        /// was.
+        /// </summary>
+        [Theory]
+        [InlineData(CRUD.VIEW, Keys.F11, true)]
+        [InlineData(CRUD.DELETE, Keys.Return, false)]
+        public void OperativeKeySavesTheNameOnlyWhereTheTitleSaysItIsModified(CRUD mode, Keys key, bool saves)
+        {
+            string nombre = unique("Operativo"), cambiado = unique("Operativo2");
+            Operativos operativo = new Operativos { Nombre = nombre };
+            OperativosDA.OperativosInsert(operativo);
+            frmListOperativos list = new frmListOperativos();
+            list.setIndex((int)operativo.Id);
+            frmOperativos dialog = new frmOperativos();
+            try
+            {
+                dialog.setFormParent(list, mode);
+                ListDriver.ClosingMessages(dialog.Show);
+                ListDriver.SetText(dialog, "txtNombre", cambiado);
+                typeof(frmOperativos).GetMethod("frmOperativos_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+                Assert.Equal(saves ? cambiado : nombre, OperativosDA.OperativosSelectById(operativo.Id).Nombre);
+                Assert.Single(OperativosDA.SelectBy(null), o => o.Nombre == nombre || o.Nombre == cambiado);
+            }
+            finally
+            {
+                dialog.Dispose();
+                list.Dispose();
+                OperativosDA.OperativosDeleteById(operativo.Id);
+            }
+        }
+
+        /// <summary>
         /// An operative or a role deleted with F11 or the Delete key tells the list it was
         /// deleted, not cancelled.
         /// </summary>

@@ -282,9 +282,9 @@ namespace Alpha.AgentesRoles.Frm
                 case Keys.Return:
                     e.Handled = true;
                     // Return runs frmUpdate in every mode except INSERT, where there is no record
-                    // of this dialog to update. Because of KeyPreview, this form sees the key
-                    // before the focused control does.
-                    if (_modo != CRUD.INSERT)
+                    // of this dialog to update, and DELETE, whose record is being deleted. Because
+                    // of KeyPreview, this form sees the key before the focused control does.
+                    if (_modo != CRUD.INSERT && _modo != CRUD.DELETE)
                         this.frmUpdate();
                     break;
             }
@@ -335,8 +335,8 @@ namespace Alpha.AgentesRoles.Frm
                     break;
 
                 case CRUD.VIEW:
-                    // VIEW also commits through frmInsert.
-                    if (frmInsert() >= 0)
+                    // VIEW is titled as modifying the record, so it commits through frmUpdate.
+                    if (frmUpdate() >= 0)
                     {
                         this.Close();
                         // This reaches the parent after Close, so the parent must still accept
