@@ -419,6 +419,37 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpLNA: after a DJAI folder with a licence, a click on one without licences empties the
+        /// licence header, so saving the tab leaves the first folder's licence as it was.
+        /// </summary>
+        [Fact]
+        public void LnaTabClickOnADjaiWithoutLicenceLeavesTheOtherLicence()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            int sinLna = nuevaCarpeta();
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id = @Id", "@Raiz", raiz, "@Id", sinLna);
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = solapaLna(raiz, djai, tabs);
+            try
+            {
+                foreach (int fila in new[] { 0, 1 })
+                    typeof(frmSeguimientoEstadoLNA).GetMethod("dgvDJAIs_CellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(f, new object[] { null, new DataGridViewCellMouseEventArgs(0, fila, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.Equal("", ListDriver.Control(f, "txtNroDeTramite").Text);
+                ListDriver.SetText(f, "txtNroDeTramite", "T-9");
+                f.frmUpdate();
+                Assert.Equal("T-5", Alpha.DAO.Seguimiento.Factory.SqlFactoryDA.getSeguimientoEstadoLnaDA().selectEstadoLnaByIdSeguimiento(djai)[0].NroTramite);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: a task of the DJAI folder is changed and then deleted with the buttons of the
         /// Tareas page, each through the agenda dialog.
         /// </summary>

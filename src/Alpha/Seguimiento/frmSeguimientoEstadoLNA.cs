@@ -367,7 +367,7 @@ namespace Alpha.Seguimiento
             UtilDJAI.llenarGrillaLNA(dgvLnas, listaLna);
 
             frmCleanHeaderLna();
-            // If the DJAI has no LNAs, _selectedLNA still points at the previous DJAI's LNA.
+            // If the DJAI has no LNAs, no LNA stays selected.
             if (listaLna.Count > 0)
             {
                 _selectedLNA = listaLna[0];
@@ -375,6 +375,10 @@ namespace Alpha.Seguimiento
                 loadGrids();
                 UtilDJAI.selectedCurrentCellLna(dgvLnas, _selectedLNA);
                 loaded = true;
+            }
+            else
+            {
+                _selectedLNA = null;
             }
             
         }
@@ -518,6 +522,11 @@ namespace Alpha.Seguimiento
                         _selectedLNA = listaLna[0];
                         frmLoadHeaderLna(_selectedLNA);
                         UtilDJAI.selectedCurrentCellLna(dgvLnas, _selectedLNA);
+                    }
+                    else
+                    {
+                        _selectedLNA = null;
+                        frmCleanHeaderLna();
                     }
                     _id = _selectedDjai.Id;
                     loadGrids();
