@@ -450,6 +450,49 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpLNA: with a DJAI folder that has no licence, a catalogue task picked on the Tareas page
+        /// is added to the folder typed in the agenda.
+        /// </summary>
+        [Fact]
+        public void LnaTabAddsATaskToADjaiWithoutLicence()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id = @Id", "@Raiz", raiz, "@Id", djai);
+            string tarea = TestDb.unique("Pedir licencia ");
+            nuevaTareaCatalogo(tarea);
+
+            Form tabs = new Form();
+            frmSeguimientoEstadoLNA f = new frmSeguimientoEstadoLNA();
+            f.setFormParent(new Lista { Id = raiz }, CRUD.modificacion);
+            f.setDockInTabs(true);
+            f.FrmTabs = tabs;
+            f.Show();
+            try
+            {
+                f.frmLoad();
+                ((TabControl)ListDriver.Control(f, "tabTareas")).SelectedIndex = 2;
+                ListDriver.WithDialog<frmAgenda>(() =>
+                    ListDriver.WithDialog<frmListTareas>(() => ((Button)ListDriver.Control(f, "BtnTareaNuevo")).PerformClick(), list =>
+                    {
+                        ListDriver.SelectRow(list, ListDriver.RowWith(list, tarea));
+                        list.frmSelect();
+                    }), agenda =>
+                    {
+                        ListDriver.SetText(agenda, "txtCarpeta", SeguimientoEstado1DA.SeguimientoEstado1SelectById(djai).Carpeta);
+                        agenda.frmEnter();
+                    });
+                Assert.Equal(tarea, SeguimientoTareasDA.SelectBy(djai, 15, 3, 1m).Single().Nombre);
+                Assert.Equal(1, f.getGridTipoTarea(TIPOS_TAREAS.TAREA).RowCount);
+            }
+            finally
+            {
+                f.Close();
+                tabs.Close();
+            }
+        }
+
+        /// <summary>
         /// tpLNA: a task of the DJAI folder is changed and then deleted with the buttons of the
         /// Tareas page, each through the agenda dialog.
         /// </summary>

@@ -1764,18 +1764,20 @@ namespace Alpha.Seguimiento
             return 15;
         }
         /// <summary>
-        /// Needs _selectedLNA to be set. Otherwise it throws.
+        /// With no LNA selected, the folder shown in the header is used.
         /// </summary>
         public override string getCarpeta()
         {
-            return _selectedLNA.Carpeta;
+            return _selectedLNA != null ? _selectedLNA.Carpeta : txtCarpeta.Text;
         }
         /// <summary>
-        /// Needs _selectedLNA to be set. It saves the whole record, including any values already on
-        /// the object.
+        /// Does nothing when no LNA is selected. It saves the whole record, including any values
+        /// already on the object.
         /// </summary>
         public override void updateSeguimientoUsuario()
         {
+            if (_selectedLNA == null)
+                return;
             _selectedLNA.UsuarioIdModificacion = Factory.getUsuarios().Usuarioid;
             _selectedLNA.FechaModificacion = DateTime.Now;
             SqlFactoryDA.getSeguimientoEstadoLnaDA().update(_selectedLNA);
@@ -1855,8 +1857,6 @@ namespace Alpha.Seguimiento
                             if (tareaSelected != null)
                             {
                                 frmAgenda frmTareas = new frmAgenda();
-                                // getCarpeta dereferences _selectedLNA, so a DJAI with no LNA
-                                // selected cannot reach this point without failing.
                                 frmTareas.Carpeta = getCarpeta();
                                 frmTareas.Level = getNivel();
                                 frmTareas.TipoTarea = (int)tipoTarea;
@@ -1868,8 +1868,8 @@ namespace Alpha.Seguimiento
                                 HelperVistas.llenarGrilla(getGridTipoTarea(tipoTarea), getTareas(tipoTarea));
 
                                 getPage(tipoTarea).Text = getPageDescripcion(tipoTarea, getTareas(tipoTarea).Count);
-                                // Saving the LNA records who last touched it. It needs a non-null
-                                // _selectedLNA.
+                                // Saving the LNA records who last touched it, when an LNA is
+                                // selected.
                                 updateSeguimientoUsuario();
                                 
 
