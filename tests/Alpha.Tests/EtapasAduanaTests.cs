@@ -235,6 +235,47 @@ namespace Alpha.Tests
         }
 
         /// <summary>
+        /// tpDespachos: moving from an officialized dispatch to one with no officialization record
+        /// leaves the officialization box unticked.
+        /// </summary>
+        [Fact]
+        public void DispatchTabUnticksTheOfficializationOfADispatchWithoutIt()
+        {
+            int raiz = nuevaCarpeta();
+            int djai = nuevaCarpeta();
+            int primero = nuevaCarpeta();
+            int segundo = nuevaCarpeta();
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Raiz WHERE Id = @Djai", "@Raiz", raiz, "@Djai", djai);
+            DbMap.Execute("UPDATE SeguimientoEstado1 SET ParentId = @Djai WHERE Id IN (@A, @B)", "@Djai", djai, "@A", primero, "@B", segundo);
+            DbMap.Execute("UPDATE SeguimientoEstado4 SET EstadoOficializacion = 1 WHERE Id = @Id", "@Id", primero);
+            frmSeguimientoEstadoDespachos f = new frmSeguimientoEstadoDespachos();
+            f.setFormParent(new Lista { Id = raiz }, CRUD.modificacion);
+            f.FrmTabs = new Form();
+            f.Show();
+            try
+            {
+                CheckBox oficializado = (CheckBox)ListDriver.Control(f, "chkEstadoOficializacion");
+                Action<int> clic = fila => typeof(frmSeguimientoEstadoDespachos).GetMethod("dgvDespachos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(0, fila) });
+                List<string> mensajes = ListDriver.ClosingMessages(() =>
+                {
+                    f.frmLoad();
+                    // The second dispatch loses its officialization record once the grid is filled.
+                    DbMap.Execute("DELETE FROM SeguimientoEstado4 WHERE Id = @Id", "@Id", segundo);
+                    clic(0);
+                    Assert.True(oficializado.Checked);
+                    clic(1);
+                });
+                Assert.True(mensajes.Count == 0, string.Join(" | ", mensajes));
+                Assert.False(oficializado.Checked);
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        /// <summary>
         /// Opens the folder's DJAI tab, loads it, runs edit and closes it; gives the messages shown.
         /// </summary>
         private static List<string> djaiTab(int id, Action<frmSeguimientoEstadoDJAI> edit)

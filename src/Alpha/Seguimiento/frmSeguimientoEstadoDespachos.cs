@@ -1244,7 +1244,7 @@ namespace Alpha.Seguimiento
             if (loaded)
             {
                 txtCarpeta.Text = "";
-                chkEstadoOficializacion.Text = "";
+                chkEstadoOficializacion.Checked = false;
                 dtpFechaOficializacion.Text = "";
                 txtNumeroOficializacion.Text = "";
                 txtCanal.Text = "";
