@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Alpha.AgentesRoles;
 using Alpha.AgentesRoles.BO;
@@ -105,8 +104,7 @@ namespace Alpha.Tests
                 dialog.setFormParent(list, CRUD.SEARCH);
                 dialog.Show();
                 ListDriver.SetText(dialog, "txtRol", cambiado);
-                typeof(frmRoles).GetMethod("frmRoles_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Ui.Handler(dialog, "frmRoles_KeyDown", new KeyEventArgs(Keys.F11));
                 Assert.DoesNotContain(RolesDA.SelectBy(null), r => r.Rol == nombre);
                 Assert.Single(RolesDA.SelectBy(null), r => r.Rol == cambiado);
             }
@@ -128,8 +126,7 @@ namespace Alpha.Tests
             {
                 // The grid reports a click on a column header with row index -1. The designer does
                 // not wire dgv_CellMouseClick, so the event is handed to it as the grid would.
-                typeof(frmListRoles).GetMethod("dgv_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list,
-                    new object[] { ListDriver.Grid(list), new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                Ui.Handler(list, "dgv_CellMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), ListDriver.Grid(list));
             }
             finally
             {
@@ -177,8 +174,7 @@ namespace Alpha.Tests
                 dialog.Show();
                 ListDriver.SetText(dialog, "txtId_Agente", agente.ToString());
                 ListDriver.SetText(dialog, "txtId_Rol", "3");
-                typeof(frmRoles_Autorizados).GetMethod("frmRoles_Autorizados_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Ui.Handler(dialog, "frmRoles_Autorizados_KeyDown", new KeyEventArgs(Keys.F11));
                 Roles_Autorizados saved = Assert.Single(Roles_AutorizadosDA.SelectBy(null), r => r.Id_Agente == agente);
                 Assert.Equal(fila.Generadorid, saved.Generadorid);
                 Assert.Equal(3, saved.Id_Rol);
@@ -404,8 +400,7 @@ namespace Alpha.Tests
                 ListDriver.WithDialog<frmOperativos>(() => list.frmInsert(), dialog =>
                 {
                     ListDriver.SetText(dialog, "txtNombre", nombre + "N");
-                    typeof(frmOperativos).GetMethod("frmOperativos_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog,
-                        new object[] { dialog, new KeyEventArgs(Keys.Return) });
+                    Ui.Handler(dialog, "frmOperativos_KeyDown", new KeyEventArgs(Keys.Return));
                     dialog.frmEnter();
                 });
                 Assert.True(ListDriver.RowWith(list, nombre) >= 0, nombre + " was renamed");
@@ -438,8 +433,7 @@ namespace Alpha.Tests
                 dialog.setFormParent(list, mode);
                 ListDriver.ClosingMessages(dialog.Show);
                 ListDriver.SetText(dialog, "txtNombre", cambiado);
-                typeof(frmOperativos).GetMethod("frmOperativos_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+                Ui.Handler(dialog, "frmOperativos_KeyDown", new KeyEventArgs(key));
                 Assert.Equal(saves ? cambiado : nombre, OperativosDA.OperativosSelectById(operativo.Id).Nombre);
                 Assert.Single(OperativosDA.SelectBy(null), o => o.Nombre == nombre || o.Nombre == cambiado);
             }
@@ -477,8 +471,7 @@ namespace Alpha.Tests
                 new CRUDOperativos().operativosABM();
                 list = opened<frmListOperativos>();
             }
-            Action<Form> pressKey = dialog => dialog.GetType().GetMethod(dialog.GetType().Name + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+            Action<Form> pressKey = dialog => Ui.Handler(dialog, dialog.GetType().Name + "_KeyDown", new KeyEventArgs(key));
             try
             {
                 ListDriver.SelectRow(list, ListDriver.RowWith(list, nombre));

@@ -260,7 +260,7 @@ namespace Alpha.Tests
                     if (Convert.ToInt32(vista.GetDataRow(fila)["Id"]) == origen)
                         vista.FocusedRowHandle = fila;
                 pantallas.Start();
-                typeof(frmListSeguimientoEstado1).GetMethod("bbiCopiar_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, null });
+                Ui.Handler(list, "bbiCopiar_ItemClick", null);
             }
             finally
             {

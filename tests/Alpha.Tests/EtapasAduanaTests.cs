@@ -226,8 +226,7 @@ namespace Alpha.Tests
             List<string> mensajes = djaiTab(primera, f =>
             {
                 Assert.Equal("30/06/2026", ListDriver.Control(f, "txtFechaVencimientoSIMI").Text);
-                typeof(frmSeguimientoEstadoDJAI).GetMethod("dgvDJAIs_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(0, 1) });
+                Ui.Handler(f, "dgvDJAIs_CellClick", new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal("", ListDriver.Control(f, "txtFechaVencimientoSIMI").Text);
                 Assert.Equal("", ListDriver.Control(f, "txtFechaVencimientoCritica").Text);
             });
@@ -255,8 +254,7 @@ namespace Alpha.Tests
             try
             {
                 CheckBox oficializado = (CheckBox)ListDriver.Control(f, "chkEstadoOficializacion");
-                Action<int> clic = fila => typeof(frmSeguimientoEstadoDespachos).GetMethod("dgvDespachos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(0, fila) });
+                Action<int> clic = fila => Ui.Handler(f, "dgvDespachos_CellClick", new DataGridViewCellEventArgs(0, fila));
                 List<string> mensajes = ListDriver.ClosingMessages(() =>
                 {
                     f.frmLoad();

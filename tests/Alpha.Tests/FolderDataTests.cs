@@ -190,8 +190,7 @@ namespace Alpha.Tests
                 ListDriver.ClosingMessages(() => dialog.Show());
                 ListDriver.SetText(dialog, "txtCodigo", codigo);
                 ListDriver.SetText(dialog, "txtDescripcion", "Cambiado " + Marca);
-                typeof(frmCamposValores).GetMethod("frmCamposValores_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(key) });
+                Ui.Handler(dialog, "frmCamposValores_KeyDown", new KeyEventArgs(key));
                 Assert.DoesNotContain(da.selectByIdCampo(0), v => v.Codigo == codigo);
                 Assert.Equal("Cambiado " + Marca, da.selectByIdCampo(2).Single(v => v.Codigo == codigo).Descripcion);
             }

@@ -86,8 +86,7 @@ namespace Alpha.Tests
             {
                 frm.frmLoad();
                 respuesta.Start();
-                typeof(frmSeguimientoEstado1).GetMethod("btnImportarDatosSintia_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(frm, new object[] { null, EventArgs.Empty });
+                Ui.Handler(frm, "btnImportarDatosSintia_Click", EventArgs.Empty);
                 Assert.Equal(nombre, SeguimientoEstado1DA.SeguimientoEstado1SelectById(s.Id).Despachante);
                 Assert.Equal(nombre, find<TextBox>(frm, "txtDespachante").Text);
             }

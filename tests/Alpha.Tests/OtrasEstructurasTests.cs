@@ -114,8 +114,7 @@ namespace Alpha.Tests
             form.Show();
             try
             {
-                typeof(frmImagenes).GetMethod("frmImagenes_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Delete) });
+                Ui.Handler(form, "frmImagenes_KeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.NotNull(ImagenesDA.ImagenesSelectById(id));
             }
             finally
@@ -367,8 +366,7 @@ namespace Alpha.Tests
                 {
                     form.Show();
                     fill();
-                    form.GetType().GetMethod(form.GetType().Name + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.F11) });
+                    Ui.Handler(form, form.GetType().Name + "_KeyDown", new KeyEventArgs(Keys.F11));
                 });
             }
             finally

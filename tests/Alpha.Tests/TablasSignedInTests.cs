@@ -193,8 +193,7 @@ namespace Alpha.Tests
                 {
                     Assert.Equal(codigo, ListDriver.Control(dialog, "txtCodigo").Text);
                     ListDriver.Control(dialog, "txtDescripcion").Focus();
-                    typeof(frmCanal).GetMethod("frmCanal_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Delete) });
+                    Ui.Handler(dialog, "frmCanal_KeyDown", new KeyEventArgs(Keys.Delete));
                     Assert.True(dialog.Visible, "the Delete key closed the window");
                     dialog.frmEnter();
                 });

@@ -179,8 +179,7 @@ namespace Alpha.Tests
                 dialog.setParent(list, CRUD.Select);
                 ListDriver.ClosingMessages(() => dialog.Show());
                 ListDriver.SetText(dialog, "txtNombre", cambiado);
-                typeof(frmEstadoOperacion).GetMethod("frmEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.F11) });
+                Ui.Handler(dialog, "frmEstadoOperacion_KeyDown", new KeyEventArgs(Keys.F11));
                 Assert.Equal(0, rowsIn("EstadoOperacion", "Nombre", nombre));
                 Assert.Equal(1, rowsIn("EstadoOperacion", "Nombre", cambiado));
             }
@@ -208,8 +207,7 @@ namespace Alpha.Tests
                 ListDriver.WithDialog<frmEstadoOperacion>(() => list.frmInsert(), dialog =>
                 {
                     ListDriver.SetText(dialog, "txtNombre", nombre);
-                    typeof(frmEstadoOperacion).GetMethod("frmEstadoOperacion_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(dialog, new object[] { dialog, new KeyEventArgs(Keys.Insert) });
+                    Ui.Handler(dialog, "frmEstadoOperacion_KeyDown", new KeyEventArgs(Keys.Insert));
                 });
                 Assert.Equal(1, rowsIn("EstadoOperacion", "Nombre", nombre));
                 Assert.True(ListDriver.RowWith(list, nombre) >= 0, nombre + " not in the grid after adding it");

@@ -404,8 +404,7 @@ namespace Alpha.Tests
             try
             {
                 Assert.Equal("T-4", ListDriver.Control(f, "txtNroDeTramite").Text);
-                typeof(frmSeguimientoEstadoLNA).GetMethod("dgvLnas_CellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Ui.Handler(f, "dgvLnas_CellMouseClick", new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal("T-5", ListDriver.Control(f, "txtNroDeTramite").Text);
                 Assert.Equal("", ListDriver.Control(f, "deFechaPresentacion").Text);
                 f.frmUpdate();
@@ -435,8 +434,7 @@ namespace Alpha.Tests
             try
             {
                 foreach (int fila in new[] { 0, 1 })
-                    typeof(frmSeguimientoEstadoLNA).GetMethod("dgvDJAIs_CellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(f, new object[] { null, new DataGridViewCellMouseEventArgs(0, fila, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                    Ui.Handler(f, "dgvDJAIs_CellMouseClick", new DataGridViewCellMouseEventArgs(0, fila, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal("", ListDriver.Control(f, "txtNroDeTramite").Text);
                 ListDriver.SetText(f, "txtNroDeTramite", "T-9");
                 f.frmUpdate();
